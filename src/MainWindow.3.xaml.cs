@@ -1,0 +1,613 @@
+using System;
+using System.Data;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using System.Windows.Shapes;
+using Window = System.Windows.Window;
+using StackPanel=System.Windows.Controls.StackPanel;
+using Color = System.Windows.Media.Color;
+using Syncfusion.UI.Xaml.Grid;
+using Rallafen.Windows.BH;
+
+namespace Rallafen
+{
+    /// <summary>
+    /// MainWindow.xaml 的交互逻辑
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        /// <summary>
+        /// Redraws the whole borehole log for the field test selected in fieldtestnamecombo. acth
+        /// is the canvas height in pixels and slide widens the layer column and shifts the sample
+        /// and groundwater columns right by the same amount. Only Borehole and SPT tests get drawn,
+        /// apart from the top "0" tick.
+        /// </summary>
+        public void Showlog(Canvas canvas, double acth, double slide)
+        {
+            // The canvas is cleared before the early return, so having no test selected leaves it
+            // empty instead of showing the previous log.
+            canvas.Children.Clear();
+            if (fieldtestnamecombo.SelectedIndex < 0)
+            {
+                return;
+            }
+            TextBlock Textfstk = new TextBlock();
+            Textfstk.Text = "0" + "  -";//顶部层位深度
+            Textfstk.FontSize = 10;
+            Canvas.SetLeft(Textfstk, 5);
+            Canvas.SetTop(Textfstk, 0);
+            canvas.Children.Add(Textfstk);
+            //样式一
+            DataRowView fildH = fieldtestnamecombo.SelectedItem as DataRowView;
+            if (fildH["Type"].ToString() == "Borehole" || fildH["Type"].ToString()=="SPT")
+            {
+                DataRow fil = fildH.Row;
+                DataRow[] childfrows = fil.GetChildRows("FieldTests_BHLayers");
+                // Pixels per metre. 20 px is held back so the bottom label still fits. For
+                // example, acth 420 and Depth 10 give (420-20)/10 = 40 px per metre. A Depth of
+                // zero makes this infinite, and every later position is then not a number.
+                double scale = (acth - 20) / Convert.ToDouble(fildH["Depth"]);//比例尺
+                DataRow[] childrows = fil.GetChildRows("FK_FieldTests_FieldSamples");
+
+                // The first pass draws a 5 px wide bracket for each sample at x = 65 + slide. It
+                // draws a top tick, a vertical line and a bottom tick when Depthto is set, and
+                // only the top tick otherwise.
+                for (int i = 0; i < childrows.Length; i++)
+                {
+                    string stkline = "";
+                    string stklinedis = "";
+                    string stkline2 = "";
+                    double from = Convert.ToDouble(childrows[i]["Depthfrom"]);
+                    // A point sample with no Depthto uses to = from, so the bracket height falls
+                    // to 1 px and the depth check below tests Depthfrom alone.
+                    double to = from;
+                    if (childrows[i]["Depthto"] != DBNull.Value)
+                    {
+                        to = Convert.ToDouble(childrows[i]["Depthto"]);
+                        stkline = "F1 M 0,0L 5,0";
+                        double length = (to - from) * scale;
+                        // The path strings are built from doubles with the current culture. Under
+                        // a culture that uses a comma as the decimal separator, a fractional
+                        // length would break Geometry.Parse.
+                        stklinedis = "F1 M 5,0L 5," + length;
+                        stkline2 = "F1 M 0," + length + "L 5," + length;
+                    }
+                    else
+                    {
+                        stkline = "F1 M 0,0L 5,0";
+                    }
+                    // Samples ending more than 0.1 m below the test depth are skipped, so they
+                    // cannot spill past the bottom tick. The 0.1 gives room for rounding at the
+                    // bottom.
+                    if (to <= Convert.ToDouble(fildH["Depth"]) + 0.1)
+                    {
+                        GeometryDrawing gd1 = new GeometryDrawing();
+                        gd1.Geometry = Geometry.Parse(stkline);
+                        gd1.Brush = new SolidColorBrush(Colors.Transparent);
+                        GeometryDrawing gd2 = new GeometryDrawing();
+                        // For a point sample stklinedis and stkline2 stay empty, and an empty path
+                        // string parses to an empty geometry, so only the top tick appears.
+                        gd2.Geometry = Geometry.Parse(stklinedis);
+                        gd2.Brush = new SolidColorBrush(Colors.Transparent);
+                        GeometryDrawing gd3 = new GeometryDrawing();
+                        gd3.Geometry = Geometry.Parse(stkline2);
+                        gd3.Brush = new SolidColorBrush(Colors.Transparent);
+                        DrawingGroup dg = new DrawingGroup();
+                        dg.Children.Add(gd1);
+                        dg.Children.Add(gd2);
+                        dg.Children.Add(gd3);
+                        Pen pen = new Pen();
+                        pen.Thickness = 1;
+                        pen.LineJoin = PenLineJoin.Round;
+                        pen.EndLineCap = PenLineCap.Round;
+                        pen.Brush = new SolidColorBrush(Colors.Brown);
+                        Pen pen2 = new Pen();
+                        pen2.Thickness = 1;
+                        pen2.LineJoin = PenLineJoin.Round;
+                        pen2.EndLineCap = PenLineCap.Round;
+                        pen2.Brush = new SolidColorBrush(Colors.Brown);
+                        Pen pen3 = new Pen();
+                        pen3.Thickness = 1;
+                        pen3.LineJoin = PenLineJoin.Round;
+                        pen3.EndLineCap = PenLineCap.Round;
+                        pen3.Brush = new SolidColorBrush(Colors.Brown);
+                        gd1.Pen = pen;
+                        gd2.Pen = pen2;
+                        gd3.Pen = pen3;
+                        DrawingBrush db = new DrawingBrush();
+                        db.ViewboxUnits = BrushMappingMode.Absolute;
+                        db.ViewportUnits = BrushMappingMode.Absolute;
+                        // The viewbox matches the viewport one to one, so the path coordinates are
+                        // taken as pixels. The +1 keeps the bottom tick at y = length inside the
+                        // tile instead of clipping it.
+                        db.Viewport = new Rect(0, 0, 5, (to - from) * scale + 1);
+                        db.Viewbox = new Rect(0, 0, 5, (to - from) * scale + 1);
+                        db.Drawing = dg;
+                        Rectangle rectangle = new Rectangle();
+                        rectangle.Width = 5;
+                        rectangle.Height = (to - from) * scale + 1;
+                        rectangle.Fill = db;
+                        Canvas.SetLeft(rectangle, 65 + slide);
+                        // The 9 px offset lines the brackets up with the layer column, which uses
+                        // the same offset.
+                        Canvas.SetTop(rectangle, from * scale + 9);
+                        canvas.Children.Add(rectangle);
+                    }
+                }
+                //样品样式
+                for (int i = 0; i < childrows.Length; i++)
+                {
+                    string stroke = "";
+                    string stroke1 = "";
+                    string stroke2 = "";
+                    double tick = 0;
+                    double from = Convert.ToDouble(childrows[i]["Depthfrom"]);
+                    double to = from;
+                    if (childrows[i]["Depthto"] != DBNull.Value)
+                    {
+                        to = Convert.ToDouble(childrows[i]["Depthto"]);
+                        tick = (to + from) / 2;
+                    }
+                    else
+                    {
+                        // A point sample puts its symbol and label at Depthfrom.
+                        tick = from;
+                    }
+                    if (childrows[i]["Sampletype"].ToString() == "disturbed")
+                    {
+                        stroke = "F1 M 0,2.51042L 15,2.51042L 15,12.5104L 0,12.5104L 0,2.51042 Z ";
+                        stroke1 = "F1 M 0,12.4271L 15,2.59375";
+                    }
+                    else if (childrows[i]["Sampletype"].ToString() == "undisturbed")
+                    {
+                        stroke = "F1 M 0,2.51042L 15,2.51042L 15,12.5104L 0,12.5104L 0,2.51042 Z ";
+                        stroke1 = "F1 M 0.291667,7.55208L 7.5,2.57292L 15,7.51042L 7.5,12.3229L 0.291667,7.55208 Z ";
+                    }
+                    else if (childrows[i]["Sampletype"].ToString() == "technological")
+                    {
+                        stroke = "F1 M 0,2.51042L 15,2.51042L 15,12.5104L 0,12.5104L 0,2.51042 Z ";
+                        stroke1 = "F1 M 0,12.4271L 15,2.59375";
+                        stroke2 = "F1 M 0,2.82292L 15,12.3438";
+                    }
+                    else if (childrows[i]["Sampletype"].ToString() == "leachate")
+                    {
+                        stroke = "F1 M 0,2.51042L 15,2.51042L 15,12.5104L 0,12.5104L 0,2.51042 Z ";
+                        stroke1 = "F1 M 0.250001,9.11458L 15,9.11458";
+                        stroke2 = "F1 M 0,5.67708L 14.6875,5.67708";
+                    }
+                    else if (childrows[i]["Sampletype"].ToString() == "sample of water")
+                    {
+                        stroke = "F1 M 0,2.51042L 15,2.51042L 15,12.5104L 0,12.5104L 0,2.51042 Z ";
+                        stroke1 = "F1 M 7.48958,2.96875C 11.3728,2.96875 14.5208,5.00212 14.5208,7.51042C 14.5208,10.0187 11.3728,12.0521 7.48958,12.0521C 3.60633,12.0521 0.458333,10.0187 0.458333,7.51042C 0.458333,5.00212 3.60633,2.96875 7.48958,2.96875 Z ";
+                    }
+                    else if (childrows[i]["Sampletype"].ToString() == "rock strength")
+                    {
+                        stroke = "F1 M 0,2.51042L 15,2.51042L 15,12.5104L 0,12.5104L 0,2.51042 Z ";
+                        stroke1 = "F1 M 0.250001,7.51042L 15,7.51042";
+                        stroke2 = "F1 M 7.5,2.53125L 7.5,12.4063";
+                    }
+                    else if (childrows[i]["Sampletype"].ToString() == "other")
+                    {
+                        stroke = "F1 M 0,2.51042L 15,2.51042L 15,12.5104L 0,12.5104L 0,2.51042 Z ";
+                    }
+
+                    // The symbol follows the same 0.1 m depth limit as the bracket. The label
+                    // below sits outside this check, so it appears even when the symbol is
+                    // skipped.
+                    if (to <= Convert.ToDouble(fildH["Depth"]) + 0.1)
+                    {
+                        GeometryDrawing gd1 = new GeometryDrawing();
+                        gd1.Geometry = Geometry.Parse(stroke);
+                        gd1.Brush = new SolidColorBrush(Colors.Transparent);
+                        GeometryDrawing gd2 = new GeometryDrawing();
+                        gd2.Geometry = Geometry.Parse(stroke1);
+                        gd2.Brush = new SolidColorBrush(Colors.Transparent);
+                        GeometryDrawing gd3 = new GeometryDrawing();
+                        gd3.Geometry = Geometry.Parse(stroke2);
+                        gd3.Brush = new SolidColorBrush(Colors.Transparent);
+                        DrawingGroup dg = new DrawingGroup();
+                        dg.Children.Add(gd1);
+                        dg.Children.Add(gd2);
+                        dg.Children.Add(gd3);
+                        Pen pen = new Pen();
+                        pen.Thickness = 1;
+                        pen.LineJoin = PenLineJoin.Round;
+                        pen.EndLineCap = PenLineCap.Round;
+                        pen.Brush = new SolidColorBrush(Colors.Brown);
+                        Pen pen2 = new Pen();
+                        pen2.Thickness = 1;
+                        pen2.LineJoin = PenLineJoin.Round;
+                        pen2.EndLineCap = PenLineCap.Round;
+                        pen2.Brush = new SolidColorBrush(Colors.Brown);
+                        Pen pen3 = new Pen();
+                        pen3.Thickness = 1;
+                        pen3.LineJoin = PenLineJoin.Round;
+                        pen3.EndLineCap = PenLineCap.Round;
+                        pen3.Brush = new SolidColorBrush(Colors.Brown);
+                        gd1.Pen = pen;
+                        gd2.Pen = pen2;
+                        gd3.Pen = pen3;
+                        DrawingBrush db = new DrawingBrush();
+                        db.ViewboxUnits = BrushMappingMode.Absolute;
+                        db.ViewportUnits = BrushMappingMode.Absolute;
+                        db.Viewport = new Rect(0, 0, 15, 15);
+                        db.Viewbox = new Rect(0, 0, 15, 15);
+                        db.Drawing = dg;
+                        Rectangle rectangle = new Rectangle();
+                        rectangle.Width = 15;
+                        rectangle.Height = 15;
+                        rectangle.Fill = db;
+                        Canvas.SetLeft(rectangle, 70 + slide);
+                        // The +2 px and the +12 px on the label put the index just under the
+                        // symbol.
+                        Canvas.SetTop(rectangle, tick * scale + 2);
+                        canvas.Children.Add(rectangle);
+                    }
+                    TextBlock textBlock1 = new TextBlock();
+                    // The direct string cast throws when Sampleindex is DBNull.
+                    textBlock1.Text = (string)childrows[i]["Sampleindex"];//名字
+                    textBlock1.Foreground = new SolidColorBrush(Colors.Brown);
+
+                    textBlock1.FontSize = 8;
+                    Canvas.SetLeft(textBlock1, 70 + slide);
+                    Canvas.SetTop(textBlock1, tick * scale + 12);
+                    canvas.Children.Add(textBlock1);
+
+                }
+                //样式二
+                if (fildH["GWT"] != DBNull.Value)
+                {
+                    double gwl = Convert.ToDouble(fildH["GWT"]);
+                    if (gwl <= Convert.ToDouble(fildH["Depth"]))
+                    {
+                        GeometryDrawing gd1 = new GeometryDrawing();
+                        gd1.Geometry = Geometry.Parse("F1 M 0,7.46875L 10.4167,7.46875");
+                        gd1.Brush = new SolidColorBrush(Colors.Blue);
+                        GeometryDrawing gd2 = new GeometryDrawing();
+                        gd2.Geometry = Geometry.Parse("F1 M 10.4583,7.51042L 13.5796,2.10417L 7.33703,2.10417L 10.4583,7.51042 Z ");
+                        gd2.Brush = new SolidColorBrush(Colors.Blue);
+                        DrawingGroup dg = new DrawingGroup();
+                        dg.Children.Add(gd1);
+                        dg.Children.Add(gd2);
+                        Pen pen = new Pen();
+                        pen.Thickness = 1;
+                        pen.LineJoin = PenLineJoin.Round;
+                        pen.EndLineCap = PenLineCap.Round;
+                        pen.Brush = new SolidColorBrush(Colors.Blue);
+                        Pen pen2 = new Pen();
+                        pen2.Thickness = 1;
+                        pen2.LineJoin = PenLineJoin.Round;
+                        pen2.EndLineCap = PenLineCap.Round;
+                        pen2.Brush = new SolidColorBrush(Colors.Blue);
+                        gd1.Pen = pen;
+                        gd2.Pen = pen2;
+                        DrawingBrush db = new DrawingBrush();
+                        db.ViewboxUnits = BrushMappingMode.Absolute;
+                        db.ViewportUnits = BrushMappingMode.Absolute;
+                        db.Viewport = new Rect(0, 0, 15, 15);
+                        db.Viewbox = new Rect(0, 0, 15, 15);
+                        db.Drawing = dg;
+                        Rectangle rectangle = new Rectangle();
+                        rectangle.Width = 15;
+                        rectangle.Height = 15;
+                        rectangle.Fill = db;
+                        Canvas.SetLeft(rectangle, 65 + slide);
+                        Canvas.SetTop(rectangle, gwl * scale);
+                        canvas.Children.Add(rectangle);
+                    }
+                }
+                // Labels every whole metre strictly above the total depth. A depth that is a whole
+                // number gets its label from the bottom label instead, so it is not printed twice.
+                // For example, Depth 3.5 gives ticks at 1, 2 and 3, then "3.5" at the bottom.
+                for (int i = 1; i < Convert.ToDouble(fildH["Depth"]); i++)//绘制中间刻度
+                {
+                    TextBlock textBlock = new TextBlock();
+                    textBlock.Text = i + "  -";
+                    textBlock.FontSize = 10;
+                    Canvas.SetLeft(textBlock, 5);
+                    Canvas.SetTop(textBlock, i * scale);
+                    canvas.Children.Add(textBlock);
+                }
+                TextBlock Textdibu = new TextBlock();
+                // The label shows the stored Depth value as text, formatted by the current
+                // culture.
+                Textdibu.Text = fildH["Depth"] + "  -";//底部层位深度
+                Textdibu.FontSize = 10;
+                Canvas.SetLeft(Textdibu, 5);
+                Canvas.SetTop(Textdibu, Convert.ToDouble(fildH["Depth"]) * scale);
+                canvas.Children.Add(Textdibu);
+                //柱形图新增
+                for (int i = 0; i < childfrows.Length; i++)
+                {
+                    string bgcolor = childfrows[i]["SFill"].ToString();
+                    double ffrom = Convert.ToDouble(childfrows[i]["Depthfrom"]);
+                    double ffto = Convert.ToDouble(childfrows[i]["Depthto"]);
+
+
+                    Rectangle rectangle = new Rectangle();
+                    rectangle.Width = 40+slide;
+                    rectangle.Height = (ffto - ffrom) * scale;
+                    // An SFill that BrushConverter cannot read throws. An empty string throws as
+                    // well, so every layer needs a colour.
+                    rectangle.Fill =new BrushConverter().ConvertFromString(bgcolor) as SolidColorBrush;
+                    Canvas.SetLeft(rectangle, 25);
+                    Canvas.SetTop(rectangle, ffrom * scale+9);
+                    canvas.Children.Add(rectangle);
+
+                }
+                // Draws the layer patterns with a black outline and numbers the layers from 1 in
+                // the order the child rows come back, not by depth.
+                for (int i = 0; i < childfrows.Length; i++)
+                {
+                    string name = childfrows[i]["SName"].ToString();
+                    string bgcolor = childfrows[i]["SFill"].ToString();
+                    string strokecolor = childfrows[i]["SStrokecolor"].ToString();
+                    string line1 = childfrows[i]["SData1"].ToString();
+                    string line2 = childfrows[i]["SData2"].ToString();
+                    string line3 = childfrows[i]["SData3"].ToString();
+                    string line4 = childfrows[i]["SData4"].ToString();
+
+                    double ffrom = Convert.ToDouble(childfrows[i]["Depthfrom"]);
+                    double ffto = Convert.ToDouble(childfrows[i]["Depthto"]);
+                    // The value is read but never used in the drawing. It is still converted, so a
+                    // DBNull Thickness throws.
+                    double stkthickdata = Convert.ToDouble(childfrows[i]["Thickness"]);
+
+
+                    GeometryDrawing gd1 = new GeometryDrawing();
+                    gd1.Geometry = Geometry.Parse(line1);
+                    gd1.Brush = new BrushConverter().ConvertFromString(bgcolor) as SolidColorBrush;
+                    GeometryDrawing gd2 = new GeometryDrawing();
+                    gd2.Geometry = Geometry.Parse(line2);
+                    gd2.Brush = new BrushConverter().ConvertFromString(bgcolor) as SolidColorBrush;
+                    GeometryDrawing gd3 = new GeometryDrawing();
+                    gd3.Geometry = Geometry.Parse(line3);
+                    gd3.Brush = new BrushConverter().ConvertFromString(bgcolor) as SolidColorBrush;
+                    GeometryDrawing gd4 = new GeometryDrawing();
+                    gd4.Geometry = Geometry.Parse(line4);
+                    gd4.Brush = new BrushConverter().ConvertFromString(bgcolor) as SolidColorBrush;
+                    DrawingGroup dg = new DrawingGroup();
+                    dg.Children.Add(gd1);
+                    dg.Children.Add(gd2);
+                    dg.Children.Add(gd3);
+                    dg.Children.Add(gd4);
+                    Pen pen = new Pen();
+                    pen.Thickness = 1;
+                    pen.LineJoin = PenLineJoin.Round;
+                    pen.EndLineCap = PenLineCap.Round;
+                    // With an empty SStrokecolor the pens have no brush, so only the fills of the
+                    // pattern shapes show.
+                    if (strokecolor != "")
+                    {
+                        pen.Brush = new BrushConverter().ConvertFromString(strokecolor) as SolidColorBrush;
+                    }
+                    Pen pen2 = new Pen();
+                    pen2.Thickness = 1;
+                    pen2.LineJoin = PenLineJoin.Round;
+                    pen2.EndLineCap = PenLineCap.Round;
+                    if (strokecolor != "")
+                    {
+                        pen2.Brush = new BrushConverter().ConvertFromString(strokecolor) as SolidColorBrush;
+                    }
+                    Pen pen3 = new Pen();
+                    pen3.Thickness = 1;
+                    pen3.LineJoin = PenLineJoin.Round;
+                    pen3.EndLineCap = PenLineCap.Round;
+                    if (strokecolor != "")
+                    {
+                        pen3.Brush = new BrushConverter().ConvertFromString(strokecolor) as SolidColorBrush;
+                    }
+                    Pen pen4 = new Pen();
+                    pen4.Thickness = 1;
+                    pen4.LineJoin = PenLineJoin.Round;
+                    pen4.EndLineCap = PenLineCap.Round;
+                    if (strokecolor != "")
+                    {
+                        pen4.Brush = new BrushConverter().ConvertFromString(strokecolor) as SolidColorBrush;
+                    }
+                    gd1.Pen = pen;
+                    gd2.Pen = pen2;
+                    gd3.Pen = pen3;
+                    gd4.Pen = pen4;
+                    DrawingBrush db = new DrawingBrush();
+                    // A 15x15 tile is repeated across the layer rectangle, so SData1 to SData4
+                    // must be written in that 15 px coordinate space.
+                    db.TileMode = TileMode.Tile;
+                    db.ViewboxUnits = BrushMappingMode.Absolute;
+                    db.ViewportUnits = BrushMappingMode.Absolute;
+                    db.Viewport = new Rect(0, 0, 15, 15);
+                    db.Viewbox = new Rect(0, 0, 15, 15);
+                    db.Drawing = dg;
+                    Rectangle rectangle = new Rectangle();
+                    rectangle.Width = 40+ slide;
+                    rectangle.Height = (ffto - ffrom) * scale;
+                    rectangle.Stroke = new SolidColorBrush(Colors.Black);
+                    rectangle.Fill = db;
+                    Canvas.SetLeft(rectangle, 25);
+                    Canvas.SetTop(rectangle, ffrom * scale+9);
+                    canvas.Children.Add(rectangle);
+                    TextBlock textBlock2 = new TextBlock();
+                    textBlock2.Opacity = 0.7;
+                    textBlock2.Width = 55;
+                    textBlock2.VerticalAlignment = VerticalAlignment.Center;
+                    textBlock2.HorizontalAlignment = HorizontalAlignment.Right;
+                    textBlock2.Text = (i + 1).ToString();
+                    textBlock2.FontSize = 14;
+                    textBlock2.FontWeight = FontWeights.Bold;
+                    textBlock2.Foreground = System.Windows.Media.Brushes.Purple;
+                    // Despite the name, this is the vertical position of the number, 1 px below
+                    // the layer top.
+                    double left = ffrom * scale+10;
+                    double width = (ffto - ffrom) * scale;
+                    textBlock2.Height = 20;
+                    Canvas.SetLeft(textBlock2, 30);
+                    Canvas.SetTop(textBlock2, left);
+                    // The number is shown only for layers taller than 20 px, the same as the text
+                    // block's height, so it never overflows a thin layer.
+                    if (width > 20)
+                    {
+                        canvas.Children.Add(textBlock2);
+                    }
+
+                }
+            }
+        }
+
+        #region 基坑-地层-------------------------------------------------
+        //增加样品
+        private void addbhsample_Click(object sender, RoutedEventArgs e)
+        {
+            if (projectcombo.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a project");
+                return;
+            }
+            // TreeSelect chooses which pair of controls, Borehole or SPT, the action works on. Any
+            // other value does nothing.
+            if (TreeSelect == "Borehole")
+            {
+                AddSample(fieldtestnamecombo);
+            }else if (TreeSelect == "SPT")
+            {
+                AddSample(fieldtestnamecombo1);
+            }    
+                
+        }
+        public void AddSample(ListBox listBox)
+        {
+            if (listBox.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a field test");
+                return;
+            }
+            DataRowView Drv = listBox.SelectedItem as DataRowView;
+            // The project ID is read only after the caller has checked that a project is selected.
+            // The dialog gets the selected test row and the shared dataset.
+            Addsample addsample = new Addsample(Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]), Drv, Dset);
+            addsample.ShowDialog();
+        }
+        //编辑样品
+        private void editbhsample_Click(object sender, RoutedEventArgs e)
+        {
+            if (projectcombo.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a project");
+                return;
+            }
+            if (TreeSelect == "Borehole")
+            {
+                EditSample(BHsamplesdatagrid,fieldtestnamecombo);
+            }
+            else if (TreeSelect == "SPT")
+            {
+                EditSample(BHsamplesdatagrid1, fieldtestnamecombo1);
+            }
+        }
+        public void EditSample(SfDataGrid sfDataGrid, ListBox listBox)
+        {
+            if (listBox.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a field test");
+                return;
+            }
+            // The sample passed in is the grid's current item. It can be null when no row is
+            // current, and no check is made here.
+            DataRowView Drv = sfDataGrid.CurrentItem as DataRowView;
+            int ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+            DataRowView Drvcombo = listBox.SelectedItem as DataRowView;
+            Editsample editsample = new Editsample(ID, Drv, Dset, Drvcombo);
+            editsample.ShowDialog();
+        }
+        //删除样品
+        private void delbhsample_Click(object sender, RoutedEventArgs e)
+        {
+            // Unlike add and edit, deletion does not check that a project is selected.
+            if (TreeSelect == "Borehole")
+            {
+                TablerowDel(BHsamplesdatagrid);
+            }
+            else if (TreeSelect == "SPT")
+            {
+                TablerowDel(BHsamplesdatagrid1);
+            }
+        }
+        #endregion
+        #region 基坑-钻孔-------------------------------------------------
+        //增加钻孔
+        private void addbhdrill_Click(object sender, RoutedEventArgs e)
+        {
+            if (projectcombo.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a project");
+                return;
+            }
+            if (TreeSelect == "Borehole")
+            {
+                AddDrill(fieldtestnamecombo);
+            }
+            else if (TreeSelect == "SPT")
+            {
+                AddDrill(fieldtestnamecombo1);
+            }
+        }
+        public void AddDrill(ListBox listBox)
+        {
+            if (listBox.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a field test");
+                return;
+            }
+            int ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+            DataRowView Drv = listBox.SelectedItem as DataRowView;
+            string Name = Drv["Name"].ToString();
+            string Type = Drv["Type"].ToString();
+            // The new run starts with zero depths and diameter, for the user to edit in the grid.
+            // It is linked to the project by ID and to the test by its Name and Type, not by the
+            // test's own key.
+            DataRow row = Dset.BHDrill.NewRow();
+            row["ID"] = ID;
+            row["Type"] = Type;
+            row["Fieldtestname"] = Name;
+            row["Depthfrom"] = 0;
+            row["Depthto"] = 0;
+            row["Diameter"] = 0;
+
+            Dset.BHDrill.Rows.Add(row);
+        }
+        //删除钻孔
+        private void delbhdrill_Click(object sender, RoutedEventArgs e)
+        {
+            if (TreeSelect == "Borehole")
+            {
+                TablerowDel(BHDrillgrid);
+            }
+            else if (TreeSelect == "SPT")
+            {
+                TablerowDel(BHDrillgrid1);
+            }
+        }
+        #endregion
+        #region 基坑-套管-------------------------------------------------
+        //增加套管
+        private void addbhcasing_Click(object sender, RoutedEventArgs e)
+        {
+            // AddCasing is defined elsewhere. The same TreeSelect routing used for samples and
+            // drills applies here.
+            if (projectcombo.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a project");
+                return;
+            }
+            if (TreeSelect == "Borehole")
+            {
+                AddCasing(fieldtestnamecombo);
+            }
+            else if (TreeSelect == "SPT")
+            {
+                AddCasing(fieldtestnamecombo1);
+            }
+        }
+        #endregion
+    }
+}

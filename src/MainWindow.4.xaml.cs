@@ -1,0 +1,826 @@
+using Rallafen;
+using Stimulsoft.Base.Drawing;
+using Stimulsoft.Report;
+using Stimulsoft.Report.Chart;
+using Stimulsoft.Report.Components;
+using Syncfusion.Windows.Shared;
+using System;
+using System.Data;
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using System.Windows.Media.Effects;
+using System.Windows.Shapes;
+using Syncfusion.UI.Xaml.Charts;
+using Grid = System.Windows.Controls.Grid;
+using Path = System.Windows.Shapes.Path;
+using Syncfusion.UI.Xaml.Grid;
+using Windows.BH;
+using ComboBox = System.Windows.Controls.ComboBox;
+
+namespace Rallafen
+{
+    /// <summary>
+    /// Interaction logic for MainWindow.xaml
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        /// <summary>
+        /// Adds a casing row for the selected field test, with depths and diameter set to 0. The
+        /// row is keyed by the ID of the selected project.
+        /// </summary>
+        public void AddCasing(ListBox listBox)
+        {
+            if (listBox.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a field test");
+                return;
+            }
+
+            int Borehole_ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+            DataRowView Selecteddatarow = listBox.SelectedItem as DataRowView;
+
+            string Selecteditemtext = Selecteddatarow["Name"].ToString();
+            string Selecteditemtype = Selecteddatarow["Type"].ToString();
+
+
+            DataRow row = Dset.BHCasing.NewRow();
+            row["ID"] = Borehole_ID;
+            row["Type"] = Selecteditemtype;
+            row["Fieldtestname"] = Selecteditemtext;
+            row["Depthfrom"] = 0;
+            row["Depthto"] = 0;
+            row["Diameter"] = 0;
+
+
+            Dset.BHCasing.Rows.Add(row);
+        }
+
+     
+
+        private void delbhcasing_Click(object sender, RoutedEventArgs e)
+        {
+            if (TreeSelect == "Borehole")
+            {
+                TablerowDel(BHCasinggrid);
+            }
+            else if (TreeSelect == "SPT")
+            {
+                TablerowDel(BHCasinggrid1);
+            }
+        }
+
+        /// <summary>
+        /// Deletes the grid's current row after the user confirms. AcceptChanges is called on the
+        /// whole dataset, so all pending changes across all tables are committed, not only this
+        /// deletion.
+        /// </summary>
+        public void TablerowDel(SfDataGrid dg)
+        {
+            DataRowView dataRow = dg.CurrentItem as DataRowView;
+
+            if (dataRow != null)
+            {
+                MessageBoxResult result = MessageBox.Show("Do you really want to delete selected row?", "Deleting table row", MessageBoxButton.YesNo);
+                if (result == MessageBoxResult.Yes)
+                {
+                    dataRow.Row.Delete();
+                    Dset.AcceptChanges();
+                }
+            }
+            else
+            {
+                MessageBox.Show("Please slect a row");
+            }
+        }
+
+        private void addbhattach_Click(object sender, RoutedEventArgs e)
+        {
+            if (projectcombo.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a project");
+                return;
+            }
+
+            if (TreeSelect == "Borehole")
+            {
+                AddAttach(fieldtestnamecombo);
+            }
+            else if (TreeSelect == "SPT")
+            {
+                AddAttach(fieldtestnamecombo1);
+            }
+            else if (TreeSelect == "CPT")
+            {
+                AddAttach(fieldtestnamecombo2);
+            }
+            else if (TreeSelect == "DCP")
+            {
+                AddAttach(fieldtestnamecombo3);
+            }
+        }
+
+        /// <summary>
+        /// Opens the attachment dialog modally for the selected field test, passing the project ID
+        /// and the shared dataset.
+        /// </summary>
+        public void AddAttach(ListBox listBox)
+        {
+            if (listBox.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a field test");
+                return;
+            }
+            int BoreholeID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+            DataRowView SelecteddataRow = listBox.SelectedItem as DataRowView;
+
+            Attachbh Attachview = new Attachbh(BoreholeID, SelecteddataRow, Dset);
+            Attachview.ShowDialog();
+        }
+
+        private void delbhattach_Click(object sender, RoutedEventArgs e)
+        {
+            if (TreeSelect == "Borehole")
+            {
+                TablerowDel(BHAttachgrid);
+            }
+            else if (TreeSelect == "SPT")
+            {
+                TablerowDel(BHAttachgrid1);
+            }
+            else if (TreeSelect == "CPT")
+            {
+                TablerowDel(BHAttachgrid2);
+            }
+            else if (TreeSelect == "DCP")
+            {
+                TablerowDel(BHAttachgrid3);
+            }
+        }
+
+        /// <summary>
+        /// Adds one centred, word-wrapped text box to the band. It uses the band's units, the given
+        /// rotation and font size, and shrinks the font so the text fits the box.
+        /// </summary>
+        public void reportaddtext(string txt, double startx, double starty, double width, double height, float angle, float fnt, StiDataBand dataBand)
+        {
+            StiText text2 = new StiText();
+            text2.ClientRectangle = new RectangleD(startx, starty, width, height);
+            text2.HorAlignment = Stimulsoft.Base.Drawing.StiTextHorAlignment.Center;
+            text2.WordWrap = true;
+            // A new GUID is used for each component name, so names stay unique when one report
+            // adds many boxes.
+            text2.Name = System.Guid.NewGuid().ToString();
+            text2.Text = txt;
+            text2.Angle = angle;
+            text2.VertAlignment = Stimulsoft.Base.Drawing.StiVertAlignment.Center;
+            text2.Font = new System.Drawing.Font("Times New Roman", fnt);
+            text2.ShrinkFontToFit = true;
+            text2.TextBrush = (StiBrush)(new StiSolidBrush(System.Drawing.Color.Black));
+            text2.Parent = dataBand;
+            dataBand.Components.Add(text2);
+        }
+
+        /// <summary>
+        /// Adds a horizontal line of the given width at a y position. It has a fixed height of
+        /// 0.0254.
+        /// </summary>
+        public void reportaddHLine(double startx, double starty, double width, StiDataBand dataBand)
+        {
+            StiHorizontalLinePrimitive hLine1 = new StiHorizontalLinePrimitive();
+            hLine1.ClientRectangle = new RectangleD(startx, starty, width, 0.0254);
+            hLine1.Name = System.Guid.NewGuid().ToString();
+            hLine1.Parent = dataBand;
+            dataBand.Components.Add(hLine1);
+        }
+        private void RepOnePage_Click(object sender, RoutedEventArgs e)
+        {
+            if (projectcombo.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a project");
+                return;
+            }
+
+            if (TreeSelect == "Borehole")
+            {
+                if (fieldtestnamecombo.SelectedIndex < 0)
+                {
+                    MessageBox.Show("Please select a field test");
+                    return;
+                }
+                DataRowView SelecteddataRow = fieldtestnamecombo.SelectedItem as DataRowView;
+                int Borehole_ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+                string TestType = SelecteddataRow["Type"].ToString();
+                string Fieldtestname = SelecteddataRow["Name"].ToString();
+                // The Borehole and SPT branches both pass 1 here, while CPT passes 2 and DCP
+                // passes 3.
+                int Fieldtestnameidentify = 1;//Borehole
+
+                // The SelectedInsituTest table is emptied and then given one row, so it only ever
+                // holds the test currently being reported.
+                Dset.SelectedInsituTest.Clear();
+                Dset.SelectedInsituTest.Rows.Add(Borehole_ID, TestType, Fieldtestname, Fieldtestnameidentify);
+
+                if (TestType == "Borehole")
+                {
+                    DataRow[] childLayersrows = SelecteddataRow.Row.GetChildRows("FieldTests_BHLayers");
+                    // This converts borehole depth into report units, so that the whole depth
+                    // fills 16.4 units of the band. Example: a Depth of 20 gives zfactor 0.82, and
+                    // a 5 m layer is drawn 4.1 units tall. A Depth of zero divides by zero and
+                    // gives Infinity.
+                    double zfactor = 16.4 / (double)SelecteddataRow["Depth"];
+                    // The log canvas is redrawn at a fixed 665 height before capture, so the
+                    // bitmap scale does not depend on the current window size. The canvas is
+                    // redrawn at its on-screen size once the report is shown.
+                    Showlog(loggcanvas, 665, 8);
+                    // Layout is forced so the canvas reflects the redraw before it is turned into
+                    // a bitmap. Without it, the old layout could end up in the image.
+                    loggcanvas.UpdateLayout();
+                    StiReport report = reportviewer("Rallafen.Reports.BHOnePage.mrt");
+                    StiImage image3 = report.GetComponents()["Image3"] as StiImage;
+                    image3.Stretch = true;
+                    image3.AspectRatio = true;
+                    image3.VertAlignment = Stimulsoft.Base.Drawing.StiVertAlignment.Top;
+                    image3.HorAlignment = Stimulsoft.Base.Drawing.StiHorAlignment.Right;
+                    image3.Image = CreateBitmapFromVisual(loggcanvas, 330, 2250);
+                    StiDataBand DataBand2 = report.GetComponents()["DataBand2"] as StiDataBand;
+
+                    DataTable Stratigtable = new DataTable();
+                    Stratigtable.Columns.Add("Stratigraphy", typeof(string));
+                    Stratigtable.Columns.Add("Thickness", typeof(double));
+                    DataTable RQDtable = new DataTable();
+                    RQDtable.Columns.Add("RQD", typeof(string));
+                    RQDtable.Columns.Add("Thickness", typeof(double));
+                    DataTable Notestable = new DataTable();
+                    Notestable.Columns.Add("Notes", typeof(string));
+                    Notestable.Columns.Add("Thickness", typeof(double));
+                    for (int i = 0; i < childLayersrows.Length; i++)
+                    {
+                        string Stratiglog = childLayersrows[i]["Stratigraphy"].ToString();
+                        string RQDlog = childLayersrows[i]["RQD"].ToString();
+                        string Noteslog = childLayersrows[i]["Notes"].ToString();
+                        double Thicknesslog = (double)childLayersrows[i]["Thickness"];
+                        Stratigtable.Rows.Add(Stratiglog, Thicknesslog);
+                        RQDtable.Rows.Add(RQDlog, Thicknesslog);
+                        Notestable.Rows.Add(Noteslog, Thicknesslog);
+                    }
+
+
+                    //Stratigraphy
+
+                    DataTable mergedTable = Stratigtable.Clone();
+                    // lastMergedRowIndex marks the first merged row still open to merging; rows
+                    // before it are never matched again. So a value only joins with an entry at or
+                    // after the last one added, and an earlier value that reappears lower down
+                    // gets its own block. Example: strata A, A, B, A give blocks A, B, A, not A
+                    // and B.
+                    int lastMergedRowIndex = 0;
+
+                    for (int i = 0; i < Stratigtable.Rows.Count; i++)
+                    {
+                        bool isMerged = false;
+
+                        // Only rows from lastMergedRowIndex onward are searched, which keeps
+                        // merging to consecutive layers and so keeps the blocks in depth order for
+                        // the drawing loops below.
+                        for (int j = lastMergedRowIndex; j < mergedTable.Rows.Count; j++)
+                        {
+                            if (Stratigtable.Rows[i][0].ToString() == mergedTable.Rows[j][0].ToString())
+                            {
+                                // Merge the rows
+                                mergedTable.Rows[j][1] = (double)mergedTable.Rows[j][1] + (double)Stratigtable.Rows[i][1];
+                                // The thickness of the layer just read is added to the open block,
+                                // so a block's height equals the sum of the consecutive layers
+                                // that share its value.
+                                isMerged = true;
+                                break;
+                            }
+                        }
+
+                        if (!isMerged)
+                        {
+                            // No matching row found, add it to the merged table
+                            if (i != 0) { lastMergedRowIndex++; }
+                            mergedTable.ImportRow(Stratigtable.Rows[i]);
+                        }
+                    }
+                    //RQD
+                    DataTable mergedTable1 = RQDtable.Clone();
+                    int lastMergedRowIndex1 = 0;
+
+                    for (int i = 0; i < RQDtable.Rows.Count; i++)
+                    {
+                        bool isMerged = false;
+
+                        for (int j = lastMergedRowIndex1; j < mergedTable1.Rows.Count; j++)
+                        {
+                            if (RQDtable.Rows[i][0].ToString() == mergedTable1.Rows[j][0].ToString())
+                            {
+                                // Merge the rows
+                                mergedTable1.Rows[j][1] = (double)mergedTable1.Rows[j][1] + (double)RQDtable.Rows[i][1];
+                                isMerged = true;
+                                break;
+                            }
+                        }
+
+                        if (!isMerged)
+                        {
+                            // No matching row found, add it to the merged table
+                            if (i != 0) { lastMergedRowIndex1++; }
+                            mergedTable1.ImportRow(RQDtable.Rows[i]);
+                        }
+                    }
+
+                    //Notes
+                    DataTable mergedTable2 = Notestable.Clone();
+                    int lastMergedRowIndex2 = 0;
+
+                    for (int i = 0; i < Notestable.Rows.Count; i++)
+                    {
+                        bool isMerged = false;
+
+                        for (int j = lastMergedRowIndex2; j < mergedTable2.Rows.Count; j++)
+                        {
+                            if (Notestable.Rows[i][0].ToString() == mergedTable2.Rows[j][0].ToString())
+                            {
+                                // Merge the rows
+                                mergedTable2.Rows[j][1] = (double)mergedTable2.Rows[j][1] + (double)Notestable.Rows[i][1];
+                                isMerged = true;
+                                break;
+                            }
+                        }
+
+                        if (!isMerged)
+                        {
+                            // No matching row found, add it to the merged table
+                            if (i != 0) { lastMergedRowIndex2++; }
+                            mergedTable2.ImportRow(Notestable.Rows[i]);
+                        }
+                    }
+
+
+                    // level holds the running depth of stacked blocks in depth units. Each block
+                    // is placed at 2 + level * zfactor, so the bands start 2 units below the top
+                    // of the data band.
+                    double level = 0;
+                    for (int i = 0; i < mergedTable.Rows.Count; i++)
+                    {
+                        // The first block starts at the top offset and gets no separator line.
+                        // Every later block gets a horizontal line at its top edge, which is the
+                        // boundary with the block above.
+                        if (i == 0)
+                        {
+                            string rqdval = mergedTable.Rows[i]["Stratigraphy"].ToString();
+                            double rqdth = (double)mergedTable.Rows[i]["Thickness"];
+                            // Stratigraphy text is rotated 90 degrees so long names fit in the
+                            // 0.8-wide column.
+                            reportaddtext(rqdval, 3, 2, 0.8, zfactor * rqdth, 90, 8, DataBand2);
+
+                            level = level + rqdth;
+                        }
+                        else
+                        {
+                            string rqdval = mergedTable.Rows[i]["Stratigraphy"].ToString();
+                            double rqdth = (double)mergedTable.Rows[i]["Thickness"];
+                            reportaddtext(rqdval, 3, 2 + level * zfactor, 0.8, zfactor * rqdth, 90, 8, DataBand2);
+                            reportaddHLine(3, 2 + level * zfactor, 0.8, DataBand2);
+
+                            level = level + rqdth;
+                        }
+                    }
+
+                    double level1 = 0;
+                    for (int i = 0; i < mergedTable1.Rows.Count; i++)
+                    {
+                        if (i == 0)
+                        {
+                            string rqdval = mergedTable1.Rows[i]["RQD"].ToString();
+                            double rqdth = (double)mergedTable1.Rows[i]["Thickness"];
+                            reportaddtext(rqdval, 5.2, 2, 0.8, zfactor * rqdth, 0, 8, DataBand2);
+
+                            level1 = level1 + rqdth;
+                        }
+                        else
+                        {
+                            string rqdval = mergedTable1.Rows[i]["RQD"].ToString();
+                            double rqdth = (double)mergedTable1.Rows[i]["Thickness"];
+                            reportaddtext(rqdval, 5.2, 2 + level1 * zfactor, 0.8, zfactor * rqdth, 0, 8, DataBand2);
+                            reportaddHLine(5.2, 2 + level1 * zfactor, 0.8, DataBand2);
+
+                            level1 = level1 + rqdth;
+                        }
+                    }
+
+                    double level2 = 0;
+                    for (int i = 0; i < mergedTable2.Rows.Count; i++)
+                    {
+                        if (i == 0)
+                        {
+                            string rqdval = mergedTable2.Rows[i]["Notes"].ToString();
+                            double rqdth = (double)mergedTable2.Rows[i]["Thickness"];
+                            reportaddtext(rqdval, 16.2, 2, 2.4, zfactor * rqdth, 0, 8, DataBand2);
+
+                            level2 = level2 + rqdth;
+                        }
+                        else
+                        {
+                            string rqdval = mergedTable2.Rows[i]["Notes"].ToString();
+                            double rqdth = (double)mergedTable2.Rows[i]["Thickness"];
+                            reportaddtext(rqdval, 16.2, 2 + level2 * zfactor, 2.4, zfactor * rqdth, 0, 8, DataBand2);
+                            reportaddHLine(16.2, 2 + level2 * zfactor, 2.4, DataBand2);
+
+                            level2 = level2 + rqdth;
+                        }
+                    }
+
+
+
+                    double level3 = 0;
+                    // Classification, depth and description are drawn from the raw layer rows and
+                    // are not merged, so each layer keeps its own cell even when neighbouring
+                    // layers share values.
+                    for (int i = 0; i < childLayersrows.Length; i++)
+                    {
+                        string ASTMClassificationlog = childLayersrows[i]["ClassASTM"].ToString();
+                        string Depthlog = childLayersrows[i]["Depth"].ToString();
+                        // The layer description is shown as the SName value, a colon, then the
+                        // LayerDescription text.
+                        string LayerTypeandDescriptionlog = childLayersrows[i]["SName"].ToString() + ": " + childLayersrows[i]["LayerDescription"].ToString();
+                        double Thicknesslog = (double)childLayersrows[i]["Thickness"];
+                        if (i == 0)
+                        {
+                            reportaddtext(ASTMClassificationlog, 3.8, 2, 1.4, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddtext(Depthlog, 6, 2, 1.8, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddtext(LayerTypeandDescriptionlog, 7.8, 2, 8.4, zfactor * Thicknesslog, 0, 8, DataBand2);
+
+                            level3 = level3 + Thicknesslog;
+                        }
+                        else
+                        {
+                            reportaddtext(ASTMClassificationlog, 3.8, 2 + level3 * zfactor, 1.4, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddtext(Depthlog, 6, 2 + level3 * zfactor, 1.8, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddtext(LayerTypeandDescriptionlog, 7.8, 2 + level3 * zfactor, 8.4, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddHLine(3.8, 2 + level3 * zfactor, 1.4, DataBand2);
+                            reportaddHLine(6, 2 + level3 * zfactor, 1.8, DataBand2);
+                            reportaddHLine(7.8, 2 + level3 * zfactor, 8.4, DataBand2);
+                            level3 = level3 + Thicknesslog;
+                        }
+                    }
+
+
+
+
+                    report.RenderWithWpf();
+                    report.ShowWithWpf();
+                    // The on-screen log is restored from the canvas's current height, minus 20,
+                    // after the fixed-size render used for the report image.
+                    Showlog(loggcanvas, loggcanvas.ActualHeight - 20, 10);
+                    
+                }
+             
+
+            }
+
+            else if (TreeSelect == "SPT")
+            {
+                if (fieldtestnamecombo1.SelectedIndex < 0)
+                {
+                    MessageBox.Show("Please select a field test");
+                    return;
+                }
+                DataRowView SelecteddataRow = fieldtestnamecombo1.SelectedItem as DataRowView;
+                int Borehole_ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+                // TestType is set to SPT here and not read from the row, so the check below is
+                // always true.
+                string TestType = "SPT";
+                string Fieldtestname = SelecteddataRow["Name"].ToString();
+                int Fieldtestnameidentify = 1;//SPT
+
+                Dset.SelectedInsituTest.Clear();
+                Dset.SelectedInsituTest.Rows.Add(Borehole_ID, TestType, Fieldtestname, Fieldtestnameidentify);
+
+                if (TestType == "SPT")
+                {
+                    DataRow[] childLayersrows = SelecteddataRow.Row.GetChildRows("FieldTests_BHLayers");
+                    // Here the full depth is scaled to 15.8 report units, which is less than the
+                    // 16.4 the borehole report uses. Example: a Depth of 10 gives zfactor 1.58.
+                    double zfactor = 15.8 / (double)SelecteddataRow["Depth"];
+                    Showlog(loggcanvas1, 665, 8);
+                    
+                    loggcanvas1.UpdateLayout();
+                    StiReport report = reportviewer("Rallafen.Reports.SPTOnePage.mrt");
+                    StiImage image3 = report.GetComponents()["Image3"] as StiImage;
+                    image3.Stretch = true;
+                    image3.AspectRatio = true;
+                    image3.VertAlignment = Stimulsoft.Base.Drawing.StiVertAlignment.Top;
+                    image3.HorAlignment = Stimulsoft.Base.Drawing.StiHorAlignment.Right;
+                    image3.Image = CreateBitmapFromVisual(loggcanvas1, 330, 2250);
+                    StiImage image5 = report.GetComponents()["Image5"] as StiImage;
+                    image5.Stretch = true;
+                    image5.AspectRatio = true;
+                    image5.VertAlignment = Stimulsoft.Base.Drawing.StiVertAlignment.Top;
+                    image5.HorAlignment = Stimulsoft.Base.Drawing.StiHorAlignment.Right;
+                    // The SPT chart is captured into Image5 at the given size, to sit beside the
+                    // log image.
+                    addimage(sptchartgrid, (int)150, (int)850, image5, sptchart);
+
+                    StiDataBand DataBand2 = report.GetComponents()["DataBand2"] as StiDataBand;
+
+                    DataTable Stratigtable = new DataTable();
+                    Stratigtable.Columns.Add("Stratigraphy", typeof(string));
+                    Stratigtable.Columns.Add("Thickness", typeof(double));
+                    DataTable RQDtable = new DataTable();
+                    RQDtable.Columns.Add("RQD", typeof(string));
+                    RQDtable.Columns.Add("Thickness", typeof(double));
+                    DataTable Notestable = new DataTable();
+                    Notestable.Columns.Add("Notes", typeof(string));
+                    Notestable.Columns.Add("Thickness", typeof(double));
+                    for (int i = 0; i < childLayersrows.Length; i++)
+                    {
+                        string Stratiglog = childLayersrows[i]["Stratigraphy"].ToString();
+                        string RQDlog = childLayersrows[i]["RQD"].ToString();
+                        string Noteslog = childLayersrows[i]["Notes"].ToString();
+                        double Thicknesslog = (double)childLayersrows[i]["Thickness"];
+                        Stratigtable.Rows.Add(Stratiglog, Thicknesslog);
+                        RQDtable.Rows.Add(RQDlog, Thicknesslog);
+                        Notestable.Rows.Add(Noteslog, Thicknesslog);
+                    }
+
+
+                    //Stratigraphy
+
+                    DataTable mergedTable = Stratigtable.Clone();
+                    int lastMergedRowIndex = 0;
+
+                    for (int i = 0; i < Stratigtable.Rows.Count; i++)
+                    {
+                        bool isMerged = false;
+
+                        for (int j = lastMergedRowIndex; j < mergedTable.Rows.Count; j++)
+                        {
+                            if (Stratigtable.Rows[i][0].ToString() == mergedTable.Rows[j][0].ToString())
+                            {
+                                // Merge the rows
+                                mergedTable.Rows[j][1] = (double)mergedTable.Rows[j][1] + (double)Stratigtable.Rows[i][1];
+                                isMerged = true;
+                                break;
+                            }
+                        }
+
+                        if (!isMerged)
+                        {
+                            // No matching row found, add it to the merged table
+                            if (i != 0) { lastMergedRowIndex++; }
+                            mergedTable.ImportRow(Stratigtable.Rows[i]);
+                        }
+                    }
+                    //RQD
+                    DataTable mergedTable1 = RQDtable.Clone();
+                    int lastMergedRowIndex1 = 0;
+
+                    for (int i = 0; i < RQDtable.Rows.Count; i++)
+                    {
+                        bool isMerged = false;
+
+                        for (int j = lastMergedRowIndex1; j < mergedTable1.Rows.Count; j++)
+                        {
+                            if (RQDtable.Rows[i][0].ToString() == mergedTable1.Rows[j][0].ToString())
+                            {
+                                // Merge the rows
+                                mergedTable1.Rows[j][1] = (double)mergedTable1.Rows[j][1] + (double)RQDtable.Rows[i][1];
+                                isMerged = true;
+                                break;
+                            }
+                        }
+
+                        if (!isMerged)
+                        {
+                            // No matching row found, add it to the merged table
+                            if (i != 0) { lastMergedRowIndex1++; }
+                            mergedTable1.ImportRow(RQDtable.Rows[i]);
+                        }
+                    }
+
+                    //Notes
+                    DataTable mergedTable2 = Notestable.Clone();
+                    int lastMergedRowIndex2 = 0;
+
+                    for (int i = 0; i < Notestable.Rows.Count; i++)
+                    {
+                        bool isMerged = false;
+
+                        for (int j = lastMergedRowIndex2; j < mergedTable2.Rows.Count; j++)
+                        {
+                            if (Notestable.Rows[i][0].ToString() == mergedTable2.Rows[j][0].ToString())
+                            {
+                                // Merge the rows
+                                mergedTable2.Rows[j][1] = (double)mergedTable2.Rows[j][1] + (double)Notestable.Rows[i][1];
+                                isMerged = true;
+                                break;
+                            }
+                        }
+
+                        if (!isMerged)
+                        {
+                            // No matching row found, add it to the merged table
+                            if (i != 0) { lastMergedRowIndex2++; }
+                            mergedTable2.ImportRow(Notestable.Rows[i]);
+                        }
+                    }
+
+
+                    double level = 0;
+                    for (int i = 0; i < mergedTable.Rows.Count; i++)
+                    {
+                        if (i == 0)
+                        {
+                            string rqdval = mergedTable.Rows[i]["Stratigraphy"].ToString();
+                            double rqdth = (double)mergedTable.Rows[i]["Thickness"];
+                            reportaddtext(rqdval, 6.4, 2, 0.8, zfactor * rqdth, 90, 8, DataBand2);
+
+                            level = level + rqdth;
+                        }
+                        else
+                        {
+                            string rqdval = mergedTable.Rows[i]["Stratigraphy"].ToString();
+                            double rqdth = (double)mergedTable.Rows[i]["Thickness"];
+                            reportaddtext(rqdval, 6.4, 2 + level * zfactor, 0.8, zfactor * rqdth, 90, 8, DataBand2);
+                            reportaddHLine(6.4, 2 + level * zfactor, 0.8, DataBand2);
+
+                            level = level + rqdth;
+                        }
+                    }
+
+                    double level1 = 0;
+                    for (int i = 0; i < mergedTable1.Rows.Count; i++)
+                    {
+                        if (i == 0)
+                        {
+                            string rqdval = mergedTable1.Rows[i]["RQD"].ToString();
+                            double rqdth = (double)mergedTable1.Rows[i]["Thickness"];
+                            reportaddtext(rqdval, 8.6, 2, 0.8, zfactor * rqdth, 0, 8, DataBand2);
+
+                            level1 = level1 + rqdth;
+                        }
+                        else
+                        {
+                            string rqdval = mergedTable1.Rows[i]["RQD"].ToString();
+                            double rqdth = (double)mergedTable1.Rows[i]["Thickness"];
+                            reportaddtext(rqdval, 8.6, 2 + level1 * zfactor, 0.8, zfactor * rqdth, 0, 8, DataBand2);
+                            reportaddHLine(8.6, 2 + level1 * zfactor, 0.8, DataBand2);
+
+                            level1 = level1 + rqdth;
+                        }
+                    }
+
+                    double level2 = 0;
+                    for (int i = 0; i < mergedTable2.Rows.Count; i++)
+                    {
+                        if (i == 0)
+                        {
+                            string rqdval = mergedTable2.Rows[i]["Notes"].ToString();
+                            double rqdth = (double)mergedTable2.Rows[i]["Thickness"];
+                            reportaddtext(rqdval, 16.2, 2, 2.4, zfactor * rqdth, 0, 8, DataBand2);
+
+                            level2 = level2 + rqdth;
+                        }
+                        else
+                        {
+                            string rqdval = mergedTable2.Rows[i]["Notes"].ToString();
+                            double rqdth = (double)mergedTable2.Rows[i]["Thickness"];
+                            reportaddtext(rqdval, 16.2, 2 + level2 * zfactor, 2.4, zfactor * rqdth, 0, 8, DataBand2);
+                            reportaddHLine(16.2, 2 + level2 * zfactor, 2.4, DataBand2);
+
+                            level2 = level2 + rqdth;
+                        }
+                    }
+
+
+
+                    double level3 = 0;
+                    for (int i = 0; i < childLayersrows.Length; i++)
+                    {
+                        string ASTMClassificationlog = childLayersrows[i]["ClassASTM"].ToString();
+                        string Depthlog = childLayersrows[i]["Depth"].ToString();
+                        string LayerTypeandDescriptionlog = childLayersrows[i]["SName"].ToString() + ": " + childLayersrows[i]["LayerDescription"].ToString();
+                        double Thicknesslog = (double)childLayersrows[i]["Thickness"];
+                        if (i == 0)
+                        {
+                            reportaddtext(ASTMClassificationlog, 7.2, 2, 1.4, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddtext(Depthlog, 9.4, 2, 1.8, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddtext(LayerTypeandDescriptionlog, 11.2, 2, 5, zfactor * Thicknesslog, 0, 8, DataBand2);
+
+                            level3 = level3 + Thicknesslog;
+                        }
+                        else
+                        {
+                            reportaddtext(ASTMClassificationlog, 7.2, 2 + level3 * zfactor, 1.4, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddtext(Depthlog, 9.4, 2 + level3 * zfactor, 1.8, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddtext(LayerTypeandDescriptionlog, 11.2, 2 + level3 * zfactor, 5, zfactor * Thicknesslog, 0, 8, DataBand2);
+
+                            reportaddHLine(7.2, 2 + level3 * zfactor, 1.4, DataBand2);
+                            reportaddHLine(9.4, 2 + level3 * zfactor, 1.8, DataBand2);
+                            reportaddHLine(11.2, 2 + level3 * zfactor, 5, DataBand2);
+                            level3 = level3 + Thicknesslog;
+                        }
+                    }
+
+                    report.RenderWithWpf();
+                    report.ShowWithWpf();
+                    Showlog(loggcanvas1, loggcanvas1.ActualHeight - 20, 10);
+
+                }
+
+
+            }
+            else if (TreeSelect == "CPT")
+            {
+                if (fieldtestnamecombo2.SelectedIndex < 0)
+                {
+                    MessageBox.Show("Please select a field test");
+                    return;
+                }
+                DataRowView SelecteddataRow = fieldtestnamecombo2.SelectedItem as DataRowView;
+                int Borehole_ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+                string TestType = "CPT";
+                string Fieldtestname = SelecteddataRow["Name"].ToString();
+                int Fieldtestnameidentify = 2;//CPT
+
+                Dset.SelectedInsituTest.Clear();
+                Dset.SelectedInsituTest.Rows.Add(Borehole_ID, TestType, Fieldtestname, Fieldtestnameidentify);
+                if (TestType == "CPT")
+                {
+                    StiReport report = reportviewer("Rallafen.Reports.CPTOnePage.mrt");
+                    // For CPT and DCP the full depth is used directly as the chart axis maximum,
+                    // not as a scale factor. Every depth chart therefore runs from 0 to the test
+                    // depth.
+                    double zfactor = (double)SelecteddataRow["Depth"];
+                    StiChart chart1 = report.GetComponentByName("Chart1") as StiChart;
+                    IStiYAxis YAxis1 = ((StiAxisArea)chart1.Area).YAxis;
+                    YAxis1.StartFromZero = true;
+                    // Automatic ranging is turned off so that all charts share the same 0 to depth
+                    // span and their depths line up across the page.
+                    YAxis1.Range.Auto = false;
+                    YAxis1.Range.Minimum = 0;
+                    YAxis1.Range.Maximum = zfactor;
+                    StiChart chart2 = report.GetComponentByName("Chart2") as StiChart;
+                    IStiYAxis YAxis2 = ((StiAxisArea)chart2.Area).YAxis;
+                    YAxis2.StartFromZero = true;
+                    YAxis2.Range.Auto = false;
+                    YAxis2.Range.Minimum = 0;
+                    YAxis2.Range.Maximum = zfactor;
+                    StiChart chart3 = report.GetComponentByName("Chart3") as StiChart;
+                    IStiYAxis YAxis3 = ((StiAxisArea)chart3.Area).YAxis;
+                    YAxis3.StartFromZero = true;
+                    YAxis3.Range.Auto = false;
+                    YAxis3.Range.Minimum = 0;
+                    YAxis3.Range.Maximum = zfactor;
+
+
+                    report.RenderWithWpf();
+                    report.ShowWithWpf();
+                }
+            }
+            else if (TreeSelect == "DCP")
+            {
+                if (fieldtestnamecombo3.SelectedIndex < 0)
+                {
+                    MessageBox.Show("Please select a field test");
+                    return;
+                }
+                DataRowView SelecteddataRow = fieldtestnamecombo3.SelectedItem as DataRowView;
+                int Borehole_ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+                string TestType = "DCP";
+                string Fieldtestname = SelecteddataRow["Name"].ToString();
+                int Fieldtestnameidentify = 3;//DCP
+
+                Dset.SelectedInsituTest.Clear();
+                Dset.SelectedInsituTest.Rows.Add(Borehole_ID, TestType, Fieldtestname, Fieldtestnameidentify);
+                if (TestType == "DCP")
+                {
+                    StiReport report = reportviewer("Rallafen.Reports.DCPOnePage.mrt");
+                    double zfactor = (double)SelecteddataRow["Depth"];
+                    StiChart chart1 = report.GetComponentByName("Chart1") as StiChart;
+                    IStiYAxis YAxis1 = ((StiAxisArea)chart1.Area).YAxis;
+                    YAxis1.StartFromZero = true;
+                    YAxis1.Range.Auto = false;
+                    YAxis1.Range.Minimum = 0;
+                    YAxis1.Range.Maximum = zfactor;
+
+                    StiChart chart3 = report.GetComponentByName("Chart3") as StiChart;
+                    IStiYAxis YAxis3 = ((StiAxisArea)chart3.Area).YAxis;
+                    YAxis3.StartFromZero = true;
+                    YAxis3.Range.Auto = false;
+                    YAxis3.Range.Minimum = 0;
+                    YAxis3.Range.Maximum = zfactor;
+
+
+                    report.RenderWithWpf();
+                    report.ShowWithWpf();
+                }
+            }
+        }
+
+    }
+}

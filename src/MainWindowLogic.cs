@@ -1,0 +1,1116 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+namespace Rallafen
+{
+    public partial class MainWindow
+    {
+        /// <summary>
+        /// Returns seven values for a footing B by L, in the order listed at the end of the method.
+        /// It reads the inputs from the window controls and from the first row of Dset.info. It
+        /// also writes the chosen factor methods back into that row, and writes phiplain into the
+        /// layer or info rows.
+        /// </summary>
+        public List<double> Qu(double B, double L)
+        {
+            // Accepting it before to calculate
+            Dset.info.AcceptChanges();
+            Dset.layers.AcceptChanges();
+            List<double> result = new List<double>();
+            double strshallowqt = 0, Sqtlvl = 0, qallow = 0, ScpQ = 0, kowq = 0, ScsQ = 0, NetQu = 0;
+            string NcV = Nccombo.Text.ToString();
+            string NqV = Nqcombo.Text.ToString();
+            string NgammaV = ngammacombo.Text.ToString();
+            string ShapeV = shapecombo.Text.ToString();
+            string DepthV = depthcombo.Text.ToString();
+            string InclV = Inccombo.Text.ToString();
+            // The selections are stored in the info row first. The factor names compared below are
+            // then read back from that row.
+            Dset.info.Rows[0]["nc"] = NcV;
+            Dset.info.Rows[0]["nq"] = NqV;
+            Dset.info.Rows[0]["ngamma"] = NgammaV;
+            Dset.info.Rows[0]["shape"] = ShapeV;
+            Dset.info.Rows[0]["depth"] = DepthV;
+            Dset.info.Rows[0]["strinclination"] = InclV;
+            string Nc = Dset.info.Rows[0]["nc"].ToString();
+            string Nq = Dset.info.Rows[0]["nq"].ToString();
+            string Ngamma = Dset.info.Rows[0]["ngamma"].ToString();
+            string Shape = Dset.info.Rows[0]["shape"].ToString();
+            string Depth = Dset.info.Rows[0]["depth"].ToString();
+            string Inc = Dset.info.Rows[0]["strinclination"].ToString();
+            // The row value must be a boxed bool. A null or DBNull would throw here.
+            bool plainstrainq = (bool)Dset.info.Rows[0]["plainstrain"];
+            // IsChecked is a nullable bool, so an indeterminate checkbox would throw on the cast.
+            bool autoparam = (bool)autoparamcheckbox.IsChecked;
+            bool ignoreelastic = (bool)ignoreelasticcheckbox.IsChecked;
+            bool kowsearchq = (bool)scpthreedimensionbool.IsChecked;
+            bool SecondaryQ = (bool)secondaryconsbool.IsChecked;
+            double df0calc = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
+            double verticalal = Convert.ToDouble(verticalload.Text.ToString());
+            // Eccentricity is entered as a percentage of the side. For example, 10 % of B = 2
+            // gives 0.2, and the effective width is then 2 - 2 × 0.2 = 1.6.
+            double eccb = Convert.ToDouble(eccbgraph.Text.ToString()) * B / 100;
+            double eccl = Convert.ToDouble(ecclgraph.Text.ToString()) * L / 100;
+            double inc = Convert.ToDouble(incgraph.Text.ToString());
+            double dw = Convert.ToDouble(Dset.info.Rows[0]["dw"].ToString());
+            double fs = Convert.ToDouble(Dset.info.Rows[0]["fs"].ToString());
+            double consaa = Convert.ToDouble(consa.Text.ToString());
+            double irr = Convert.ToDouble(Ir.Text.ToString());
+            // Index 0 of the rigid/flexible choice forces the factor to 1, whatever is typed in
+            // Ir.
+            if (rigidorflexiblecombo.SelectedIndex == 0)
+            {
+                irr = 1;
+            }
+            double allsett = Convert.ToDouble(allS.Text.ToString());
+            if (autoparamcheckbox.IsChecked == true)
+            {
+                double altcalc = Convert.ToDouble(Dset.info.Rows[0]["totalthickness"].ToString());
+            }
+            // eqn selects the effective-area case: 0 for no positive eccentricity, 1 for width
+            // only, 2 for length only, 3 for both. A zero or negative eccentricity on both sides
+            // falls into case 0, which uses the full B and L.
+            int eqn = 0;
+            if ((eccb > 0) & (eccl == 0))
+            {
+                eqn = 1;
+            }
+            else if ((eccb == 0) & (eccl > 0))
+            {
+                eqn = 2;
+            }
+            else if ((eccb > 0) & (eccl > 0))
+            {
+                eqn = 3;
+            }
+            double strphiq = 0, strcq = 0, strgammaq = 0;
+            if (autoparamcheckbox.IsChecked == true)
+            {
+                if (plainstrainq == true)
+                {
+                    foreach (DataRow soilrow in Dset.layers.Rows)
+                    {
+                        double phirowq = (double)soilrow["phi"];
+                        // Plane-strain correction of phi. For B/L = 0.5 the factor is 1.1 - 0.05 =
+                        // 1.05, so phi 30 becomes 31.5. When B = L the factor is 1.0.
+                        soilrow["phiplain"] = phirowq * (1.1 - 0.1 * B / L);
+                    }
+                    for (int i = 0; i < Dset.layers.Rows.Count; i++)
+                    {
+                        double ss = Convert.ToDouble(Dset.layers.Rows[i]["phiplain"]);
+                        double dd = Convert.ToDouble(Dset.layers.Rows[i]["phi"]);
+                    }
+                    if (df0calc > 0)
+                    {
+                        // Average over the zone from depth df to df + B below the base. It is
+                        // taken as the depth-weighted average to df + B, minus the part above df.
+                        // For example, with df 1, B 2, an average of 28 to depth 3 and 25 to depth
+                        // 1, the result is (28 × 3 - 25 × 1) / 2 = 29.5.
+                        strphiq = (AverageValue(B + df0calc, "phiplain") * (B + df0calc) - AverageValue(df0calc, "phiplain") * df0calc) / (B);
+                    }
+                    else
+                    {
+                        // With no embedment the zone simply runs from the surface to depth B.
+                        strphiq = AverageValue(B, "phiplain");
+                    }
+                    if (df0calc > 0)
+                    {
+                        strcq = (AverageValue(B + df0calc, "c") * (B + df0calc) - AverageValue(df0calc, "c") * df0calc) / (B);
+                    }
+                    else
+                    {
+                        strcq = AverageValue(B, "c");
+                    }
+                    if (df0calc > 0)
+                    {
+                        strgammaq = (AverageValue(B + df0calc, "gamma") * (B + df0calc) - AverageValue(df0calc, "gamma") * df0calc) / (B);
+                    }
+                    else
+                    {
+                        strgammaq = AverageValue(B, "gamma");
+                    }
+                }
+                else
+                {
+                    if (df0calc > 0)
+                    {
+                        strphiq = (AverageValue(B + df0calc, "phi") * (B + df0calc) - AverageValue(df0calc, "phi") * df0calc) / (B);
+                    }
+                    else
+                    {
+                        strphiq = AverageValue(B, "phi");
+                    }
+                    if (df0calc > 0)
+                    {
+                        strcq = (AverageValue(B + df0calc, "c") * (B + df0calc) - AverageValue(df0calc, "c") * df0calc) / (B);
+                    }
+                    else
+                    {
+                        strcq = AverageValue(B, "c");
+                    }
+                    if (df0calc > 0)
+                    {
+                        strgammaq = (AverageValue(B + df0calc, "gamma") * (B + df0calc) - AverageValue(df0calc, "gamma") * df0calc) / (B);
+                    }
+                    else
+                    {
+                        strgammaq = AverageValue(B, "gamma");
+                    }
+                }
+            }
+            else
+            {
+                if (plainstrainq == true)
+                {
+                    // we decided to not do auto for this
+                    double phirowq = (double)Dset.info.Rows[0]["phi"];
+                    Dset.info.Rows[0]["phiplain"] = phirowq * (1.1 - 0.1 * B / L);
+                    strphiq = (double)Dset.info.Rows[0]["phiplain"];
+                    strgammaq = (double)Dset.info.Rows[0]["gamma"];
+                    strcq = (double)Dset.info.Rows[0]["c"];
+                }
+                else
+                {
+                    strphiq = (double)Dset.info.Rows[0]["phi"];
+                    strgammaq = (double)Dset.info.Rows[0]["gamma"];
+                    strcq = (double)Dset.info.Rows[0]["c"];
+                }
+            }
+            // df could be negative or zero or positive
+            double gammamultidfq, gammamultidfq2, deltadfq, surchargeq;
+            // Water table at or above the base. Soil above the water uses the dry weight and soil
+            // below uses the submerged weight (saturated - 9.8). The weight below the base becomes
+            // fully submerged.
+            if ((dw >= 0) & (dw <= df0calc))
+            {
+                if (autoparamcheckbox.IsChecked == false)
+                {
+                    gammamultidfq = (double)Dset.info.Rows[0]["gammasat"];
+                }
+                else
+                {
+                    gammamultidfq = strgammaq;
+                }
+                deltadfq = df0calc - dw;
+                // For example, with dw 1, df 2, gamma 18 and gammasat 20, the surcharge is 1 × 18
+                // + 1 × 10.2 = 28.2.
+                surchargeq = dw * strgammaq + deltadfq * (gammamultidfq - 9.8);
+                // This is overwritten after its use in the surcharge, so the surcharge keeps the
+                // dry weight above the water.
+                strgammaq = gammamultidfq - 9.8;
+            }
+            else if ((dw > df0calc) & (dw <= (df0calc + B)))
+            {
+                if (autoparamcheckbox.IsChecked == false)
+                {
+                    gammamultidfq2 = (double)Dset.info.Rows[0]["gammasat"];
+                }
+                else
+                {
+                    gammamultidfq2 = strgammaq;
+                }
+                surchargeq = strgammaq * df0calc;
+                // For example, with gamma 18, gammasat 20, B 2 and dw 1 below the base: 10.2 + 0.5
+                // × 7.8 = 14.1.
+                strgammaq = gammamultidfq2 - 9.8 + (dw - df0calc) / B * (9.8 + strgammaq - gammamultidfq2);
+            }
+            else
+            {
+                // Water deeper than df + B, or with a negative dw, leaves the weights unchanged.
+                surchargeq = strgammaq * df0calc;
+            }
+
+            double NQ, NC, NGAMMA;
+            // KP is Nq = tan²(45 + phi/2) × e^(pi tan phi), with phi in degrees. For phi 30 it is
+            // about 18.4, which gives Nc of about 30.1.
+            double KP = Math.Pow(Math.Tan(Math.PI / 4 + (strphiq / 2) * (Math.PI / 180)), 2) * Math.Pow(Math.E, Math.PI * Math.Tan(strphiq * (Math.PI / 180)));
+            if (strphiq == 0)
+            {
+                // cot(phi) is undefined at phi 0, so the limit pi + 2, about 5.14, is used.
+                NC = Math.PI + 2;
+            }
+            else
+            {
+                NC = (KP - 1) * (1 / Math.Tan(strphiq * (Math.PI / 180)));
+            }
+            NQ = KP;
+            // NY stays 0 for any Ngamma text not listed, which removes the weight term entirely.
+            double NY = 0;
+            // Ngamma
+            if (Ngamma == "Meyerhof (1963)")
+            {
+                // For example, Meyerhof with phi 30 gives 17.4 × tan 42°, about 15.7.
+                NY = (KP - 1) * Math.Tan(1.4 * strphiq * (Math.PI / 180));
+            }
+            else if (Ngamma == "Hansen (1970)")
+            {
+                NY = 1.5 * (KP - 1) * Math.Tan(strphiq * (Math.PI / 180));
+            }
+            else if (Ngamma == "Vesic (1973)")
+            {
+                NY = 2 * (KP + 1) * Math.Tan(strphiq * (Math.PI / 180));
+            }
+            else if (Ngamma == "Biarez (1961)")
+            {
+                NY = 1.8 * (KP - 1) * Math.Tan(strphiq * (Math.PI / 180));
+            }
+            else if (Ngamma == "Booker (1969)")
+            {
+                NY = 0.1045 * Math.Pow(Math.E, 9.6 * strphiq * (Math.PI / 180));
+            }
+            else if (Ngamma == "Michalowski (1997)")
+            {
+                NY = Math.Tan(strphiq * (Math.PI / 180)) * Math.Pow(Math.E, (0.66 + 5.1 * Math.Tan(strphiq * (Math.PI / 180))));
+            }
+            else if (Ngamma == "Hijaj et al. (2005)")
+            {
+                NY = Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 0.4 * Math.PI) * Math.Pow(Math.E, (Math.PI / 6 + Math.PI * Math.PI / 2 * Math.Tan(strphiq * (Math.PI / 180))));
+            }
+            else if (Ngamma == "Martin (2005)")
+            {
+                NY = (KP - 1) * Math.Tan(1.32 * strphiq * (Math.PI / 180));
+            }
+            // Depth Factors
+            double DC = 0, DQ = 0, DGAMMA = 0;
+            if (Depth == "Hansen (1970)")
+            {
+                // Up to df/B = 1 the depth ratio is used directly. Beyond that, atan(df/B) in
+                // radians is used, so the factor grows only slowly with depth.
+                if (df0calc / B <= 1)
+                {
+                    if (strphiq == 0)
+                    {
+                        DC = 1 + 0.4 * (df0calc / B);
+                        DQ = 1;
+                        DGAMMA = 1;
+                    }
+                    else
+                    {
+                        DQ = 1 + 2 * Math.Tan(strphiq * (Math.PI / 180)) * Math.Pow(1 - Math.Sin(strphiq * (Math.PI / 180)), 2) * (df0calc / B);
+                        // DC is derived from DQ: DC = DQ - (1 - DQ) / (Nc tan phi). It therefore
+                        // relies on NC having been computed first.
+                        DC = DQ - (1 - DQ) / (NC * Math.Tan(strphiq * (Math.PI / 180)));
+                        DGAMMA = 1;
+                    }
+                }
+                else
+                {
+                    if (strphiq == 0)
+                    {
+                        DC = 1 + 0.4 * Math.Atan(df0calc / B);
+                        DQ = 1;
+                        DGAMMA = 1;
+                    }
+                    else
+                    {
+                        DQ = 1 + 2 * Math.Tan(strphiq * (Math.PI / 180)) * Math.Pow(1 - Math.Sin(strphiq * (Math.PI / 180)), 2) * (Math.Atan(df0calc / B));
+                        DC = DQ - (1 - DQ) / (NC * Math.Tan(strphiq * (Math.PI / 180)));
+                        DGAMMA = 1;
+                    }
+                }
+            }
+            else if (Depth == "Vesic (1975)")
+            {
+                if (df0calc / B <= 1)
+                {
+                    if (strphiq == 0)
+                    {
+                        DC = 1 + 0.4 * (df0calc / B);
+                        DQ = 1;
+                        DGAMMA = 1;
+                    }
+                    else
+                    {
+                        DQ = 1 + 2 * Math.Tan(strphiq * (Math.PI / 180)) * Math.Pow(1 - Math.Sin(strphiq * (Math.PI / 180)), 2) * (df0calc / B);
+                        DC = DQ - (1 - DQ) / (NC * Math.Tan(strphiq * (Math.PI / 180)));
+                        DGAMMA = 1;
+                    }
+                }
+                else
+                {
+                    if (strphiq == 0)
+                    {
+                        DC = 1 + 0.4 * Math.Atan(df0calc / B);
+                        DQ = 1;
+                        DGAMMA = 1;
+                    }
+                    else
+                    {
+                        DQ = 1 + 2 * Math.Tan(strphiq * (Math.PI / 180)) * Math.Pow(1 - Math.Sin(strphiq * (Math.PI / 180)), 2) * (Math.Atan(df0calc / B));
+                        DC = DQ - (1 - DQ) / (NC * Math.Tan(strphiq * (Math.PI / 180)));
+                        DGAMMA = 1;
+                    }
+                }
+            }
+            else if (Depth == "Meyerhof (1963)")
+            {
+                if (strphiq == 0)
+                {
+                    DC = 1 + 0.2 * (df0calc / B);
+                    DQ = 1;
+                    DGAMMA = 1;
+                }
+                else
+                {
+                    DQ = 1 + 0.1 * (df0calc / B) * Math.Tan((45 + strphiq / 2) * (Math.PI / 180));
+                    // Meyerhof uses tan(45 + phi/2) without squaring it, and DGAMMA equals DQ when
+                    // phi > 0.
+                    DC = 1 + 0.2 * (df0calc / B) * Math.Tan((45 + strphiq / 2) * (Math.PI / 180));
+                    DGAMMA = DQ;
+                }
+            }
+            // Inclination
+            double IC = 1, IQ = 1, IGAMMA = 1;
+            // inc is in degrees. For example, 10 gives (1 - 10/90)², about 0.790, for IC and IQ.
+            if (inc > 0)
+            {
+                if (strphiq == 0)
+                {
+                    IC = Math.Pow(1 - inc / 90, 2);
+                    IQ = IC;
+                    // When phi is 0 and the load is inclined, the weight term is dropped.
+                    IGAMMA = 0;
+                }
+                else
+                {
+                    IC = Math.Pow(1 - inc / 90, 2);
+                    IQ = Math.Pow(1 - inc / 90, 2);
+                    // For example, inc 10 with phi 30 gives (1 - 1/3)², about 0.444.
+                    IGAMMA = Math.Pow(1 - inc / strphiq, 2);
+                }
+            }
+            // Shape Factors
+            double SC = 0, SQ = 0, SGAMMA = 0;
+            if (eqn == 0)
+            {
+                // With no eccentricity, the full footing dimensions are used.
+                double Bqtt = B;
+                double Lqtt = L;
+                if (Shape == "Meyerhof (1963)")
+                {
+                    if (strphiq == 0)
+                    {
+                        SC = 1 + 0.2 * (Bqtt / Lqtt);
+                        SQ = 1;
+                        SGAMMA = 1;
+                    }
+                    else
+                    {
+                        // For example, with phi 30 and B/L 0.5, SQ = 1 + 0.05 × 3 = 1.15 and SC =
+                        // 1.3.
+                        SQ = 1 + 0.1 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
+                        SC = 1 + 0.2 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
+                        SGAMMA = SQ;
+                    }
+                }
+                else if (Shape == "DeBeer (1970)")
+                {
+                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
+                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
+                }
+                else if (Shape == "Hansen (1970)")
+                {
+                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
+                    SQ = 1 + Bqtt / Lqtt * Math.Sin(strphiq * (Math.PI / 180));
+                    // This term uses the full B/L, not the effective ratio. In case 0 the two are
+                    // the same.
+                    SGAMMA = 1 - 0.4 * (B / L);
+                }
+                else if (Shape == "Vesic (1975)")
+                {
+                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
+                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (B / L);
+                }
+                else if (Shape == "Michalowski (2005)")
+                {
+                    SC = 1 + (1.8 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) + 0.1) * Math.Pow(Bqtt / Lqtt, 0.5);
+                    SQ = 1 + 1.9 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) * Math.Pow(Bqtt / Lqtt, 0.5);
+                    // Michalowski switches its SGAMMA form at phi 30.
+                    if (strphiq <= 30)
+                    {
+                        SGAMMA = 1 + (0.6 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.25) * (Bqtt / Lqtt);
+                    }
+                    else
+                    {
+                        SGAMMA = 1 + (1.3 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.5) * Math.Pow(Lqtt / Bqtt, 1.5) * Math.Pow(Math.E, -(Lqtt / Bqtt));
+                    }
+                }
+                // The three-term bearing equation (cohesion, surcharge, weight), divided by the
+                // safety factor fs, so strshallowqt is already an allowable value.
+                strshallowqt = (strcq * NC * SC * DC * IC + surchargeq * NQ * SQ * DQ * IQ + 0.5 * strgammaq * B * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
+            }
+            else if (eqn == 1)
+            {
+                // Width eccentricity shortens the width by twice the eccentricity. The length is
+                // unchanged.
+                double Bqtt = B - 2 * eccb;
+                double Lqtt = L;
+                if (Shape == "Meyerhof (1963)")
+                {
+                    if (strphiq == 0)
+                    {
+                        SC = 1 + 0.2 * (Bqtt / Lqtt);
+                        SQ = 1;
+                        SGAMMA = 1;
+                    }
+                    else
+                    {
+                        SQ = 1 + 0.1 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
+                        SC = 1 + 0.2 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
+                        SGAMMA = SQ;
+                    }
+                }
+                else if (Shape == "DeBeer (1970)")
+                {
+                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
+                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
+                }
+                else if (Shape == "Hansen (1970)")
+                {
+                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
+                    SQ = 1 + Bqtt / Lqtt * Math.Sin(strphiq * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (B / L);
+                }
+                else if (Shape == "Vesic (1975)")
+                {
+                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
+                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (B / L);
+                }
+                else if (Shape == "Michalowski (2005)")
+                {
+                    SC = 1 + (1.8 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) + 0.1) * Math.Pow(Bqtt / Lqtt, 0.5);
+                    SQ = 1 + 1.9 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) * Math.Pow(Bqtt / Lqtt, 0.5);
+                    if (strphiq <= 30)
+                    {
+                        SGAMMA = 1 + (0.6 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.25) * (Bqtt / Lqtt);
+                    }
+                    else
+                    {
+                        SGAMMA = 1 + (1.3 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.5) * Math.Pow(Lqtt / Bqtt, 1.5) * Math.Pow(Math.E, -(Lqtt / Bqtt));
+                    }
+                }
+                // The weight term uses the effective width, not B.
+                strshallowqt = (strcq * NC * SC * DC * IC + surchargeq * NQ * SQ * DQ * IQ + 0.5 * strgammaq * Bqtt * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
+            }
+            else if (eqn == 2)
+            {
+                double Bqtt, Lqtt;
+                // The reduced length may end up shorter than B. The two are swapped so that Bqtt
+                // is always the smaller side. For example, with B 2, L 3 and eccl 0.6, the reduced
+                // length is 1.8, so Bqtt is 1.8 and Lqtt is 2.
+                if (L - 2 * eccl > B)
+                {
+                    Bqtt = B;
+                    Lqtt = L - 2 * eccl;
+                }
+                else
+                {
+                    Bqtt = L - 2 * eccl;
+                    Lqtt = B;
+                }
+                if (Shape == "Meyerhof (1963)")
+                {
+                    if (strphiq == 0)
+                    {
+                        SC = 1 + 0.2 * (Bqtt / Lqtt);
+                        SQ = 1;
+                        SGAMMA = 1;
+                    }
+                    else
+                    {
+                        SQ = 1 + 0.1 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
+                        SC = 1 + 0.2 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
+                        SGAMMA = SQ;
+                    }
+                }
+                else if (Shape == "DeBeer (1970)")
+                {
+                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
+                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
+                }
+                else if (Shape == "Hansen (1970)")
+                {
+                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
+                    SQ = 1 + Bqtt / Lqtt * Math.Sin(strphiq * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (B / L);
+                }
+                else if (Shape == "Vesic (1975)")
+                {
+                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
+                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (B / L);
+                }
+                else if (Shape == "Michalowski (2005)")
+                {
+                    SC = 1 + (1.8 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) + 0.1) * Math.Pow(Bqtt / Lqtt, 0.5);
+                    SQ = 1 + 1.9 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) * Math.Pow(Bqtt / Lqtt, 0.5);
+                    if (strphiq <= 30)
+                    {
+                        SGAMMA = 1 + (0.6 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.25) * (Bqtt / Lqtt);
+                    }
+                    else
+                    {
+                        SGAMMA = 1 + (1.3 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.5) * Math.Pow(Lqtt / Bqtt, 1.5) * Math.Pow(Math.E, -(Lqtt / Bqtt));
+                    }
+                }
+                strshallowqt = (strcq * NC * SC * DC * IC + surchargeq * NQ * SQ * DQ * IQ + 0.5 * strgammaq * Bqtt * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
+            }
+            else if (eqn == 3)
+            {
+                double Bqtt, Lqtt;
+                // Both sides are reduced, and the smaller reduced side becomes Bqtt.
+                if ((L - 2 * eccl) > (B - 2 * eccb))
+                {
+                    Bqtt = B - 2 * eccb;
+                    Lqtt = L - 2 * eccl;
+                }
+                else
+                {
+                    Bqtt = L - 2 * eccl;
+                    Lqtt = B - 2 * eccb;
+                }
+                if (Shape == "Meyerhof (1963)")
+                {
+                    if (strphiq == 0)
+                    {
+                        SC = 1 + 0.2 * (Bqtt / Lqtt);
+                        SQ = 1;
+                        SGAMMA = 1;
+                    }
+                    else
+                    {
+                        SQ = 1 + 0.1 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
+                        SC = 1 + 0.2 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
+                        SGAMMA = SQ;
+                    }
+                }
+                else if (Shape == "DeBeer (1970)")
+                {
+                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
+                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
+                }
+                else if (Shape == "Hansen (1970)")
+                {
+                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
+                    SQ = 1 + Bqtt / Lqtt * Math.Sin(strphiq * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (B / L);
+                }
+                else if (Shape == "Vesic (1975)")
+                {
+                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
+                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (B / L);
+                }
+                else if (Shape == "Michalowski (2005)")
+                {
+                    SC = 1 + (1.8 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) + 0.1) * Math.Pow(Bqtt / Lqtt, 0.5);
+                    SQ = 1 + 1.9 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) * Math.Pow(Bqtt / Lqtt, 0.5);
+                    if (strphiq <= 30)
+                    {
+                        SGAMMA = 1 + (0.6 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.25) * (Bqtt / Lqtt);
+                    }
+                    else
+                    {
+                        SGAMMA = 1 + (1.3 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.5) * Math.Pow(Lqtt / Bqtt, 1.5) * Math.Pow(Math.E, -(Lqtt / Bqtt));
+                    }
+                }
+                strshallowqt = (strcq * NC * SC * DC * IC + surchargeq * NQ * SQ * DQ * IQ + 0.5 * strgammaq * Bqtt * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
+            }
+
+            // This flag is cleared on every call, so it reflects only this run.
+            shmerterr = false;
+            double shmergood = 0, shmerbad = 0;
+            // Coarse search for the pressure at which total settlement first exceeds the allowed
+            // value. It starts at 0.1 and steps by 20, so it tries 0.1, 20.1, 40.1 and so on. The
+            // loop bound is infinite, so the only way out is the break below or one of the
+            // Schmertmann early returns.
+            for (double bc = 0.1; bc <= double.PositiveInfinity; bc += 20)
+            {
+                double elastq = 0, secondaryq = 0, primaryq = 0;
+                double netqttt;
+                if (ignoreelastic == false)
+                {
+                    if (elasticmethod.SelectedIndex == 0)
+                    {
+                        elastq = janbu(bc, B, L)[0];
+                    }
+                    else if (elasticmethod.SelectedIndex == 1)
+                    {
+                        elastq = theoryelasticity(bc, B, L)[0];
+                    }
+                    else if (elasticmethod.SelectedIndex == 2)
+                    {
+                        double totc = (double)Dset.info[0]["totallayersthickness"];
+                        double z1c = (double)shmertmann(bc, B, L).Rows[0]["z1"];
+                        if (totc < (z1c + df0calc))
+                        {
+                            shmerterr = true;
+                            shmerterrdepth = z1c + df0calc;
+                            result.Add(strshallowqt);
+                            result.Add(0);
+                            result.Add(0);
+                            result.Add(0);
+                            result.Add(0);
+                            result.Add(0);
+                            result.Add(0);
+                            return result;
+                        }
+                        elastq = (double)shmertmann(bc, B, L).Rows[0]["Se"];
+                    }
+                    // Eccentricities are passed back as percentages of B and L, the form in which
+                    // they were entered.
+                    DataTable kow1 = Sc(bc, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                    foreach (DataRow row in kow1.Rows)
+                    {
+                        // Only layers with nonzero primary consolidation count. Their secondary
+                        // part is added only when it is also nonzero.
+                        if ((double)row["Scp"] != 0)
+                        {
+                            double Scprr = (double)row["Scp"];
+                            primaryq = primaryq + Scprr;
+                            double Scsrr = (double)row["Scs"];
+                            if ((double)row["Scs"] != 0)
+                            {
+                                secondaryq = secondaryq + Scsrr;
+                            }
+                        }
+                    }
+                }
+                else if (ignoreelastic == true)
+                {
+                    // With ignoreelastic set, elastic settlement is used only when no layer is
+                    // marked for consolidation. If any layer is marked, only consolidation is
+                    // summed and elastq stays 0.
+                    bool Qcheckq = false;
+                    foreach (DataRow row1 in Dset.layers.Rows)
+                    {
+                        if ((bool)row1["consolidation"] == true)
+                        {
+                            Qcheckq = true;
+                            break;
+                        }
+                    }
+                    if (Qcheckq == false)
+                    {
+                        if (elasticmethod.SelectedIndex == 0)
+                        {
+                            elastq = janbu(bc, B, L)[0];
+                        }
+                        else if (elasticmethod.SelectedIndex == 1)
+                        {
+                            elastq = theoryelasticity(bc, B, L)[0];
+                        }
+                        else if (elasticmethod.SelectedIndex == 2)
+                        {
+                            double totc = (double)Dset.info[0]["totallayersthickness"];
+                            double z1c = (double)shmertmann(bc, B, L).Rows[0]["z1"];
+                            if (totc < (z1c + df0calc))
+                            {
+                                shmerterr = true;
+                                shmerterrdepth = z1c + df0calc;
+                                result.Add(strshallowqt);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                return result;
+                            }
+                            elastq = (double)shmertmann(bc, B, L).Rows[0]["Se"];
+                        }
+                    }
+                    else
+                    {
+                        DataTable kow1 = Sc(bc, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                        foreach (DataRow row in kow1.Rows)
+                        {
+                            if ((double)row["Scp"] != 0)
+                            {
+                                double Scprr = (double)row["Scp"];
+                                primaryq = primaryq + Scprr;
+                                double Scsrr = (double)row["Scs"];
+                                if ((double)row["Scs"] != 0)
+                                {
+                                    secondaryq = secondaryq + Scsrr;
+                                }
+                            }
+                        }
+                    }
+                }
+                // Total settlement is irr × (elastic + consaa × (primary + secondary)). For
+                // example, with irr 0.8, elastic 10, consaa 0.7 and consolidation 20, the result
+                // is 0.8 × (10 + 14) = 19.2.
+                netqttt = irr * (elastq + consaa * (primaryq + secondaryq));
+                // The first step at 0.1 is never tested against the limit, so the bracket always
+                // spans a full 20 units. The exact comparison works because bc starts at exactly
+                // 0.1 and is never 0.1 again.
+                if (!(bc == 0.1))
+                {
+                    if (netqttt > allsett)
+                    {
+                        // Brackets the crossing. For example, if settlement first exceeds the
+                        // limit at 60.1, the fine search runs from 40.1 to 60.1.
+                        shmergood = bc;
+                        shmerbad = bc - 20;
+                        break;
+                    }
+                }
+            }
+            // Fine search inside the bracket in steps of 0.5. If the coarse loop never sets the
+            // bracket, both ends stay 0, the loop tests only 0, and Sqtlvl keeps its value of 0
+            // unless settlement at 0 already exceeds the limit.
+            for (double bc = shmerbad; bc <= shmergood; bc += 0.5)
+            {
+                double elastqr = 0, secondaryqr = 0, kowqr = 0;
+                if (ignoreelastic == false)
+                {
+                    if (elasticmethod.SelectedIndex == 0)
+                    {
+                        elastqr = janbu(bc, B, L)[0];
+                    }
+                    else if (elasticmethod.SelectedIndex == 1)
+                    {
+                        elastqr = theoryelasticity(bc, B, L)[0];
+                    }
+                    else if (elasticmethod.SelectedIndex == 2)
+                    {
+                        double totc = (double)Dset.info[0]["totallayersthickness"];
+                        double z1c = (double)shmertmann(bc, B, L).Rows[0]["z1"];
+                        if (totc < (z1c + df0calc))
+                        {
+                            shmerterr = true;
+                            shmerterrdepth = z1c + df0calc;
+                            result.Add(strshallowqt);
+                            result.Add(0);
+                            result.Add(0);
+                            result.Add(0);
+                            result.Add(0);
+                            result.Add(0);
+                            result.Add(0);
+                            return result;
+                        }
+                        elastqr = (double)shmertmann(bc, B, L).Rows[0]["Se"];
+                    }
+                    DataTable kow1 = Sc(bc, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                    foreach (DataRow row in kow1.Rows)
+                    {
+                        if ((double)row["Scp"] != 0)
+                        {
+                            double Scprr = (double)row["Scp"];
+                            kowqr = kowqr + Scprr;
+                            double Scsrr = (double)row["Scs"];
+                            if ((double)row["Scs"] != 0)
+                            {
+                                secondaryqr = secondaryqr + Scsrr;
+                            }
+                        }
+                    }
+                }
+                else if (ignoreelastic == true)
+                {
+                    bool Qcheckq = false;
+                    foreach (DataRow row1 in Dset.layers.Rows)
+                    {
+                        if ((bool)row1["consolidation"] == true)
+                        {
+                            Qcheckq = true;
+                            break;
+                        }
+                    }
+                    if (Qcheckq == false)
+                    {
+                        if (elasticmethod.SelectedIndex == 0)
+                        {
+                            elastqr = janbu(bc, B, L)[0];
+                        }
+                        else if (elasticmethod.SelectedIndex == 1)
+                        {
+                            elastqr = theoryelasticity(bc, B, L)[0];
+                        }
+                        else if (elasticmethod.SelectedIndex == 2)
+                        {
+                            double totc = (double)Dset.info[0]["totallayersthickness"];
+                            double z1c = (double)shmertmann(bc, B, L).Rows[0]["z1"];
+                            if (totc < (z1c + df0calc))
+                            {
+                                shmerterr = true;
+                                shmerterrdepth = z1c + df0calc;
+                                result.Add(strshallowqt);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                return result;
+                            }
+                            elastqr = (double)shmertmann(bc, B, L).Rows[0]["Se"];
+                        }
+                    }
+                    else
+                    {
+                        DataTable kow1 = Sc(bc, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                        foreach (DataRow row in kow1.Rows)
+                        {
+                            if ((double)row["Scp"] != 0)
+                            {
+                                double Scprr = (double)row["Scp"];
+                                kowqr = kowqr + Scprr;
+                                double Scsrr = (double)row["Scs"];
+                                if ((double)row["Scs"] != 0)
+                                {
+                                    secondaryqr = secondaryqr + Scsrr;
+                                }
+                            }
+                        }
+                    }
+                }
+                // This is the first fine step whose settlement is over the limit. The governing
+                // pressure is therefore taken as the previous step, bc - 0.5, and its settlement
+                // parts are recomputed at that pressure. For example, with a crossing at 52.1 the
+                // result is 51.6.
+                if ((irr * (elastqr + consaa * (kowqr + secondaryqr))) > allsett)
+                {
+                    if (ignoreelastic == false)
+                    {
+                        if (elasticmethod.SelectedIndex == 0)
+                        {
+                            ScpQ = janbu(bc - 0.5, B, L)[0];
+                        }
+                        else if (elasticmethod.SelectedIndex == 1)
+                        {
+                            ScpQ = theoryelasticity(bc - 0.5, B, L)[0];
+                        }
+                        else if (elasticmethod.SelectedIndex == 2)
+                        {
+                            double totc = (double)Dset.info[0]["totallayersthickness"];
+                            double z1c = (double)shmertmann(bc - 0.5, B, L).Rows[0]["z1"];
+                            if (totc < (z1c + df0calc))
+                            {
+                                shmerterr = true;
+                                shmerterrdepth = z1c + df0calc;
+                                result.Add(strshallowqt);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                return result;
+                            }
+                            ScpQ = (double)shmertmann(bc - 0.5, B, L).Rows[0]["Se"];
+                        }
+                        DataTable kow1 = Sc(bc - 0.5, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                        foreach (DataRow row in kow1.Rows)
+                        {
+                            if ((double)row["Scp"] != 0)
+                            {
+                                double Scprr = (double)row["Scp"];
+                                // ScpQ, kowq and ScsQ are only zeroed at their declaration. They
+                                // are filled once here because of the break, so they hold the
+                                // values for bc - 0.5 alone.
+                                kowq = kowq + Scprr;
+                                double Scsrr = (double)row["Scs"];
+                                // Unlike in the search loops, Scs is summed here without its own
+                                // zero test. A zero value adds nothing, so the totals are the
+                                // same.
+                                ScsQ = ScsQ + Scsrr;
+                            }
+                        }
+                    }
+                    else if (ignoreelastic == true)
+                    {
+                        bool Qcheckq = false;
+                        foreach (DataRow row1 in Dset.layers.Rows)
+                        {
+                            if ((bool)row1["consolidation"] == true)
+                            {
+                                Qcheckq = true;
+                                break;
+                            }
+                        }
+                        if (Qcheckq == false)
+                        {
+                            if (elasticmethod.SelectedIndex == 0)
+                            {
+                                ScpQ = janbu(bc - 0.5, B, L)[0];
+                            }
+                            else if (elasticmethod.SelectedIndex == 1)
+                            {
+                                ScpQ = theoryelasticity(bc - 0.5, B, L)[0];
+                            }
+                            else if (elasticmethod.SelectedIndex == 2)
+                            {
+                                double totc = (double)Dset.info[0]["totallayersthickness"];
+                                double z1c = (double)shmertmann(bc - 0.5, B, L).Rows[0]["z1"];
+                                if (totc < (z1c + df0calc))
+                                {
+                                    shmerterr = true;
+                                    shmerterrdepth = z1c + df0calc;
+                                    result.Add(strshallowqt);
+                                    result.Add(0);
+                                    result.Add(0);
+                                    result.Add(0);
+                                    result.Add(0);
+                                    result.Add(0);
+                                    result.Add(0);
+                                    return result;
+                                }
+                                ScpQ = (double)shmertmann(bc - 0.5, B, L).Rows[0]["Se"];
+                            }
+                        }
+                        else
+                        {
+                            DataTable kow1 = Sc(bc - 0.5, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                            foreach (DataRow row in kow1.Rows)
+                            {
+                                if ((double)row["Scp"] != 0)
+                                {
+                                    double Scprr = (double)row["Scp"];
+                                    kowq = kowq + Scprr;
+                                    double Scsrr = (double)row["Scs"];
+                                    ScsQ = ScsQ + Scsrr;
+                                }
+                            }
+                        }
+                    }
+                    NetQu = irr * (ScpQ + consaa * (kowq + ScsQ));
+                    Sqtlvl = bc - 0.5;
+                    break;
+                }
+            }
+            // Whichever is lower governs, the bearing capacity or the settlement-limited pressure.
+            // When bearing capacity is lower, the settlement parts are reset and recomputed at
+            // that pressure, so the returned components always match the returned qallow.
+            if (strshallowqt <= Sqtlvl)
+            {
+                qallow = strshallowqt;
+                ScpQ = 0;
+                kowq = 0;
+                ScsQ = 0;
+                if (ignoreelastic == false)
+                {
+                    if (elasticmethod.SelectedIndex == 0)
+                    {
+                        ScpQ = janbu(qallow, B, L)[0];
+                    }
+                    else if (elasticmethod.SelectedIndex == 1)
+                    {
+                        ScpQ = theoryelasticity(qallow, B, L)[0];
+                    }
+                    else if (elasticmethod.SelectedIndex == 2)
+                    {
+                        double totc = (double)Dset.info[0]["totallayersthickness"];
+                        double z1c = (double)shmertmann(qallow, B, L).Rows[0]["z1"];
+                        if (totc < (z1c + df0calc))
+                        {
+                            shmerterr = true;
+                            shmerterrdepth = z1c + df0calc;
+                            result.Add(strshallowqt);
+                            result.Add(0);
+                            result.Add(0);
+                            result.Add(0);
+                            result.Add(0);
+                            result.Add(0);
+                            result.Add(0);
+                            return result;
+                        }
+                        ScpQ = (double)shmertmann(qallow, B, L).Rows[0]["Se"];
+                    }
+                    DataTable kow1 = Sc(qallow, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                    foreach (DataRow row in kow1.Rows)
+                    {
+                        if ((double)row["Scp"] != 0)
+                        {
+                            double Scprr = (double)row["Scp"];
+                            kowq = kowq + Scprr;
+                            double Scsrr = (double)row["Scs"];
+                            ScsQ = ScsQ + Scsrr;
+                        }
+                    }
+                }
+                else if (ignoreelastic == true)
+                {
+                    bool Qcheckq = false;
+                    foreach (DataRow row1 in Dset.layers.Rows)
+                    {
+                        if ((bool)row1["consolidation"] == true)
+                        {
+                            Qcheckq = true;
+                            break;
+                        }
+                    }
+                    if (Qcheckq == false)
+                    {
+                        if (elasticmethod.SelectedIndex == 0)
+                        {
+                            ScpQ = janbu(qallow, B, L)[0];
+                        }
+                        else if (elasticmethod.SelectedIndex == 1)
+                        {
+                            ScpQ = theoryelasticity(qallow, B, L)[0];
+                        }
+                        else if (elasticmethod.SelectedIndex == 2)
+                        {
+                            double totc = (double)Dset.info[0]["totallayersthickness"];
+                            double z1c = (double)shmertmann(qallow, B, L).Rows[0]["z1"];
+                            if (totc < (z1c + df0calc))
+                            {
+                                shmerterr = true;
+                                shmerterrdepth = z1c + df0calc;
+                                result.Add(strshallowqt);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                result.Add(0);
+                                return result;
+                            }
+                            ScpQ = (double)shmertmann(qallow, B, L).Rows[0]["Se"];
+                        }
+                    }
+                    else
+                    {
+                        DataTable kow1 = Sc(qallow, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                        foreach (DataRow row in kow1.Rows)
+                        {
+                            if ((double)row["Scp"] != 0)
+                            {
+                                double Scprr = (double)row["Scp"];
+                                kowq = kowq + Scprr;
+                                double Scsrr = (double)row["Scs"];
+                                ScsQ = ScsQ + Scsrr;
+                            }
+                        }
+                    }
+                }
+                NetQu = irr * (ScpQ + consaa * (kowq + ScsQ));
+            }
+            else
+            {
+                // Settlement governs here. The parts and NetQu already hold the values computed at
+                // Sqtlvl in the fine search.
+                qallow = Sqtlvl;
+            }
+            // The result order is fixed: bearing capacity / fs, settlement-limited pressure,
+            // governing allowable pressure, elastic settlement, summed primary consolidation,
+            // summed secondary consolidation, and total settlement after applying irr and consaa.
+            result.Add(strshallowqt);
+            result.Add(Sqtlvl);
+            result.Add(qallow);
+            result.Add(ScpQ);
+            result.Add(kowq);
+            result.Add(ScsQ);
+            result.Add(NetQu);
+            return result;
+        }
+    }
+}

@@ -1,0 +1,168 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using Syncfusion.UI.Xaml.Grid;
+
+
+namespace Rallafen.Windows.BH
+{
+    public partial class Addbhlayer : Window
+    {
+        public Dset Dset;
+        public int id1;
+        public DataRowView fieldtestData;
+        public DataTable savedsoils;
+        /// <summary>
+        /// Adds one borehole layer below the existing ones. Only soils whose ID matches the field
+        /// test are offered.
+        /// </summary>
+        public Addbhlayer(int id, DataRowView data, Dset dset, DataTable savedsoils)
+        {
+            InitializeComponent();
+            id1 = id;
+            Dset = dset;
+            fieldtestData = data;
+            this.savedsoils = savedsoils;
+        }
+
+        private void Window_Loaded(object sender, RoutedEventArgs e)
+        {
+            // The query is deferred, so the combo reflects savedsoils as it is when enumerated.
+            // Deleted rows are excluded so that the combo indexes line up with soilform below.
+            var myRows = from myRow in savedsoils.AsEnumerable()
+                         where myRow.RowState != DataRowState.Deleted && myRow.Field<int>("ID") == id1
+                         select myRow;
+            soilnamecombo.ItemsSource = myRows;
+        }
+
+        private void cancel_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+        private void add_Click(object sender, RoutedEventArgs e)
+        {
+            double thickness1 = Convert.ToDouble(thickness.Text.ToString());
+            // Only exactly zero is rejected. Negative thickness is accepted.
+            if (thickness1 == 0)
+            {
+                MessageBox.Show("Thickness must be greater than 0");
+                return;
+            }
+            if (soilnamecombo.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a soil name and pattern");
+                return;
+            }
+            string FieldTestName = fieldtestData["Name"].ToString();
+            string Type = fieldtestData["Type"].ToString();
+            double depthfrom2 = 0;
+            double depthto2 = 0;
+            // Thickness of all existing layers with this ID, Name and Type. Their sum is the depth
+            // where the new layer starts.
+            var result = Dset.BHLayers.AsEnumerable()
+                    .Where(row => row.ID == id1 & row.Name == FieldTestName & row.Type == Type)
+                    .Select(row => new
+                    {
+                        thickn = row.Thickness
+                    });
+            string depth = " - ";
+            if (result.Count() == 0)
+            {
+                // The first layer starts at 0. For example, a thickness of 2.5 gives "0 - 2.5" and
+                // a test depth of 2.5.
+                depth = 0.ToString() + " - " + thickness1.ToString();
+                fieldtestData["Depth"] = (double)thickness1;
+                depthto2 = thickness1;
+            }
+            else if (result.Count() > 0)
+            {
+                double sum = 0;
+                foreach (var item in result)
+                {
+                    sum = sum + item.thickn;
+                }
+                // For example, existing layers of 1.0 and 2.0 with a new layer of 1.5 give "3 -
+                // 4.5" and a test depth of 4.5.
+                depth = sum.ToString() + " - " + (sum + thickness1).ToString();
+                fieldtestData["Depth"] = (double)(sum + thickness1);
+                depthfrom2 = sum;
+                depthto2 = sum + thickness1;
+            }
+            string layerdecription2 = layerdecription.Text.ToString();
+            int selectedindex = soilnamecombo.SelectedIndex;
+            // This is rebuilt with the same filter as the combo source, so SelectedIndex addresses
+            // the same soil row.
+            var soilform = savedsoils.AsEnumerable().Where(myrow => myrow.RowState != DataRowState.Deleted && myrow.Field<int>("ID") == id1).CopyToDataTable();
+            string Sname2 = soilform.Rows[selectedindex]["Name"].ToString();
+            string Scat2 = soilform.Rows[selectedindex]["Cat"].ToString();
+            string Sfill2 = soilform.Rows[selectedindex]["Fill"].ToString();
+            string Sstrokecolor2 = soilform.Rows[selectedindex]["Strokecolor"].ToString();
+            string Sdata1_2 = soilform.Rows[selectedindex]["Data1"].ToString();
+            string Sdata2_2 = soilform.Rows[selectedindex]["Data2"].ToString();
+            string Sdata3_2 = soilform.Rows[selectedindex]["Data3"].ToString();
+            string Sdata4_2 = soilform.Rows[selectedindex]["Data4"].ToString();
+            string stratigraphy2 = stratigraphy.Text.ToString();
+            string classification2 = classification.Text.ToString();
+            string notes2 = notes.Text.ToString();
+            string rqd2 = rqd.Text.ToString();
+            DataRow newrow = Dset.BHLayers.NewRow();
+            //Build the new row;
+            newrow["Type"] = Type;
+            newrow["Name"] = FieldTestName;
+            newrow["Thickness"] = thickness1;
+            newrow["Depth"] = depth;
+            newrow["LayerDescription"] = layerdecription2;
+            newrow["SName"] = Sname2;
+            newrow["SCat"] = Scat2;
+            newrow["SFill"] = Sfill2;
+            newrow["SStrokecolor"] = Sstrokecolor2;
+            newrow["SData1"] = Sdata1_2;
+            newrow["SData2"] = Sdata2_2;
+            newrow["SData3"] = Sdata3_2;
+            newrow["SData4"] = Sdata4_2;
+            newrow["Stratigraphy"] = stratigraphy2;
+            newrow["ClassASTM"] = classification2;
+            newrow["Notes"] = notes2;
+            newrow["RQD"] = rqd2;
+            newrow["ID"] = id1;
+            newrow["Depthfrom"] = depthfrom2;
+            newrow["Depthto"] = depthto2;
+            Dset.BHLayers.Rows.Add(newrow);
+            (System.Windows.Application.Current.MainWindow as MainWindow).BHlayersdatagrid.QueryRowHeight += dataGrid_QueryRowHeight;
+
+            // The main window combo is refreshed only for SPT tests.
+            if (Type == "SPT")
+            {
+                // Refresh the combobox
+                foreach (Window window in Application.Current.Windows)
+                {
+                    // Find Main Window
+                    if (window.GetType() == typeof(MainWindow))
+                    {
+                        (window as MainWindow).fieldtestnamecombo1.SelectedIndex = -1;
+                        (window as MainWindow).fieldtestnamecombo1.SelectedItem = fieldtestData;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Rows grow to fit their content only when the auto height exceeds 35. Shorter rows keep
+        /// the grid's default height.
+        /// </summary>
+        private void dataGrid_QueryRowHeight(object sender, QueryRowHeightEventArgs e)
+        {
+            var options = new GridRowSizingOptions();
+            if ((System.Windows.Application.Current.MainWindow as MainWindow).BHlayersdatagrid.GridColumnSizer.GetAutoRowHeight(e.RowIndex, options, out var height))
+            {
+                if (height > 35)
+                {
+                    e.Height = height;
+                    e.Handled = true;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using System.Data;
+using System.Windows;
+
+namespace Rallafen.Windows.BH
+{
+    public partial class Addsample : Window
+    {
+        public Dset Dset;
+        public int id1;
+        public DataRowView fieldtestData;
+        public Addsample(int id, DataRowView data, Dset dset)
+        {
+            InitializeComponent();
+            id1 = id;
+            Dset = dset;
+            fieldtestData = data;
+        }
+        private void cancel_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+        /// <summary>
+        /// Adds one sample row for the field test and leaves the dialog open for further entries.
+        /// </summary>
+        private void add_Click(object sender, RoutedEventArgs e)
+        {
+            if (sampletypecombo.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select sample type");
+                return;
+            }
+            int selectedindexSampleType = sampletypecombo.SelectedIndex;
+            string sampletype2 = "";
+            // The index maps to the combo items in XAML order. Reordering the XAML items changes
+            // which text is stored.
+            if (selectedindexSampleType == 0)
+            {
+                sampletype2 = "undisturbed";
+            }
+            else if (selectedindexSampleType == 1)
+            {
+                sampletype2 = "disturbed";
+            }
+            else if (selectedindexSampleType == 2)
+            {
+                sampletype2 = "technological";
+            }
+            else if (selectedindexSampleType == 3)
+            {
+                sampletype2 = "rock strength";
+            }
+            else if (selectedindexSampleType == 4)
+            {
+                sampletype2 = "leachate";
+            }
+            else if (selectedindexSampleType == 5)
+            {
+                sampletype2 = "sample of water";
+            }
+            else if (selectedindexSampleType == 6)
+            {
+                sampletype2 = "other";
+            }
+            string Name2 = fieldtestData["Name"].ToString();
+            string Type = fieldtestData["Type"].ToString();
+            double depthfrom2 = (double)depthfrom.Value;
+
+            string samlpeindex2 = samlpeindex.Text.ToString();
+            DataRow newrow = Dset.FieldSamples.NewRow();
+            //Build the new row;
+            newrow["ID"] = id1;
+            newrow["Type"] = Type;
+            newrow["Fieldtestname"] = Name2;
+            newrow["Depthfrom"] = depthfrom2;
+            // Without the checkbox the end depth is stored as DBNull. Depthtobool records which
+            // case applies.
+            if (depthtobool.IsChecked == true) // Use depth to
+            {
+                newrow["Depthto"] = (double)depthto.Value;
+            }
+            else
+            {
+                newrow["Depthto"] = DBNull.Value;
+            }
+            newrow["Sampletype"] = sampletype2;
+            newrow["Sampleindex"] = samlpeindex2;
+            newrow["Depthtobool"] = depthtobool.IsChecked;
+            Dset.FieldSamples.Rows.Add(newrow);
+        }
+    }
+}

@@ -1,0 +1,183 @@
+using Stimulsoft.Base.Drawing;
+using Stimulsoft.Report;
+using Stimulsoft.Report.Components;
+using Syncfusion.UI.Xaml.Charts;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+namespace Rallafen.Windows.CPT
+{
+    public partial class CPTBearingCap : Window
+    {
+        public Dset Dset;
+        public int id1;
+        public DataRowView fieldtestData;
+        public DataRow[] cptrows;
+        public CPTBearingCap(DataRow[] CPTR, int id, DataRowView data, Dset dset)
+        {
+
+            InitializeComponent();
+            id1 = id;
+            Dset = dset;
+            fieldtestData = data;
+            cptrows = CPTR;
+        }
+        private void CPTtoolBearingCalc_Click(object sender, RoutedEventArgs e)
+        {
+            var type1 = fieldtestData["Type"].ToString();
+            var fieldtestname1 = fieldtestData["Name"].ToString();
+            int select1 = 1;
+            double maxdepth1 = (double)fieldtestData["Depth"];
+
+            // SelectedInsituTest is cleared first so it holds only the test being calculated.
+            Dset.SelectedInsituTest.Clear();
+            Dset.SelectedInsituTest.Rows.Add(id1, type1, fieldtestname1, select1);
+            if (type1 == "CPT")
+            {
+                double talpha = (double)cptbearingstart.Value;
+                double talpha2 = (double)cptbearingend.Value;
+                double alphastep = (double)cptbearingstep.Value;
+                double depth = (double)cptbearingdepth.Value;
+                double depth2 = (double)cptbearingcheckdepth.Value;
+                double rkvalue = (double)cptbearingrk.Value;
+                bool isInclude = cptbearingincludesoil.IsChecked.Value;
+                // The base depth must lie above the sounding's total depth, or there is no tip
+                // resistance below it to average.
+                if (depth >= maxdepth1)
+                {
+                    MessageBox.Show("Insufficient Data for calculation");
+                    return;
+                }
+                else
+                {
+                    // Rows are walked from the end because deleting an added row removes it, which
+                    // would shift later indices in a forward loop.
+                    for (int j1 = Dset.CPTBearing.Rows.Count - 1; j1 >= 0; j1--)
+                    {
+                        Dset.CPTBearing.Rows[j1].Delete();
+                    }
+
+                    double i1 = default;
+                    // The overburden term stays zero when the base is at the surface or the soil
+                    // option is unchecked.
+                    if (depth == 0 || isInclude == false)
+                    {
+                        i1 = 0;
+                    }
+                    else if (cptrows.Count() > 0)
+                    {
+                        // Within the first layer, stress is unit weight times depth.
+                        if (depth <= (double)cptrows[0]["Depth"]) // if in first layer
+                        {
+                            i1 = (double)cptrows[0]["Gamma"] * depth;
+                        }
+                        else
+                        {
+                            for (int k = 0; k < cptrows.Length - 1; k++)
+                            {
+                                var a = (double)cptrows[k]["Depth"];
+                                var a1 = (double)cptrows[k + 1]["Depth"];
+                                var b = (double)cptrows[k]["Sigmav"];
+                                var b1 = (double)cptrows[k + 1]["Sigmav"];
+                                if (depth >= a && depth <= a1)
+                                {
+                                    // Linear interpolation of Sigmav between the bracketing
+                                    // layers, e.g. a=2, a1=4, b=30, b1=70, depth=3 gives
+                                    // 30+0.5*40=50.
+                                    i1 = b + ((depth - a) / (a1 - a) * (b1 - b));
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                    List<double> alphalist = new List<double>();
+                    // Factors run from start in steps below end, and end is then appended, so the
+                    // end value is always included. For example, 1 to 2 by 0.5 gives 1, 1.5, 2.
+                    for (double h = talpha; h < talpha2; h += alphastep)
+                    {
+                        alphalist.Add(h);
+                    }
+                    alphalist.Add(talpha2);
+                    foreach (double talpha1 in alphalist)
+                    {
+                        // The check depth grows with the factor, e.g. depth 2, factor 1.5, check
+                        // depth 0.8 gives 3.2.
+                        double checkdepth = depth + (talpha1 * depth2);
+                        // Only live rows of this test between the base and the check depth
+                        // contribute.
+                        var CPTcheckT = Dset.CPTTable.AsEnumerable().Where(row => row.RowState != DataRowState.Deleted &&
+                        row.Field<int>("ID") == id1 &&
+                        row.Field<string>("Type").ToString() == type1 &&
+                        row.Field<string>("Fieldtestname") == fieldtestname1 &&
+                        row.Field<double>("Depth") >= depth
+                        && row.Field<double>("Depth") <= checkdepth).Select(row => new
+                        {
+                            qt = row.Field<double>("qt"),
+                        });
+                        if (CPTcheckT == null)
+                        {
+                            MessageBox.Show("Insufficient Data for calculation");
+                            return;
+                        }
+                        else
+                        {
+                            double bearingstress = 0;
+                            foreach (var u in CPTcheckT)
+                            {
+                                bearingstress += u.qt;
+                            }
+                            // The mean qt is scaled by 1000, e.g. qt values 4 and 6 give 5000.
+                            bearingstress = bearingstress / CPTcheckT.Count() * 1000;
+                            // The resistance factor applies only to the averaged tip stress; the
+                            // overburden is added unfactored.
+                            var cal = rkvalue * bearingstress + i1;
+
+                            Dset.CPTBearing.Rows.Add(id1, type1, fieldtestname1, talpha1, depth, checkdepth, bearingstress, rkvalue, i1, cal);
+                        }
+                    }
+                }
+                var table = new DataTable();
+                // Deleted rows are excluded so earlier results for this test are not shown.
+                var rowscheck = Dset.CPTBearing.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == id1).Where(x => x.Type == type1).Where(x => x.Fieldtestname == fieldtestname1);
+                // CopyToDataTable throws on an empty sequence, so an empty table is bound instead.
+                if (rowscheck.Any())
+                {
+                    table = rowscheck.CopyToDataTable();
+
+                }
+                CPTBearingchartserie.ItemsSource = table;
+
+                CPTbearingtable.ItemsSource = table;
+            }
+        }
+
+        private void CPTtoolBearingReport_Click(object sender, RoutedEventArgs e)
+        {
+           // The calculation is rerun so the report matches the current inputs.
+           CPTtoolBearingCalc_Click(CPTtoolBearingCalc, new RoutedEventArgs());
+
+            foreach (Window window in Application.Current.Windows)
+            {
+                // The report is built through the main window's helpers, once for each main window
+                // open.
+                if (window.GetType() == typeof(MainWindow))
+                {
+                    StiReport item = (window as MainWindow).reportviewer("Rallafen.Reports.CPTBearing.mrt");
+                    StiImage image1 = item.GetComponents()[$"Image2"] as StiImage;
+                    (window as MainWindow).StiImageprop(image1, StiVertAlignment.Center, StiHorAlignment.Right);
+                    (window as MainWindow).addimage(CPTBearingchartgrid, 600, 400, image1, CPTBearingchart);
+                    item.RenderWithWpf();
+                    item.ShowWithWpf();
+                }
+            }
+        }
+
+        private void CPTBearingchartmenuitem_Click(object sender, RoutedEventArgs e)
+        {
+            CPTBearingchart.Print();
+        }
+    }
+}

@@ -1,0 +1,293 @@
+using Stimulsoft.Base.Drawing;
+using Stimulsoft.Report.Components;
+using Stimulsoft.Report;
+using Syncfusion.Windows.Tools.Controls;
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using Syncfusion.Windows.Shared;
+using System.IO;
+using System.Data.Common;
+using Syncfusion.UI.Xaml.Grid;
+using Syncfusion.Windows.PdfViewer;
+using Binding = System.Windows.Data.Binding;
+using MessageBox = System.Windows.MessageBox;
+using Syncfusion.UI.Xaml.Charts;
+using System.Windows.Shapes;
+using Path = System.IO.Path;
+
+namespace Rallafen.Windows.CPT
+{
+    /// <summary>
+    /// Interaction logic for CPTSettlement.xaml
+    /// </summary>
+    public partial class CPTSettlement : System.Windows.Window
+    {
+        public Dset Dset;
+        public int id1;
+        public DataRowView fieldtestData;
+        public DataRow[] cptrows;
+
+        /// <summary>
+        /// CPTR must be the readings of one test ordered by depth. Every reading needs Depth,
+        /// Sigmav, M, Sigmaprimev and SBTn filled, because they are unboxed directly.
+        /// </summary>
+        public CPTSettlement(DataRow[] CPTR,int id,DataRowView data, Dset dset)
+        {
+            InitializeComponent();
+            id1 = id;
+            this.Dset = dset;
+            fieldtestData = data;
+            cptrows=CPTR;
+        }
+        private void CPTtoolSettleCalc_Click(object sender, RoutedEventArgs e)
+        {
+            string type = fieldtestData["Type"].ToString();
+            string fieldtestname = fieldtestData["Name"].ToString();
+            int isfailed = 1;
+            double depth = (double)fieldtestData["Depth"];
+            Dset.SelectedInsituTest.Clear();
+            Dset.SelectedInsituTest.Rows.Add(id1, type, fieldtestname, isfailed);
+            if (type == "CPT")
+            {
+                // These casts throw when any input box is empty.
+                double footwidth = (double)footingWidth.Value.Value;
+                double footlength = (double)footingLength.Value.Value;
+                double footpress = (double)footingPressure.Value.Value;
+                double footdepth = (double)footingDepth.Value.Value;
+                double footTp = (double)footingtp.Value.Value;
+                double foottime = (double)footingtime.Value.Value;
+                bool isrigid = (bool)footingisrigid.IsChecked;
+                bool creepcheck = (bool)footingcreepcalc.IsChecked;
+                // Needs the test to reach below the footing base. Otherwise no layer would
+                // qualify.
+                if(footdepth >= depth)
+                {
+                    MessageBox.Show("Insufficient Data for calculation");
+                    return;
+                }
+                // Rows are marked deleted in reverse order so the index stays valid. New rows are
+                // appended after the deleted ones, which stay in the table until AcceptChanges.
+                for (int i2 = this.Dset.CPTSettlement.Rows.Count - 1; i2 >= 0; i2--)
+                {
+                    this.Dset.CPTSettlement.Rows[i2].Delete();
+                }
+                // Walks adjacent reading pairs, so N readings give at most N-1 layers. A layer is
+                // taken only when its top depth is at or below the footing depth. Rows are assumed
+                // ordered by increasing depth.
+                for (int j = 0; j < cptrows.Length - 1; j++)
+                {
+                    double startdepth = (double)cptrows[j]["Depth"];
+                    double enddepth = (double)cptrows[j + 1]["Depth"];
+                    double startsigv = (double)cptrows[j]["Sigmav"];
+                    double endsigv = (double)cptrows[j + 1]["Sigmav"];
+                    double startM = (double)cptrows[j]["M"];
+                    double endM = (double)cptrows[j + 1]["M"];
+                    double startsigvdash = (double)cptrows[j]["Sigmaprimev"];
+                    double endsigvdash = (double)cptrows[j + 1]["Sigmaprimev"];
+                    int SBTn1 = (int)cptrows[j]["SBTn"];
+                    if (footdepth <= startdepth)
+                    {
+                        double upperbound = startdepth;
+                        double Lowerbound = enddepth;
+                        double thickness=Lowerbound-upperbound;
+                        // Depth from the footing base to the layer midpoint. Example: a layer from
+                        // 2 to 3 with the footing at 1 gives 1.5.
+                        double relativedepth = (upperbound + Lowerbound) / 2 - footdepth;
+                        double meanM = (startM + endM) / 2;
+                        // Stress influence factor B*L/((B+z)(L+z)). At z=0 it is 1, and it falls
+                        // as the layer lies deeper. Example: B=L=2 and z=2 give 4/16 = 0.25.
+                        double Iz = footwidth*footlength/((footwidth + relativedepth) *(footlength + relativedepth));
+                        double deltap=footpress*Iz;
+                        double meansigvdash = (startsigvdash + endsigvdash) / 2;
+                        double elasticsettle = 0;
+                        if (isrigid)
+                        {
+                            // Settlement is thickness*deltap/M, with the two 1000 factors
+                            // cancelling. The rigid case scales it by 0.93. If meanM is zero this
+                            // yields Infinity or NaN rather than throwing.
+                            elasticsettle = 0.93*thickness * 1000 * deltap / (1000 * meanM);
+                        }
+                        else
+                        {
+                            elasticsettle = thickness * 1000 * deltap / (1000 * meanM);
+                        }
+                        double creep = 0;
+                        if (creepcheck)
+                        {
+                            // Creep is added only for layers whose SBTn at the upper reading is 1,
+                            // 2, 3, 4 or 9. Other layers keep a creep value of 0.
+                            if(SBTn1 == 1 || SBTn1 == 2 || SBTn1 == 3 || SBTn1 == 4 || SBTn1 == 9)
+                            {
+                                if (isrigid)
+                                {
+                                    // Uses log10(t/tp), so t below tp gives negative creep. A tp
+                                    // of zero makes the log infinite.
+                                    creep = thickness * System.Math.Log10(foottime / footTp) * 1000 *0.93* 0.1 * meansigvdash / (1000 * meanM);
+                                }
+                                else
+                                {
+                                    creep = thickness * Math.Log10(foottime / footTp) * 1000 * 0.1 * meansigvdash / (1000 * meanM);
+                                }
+                            }
+                        }
+                        double overallsettle = elasticsettle + creep;   
+                        DataRow dataRow = Dset.CPTSettlement.NewRow();
+                        dataRow["ID"] = id1;
+                        dataRow["Type"] = type;
+                        dataRow["Fieldtestname"] = fieldtestname;
+                        dataRow["Startdepth"] = upperbound;
+                        dataRow["Enddepth"] = Lowerbound;
+                        dataRow["Thickness"] = thickness;
+                        dataRow["Relativedepth"] = relativedepth;
+                        dataRow["DeltaP"] =deltap;
+                        dataRow["M"]= meanM;
+                        dataRow["Iz"] = Iz;
+                        dataRow["ElasticSet"] = elasticsettle;
+                        dataRow["CreepSet"] = creep;
+                        dataRow["OverallSet"] = overallsettle;
+
+                        Dset.CPTSettlement.Rows.Add(dataRow);
+                    }
+                }
+                double totalsetp = 0;
+                double totalsetc = 0;
+                double totalsetoverall = 0;
+                // Accumulates from the deepest row upward. Each row's totals therefore hold the
+                // settlement of itself plus every layer below it, and the shallowest row ends with
+                // the full total. Deleted rows are skipped because reading them would throw.
+                for (int k = this.Dset.CPTSettlement.Rows.Count - 1; k >= 0; k--)
+                {
+                    if (Dset.CPTSettlement.Rows[k].RowState != DataRowState.Deleted)
+                    {
+                        double setp = (double)Dset.CPTSettlement[k]["ElasticSet"];
+                        double setc = (double)Dset.CPTSettlement[k]["CreepSet"];
+                        double setoverall = (double)Dset.CPTSettlement[k]["OverallSet"];
+                        totalsetp = totalsetp + setp;
+                        totalsetc = totalsetc+setc;
+                        totalsetoverall=totalsetoverall+setoverall;
+                        Dset.CPTSettlement[k]["TotalSetPrimary"] = totalsetp;
+                        Dset.CPTSettlement[k]["TotalSetCreep"] = totalsetc;
+                        Dset.CPTSettlement[k]["TotalSetOvearall"] = totalsetoverall;
+                    }
+                }
+                DataTable dt12 = new DataTable();
+                var dt13 = Dset.CPTSettlement.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == id1).Where(x => x.Type == type).Where(x => x.Fieldtestname == fieldtestname);
+                // CopyToDataTable throws on an empty sequence, so an empty table is bound instead.
+                if (dt13.Any())
+                {
+                    dt12 = dt13.CopyToDataTable();
+                }
+
+                CPTsettlementtable.ItemsSource = dt12;
+                // The creep series is rebound only when creep is on. When creep is off, it keeps
+                // whatever was bound to it before.
+                if (creepcheck)
+                {
+                    settlementserie.ItemsSource = dt12;
+                }
+                settlementserieoverall.ItemsSource = dt12;
+                DataTable dtcpt = new DataTable();
+                var dtcpt1 = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == id1).Where(x => x.Type == type).Where(x => x.Fieldtestname == fieldtestname);
+                if (dtcpt1.Any())
+                {
+                    dtcpt = dtcpt1.CopyToDataTable();
+                }
+                qtserie.ItemsSource = dtcpt;
+                Mserie.ItemsSource = dtcpt;
+            }
+        }
+
+        private void CPTtoolSettleReport_Click(object sender, RoutedEventArgs e)
+        {
+            // Reruns the calculation so the tables and charts match the current inputs before they
+            // are copied into the report.
+            CPTtoolSettleCalc_Click(CPTtoolSettleCalc, new RoutedEventArgs());
+            double footwidth = (double)footingWidth.Value.Value;
+            double footlength = (double)footingLength.Value.Value;
+            double footpress = (double)footingPressure.Value.Value;
+            double footdepth = (double)footingDepth.Value.Value;
+            double footTp = (double)footingtp.Value.Value;
+            double foottime = (double)footingtime.Value.Value;
+            bool isrigid = (bool)footingisrigid.IsChecked;
+            bool creepcheck = (bool)footingcreepcalc.IsChecked;
+            foreach (Window window in System.Windows.Application.Current.Windows)
+            {
+                if (window.GetType() == typeof(MainWindow))
+                {
+                    StiReport report = (window as MainWindow).reportviewer("Rallafen.Reports.CPTSettlement.mrt");
+                    StiImage imageqt = report.GetComponents()["qtimage"] as StiImage;
+                    (window as MainWindow).StiImageprop(imageqt, StiVertAlignment.Top, StiHorAlignment.Right);
+                    (window as MainWindow).addimage(qtgrid, 200, 800, imageqt, qtchart);
+
+                    StiImage imageM = report.GetComponents()["Mimage"] as StiImage;
+                    (window as MainWindow).StiImageprop(imageM, StiVertAlignment.Top, StiHorAlignment.Right);
+                    (window as MainWindow).addimage(Mgrid, 200, 800, imageM, Mchart);
+
+                    StiImage imageset = report.GetComponents()["Settlementimage"] as StiImage;
+                    (window as MainWindow).StiImageprop(imageset, StiVertAlignment.Top, StiHorAlignment.Right);
+                    (window as MainWindow).addimage(settlgrid, 200, 800, imageset, Settlementchart);
+
+                    StiText Btext = report.GetComponents()["Btext"] as StiText;
+                    Btext.Text = footwidth.ToString();
+
+                    StiText Ltext = report.GetComponents()["Ltext"] as StiText;
+                    Ltext.Text = footlength.ToString();
+
+                    StiText Ptext = report.GetComponents()["Ptext"] as StiText;
+                    Ptext.Text = footpress.ToString();
+
+                    StiText Dftext = report.GetComponents()["Dftext"] as StiText;
+                    Dftext.Text = footdepth.ToString();
+
+                    StiText Rigidtext = report.GetComponents()["Rigidtext"] as StiText;
+                    if (isrigid)
+                    {
+                        Rigidtext.Text = "Yes";
+                    }
+                    else
+                    {
+                        Rigidtext.Text = "No";
+                    }
+
+                    StiText Creeptext = report.GetComponents()["Creeptext"] as StiText;
+                    if (creepcheck)
+                    {
+                        Creeptext.Text = "Yes";
+                        StiText TPtext = report.GetComponents()["tptext"] as StiText;
+                        TPtext.Text = footTp.ToString();
+                        StiText Ttext = report.GetComponents()["ttext"] as StiText;
+                        Ttext.Text = foottime.ToString();
+                    }
+                    else
+                    {
+                        Creeptext.Text = "No";
+                    }
+
+                    // Index 0 may be a row left over from a previous run and marked deleted. In
+                    // that case the totals are not written into the report.
+                    if (Dset.CPTSettlement.Rows.Count > 0)
+                    {
+                        if (Dset.CPTSettlement[0].RowState != DataRowState.Deleted)
+                        {
+                            StiText totalp = report.GetComponents()["totalp"] as StiText;
+                            totalp.Text = Dset.CPTSettlement[0]["TotalSetPrimary"].ToString();
+
+                            StiText totals = report.GetComponents()["totals"] as StiText;
+                            totals.Text = Dset.CPTSettlement[0]["TotalSetCreep"].ToString();
+
+                            StiText total = report.GetComponents()["total"] as StiText;
+                            total.Text = Dset.CPTSettlement[0]["TotalSetOvearall"].ToString();
+                        }
+                    }
+                    report.RenderWithWpf();
+                    report.ShowWithWpf();
+                }
+            }
+        }
+    }
+
+}

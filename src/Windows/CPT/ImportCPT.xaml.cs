@@ -1,0 +1,240 @@
+using Microsoft.Win32;
+using Syncfusion.Windows.Controls.Grid.Converter;
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows;
+using System.Windows.Media;
+
+
+namespace Rallafen.Windows.CPT
+{
+    public partial class ImportCPT : Window
+    {
+        public Dset Dset;
+        public int id1;
+        public DataRowView fieldtestData;
+        /// <summary>
+        /// Opens the CPT import dialog for one field test. The id and the Name and Type of the data
+        /// row identify every CPTTable row this dialog adds, and the row's "Depth" gets the new
+        /// maximum depth.
+        /// </summary>
+        public ImportCPT(int id, DataRowView data, Dset dset)
+        {
+            InitializeComponent();
+            id1 = id;
+            Dset = dset;
+            fieldtestData = data;
+        }
+        private void openfile_Click(object sender, RoutedEventArgs e)
+        {
+            OpenFileDialog dlg = new()
+            {
+                FilterIndex = 2,
+                Filter = "Excel 97 to 2003 Files(*.xls)|*.xls|Excel 2007 to 2010 Files(*.xlsx)|*.xlsx|Excel 2013 File(*.xlsx)|*.xlsx|Table in text format(*.csv)|*.csv"
+            };
+
+            bool? result = dlg.ShowDialog();
+            // Filter index 4 is the CSV entry and is parsed by hand below. Indexes 1 to 3 are all
+            // sent through the Excel importer.
+            if (result == true && dlg.FilterIndex != 4)
+            {
+                importgrid1.Model.VolatileCellStyles.Clear();
+                importgrid1.Model.Data.Clear();
+                importgrid1.InvalidateCells();
+                // The whole file is read into memory and the stream is closed before import, so
+                // the grid never keeps the file open.
+                FileStream fileStream = new(dlg.FileName, FileMode.Open);
+                byte[] bFile = new byte[fileStream.Length];
+                fileStream.Read(bFile, 0, (int)fileStream.Length);
+                fileStream.Close();
+                importgrid1.Model.ImportFromExcel(new MemoryStream(bFile));
+                int colcount = importgrid1.Model.ColumnCount;
+                int rowcount = importgrid1.Model.RowCount;
+                // Row 0 and column 0 of the grid are headers, so the last data index is count - 1.
+                // The row and column spinners are capped there.
+                to.MaxValue = rowcount - 1;
+                depth.MaxValue = colcount - 1;
+                qc.MaxValue = colcount - 1;
+                fs.MaxValue = colcount - 1;
+                u2.MaxValue = colcount - 1;
+                // With only one data row, "Row to" keeps its default of 1.
+                if (rowcount > 2)
+                {
+                    textto.Text = (rowcount - 1).ToString();
+                    to.Value = rowcount - 1;
+                }
+
+                importgrid1.Model.ColumnWidths[0] = 30;
+                importgrid1.Model.RowHeights.SetRange(0, rowcount - 1, 25);
+                importgrid1.Model.ColumnWidths.SetRange(1, colcount - 1, 80);
+            }
+            else if (result == true && dlg.FilterIndex == 4)
+            {
+                importgrid1.Model.VolatileCellStyles.Clear();
+                importgrid1.Model.Data.Clear();
+                importgrid1.InvalidateCells();
+                // Row starts at 1 and is bumped once per line, so a file of N lines gives RowCount
+                // N + 1 (header row plus N data rows). For example, 3 lines give RowCount 4 and
+                // data rows 1 to 3.
+                int row = 1;
+                int col = 1;
+                foreach (var line in File.ReadLines(dlg.FileName))
+                {
+                    row++;
+                    // Only the last line's field count sets the column count. A longer earlier
+                    // line has cells past that count.
+                    col = line.Split(',').Length;
+                }
+                importgrid1.Model.RowCount = row;
+                // One extra column for the row-number header column, so comma field j lands in
+                // grid column j + 1.
+                importgrid1.Model.ColumnCount = col + 1;
+                int i = 1;
+                foreach (var line in File.ReadLines(dlg.FileName))
+                {
+                    // Split always returns at least one element, even for an empty line, so this
+                    // test always passes. An empty line writes one empty cell.
+                    if (line.Split(',').Length > 0)
+                    {
+                        for (int j = 0; j < line.Split(',').Length; j++)
+                        {
+                            importgrid1.Model[i, j + 1].CellValue = line.Split(',').ElementAt(j).ToString();
+                        }
+                    }
+                    i++;
+                }
+                int colcount = importgrid1.Model.ColumnCount;
+                int rowcount = importgrid1.Model.RowCount;
+                to.MaxValue = rowcount - 1;
+                depth.MaxValue = colcount - 1;
+                qc.MaxValue = colcount - 1;
+                fs.MaxValue = colcount - 1;
+                u2.MaxValue = colcount - 1;
+                if (rowcount > 2)
+                {
+                    textto.Text = (rowcount - 1).ToString();
+                    to.Value = rowcount - 1;
+                }
+
+                importgrid1.Model.ColumnWidths[0] = 30;
+                importgrid1.Model.RowHeights.SetRange(0, rowcount - 1, 25);
+                importgrid1.Model.ColumnWidths.SetRange(1, colcount - 1, 80);
+            }
+        }
+        /// <summary>
+        /// Paints the header band. Row 0 shows column numbers and column 0 shows row numbers. These
+        /// are the same 1-based indexes the user types into the row and column boxes.
+        /// </summary>
+        private void importgrid1_QueryCellInfo(object sender, Syncfusion.Windows.Controls.Grid.GridQueryCellInfoEventArgs e)
+        {
+            if (e.Cell.RowIndex == 0)
+            {
+                if (e.Cell.ColumnIndex > 0)
+                {
+                    e.Style.CellValue = e.Cell.ColumnIndex;
+                    e.Style.Background = Brushes.LightSkyBlue;
+                }
+            }
+
+            if (e.Cell.ColumnIndex == 0)
+            {
+                if (e.Cell.RowIndex > 0)
+                {
+                    e.Style.CellValue = e.Cell.RowIndex;
+                    e.Style.Background = Brushes.LightSkyBlue;
+                }
+            }
+
+            if (e.Cell.RowIndex == 0)
+            {
+                if (e.Cell.ColumnIndex == 0)
+                {
+                    e.Style.Background = Brushes.LightSkyBlue;
+                }
+            }
+        }
+        private void finish_Click(object sender, RoutedEventArgs e)
+        {
+            int from1 = (int)from.Value;
+            int to1 = (int)to.Value;
+            int depth1 = (int)depth.Value;
+            int qc1 = (int)qc.Value;
+            int fs1 = (int)fs.Value;
+            int u1 = (int)u2.Value;
+            // Only the order of the two rows is checked. Both bounds are already limited by
+            // MinValue and MaxValue on the spinners.
+            if (from1 > to1)
+            {
+                MessageBox.Show("Row to can not be lesser than Row from");
+                return;
+            }
+
+            // The whole range is validated before any row is added. A bad cell then leaves
+            // CPTTable untouched instead of half imported.
+            for (int i = from1; i <= to1; i++)
+            {
+                if (!double.TryParse(importgrid1.Model[i, depth1].CellValue.ToString(), out double d))
+                {
+                    MessageBox.Show("Cell (" + i.ToString() + "," + depth1.ToString() + ") is not in valid format");
+                    return;
+                }
+                if (!double.TryParse(importgrid1.Model[i, qc1].CellValue.ToString(), out double q))
+                {
+                    MessageBox.Show("Cell (" + i.ToString() + "," + qc1.ToString() + ") is not in valid format");
+                    return;
+                }
+                if (!double.TryParse(importgrid1.Model[i, fs1].CellValue.ToString(), out double fs))
+                {
+                    MessageBox.Show("Cell (" + i.ToString() + "," + fs1.ToString() + ") is not in valid format");
+                    return;
+                }
+                if (!double.TryParse(importgrid1.Model[i, u1].CellValue.ToString(), out double u))
+                {
+                    MessageBox.Show("Cell (" + i.ToString() + "," + u1.ToString() + ") is not in valid format");
+                    return;
+                }
+            }
+
+            for (int i = from1; i <= to1; i++)
+            {
+                string depth2 = importgrid1.Model[i, depth1].CellValue.ToString();
+                string qc2 = importgrid1.Model[i, qc1].CellValue.ToString();
+                string fs2 = importgrid1.Model[i, fs1].CellValue.ToString();
+                string u2 = importgrid1.Model[i, u1].CellValue.ToString();
+                double depth3 = Convert.ToDouble(depth2);
+                double qc3 = Convert.ToDouble(qc2);
+                double fs3 = Convert.ToDouble(fs2);
+                double u3 = Convert.ToDouble(u2);
+                string FieldTestName = fieldtestData["Name"].ToString();
+                string Type = fieldtestData["Type"].ToString();
+                DataRow newrowZL = Dset.CPTTable.NewRow();
+                newrowZL["ID"] = id1;
+                newrowZL["Type"] = Type;
+                newrowZL["Fieldtestname"] = FieldTestName;
+                newrowZL["Depth"] = depth3;
+                newrowZL["qc"] = qc3;
+                newrowZL["fs"] = fs3;
+                newrowZL["u2"] = u3;
+                Dset.CPTTable.Rows.Add(newrowZL);
+                // The maximum is recomputed over all live rows of this test after each insert.
+                // Depth therefore covers readings imported earlier, not just this batch.
+                double maxdepth = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted && x.ID == id1 & x.Fieldtestname == FieldTestName & x.Type == Type).Max(x => x.Depth);
+                fieldtestData["Depth"] = maxdepth;
+                // Clearing the selection and then setting it again forces the main window's combo
+                // to raise a change, so it reloads the test with the new depth.
+                foreach (Window window in Application.Current.Windows)
+                {
+                    // Find Main Window
+                    if (window.GetType() == typeof(MainWindow))
+                    {
+                        (window as MainWindow).fieldtestnamecombo2.SelectedIndex = -1;
+                        (window as MainWindow).fieldtestnamecombo2.SelectedItem = fieldtestData;
+                    }
+                }
+            }
+            Close();
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+namespace Rallafen.Windows.DCP
+{
+    /// <summary>
+    /// Interaction logic for Adddcp.xaml
+    /// </summary>
+    public partial class Adddcp : Window
+    {
+        public Dset Dset;
+        public int id1;
+        public System.Data.DataRowView fieldtestData;
+        public Adddcp(int id, System.Data.DataRowView data, Dset dset)
+        {
+            InitializeComponent();
+            this.id1 = id;
+            this.Dset = dset;
+            this.fieldtestData=data;
+
+        }
+
+        /// <summary>
+        /// Adds one reading and leaves the window open so further readings can be entered; only
+        /// Cancel closes it.
+        /// </summary>
+        private void add_Click(object sender, RoutedEventArgs e)
+        {
+            
+            string FieldTestName = fieldtestData["Name"].ToString();
+            string Type = fieldtestData["Type"].ToString();
+            double Depth1 = (double)Depth.Value.Value;
+            double n1 = (double)N.Value.Value;
+            double m1 = (double)M.Value.Value;
+            {      
+               
+                
+                System.Data.DataRow r = this.Dset.DCPTable.NewRow();
+                {
+                    r["ID"] = id1;
+                    r["Type"] = Type;
+
+                    r["Fieldtestname"] = FieldTestName;
+                    r["Depth"] = Depth1;
+                    r["N"] = n1;
+                    r["M"] = m1;
+                }
+                this.Dset.DCPTable.Rows.Add(r);
+               
+               // Deleted rows are skipped because reading their fields throws; the maximum depth
+               // over this test's readings, including the new one, becomes the test's depth.
+               double? Depth11 = Dset.DCPTable.Where(x => x.RowState != System.Data.DataRowState.Deleted && x.ID == id1 & x.Fieldtestname == FieldTestName & x.Type == Type).Max(x => x.Depth);
+               fieldtestData["Depth"] = Depth11;
+
+                   foreach (Window window in System.Windows.Application.Current.Windows)
+
+                {
+                    // Clearing then reselecting the field test makes the main window reload its
+                    // readings and the updated depth.
+                    if (window.GetType() == typeof(MainWindow))
+                    {
+                         (window as MainWindow).fieldtestnamecombo3.SelectedIndex = -1;
+                         (window as MainWindow).fieldtestnamecombo3.SelectedItem = fieldtestData;
+                        
+                        
+                    }
+                }
+                  
+
+               
+                   
+            }
+        }
+
+        private void cancel_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+
+    }
+}

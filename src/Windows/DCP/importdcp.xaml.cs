@@ -1,0 +1,259 @@
+namespace Rallafen.Windows.DCP
+{
+    using System;
+    using System.IO;
+    using System.Linq;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Media;
+    using System.Data;
+    using Syncfusion.Windows.Tools.Controls;
+    using Syncfusion.Windows.Controls;
+    using Syncfusion.Windows.Shared;
+    using Microsoft.Win32;
+    using Syncfusion.Windows.Controls.Grid;
+
+    /// <summary>
+    /// Interaction logic for importdcp.xaml
+    /// </summary>
+    public partial class ImportDCP : Window
+    {
+        /// <summary>
+        /// Table set that imported rows are added to.
+        /// </summary>
+        public Dset Dset;
+        public int id1;
+        public DataRowView fieldtestData;
+
+        /// <summary>
+        /// data must hold Name, Type and Depth columns; its Name and Type are copied into every
+        /// imported row.
+        /// </summary>
+        public ImportDCP(int id, DataRowView data, Dset dset)
+        {
+            InitializeComponent();
+            id1 = id;
+            this.Dset = dset;
+            this.fieldtestData = data;
+        }
+
+        private void openfile_Click(object sender, RoutedEventArgs e)
+        {
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            // Selects the second filter (.xlsx) as the default.
+            openFileDialog.FilterIndex = 2;
+            openFileDialog.Filter = "Excel 97 to 2003 Files(*.xls)|*.xls|Excel 2007 to 2010 Files(*.xlsx)|*.xlsx|Excel 2013 File(*.xlsx)|*.xlsx|Table in text format(*.csv)|*.csv";
+            bool? result = openFileDialog.ShowDialog();
+
+            // Filter 4 is CSV and is parsed line by line; the other filters go through the grid's
+            // Excel import.
+            if (result == true && openFileDialog.FilterIndex != 4)
+            {
+                importgrid1.Model.VolatileCellStyles.Clear();
+                importgrid1.Model.Data.Clear();
+                importgrid1.InvalidateCells();
+
+                FileStream impfile = new FileStream(openFileDialog.FileName, System.IO.FileMode.Open);
+                // The whole file is copied into memory and the stream closed before import.
+                byte[] data = new byte[impfile.Length];
+                impfile.Read(data, 0, (int)impfile.Length);
+                impfile.Close();
+
+                Syncfusion.Windows.Controls.Grid.Converter.GridModelImportExtensions.ImportFromExcel(importgrid1.Model, new MemoryStream(data));
+                int colcount = importgrid1.Model.ColumnCount;
+                int rowcount = importgrid1.Model.RowCount;
+                // Row 0 and column 0 are header cells, so the last usable index is count - 1; e.g.
+                // RowCount 11 allows rows up to 10.
+                to.MaxValue = rowcount - 1;
+                depth.MaxValue = colcount-1;
+                N.MaxValue = colcount - 1;
+                M.MaxValue = colcount - 1;
+
+                // With two or fewer rows, "to" keeps its previous value.
+                if (rowcount > 2)
+                {
+                    textto.Text = (rowcount - 1).ToString();
+                    to.Value = rowcount - 1;                 
+                }
+
+                importgrid1.Model.ColumnWidths[0] = 30;
+                importgrid1.Model.RowHeights.SetRange(0, rowcount - 1, 25);
+                importgrid1.Model.ColumnWidths.SetRange(1, colcount-1, 80);
+            }
+
+            else if (result == true && openFileDialog.FilterIndex == 4)
+            {
+                importgrid1.Model.VolatileCellStyles.Clear();
+                importgrid1.Model.Data.Clear();
+                importgrid1.InvalidateCells();
+
+                // Rows starts at 1 to leave row 0 for headers; after 10 lines RowCount is 11.
+                int rows = 1;
+                int columns = 1;
+
+                foreach (string line in System.IO.File.ReadLines(openFileDialog.FileName))
+                {
+                    rows = rows + 1;
+                    // Only the last line's field count is kept, so a row longer than the last one
+                    // is cut off when written.
+                    columns = line.Split(',').Length;
+                }
+
+                importgrid1.Model.RowCount = rows;
+                // One extra column for the row-number header in column 0.
+                importgrid1.Model.ColumnCount = columns + 1;
+
+                int row = 1;
+
+                foreach (string t in System.IO.File.ReadLines(openFileDialog.FileName))
+                {
+                    // Split always returns at least one element, so every line is written.
+                    if (t.Split(',').Length != 0)
+                    {
+                        for (int i = 0; i < t.Split(',').Length; ++i)
+                        {
+                            // CSV line n goes to grid row n and field i to column i + 1, past the
+                            // header column.
+                            importgrid1.Model[row, (i + 1)].CellValue = (t.Split(',').ElementAt(i)).ToString();
+                        }
+                    }
+                    row = row + 1;
+                }
+                
+                int colcount = importgrid1.Model.ColumnCount;
+                int rowcount = importgrid1.Model.RowCount;
+                to.MaxValue = rowcount - 1;
+                depth.MaxValue = colcount - 1;
+                N.MaxValue = colcount - 1;
+                M.MaxValue = colcount - 1;
+
+                if (rowcount > 2)
+                {
+                    textto.Text = (rowcount - 1).ToString();
+                    to.Value = rowcount - 1;
+                }
+
+                importgrid1.Model.ColumnWidths[0] = 30;
+                importgrid1.Model.RowHeights.SetRange(0, rowcount - 1, 25);
+                importgrid1.Model.ColumnWidths.SetRange(1, colcount - 1, 80);
+            }
+
+        }
+        /// <summary>
+        /// Row 0 shows column numbers and column 0 shows row numbers, matching the indexes typed
+        /// into the from, to, depth, N and M boxes.
+        /// </summary>
+        private void importgrid1_QueryCellInfo(object sender, Syncfusion.Windows.Controls.Grid.GridQueryCellInfoEventArgs e)
+        {
+            if (e.Cell.RowIndex == 0)
+            {
+                if (e.Cell.ColumnIndex > 0)
+                {
+                    e.Style.CellValue = e.Cell.ColumnIndex;
+                    e.Style.Background = System.Windows.Media.Brushes.LightSkyBlue;
+                }
+            }
+            if (e.Cell.ColumnIndex == 0)
+            {
+                if (e.Cell.RowIndex > 0)
+                {
+                    e.Style.CellValue = e.Cell.RowIndex;
+                    e.Style.Background = System.Windows.Media.Brushes.LightSkyBlue;
+                }
+            }
+
+            if (e.Cell.RowIndex == 0)
+            {
+                if (e.Cell.ColumnIndex == 0)
+                {
+                    e.Style.Background = System.Windows.Media.Brushes.LightSkyBlue;
+                }
+            }
+        }
+
+        private void finish_Click(object sender, RoutedEventArgs e)
+        {
+            // From, to and the three column numbers are grid indexes as shown in the header cells.
+            int From = (int)from.Value; 
+            int To = (int)to.Value; 
+            int Depth = (int)depth.Value; 
+            int N1 = (int)N.Value; 
+            int M1 = (int)M.Value;
+
+
+            if (From > To)
+            {
+                System.Windows.MessageBox.Show("Row to can not be lesser than Row from");
+                return;
+            }
+
+
+            // All cells are checked before any row is added, so a bad cell leaves the table
+            // unchanged.
+            for (int row = From; row <= To; ++row)
+            {
+                // An empty cell fails here because its text does not parse as a number.
+                if (!double.TryParse((importgrid1.Model[row, Depth].CellValue).ToString(), out _))
+                {
+                    System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + Depth.ToString() + ") is not in valid format");
+                    return;
+                }
+                if (!double.TryParse((importgrid1.Model[row, N1].CellValue).ToString(), out _))
+                {
+                    System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + N1.ToString() + ") is not in valid format");
+                    return;
+                }
+                if (!double.TryParse((importgrid1.Model[row, M1].CellValue).ToString(), out _))
+                {
+                    System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + M1.ToString() + ") is not in valid format");
+                    return;
+                }
+            }
+
+
+            for (int row = From; row <= To; ++row)
+            {
+                string depth = (importgrid1.Model[row, Depth].CellValue).ToString();
+                string n = (importgrid1.Model[row, N1].CellValue).ToString();
+                string m = (importgrid1.Model[row, M1].CellValue).ToString();
+
+                // Parsing uses the current culture, the same as the TryParse check above.
+                double Depth2 = Convert.ToDouble(depth);
+                double N2 = Convert.ToDouble(n);
+                double M2 = Convert.ToDouble(m);
+
+                string FieldTestName = fieldtestData["Name"].ToString();
+                string Type = fieldtestData["Type"].ToString();
+
+                DataRow toAdd = Dset.DCPTable.NewRow();
+                toAdd["ID"] = id1;
+                toAdd["Type"] = Type;
+                toAdd["Fieldtestname"] = FieldTestName;
+                toAdd["Depth"] = Depth2;
+                toAdd["N"] = N2;
+                toAdd["M"] = M2;
+                Dset.DCPTable.Rows.Add(toAdd);
+
+                // The maximum is recalculated after each added row; only the final value remains.
+                var Dsetselect = from x in Dset.DCPTable
+                                 where x.RowState != DataRowState.Deleted && x.ID == id1 && x.Fieldtestname == FieldTestName && x.Type == Type                      
+                                 select x;
+                double max = Dsetselect.Max(x => x.Depth);
+
+                fieldtestData["Depth"] = max;
+
+                // Clearing then setting the selection makes the main window reload the readings.
+                foreach (Window window in Application.Current.Windows)
+                {
+                    if (window.GetType() == typeof(MainWindow))
+                    {
+                        (window as MainWindow).fieldtestnamecombo3.SelectedIndex = -1;
+                        (window as MainWindow).fieldtestnamecombo3.SelectedItem = fieldtestData;
+                    }
+                }
+
+            }
+            this.Close();
+        }
+    }
+}

@@ -1,0 +1,119 @@
+using Syncfusion.Windows.Tools.Controls;
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Rallafen.Windows.Lab
+{
+    /// <summary>
+    /// Interaction logic for Addlabsample.xaml
+    /// </summary>
+    public partial class Addlabsample : Window
+    {
+        public Dset Dset;
+        public int id1;
+        public System.Data.DataRow[] fieldtestData;
+        public Addlabsample(int id, System.Data.DataRow[] data, Dset dset)
+        {
+            InitializeComponent();
+            id1 = id; // Number of the borehole
+            Dset = dset;
+            fieldtestData = data; // data of the borehole
+        }
+        /// <summary>
+        /// Adds one lab sample to LabSamples for borehole id1. The window stays open, so several
+        /// samples can be added in a row.
+        /// </summary>
+        private void add_Click(object sender, RoutedEventArgs e)
+        {
+            // Gets new lab sample's data
+            if (sampletypecombo.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select sample type");
+                return;
+            }
+            // These indices follow the order of the items in sampletypecombo's XAML. Reordering
+            // either side breaks the stored text.
+            int sampletype1 = sampletypecombo.SelectedIndex;
+            string sampletype = "";
+            if (sampletype1 == 0)
+                sampletype = "undisturbed";
+            else if (sampletype1 == 1)
+                sampletype = "disturbed";
+            else if (sampletype1 == 2)
+                sampletype = "technological";
+            else if (sampletype1 == 3)
+                sampletype = "rock strength";
+            else if (sampletype1 == 4)
+                sampletype = "leachate";
+            else if (sampletype1 == 5)
+                sampletype = "sample of water";
+            else if (sampletype1 == 6)
+                sampletype = "other";
+            double depthfrom1 = (double)depthfrom.Value;
+            double depthto1 = (double)depthto.Value;
+            string sampleindex = samlpeindex.Text.ToString();
+            // A sample index must be unique within a borehole. The same index may exist under a
+            // different ID. The comparison is exact and case-sensitive.
+            int myCount = (from row in Dset.LabSamples.AsEnumerable()
+                           where (row.Sampleindex.ToString() == sampleindex && row.ID == id1)
+                           select new
+                           {
+                               Sampleindex1 = row.Sampleindex.ToString()
+                           }).Count();
+           if(myCount>0)
+            {
+                MessageBox.Show("This Name: "+ sampleindex+" is already used. Please enter a unique name.");
+                return;
+            }
+            string fieldtesttype = samplefieldtest.Text.ToString();
+            string description = sampledescription.Text.ToString();
+            string notes = samplenotes.Text.ToString();
+
+
+            System.Data.DataRow newrow = Dset.LabSamples.NewRow();
+
+            newrow["ID"] = id1;
+            newrow["Sampleindex"] = sampleindex;
+            newrow["Fieldtest"] = fieldtesttype;
+            newrow["Depthfrom"] = depthfrom1;
+            newrow["Depthto"] = depthto1;
+            newrow["Sampletype"] = sampletype;
+            newrow["Description"] = description;
+            newrow["Notes"] = notes;
+
+            // The row goes straight into the shared data set. No separate save step happens here.
+            Dset.LabSamples.Rows.Add(newrow);
+
+        }
+
+        private void cancel_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+
+        private void Window_Loaded(object sender, RoutedEventArgs e)
+        {
+            // Items are added in array order, so a combo index maps directly back into
+            // fieldtestData.
+            foreach (System.Data.DataRow fieldrow in fieldtestData)
+            {
+                BHCombo.Items.Add(fieldrow["Name"]);
+            }
+        }
+
+        private void BHCombo_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            if (BHCombo.SelectedIndex != -1)
+            {
+                // Copies the chosen field test's name into the text box. The user can still edit
+                // it afterwards.
+                string aa = fieldtestData[BHCombo.SelectedIndex]["Name"].ToString();
+                samplefieldtest.Text = aa;
+            }
+        }
+    }
+}

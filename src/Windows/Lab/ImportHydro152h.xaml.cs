@@ -1,0 +1,283 @@
+using Stimulsoft.Report.Components;
+using Stimulsoft.Report.Dictionary;
+using Stimulsoft.Report;
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Media;
+using System.IO;
+using System.Data;
+using Microsoft.Win32;
+using Syncfusion.Windows.Controls.Grid.Converter;
+using Syncfusion.Windows.Controls.Grid;
+using Syncfusion.XlsIO.Implementation.XmlSerialization;
+using Syncfusion.Windows.Controls.Cells;
+
+namespace Rallafen.Windows.Lab
+{
+    /// <summary>
+    /// Interaction logic for ImportHydro152h.xaml
+    /// </summary>
+    public partial class ImportHydro152h : Window
+    {
+        public Dset Dset;
+        public int id1;
+        public DataRowView hydrotestData;
+
+        /// <summary>
+        /// The row and column indices entered later are grid indices, where row 0 and column 0 are
+        /// the header cells painted by QueryCellInfo, so data starts at 1.
+        /// </summary>
+        public ImportHydro152h(int id, DataRowView data, Dset dset)
+        {
+            InitializeComponent();
+            id1 = id;
+            this.Dset = dset;
+            hydrotestData = data;
+        }
+
+        private void openfile_Click(object sender, RoutedEventArgs e)
+        {
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.FilterIndex = 2;
+            openFileDialog.Filter = "Excel 97 to 2003 Files(*.xls)|*.xls|Excel 2007 to 2010 Files(*.xlsx)|*.xlsx|Excel 2013 File(*.xlsx)|*.xlsx|Table in text format(*.csv)|*.csv";
+
+            bool? result = openFileDialog.ShowDialog();
+
+            // Filter index 4 is the CSV entry in the filter list; every other choice is loaded
+            // through the Excel importer, so reordering the filter string changes which path a
+            // file takes.
+            if (result == true && openFileDialog.FilterIndex != 4)
+            {
+                importgrid1.Model.VolatileCellStyles.Clear();
+                importgrid1.Model.Data.Clear();
+                importgrid1.InvalidateCells();
+
+                FileStream bs = new FileStream(openFileDialog.FileName, FileMode.Open);
+
+                // The whole file is copied into memory first, and the grid imports from that copy
+                // rather than from the file stream.
+                byte[] netbyte = new byte[bs.Length];
+                bs.Read(netbyte, 0, (int)bs.Length);
+                bs.Close();
+                importgrid1.Model.ImportFromExcel(new MemoryStream(netbyte));
+
+                int ColumnsCount = importgrid1.Model.ColumnCount;
+                int RowsCount = importgrid1.Model.RowCount;
+
+                // Upper limits follow the loaded grid, so a row or column number past the last
+                // imported one cannot be entered.
+                to.MaxValue = RowsCount - 1;
+
+                Time.MaxValue = ColumnsCount - 1;
+                R.MaxValue = ColumnsCount - 1;
+                Temp.MaxValue = ColumnsCount - 1;
+                Ft.MaxValue = ColumnsCount - 1;
+
+                // The default end row is set only when the sheet has more than one data row;
+                // otherwise "to" keeps its earlier value.
+                if (RowsCount > 2)
+                {
+                    textto.Text = (RowsCount - 1).ToString();
+                    to.Value = RowsCount - 1;
+                }
+                importgrid1.Model.ColumnWidths[0] = 30;
+                importgrid1.Model.RowHeights.SetRange(0, (RowsCount - 1), 25);
+                importgrid1.Model.ColumnWidths.SetRange(1, (ColumnsCount - 1), 80);
+
+            }
+            else if (result == true && openFileDialog.FilterIndex == 4)
+            {
+                importgrid1.Model.VolatileCellStyles.Clear();
+                importgrid1.Model.Data.Clear();
+                importgrid1.InvalidateCells();
+
+                // Starting at 1 leaves room for header row 0. A file with three lines gives
+                // RowCount 4, that is, rows 0 to 3.
+                int rowCount = 1;
+                int colCount = 1;
+
+                foreach (string r in File.ReadLines(openFileDialog.FileName))
+                {
+                    rowCount++;
+                    // The column count comes from the last line read only. Earlier lines with more
+                    // fields would index past ColumnCount.
+                    colCount = r.Split(',').Length;
+                }
+                importgrid1.Model.RowCount = rowCount;
+                // One extra column for header column 0. For example, "a,b,c" gives ColumnCount 4.
+                importgrid1.Model.ColumnCount = colCount + 1;
+
+                int rowCount2 = 1;
+
+                // The file is read a second time, so the grid is sized before any cell is written.
+                foreach (string r2 in File.ReadLines(openFileDialog.FileName))
+                {
+                    if (r2.Split(',').Length != 0)
+                    {
+                        for (int i = 0; i < r2.Split(',').Length; i++)
+                        {
+                            // Fields are split on every comma with no quote handling, and they are
+                            // stored as text. Numeric checking happens only in finish_Click.
+                            importgrid1.Model[rowCount2, i + 1].CellValue = r2.Split(',').ElementAt(i).ToString();
+                        }
+                    }
+                    rowCount2++;
+                }
+
+                int ColumnsCount = importgrid1.Model.ColumnCount;
+                int RowsCount = importgrid1.Model.RowCount;
+
+                to.MaxValue = RowsCount - 1;
+
+                Time.MaxValue = ColumnsCount - 1;
+                R.MaxValue = ColumnsCount - 1;
+                Temp.MaxValue = ColumnsCount - 1;
+                Ft.MaxValue = ColumnsCount - 1;
+
+                if (RowsCount > 2)
+                {
+                    textto.Text = (RowsCount - 1).ToString();
+                    to.Value = RowsCount - 1;
+                }
+                importgrid1.Model.ColumnWidths[0] = 30;
+                importgrid1.Model.RowHeights.SetRange(0, (RowsCount - 1), 25);
+                importgrid1.Model.ColumnWidths.SetRange(1, (ColumnsCount - 1), 80);
+            }
+        }
+        /// <summary>
+        /// Paints the header row with column numbers and the header column with row numbers. These
+        /// are the numbers the user types into the range and column boxes.
+        /// </summary>
+        private void importgrid1_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
+        {
+            if (e.Cell.RowIndex == 0)
+            {
+                if (e.Cell.ColumnIndex > 0)
+                {
+                    e.Style.CellValue = e.Cell.ColumnIndex;
+                    e.Style.Background = Brushes.LightSkyBlue;
+                }
+            }
+            if (e.Cell.ColumnIndex == 0)
+            {
+                if (e.Cell.RowIndex > 0)
+                {
+                    e.Style.CellValue = e.Cell.RowIndex;
+                    e.Style.Background = Brushes.LightSkyBlue;
+                }
+            }
+            if (e.Cell.RowIndex == 0)
+            {
+                if (e.Cell.ColumnIndex == 0)
+                {
+                    e.Style.Background = Brushes.LightSkyBlue;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads the rows from..to using the chosen columns and adds one LabParticleHydro152h row
+        /// per grid row. The picker boxes are read through .Value.Value, so an empty box throws.
+        /// </summary>
+        private void finish_Click(object sender, RoutedEventArgs e)
+        {
+
+            int ColumnFrom = (int)from.Value.Value;
+            int ColumnTo = (int)to.Value.Value;
+            int ColumnTime = (int)Time.Value.Value;
+            int ColumnR = (int)R.Value.Value;
+            int ColumnTempAir = (int)Temp.Value.Value;
+            int Columnft = (int)Ft.Value.Value;
+
+            if (ColumnFrom > ColumnTo)
+            {
+                MessageBox.Show("Row to can not be lesser than Row from");
+                return;
+            }
+
+            // Every cell is checked before any row is added, so one bad cell stops the import with
+            // nothing written.
+            for (int i = ColumnFrom; i <= ColumnTo; i++)
+            {
+                double n;
+
+                bool isNumeric1 = double.TryParse(importgrid1.Model[i, ColumnTime].CellValue.ToString(), out n);
+                if (!isNumeric1)
+                {
+                    MessageBox.Show("Cell (" + i.ToString() + "," + ColumnTime.ToString() + ") is not in valid format");
+                    return;
+                }
+                double p;
+                bool isNumeric2 = double.TryParse(importgrid1.Model[i, ColumnR].CellValue.ToString(), out p);
+                if (!isNumeric2)
+                {
+                    MessageBox.Show("Cell (" + i.ToString() + "," + ColumnR.ToString() + ") is not in valid format");
+                    return;
+                }
+                double v;
+                bool isNumeric3 = double.TryParse(importgrid1.Model[i, ColumnTempAir].CellValue.ToString(), out v);
+                if (!isNumeric3)
+                {
+                    MessageBox.Show("Cell (" + i.ToString() + "," + ColumnTempAir.ToString() + ") is not in valid format");
+                    return;
+                }
+                double w;
+                bool isNumeric4 = double.TryParse(importgrid1.Model[i, Columnft].CellValue.ToString(), out w);
+                if (!isNumeric4)
+                {
+                    MessageBox.Show("Cell (" + i.ToString() + "," + Columnft.ToString() + ") is not in valid format");
+                    return;
+                }
+
+            }
+            for (int i = ColumnFrom; i <= ColumnTo; i++)
+            {
+                string Time0 = importgrid1.Model[i, ColumnTime].CellValue.ToString();
+                string R0 = importgrid1.Model[i, ColumnR].CellValue.ToString();
+                string T0 = importgrid1.Model[i, ColumnTempAir].CellValue.ToString();
+                string ft0 = importgrid1.Model[i, Columnft].CellValue.ToString();
+
+                double Timetop = Convert.ToDouble(Time0);
+                double Rtop = Convert.ToDouble(R0);
+                double Ttop = Convert.ToDouble(T0);
+                double fttop = Convert.ToDouble(ft0);
+
+                string IndexSample = hydrotestData["Sampleindex"].ToString();
+
+                int testid1 = (int)hydrotestData["TestID"];
+
+                // Each new row repeats the dialog's id and the test's TestID and Sampleindex; only
+                // the measurement values differ between rows.
+                DataRow row = Dset.LabParticleHydro152h.NewRow();
+                row["ID"] = id1;
+                row["TestID"] = testid1;
+                row["Sampleindex"] = IndexSample;
+                row["Time"] = Timetop;
+                row["R"] = Rtop;
+                row["T"] = Ttop;
+                row["Ft"] = fttop;
+
+                Dset.LabParticleHydro152h.Rows.Add(row);
+
+                // Clearing the selection and then setting it again forces a selection change, so
+                // the main window reloads the test and shows the added readings. This runs once
+                // for every imported row.
+                foreach (Window window in Application.Current.Windows)
+                {
+
+                    if (window.GetType() == typeof(MainWindow))
+                    {
+                        (window as MainWindow).ParticletestsListbox.SelectedIndex = -1;
+                        (window as MainWindow).ParticletestsListbox.SelectedItem = hydrotestData;
+                      
+                    }
+                }
+            }
+            this.Close();
+        }
+
+    }
+}

@@ -1,0 +1,235 @@
+using Syncfusion.Windows.Controls.Grid;
+using Syncfusion.Windows.Controls.Grid.Converter;
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+
+namespace Rallafen.Windows.Lab
+{
+    public partial class ImportWaterContent : Window
+    {
+        public Dset Dset;
+        public int id1;
+        public System.Data.DataRowView wctestData;
+        public ImportWaterContent(int id, System.Data.DataRowView data, Dset dset)
+        {
+            InitializeComponent();
+            this.id1 = id;
+            this.Dset = dset;
+            this.wctestData = data;
+        }
+
+        private void openfile_Click(object sender, RoutedEventArgs e)
+        {
+
+
+            Microsoft.Win32.OpenFileDialog opendialog = new Microsoft.Win32.OpenFileDialog();
+            opendialog.FilterIndex = 2;
+            opendialog.Filter = "Excel 97 to 2003 Files(*.xls)|*.xls|Excel 2007 to 2010 Files(*.xlsx)|*.xlsx|Excel 2013 File(*.xlsx)|*.xlsx|Table in text format(*.csv)|*.csv";
+            if (opendialog.ShowDialog() == true)
+            {
+                if (opendialog.FilterIndex != 4)
+                {
+                    importgrid1.Model.VolatileCellStyles.Clear();
+                    importgrid1.Model.Data.Clear();
+                    importgrid1.InvalidateCells();
+
+                    // The file is copied into a buffer and closed before ImportFromExcel parses it
+                    // from memory.
+                    FileStream FS = new FileStream(opendialog.FileName, System.IO.FileMode.Open);
+                    byte[] buffer = new byte[FS.Length];
+                    FS.Read(buffer, 0, (int)FS.Length);
+                    FS.Close();
+                    importgrid1.Model.ImportFromExcel(new System.IO.MemoryStream(buffer));
+
+                    // Counts include header row 0 and column 0, so the largest selectable index is
+                    // Count-1.
+                    int i = Int32.Parse(importgrid1.Model.ColumnCount.ToString());
+                    int j = Int32.Parse(importgrid1.Model.RowCount.ToString());
+                    to.MaxValue = Convert.ToInt64(j-1);
+                    CupNr.MaxValue = Convert.ToInt64(i-1);
+                    CupW.MaxValue=Convert.ToInt64(i-1);
+                    WetsoilCup.MaxValue=Convert.ToInt64(i-1);
+                    DrysoilCup.MaxValue=Convert.ToInt64(i-1);
+
+
+                     // "Row to" is preset to the last data row only when there are at least two
+                     // data rows.
+                     if (j>2)
+                    {
+                        textto.Text = (j-1).ToString();
+                      to.Value = (j-1);
+                    }
+                    
+                   
+                    importgrid1.Model.ColumnWidths[0] = 30;
+                    importgrid1.Model.RowHeights.SetRange(0, j-1, 25);
+                    importgrid1.Model.ColumnWidths.SetRange(1, i-1, 80);
+                }
+                else if (opendialog.FilterIndex == 4)
+                {
+
+                    // FilterIndex 4 is the .csv entry of the 1-based Filter list; the grid is
+                    // cleared before it is resized and refilled.
+                    importgrid1.Model.VolatileCellStyles.Clear();
+                    importgrid1.Model.Data.Clear();
+                    importgrid1.InvalidateCells();
+                    // itemrow starts at 1 for header row 0: a file of 5 lines gives RowCount 6 and
+                    // data rows 1..5.
+                    int itemrow = 1;
+                    int itemcol = 1;
+
+                    foreach (string line in System.IO.File.ReadLines(opendialog.FileName))
+                    {
+
+                        ++itemrow;
+                        // The column count is taken from the last line only; a last line "1,2,3,4"
+                        // gives ColumnCount 5 including header column 0.
+                        itemcol = line.Split(',').Length;
+                    }
+                    importgrid1.Model.RowCount = itemrow;
+                    importgrid1.Model.ColumnCount = itemcol + 1;
+
+                    int m;
+                    m = 1;
+                    // Second pass over the file, after sizing; m starts at 1 so line n lands in
+                    // grid row n.
+                    foreach (string line in System.IO.File.ReadLines(opendialog.FileName))
+                    {
+                        if (line.Split(',').Length != 0)
+                        {
+                            for (int k = 0; k < line.Split(',').Length; k++)
+                            {
+                                importgrid1.Model[m, k + 1].CellValue = line.Split(',').ElementAt(k).ToString();
+                            }
+
+                        }
+                        m++;
+                    }
+
+                    int i = Int32.Parse(importgrid1.Model.ColumnCount.ToString());
+                    int j = Int32.Parse(importgrid1.Model.RowCount.ToString());
+                    to.MaxValue = Convert.ToInt64(j-1);
+                     CupNr.MaxValue = Convert.ToInt64(i-1);
+                    CupW.MaxValue=Convert.ToInt64(i-1);
+                    WetsoilCup.MaxValue=Convert.ToInt64(i-1);
+                    DrysoilCup.MaxValue=Convert.ToInt64(i-1);
+
+
+
+                     if (j>2)
+                    {
+                        textto.Text = (j-1).ToString();
+                      to.Value = (j-1);
+                    }
+
+                    importgrid1.Model.ColumnWidths[0] = 30;
+                    importgrid1.Model.RowHeights.SetRange(0, j-1, 25);
+                    importgrid1.Model.ColumnWidths.SetRange(1, i-1, 80);
+
+                }
+            }
+        }
+
+        /// <summary>
+        /// Header cells display their row or column number, matching the indexes the user enters in
+        /// the boxes above.
+        /// </summary>
+        private void importgrid1_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
+        {
+            if (e.Cell.RowIndex == 0)
+                if (e.Cell.ColumnIndex > 0)
+                { e.Style.CellValue = (e.Cell.ColumnIndex); e.Style.Background = Brushes.LightSkyBlue; };
+            if (e.Cell.ColumnIndex == 0)
+                if (e.Cell.RowIndex > 0)
+                { e.Style.CellValue = (e.Cell.RowIndex); e.Style.Background = Brushes.LightSkyBlue; };
+            if (e.Cell.RowIndex == 0)
+                if (e.Cell.ColumnIndex == 0)
+                { e.Style.Background = Brushes.LightSkyBlue; };
+        }
+
+        /// <summary>
+        /// Copies rows p..pp of four chosen columns into ConsistencyWaterC, with this window's ID
+        /// and the test's TestID and Sampleindex.
+        /// </summary>
+        private void finish_Click(object sender, RoutedEventArgs e)
+        {
+            int p = Int32.Parse(from.Value.Value.ToString());
+            int pp = Int32.Parse(to.Value.Value.ToString());
+            int pu = Int32.Parse(CupNr.Value.Value.ToString());
+            int puu = Int32.Parse(CupW.Value.Value.ToString());
+            int puw = Int32.Parse(WetsoilCup.Value.Value.ToString());
+            int puuw = Int32.Parse(DrysoilCup.Value.Value.ToString());
+
+
+            
+             // The range is inclusive at both ends; from = to imports one row.
+             if (p>pp)
+            { System.Windows.MessageBox.Show("Row to can not be lesser than Row from");
+                return;}
+            
+            // All four cells of every row are validated before any row is added, so a failure adds
+            // nothing.
+            for (int i=p;i<=pp;i++)
+            {
+                double check1;
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[i, pu].CellValue), out check1))
+                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+pu.ToString()+") is not in valid format"); return;}
+                double check;
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[i, puu].CellValue), out check))
+                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+puu.ToString()+") is not in valid format"); return;}
+                double check2;
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[i, puw].CellValue), out check2))
+                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+puw.ToString()+") is not in valid format"); return;}
+                double check3;
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[i, puuw].CellValue), out check3))
+                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+puuw.ToString()+") is not in valid format"); return;}
+               
+            }
+
+            for (int i = p; i <= pp; i++)
+            {
+                string value= importgrid1.Model[i, pu].CellValue.ToString();
+                string value2 = importgrid1.Model[i, puu].CellValue.ToString();
+                 string value3 = importgrid1.Model[i, puw].CellValue.ToString();
+                string value4 = importgrid1.Model[i, puuw].CellValue.ToString();
+                // These conversions follow the TryParse checks above on the same text and culture,
+                // so they do not throw.
+                double df = Convert.ToDouble(value);
+                double df2 = Convert.ToDouble(value2);
+                double df3 = Convert.ToDouble(value3);
+                double df4 = Convert.ToDouble(value4);
+                 string samplename = wctestData["Sampleindex"].ToString();
+                int testid = (int)wctestData["TestID"];
+                System.Data.DataRow t1 = this.Dset.ConsistencyWaterC.NewRow();
+                {
+                    t1["ID"] = id1;
+                    t1["TestID"] = testid;
+                    t1["Sampleindex"] = samplename; ;
+                    t1["CupNr"] = df;
+                    t1["CupW"] = df2;
+                    t1["CupWetSoil"] = df3;
+                    t1["CupDrySoil"] = df4;
+                }
+                this.Dset.ConsistencyWaterC.Rows.Add(t1);
+
+                foreach (Window window in System.Windows.Application.Current.Windows)
+
+                {
+                    // Resetting to -1 before reselecting forces a selection change so the main
+                    // window refreshes the consistency data.
+                    if (window.GetType() == typeof(MainWindow))
+                    {
+                        (window as MainWindow).ConsistencytestsListbox.SelectedIndex = -1;
+                        (window as MainWindow).ConsistencytestsListbox.SelectedItem = wctestData;
+                    }
+                }
+
+            }
+            Close();
+        }
+    }
+}

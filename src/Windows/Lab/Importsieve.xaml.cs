@@ -1,0 +1,214 @@
+using Syncfusion.Windows.Controls.Grid;
+using Syncfusion.Windows.Controls.Grid.Converter;
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+
+namespace Rallafen.Windows.Lab
+{
+    public partial class ImportSieve : Window
+    {
+        public Dset Dset;
+        public int id1;
+        public System.Data.DataRowView sievetestData;
+        public ImportSieve(int id, System.Data.DataRowView data, Dset dset)
+        {
+            InitializeComponent();
+            this.id1 = id;
+            this.Dset = dset;
+            this.sievetestData = data;
+        }
+
+        private void openfile_Click(object sender, RoutedEventArgs e)
+        {
+
+
+            Microsoft.Win32.OpenFileDialog opendialog = new Microsoft.Win32.OpenFileDialog();
+            opendialog.FilterIndex = 2;
+            opendialog.Filter = "Excel 97 to 2003 Files(*.xls)|*.xls|Excel 2007 to 2010 Files(*.xlsx)|*.xlsx|Excel 2013 File(*.xlsx)|*.xlsx|Table in text format(*.csv)|*.csv";
+            if (opendialog.ShowDialog() == true)
+            {
+                // FilterIndex is 1-based and follows the Filter string, so 4 is the .csv entry;
+                // the three Excel entries share this branch.
+                if (opendialog.FilterIndex != 4)
+                {
+                    importgrid1.Model.VolatileCellStyles.Clear();
+                    importgrid1.Model.Data.Clear();
+                    importgrid1.InvalidateCells();
+
+                    // The whole file is read into memory and the stream closed before the grid
+                    // parses it, so the file is not held open during the import.
+                    FileStream FS = new FileStream(opendialog.FileName, System.IO.FileMode.Open);
+                    byte[] buffer = new byte[FS.Length];
+                    FS.Read(buffer, 0, (int)FS.Length);
+                    FS.Close();
+                    importgrid1.Model.ImportFromExcel(new System.IO.MemoryStream(buffer));
+
+                    // Row 0 and column 0 are header cells drawn in importgrid1_QueryCellInfo, so
+                    // data runs from 1 to Count-1; the spinner limits below use that range.
+                    int i = Int32.Parse(importgrid1.Model.ColumnCount.ToString());
+                    int j = Int32.Parse(importgrid1.Model.RowCount.ToString());
+                    to.MaxValue = Convert.ToInt64(j-1);
+                    Sieve.MaxValue = Convert.ToInt64(i-1);
+                    Retained.MaxValue=Convert.ToInt64(i-1);
+                     // "Row to" is preset to the last data row only when there is more than one
+                     // data row; otherwise it keeps its previous value.
+                     if (j>2)
+                    {
+                        textto.Text = (j-1).ToString();
+                      to.Value = (j-1);
+                    }
+                    
+                   
+                    importgrid1.Model.ColumnWidths[0] = 30;
+                    importgrid1.Model.RowHeights.SetRange(0, j-1, 25);
+                    importgrid1.Model.ColumnWidths.SetRange(1, i-1, 80);
+                }
+                else if (opendialog.FilterIndex == 4)
+                {
+
+                    importgrid1.Model.VolatileCellStyles.Clear();
+                    importgrid1.Model.Data.Clear();
+                    importgrid1.InvalidateCells();
+                    // itemrow starts at 1 to leave room for header row 0: a file of 3 lines gives
+                    // RowCount 4 and data rows 1..3.
+                    int itemrow = 1;
+                    int itemcol = 1;
+
+                    foreach (string line in System.IO.File.ReadLines(opendialog.FileName))
+                    {
+
+                        ++itemrow;
+                        // Only the last line's field count is kept, so the column count follows
+                        // the final line; a file whose last line is "a,b" gets ColumnCount 3
+                        // (header column plus 2).
+                        itemcol = line.Split(',').Length;
+                    }
+                    importgrid1.Model.RowCount = itemrow;
+                    importgrid1.Model.ColumnCount = itemcol + 1;
+
+                    int m;
+                    m = 1;
+                    // The file is read a second time because the grid must be sized before cells
+                    // are written; m starts at 1 to skip the header row.
+                    foreach (string line in System.IO.File.ReadLines(opendialog.FileName))
+                    {
+                        if (line.Split(',').Length != 0)
+                        {
+                            for (int k = 0; k < line.Split(',').Length; k++)
+                            {
+                                // Values are stored as raw text; conversion to numbers happens
+                                // only in finish_Click.
+                                importgrid1.Model[m, k + 1].CellValue = line.Split(',').ElementAt(k).ToString();
+                            }
+
+                        }
+                        m++;
+                    }
+
+                    int i = Int32.Parse(importgrid1.Model.ColumnCount.ToString());
+                    int j = Int32.Parse(importgrid1.Model.RowCount.ToString());
+                    to.MaxValue = Convert.ToInt64(j-1);
+                    Sieve.MaxValue = Convert.ToInt64(i-1);
+                    Retained.MaxValue=Convert.ToInt64(i-1);
+
+                     if (j>2)
+                    {
+                        textto.Text = (j-1).ToString();
+                      to.Value = (j-1);
+                    }
+
+                    importgrid1.Model.ColumnWidths[0] = 30;
+                    importgrid1.Model.RowHeights.SetRange(0, j-1, 25);
+                    importgrid1.Model.ColumnWidths.SetRange(1, i-1, 80);
+
+                }
+            }
+        }
+
+        /// <summary>
+        /// Header cells show their own row or column number so the user can type the indexes into
+        /// the row and column boxes directly.
+        /// </summary>
+        private void importgrid1_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
+        {
+            if (e.Cell.RowIndex == 0)
+                if (e.Cell.ColumnIndex > 0)
+                { e.Style.CellValue = (e.Cell.ColumnIndex); e.Style.Background = Brushes.LightSkyBlue; };
+            if (e.Cell.ColumnIndex == 0)
+                if (e.Cell.RowIndex > 0)
+                { e.Style.CellValue = (e.Cell.RowIndex); e.Style.Background = Brushes.LightSkyBlue; };
+            if (e.Cell.RowIndex == 0)
+                if (e.Cell.ColumnIndex == 0)
+                { e.Style.Background = Brushes.LightSkyBlue; };
+        }
+
+        /// <summary>
+        /// Copies rows p..pp of the chosen sieve and retained columns into LabParticleSieves,
+        /// tagged with this window's ID and the test's TestID and Sampleindex.
+        /// </summary>
+        private void finish_Click(object sender, RoutedEventArgs e)
+        {
+            int p = Int32.Parse(from.Value.Value.ToString());
+            int pp = Int32.Parse(to.Value.Value.ToString());
+            int pu = Int32.Parse(Sieve.Value.Value.ToString());
+            int puu = Int32.Parse(Retained.Value.Value.ToString());
+             // Both bounds are inclusive, so from = to imports a single row.
+             if (p>pp)
+            { System.Windows.MessageBox.Show("Row to can not be lesser than Row from");
+                return;}
+            
+            // Every cell in the range is checked before any row is added, so one bad cell leaves
+            // the table unchanged.
+            for (int i=p;i<=pp;i++)
+            {
+                double check1;
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[i, pu].CellValue), out check1))
+                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+pu.ToString()+") is not in valid format"); return;}
+                double check;
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[i, puu].CellValue), out check))
+                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+puu.ToString()+") is not in valid format"); return;}
+            }
+
+            for (int i = p; i <= pp; i++)
+            {
+                string value= importgrid1.Model[i, pu].CellValue.ToString();
+                string value2 = importgrid1.Model[i, puu].CellValue.ToString();
+                // Cannot fail here: the same text passed double.TryParse above, and both use the
+                // current culture.
+                double df = Convert.ToDouble(value);
+                double df2 = Convert.ToDouble(value2);
+                string samplename = sievetestData["Sampleindex"].ToString();
+                int testid = (int)sievetestData["TestID"];
+                System.Data.DataRow t1 = this.Dset.LabParticleSieves.NewRow();
+                {
+                    t1["ID"] = id1;
+                    t1["TestID"] = testid;
+                    t1["Sampleindex"] = samplename; ;
+                    t1["SieveO"] = df;
+                    t1["RetainedW"] = df2;
+
+                }
+                this.Dset.LabParticleSieves.Rows.Add(t1);
+
+
+                foreach (Window window in System.Windows.Application.Current.Windows)
+
+                {
+                    // Clearing the selection first makes the reselect a real change, so the main
+                    // window's selection handlers run again and show the new rows.
+                    if (window.GetType() == typeof(MainWindow))
+                    {
+                        (window as MainWindow).ParticletestsListbox.SelectedIndex = -1;
+                        (window as MainWindow).ParticletestsListbox.SelectedItem = sievetestData;
+                    }
+                }
+
+            }
+            Close();
+        }
+    }
+}

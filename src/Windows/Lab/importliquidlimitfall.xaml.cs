@@ -1,0 +1,298 @@
+using Microsoft.Win32;
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using Syncfusion.Windows.Controls.Grid;
+using Syncfusion.Windows.Controls.Grid.Converter;
+using Syncfusion.Windows.Shared;
+using Syncfusion.Windows.Tools.Controls;
+using System.Windows.Controls.Primitives;
+
+namespace Rallafen.Windows.Lab
+{
+    public partial class ImportLiquidLimitFall : Window
+    {
+        /// <summary>
+        /// Typed data set that receives the imported rows; the caller supplies it and the rows are
+        /// added to its tables directly.
+        /// </summary>
+        public Dset Dset;
+        public int id1;
+        public DataRowView lltestData;
+        /// <summary>
+        /// The ID and the row view of the liquid limit test are stored so that each imported row
+        /// carries the same ID, TestID and Sampleindex.
+        /// </summary>
+        public ImportLiquidLimitFall(int id, DataRowView data, Dset dset)
+        {
+            this.InitializeComponent();
+
+            this.id1 = id;
+            Dset = dset;
+            this.lltestData = data;
+        }
+
+        private void openfile_Click(object sender, RoutedEventArgs e)
+        {
+            var dialog = new Microsoft.Win32.OpenFileDialog();
+            // FilterIndex is 1-based, so 2 preselects the first .xlsx entry. After ShowDialog it
+            // tells which filter the user left selected, and only 4 is taken as the CSV path.
+            dialog.FilterIndex = 2;
+            dialog.Filter =
+                "Excel 97 to 2003 Files(*.xls)|*.xls|" +
+                "Excel 2007 to 2010 Files(*.xlsx)|*.xlsx|" +
+                "Excel 2013 File(*.xlsx)|*.xlsx|" +
+                "Table in text format(*.csv)|*.csv";
+            if (dialog.ShowDialog() == true)
+            {
+
+                // The branch follows the selected filter, not the file extension, so a .csv opened
+                // while an Excel filter is selected goes to the Excel importer.
+                if (dialog.FilterIndex != 4)
+                {
+                    importgrid1.Model.VolatileCellStyles.Clear();
+
+                    importgrid1.Model.Data.Clear();
+
+                    importgrid1.InvalidateCells();
+
+                    using (FileStream filestream = new FileStream(dialog.FileName, FileMode.Open))
+                    {
+                        // The whole file is copied into memory and the stream is closed before the
+                        // import, so the importer reads from a MemoryStream and not the file
+                        // handle.
+                        byte[] data = new byte[filestream.Length];
+                        filestream.Read(data, 0, (int)filestream.Length);
+                        filestream.Close();
+
+                        GridModelImportExtensions.ImportFromExcel(importgrid1.Model, new MemoryStream(data));
+                    }
+                    int columncount = importgrid1.Model.ColumnCount;
+                    int rowcount = importgrid1.Model.RowCount;
+                    // Index 0 of the grid is the header row and column, so data indices run from 1
+                    // to count - 1; the row and column pickers are capped there.
+                    to.MaxValue = rowcount - 1;
+                    Blow.MaxValue = columncount - 1;
+                    CupNr.MaxValue = columncount - 1;
+                    CupW.MaxValue = columncount - 1;
+                    WetsoilCup.MaxValue = columncount - 1;
+                    DrysoilCup.MaxValue = columncount - 1;
+                    // "Row to" is prefilled with the last row only when the grid has at least two
+                    // data rows; otherwise it keeps its previous value.
+                    if (rowcount > 2)
+                    {
+                        textto.Text = (rowcount - 1).ToString();
+                        to.Value = rowcount - 1;
+                    }
+                    importgrid1.Model.ColumnWidths[0] = 30;
+                    importgrid1.Model.RowHeights.SetRange(0, rowcount - 1, 25);
+                    importgrid1.Model.ColumnWidths.SetRange(1, columncount - 1, 80);
+                }
+                else if (dialog.FilterIndex == 4)
+                {
+                    importgrid1.Model.VolatileCellStyles.Clear();
+
+                    importgrid1.Model.Data.Clear();
+
+                    importgrid1.InvalidateCells();
+                    // Starting at 1 and adding one per line leaves RowCount at lines + 1, so row 0
+                    // can be the header. For example, 10 lines give RowCount 11 and rows 1 to 10.
+                    int rowno = 1;
+                    int columncount = 1;
+                    foreach (string line in File.ReadLines(dialog.FileName))
+                    {
+                        rowno += 1;
+                        // Column count is taken from the last line only; a longer earlier line
+                        // would write past ColumnCount.
+                        columncount = line.Split(',').Length;
+                    }
+                    importgrid1.Model.RowCount = rowno;
+                    // One column is added for the header column at index 0, so CSV field k goes to
+                    // grid column k + 1.
+                    importgrid1.Model.ColumnCount = columncount + 1;
+
+                    int irow = 1;
+
+                    foreach (string line in File.ReadLines(dialog.FileName))
+                    {
+                        var items = line.Split(',').Length;
+                        // String.Split always returns at least one element, so an empty line still
+                        // writes one empty cell.
+                        if (items != 0)
+                        {
+                            for (int index = 0; index < items; index++)
+                            {
+                                importgrid1.Model[irow, (index + 1)].CellValue = line.Split(',').ElementAt(index).ToString();
+                            }
+                        }
+                        irow += 1;
+                    }
+                    int columncount1 = importgrid1.Model.ColumnCount;
+                    int rowcount1 = importgrid1.Model.RowCount;
+                    to.MaxValue = rowcount1 - 1;
+                    Blow.MaxValue = columncount1 - 1;
+                    CupNr.MaxValue = columncount1 - 1;
+                    CupW.MaxValue = columncount1 - 1;
+                    WetsoilCup.MaxValue = columncount1 - 1;
+                    DrysoilCup.MaxValue = columncount1 - 1;
+                    if (rowcount1 > 2)
+                    {
+                        textto.Text = (rowcount1 - 1).ToString();
+                        to.Value = rowcount1 - 1;
+                    }
+                    importgrid1.Model.ColumnWidths[0] = 30;
+                    importgrid1.Model.RowHeights.SetRange(0, rowcount1 - 1, 25);
+                    importgrid1.Model.ColumnWidths.SetRange(1, columncount1 - 1, 80);
+
+                }
+
+            }
+
+        }
+
+        /// <summary>
+        /// The grid draws row 0 as column numbers and column 0 as row numbers. These are the
+        /// indices the user types into the pickers and the ones the error messages report.
+        /// </summary>
+        private void importgrid1_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
+        {
+            if (e.Cell.RowIndex == 0)
+            {
+                if (e.Cell.ColumnIndex > 0)
+                {
+                    e.Style.CellValue = e.Cell.ColumnIndex;
+                    e.Style.Background = System.Windows.Media.Brushes.LightSkyBlue;
+                }
+            }
+            if (e.Cell.ColumnIndex == 0)
+            {
+                if (e.Cell.RowIndex > 0)
+                {
+                    e.Style.CellValue = e.Cell.RowIndex;
+                    e.Style.Background = System.Windows.Media.Brushes.LightSkyBlue;
+                }
+            }
+
+            if (e.Cell.RowIndex == 0)
+            {
+                if (e.Cell.ColumnIndex == 0)
+                {
+                    e.Style.Background = System.Windows.Media.Brushes.LightSkyBlue;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Validation runs over every selected row before any row is added, so a bad cell leaves
+        /// the test with no imported rows at all.
+        /// </summary>
+        private void finish_Click(object sender, RoutedEventArgs e)
+        {
+            int fromm = (int)from.Value;
+            int too = (int)to.Value;
+            int blow = (int)Blow.Value;
+            int cupnr = (int)CupNr.Value;
+            int cupW = (int)CupW.Value;
+            int wet = (int)WetsoilCup.Value;
+            int dry = (int)DrysoilCup.Value;
+            if (fromm > too)
+            {
+                MessageBox.Show("Row to can not be lesser than Row from");
+                return;
+            }
+
+            for (int rr = fromm; rr <= too; rr++)
+            {
+
+                double numb1Count;
+                // Convert.ToString turns a null cell into an empty string, which fails TryParse,
+                // so an empty cell is reported here instead of throwing later.
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, blow].CellValue), out numb1Count))
+                {
+                    MessageBox.Show("Cell (" + rr.ToString() + "," + blow.ToString() + ") is not in valid format");
+                    return;
+                }
+
+                double numb2Count;
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, cupnr].CellValue), out numb2Count))
+                {
+                    MessageBox.Show("Cell (" + rr.ToString() + "," + cupnr.ToString() + ") is not in valid format");
+                    return;
+                }
+
+                double numb3Count;
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, cupW].CellValue), out numb3Count))
+                {
+                    MessageBox.Show("Cell (" + rr.ToString() + "," + cupW.ToString() + ") is not in valid format");
+                    return;
+                }
+
+                double numb4Count;
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, wet].CellValue), out numb4Count))
+                {
+                    MessageBox.Show("Cell (" + rr.ToString() + "," + wet.ToString() + ") is not in valid format");
+                    return;
+                }
+
+                double numb5Count;
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, dry].CellValue), out numb5Count))
+                {
+                    MessageBox.Show("Cell (" + rr.ToString() + "," + dry.ToString() + ") is not in valid format");
+                    return;
+                }
+
+            }
+            for (int rows = fromm; rows <= too; rows++)
+            {
+                string BNp = importgrid1.Model[rows, blow].CellValue.ToString();
+                string CNr = importgrid1.Model[rows, cupnr].CellValue.ToString();
+                string CW = importgrid1.Model[rows, cupW].CellValue.ToString();
+                string wetsoil = importgrid1.Model[rows, wet].CellValue.ToString();
+                string drysoil = importgrid1.Model[rows, dry].CellValue.ToString();
+
+                double blow1=Convert.ToDouble(BNp);
+                double cupnr1= Convert.ToDouble(CNr);
+                double cupW1 = Convert.ToDouble(CW);
+                double wet1 = Convert.ToDouble(wetsoil);
+                double dry1 = Convert.ToDouble(drysoil);
+
+                // Sampleindex and TestID are read from the same test row on every pass, so all
+                // imported rows share them.
+                string sampleindex = lltestData["Sampleindex"].ToString();
+                int TestID = (int)lltestData["TestID"];
+
+                DataRow dr = Dset.ConsistencyLLFall.NewRow();
+
+                dr["ID"] = id1;
+                dr["TestID"] = TestID;
+                dr["Sampleindex"] = sampleindex;
+                dr["CupNr"] = cupnr1;
+                dr["CupW"] = cupW1;
+                dr["CupWetSoil"] = wet1;
+                dr["CupDrySoil"] = dry1;
+                dr["BlowOrPene"] = blow1;
+
+                Dset.ConsistencyLLFall.Rows.Add(dr);
+
+
+                // The selection is cleared and set back to the same test so the main window's
+                // selection handler runs again and shows the rows just added.
+                foreach (Window window in Application.Current.Windows)
+                {
+                    if (window.GetType() == typeof(MainWindow))
+                    {
+                        (window as MainWindow).ConsistencytestsListbox.SelectedIndex = -1;
+                        (window as MainWindow).ConsistencytestsListbox.SelectedItem = lltestData;
+                    }
+                }
+
+            }
+
+            this.Close();
+
+        }
+    }
+}

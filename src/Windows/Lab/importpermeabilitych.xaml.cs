@@ -1,0 +1,277 @@
+using Microsoft.Win32;
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using Syncfusion.Windows.Controls.Grid;
+using Syncfusion.Windows.Controls.Grid.Converter;
+using Syncfusion.Windows.Shared;
+using Syncfusion.Windows.Tools.Controls;
+using System.Windows.Controls.Primitives;
+
+namespace Rallafen.Windows.Lab
+{
+    public partial class ImportPermeabilityCH : Window
+    {
+        /// <summary>
+        /// Typed data set that receives the imported rows; the caller supplies it and the rows are
+        /// added to its tables directly.
+        /// </summary>
+        public Dset Dset;
+        public int id1;
+        public DataRowView permchtestData;
+        public ImportPermeabilityCH(int id, DataRowView data, Dset dset)
+        {
+            this.InitializeComponent();
+
+            this.id1 = id;
+            Dset = dset;
+            this.permchtestData = data;
+        }
+
+        private void openfile_Click(object sender, RoutedEventArgs e)
+        {
+            var dialog = new Microsoft.Win32.OpenFileDialog();
+            // FilterIndex is 1-based, so 2 preselects the first .xlsx entry. After ShowDialog only
+            // 4 sends the file down the CSV path, whatever its extension.
+            dialog.FilterIndex = 2;
+            dialog.Filter =
+                "Excel 97 to 2003 Files(*.xls)|*.xls|" +
+                "Excel 2007 to 2010 Files(*.xlsx)|*.xlsx|" +
+                "Excel 2013 File(*.xlsx)|*.xlsx|" +
+                "Table in text format(*.csv)|*.csv";
+            if (dialog.ShowDialog() == true)
+            {
+
+                if (dialog.FilterIndex != 4)
+                {
+                    importgrid1.Model.VolatileCellStyles.Clear();
+
+                    importgrid1.Model.Data.Clear();
+
+                    importgrid1.InvalidateCells();
+
+                    using (FileStream filestream = new FileStream(dialog.FileName, FileMode.Open))
+                    {
+                        // The file is read fully into memory and closed before the Excel import
+                        // reads the copy.
+                        byte[] data = new byte[filestream.Length];
+                        filestream.Read(data, 0, (int)filestream.Length);
+                        filestream.Close();
+
+                        GridModelImportExtensions.ImportFromExcel(importgrid1.Model, new MemoryStream(data));
+                    }
+                    int columncount = importgrid1.Model.ColumnCount;
+                    int rowcount = importgrid1.Model.RowCount;
+                    // Grid index 0 is the header row and column, so valid data indices are 1 to
+                    // count - 1.
+                    to.MaxValue = rowcount - 1;
+                    h.MaxValue = columncount - 1;
+                    v.MaxValue = columncount - 1;
+                    time.MaxValue = columncount - 1;
+                    temp.MaxValue = columncount - 1;
+                    if (rowcount > 2)
+                    {
+                        textto.Text = (rowcount - 1).ToString();
+                        to.Value = rowcount - 1;
+                    }
+                    importgrid1.Model.ColumnWidths[0] = 30;
+                    importgrid1.Model.RowHeights.SetRange(0, rowcount - 1, 25);
+                    importgrid1.Model.ColumnWidths.SetRange(1, columncount - 1, 80);
+                }
+                else if (dialog.FilterIndex == 4)
+                {
+                    importgrid1.Model.VolatileCellStyles.Clear();
+                    importgrid1.Model.Data.Clear();
+                    importgrid1.InvalidateCells();
+                    // Starting at 1 leaves RowCount at lines + 1; for example, 5 lines give rows 1
+                    // to 5 under the header row 0.
+                    int rowno = 1;
+                    int columncount = 1;
+                    foreach (string line in File.ReadLines(dialog.FileName))
+                    {
+                        rowno += 1;
+                        // Only the last line sets the column count, so an earlier line with more
+                        // fields would exceed ColumnCount.
+                        columncount = line.Split(',').Length;
+                    }
+                    importgrid1.Model.RowCount = rowno;
+                    // One extra column is added for the row-number column at index 0.
+                    importgrid1.Model.ColumnCount = columncount + 1;
+
+                    int irow = 1;
+
+                    foreach (string line in File.ReadLines(dialog.FileName))
+                    {
+                        var items = line.Split(',').Length;
+                        if (items != 0)
+                        {
+                            for (int index = 0; index < items; index++)
+                            {
+                                importgrid1.Model[irow, (index + 1)].CellValue = line.Split(',').ElementAt(index).ToString();
+                            }
+                        }
+                        irow += 1;
+                    }
+                    int columncount1 = importgrid1.Model.ColumnCount;
+                    int rowcount1 = importgrid1.Model.RowCount;
+                    to.MaxValue = rowcount1 - 1;
+                    h.MaxValue = columncount1 - 1;
+                    v.MaxValue = columncount1 - 1;
+                    time.MaxValue = columncount1 - 1;
+                    temp.MaxValue = columncount1 - 1;
+                    if (rowcount1 > 2)
+                    {
+                        textto.Text = (rowcount1 - 1).ToString();
+                        to.Value = rowcount1 - 1;
+                    }
+                    importgrid1.Model.ColumnWidths[0] = 30;
+                    importgrid1.Model.RowHeights.SetRange(0, rowcount1 - 1, 25);
+                    importgrid1.Model.ColumnWidths.SetRange(1, columncount1 - 1, 80);
+
+                }
+
+            }
+
+        }
+
+        /// <summary>
+        /// The header row shows column numbers and the header column shows row numbers, matching
+        /// the indices the pickers expect.
+        /// </summary>
+        private void importgrid1_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
+        {
+            if (e.Cell.RowIndex == 0)
+            {
+                if (e.Cell.ColumnIndex > 0)
+                {
+                    e.Style.CellValue = e.Cell.ColumnIndex;
+                    e.Style.Background = System.Windows.Media.Brushes.LightSkyBlue;
+                }
+            }
+            if (e.Cell.ColumnIndex == 0)
+            {
+                if (e.Cell.RowIndex > 0)
+                {
+                    e.Style.CellValue = e.Cell.RowIndex;
+                    e.Style.Background = System.Windows.Media.Brushes.LightSkyBlue;
+                }
+            }
+
+            if (e.Cell.RowIndex == 0)
+            {
+                if (e.Cell.ColumnIndex == 0)
+                {
+                    e.Style.Background = System.Windows.Media.Brushes.LightSkyBlue;
+                }
+            }
+        }
+
+        private void finish_Click(object sender, RoutedEventArgs e)
+        {
+            int fromm = (int)from.Value;
+            int too = (int)to.Value;
+            int Hh = (int)h.Value;
+            int vv = (int)v.Value;
+            int timet = (int)time.Value;
+            int tempt = (int)temp.Value;
+            if (fromm > too)
+            {
+                MessageBox.Show("Row to can not be lesser than Row from");
+                return;
+            }
+
+            // This pass checks that every selected cell is numeric before any row is added; a
+            // failure aborts with nothing imported.
+            for (int rr = fromm; rr <= too; rr++)
+            {
+
+                double numb1Count;
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, Hh].CellValue), out numb1Count))
+                {
+                    MessageBox.Show("Cell (" + rr.ToString() + "," + Hh.ToString() + ") is not in valid format");
+                    return;
+                }
+
+                double numb2Count;
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, vv].CellValue), out numb2Count))
+                {
+                    MessageBox.Show("Cell (" + rr.ToString() + "," + vv.ToString() + ") is not in valid format");
+                    return;
+                }
+
+                double numb3Count;
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, timet].CellValue), out numb3Count))
+                {
+                    MessageBox.Show("Cell (" + rr.ToString() + "," + timet.ToString() + ") is not in valid format");
+                    return;
+                }
+
+                double numb4Count;
+                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, tempt].CellValue), out numb4Count))
+                {
+                    MessageBox.Show("Cell (" + rr.ToString() + "," + tempt.ToString() + ") is not in valid format");
+                    return;
+                }
+
+
+            }
+            for (int rows = fromm; rows <= too; rows++)
+            {
+                string H = importgrid1.Model[rows, Hh].CellValue.ToString();
+                string V = importgrid1.Model[rows, vv].CellValue.ToString();
+                string TT = importgrid1.Model[rows, timet].CellValue.ToString();
+                string Tempt = importgrid1.Model[rows, tempt].CellValue.ToString();
+
+                double H1 = Convert.ToDouble(H);
+                double V1 = Convert.ToDouble(V);
+                double TT1 = Convert.ToDouble(TT);
+                // The temperature is rounded before the range check and stored rounded. For
+                // example, 14.6 becomes 15 and passes, while 30.5 becomes 30 under banker's
+                // rounding.
+                double Tempt1 = Math.Round(Convert.ToDouble(Tempt));
+                // This check runs in the adding loop, not in the validation loop, so rows above an
+                // out-of-range row are already added to PermeabilityCH when the import stops.
+                if (Tempt1 < 15 || Tempt1 > 30)
+                {
+                    MessageBox.Show("Temperature at Cell (" + rows.ToString() + "," + tempt.ToString() + ") should be between 15 and 30");
+                    return;
+                }
+
+                // Every imported row gets the ID, TestID and Sampleindex of the test passed in.
+                string sampleindex = permchtestData["Sampleindex"].ToString();
+                int TestID = (int)permchtestData["TestID"];
+
+                DataRow dr = Dset.PermeabilityCH.NewRow();
+
+                dr["ID"] = id1;
+                dr["TestID"] = TestID;
+                dr["Sampleindex"] = sampleindex;
+                dr["h"] = H1;
+                dr["Q"] = V1;
+                dr["Time"] = TT1;
+                dr["Temp"] = Tempt1;
+
+                Dset.PermeabilityCH.Rows.Add(dr);
+
+
+                // Resetting and then restoring the selected item makes the main window's selection
+                // change handling run again for this test.
+                foreach (Window window in Application.Current.Windows)
+                {
+                    if (window.GetType() == typeof(MainWindow))
+                    {
+                        (window as MainWindow).CompactiontestsListbox.SelectedIndex = -1;
+                        (window as MainWindow).CompactiontestsListbox.SelectedItem = permchtestData;
+                    }
+                }
+
+            }
+
+            this.Close();
+
+        }
+    }
+}

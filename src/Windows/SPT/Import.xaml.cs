@@ -1,0 +1,282 @@
+using Microsoft.Win32;
+using Syncfusion.Windows.Controls.Grid.Converter;
+using Syncfusion.Windows.PdfViewer;
+using Syncfusion.XlsIO;
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Media;
+
+namespace Rallafen.Windows.SPT
+{
+    /// <summary>
+    /// Interaction logic for Import.xaml
+    /// </summary>
+    public partial class Import : Window
+    {
+        public Dset Dset;
+        public int id1;
+        public System.Data.DataRowView  fieldtestData;
+        public Import(int id, System.Data.DataRowView data, Dset dset)
+        {
+            InitializeComponent();
+            id1 = id;
+            Dset = dset;
+            fieldtestData = data;
+        }
+
+
+
+        /// <summary>
+        /// Loads the chosen file into the preview grid. Filter 4 (CSV) is split by hand, and every
+        /// other filter goes through ImportFromExcel. Row 0 and column 0 of the grid are headers,
+        /// so data starts at index 1.
+        /// </summary>
+        private void openfile_Click(object sender, RoutedEventArgs e)
+        {
+            OpenFileDialog opf = new OpenFileDialog();
+            opf.FilterIndex = 2;
+
+            opf.Filter = "Excel 97 to 2003 Files(*.xls)|*.xls|Excel 2007 to 2010 Files(*.xlsx)|*.xlsx|Excel 2013 File(*.xlsx)|*.xlsx|Table in text format(*.csv)|*.csv";
+            Nullable<bool> result = opf.ShowDialog();
+
+            if (result == true && opf.FilterIndex != 4)
+            {
+                importgrid1.Model.VolatileCellStyles.Clear();
+                importgrid1.Model.Data.Clear();
+                importgrid1.InvalidateCells();
+
+                // The whole file is copied into memory and the file is closed before the grid
+                // reads it. The grid then parses from a MemoryStream and does not hold the file
+                // open.
+                FileStream f = new FileStream(opf.FileName, System.IO.FileMode.Open);
+                byte[] b = new byte[f.Length];
+                f.Read(b, 0, (int)f.Length);
+                f.Close();
+                importgrid1.Model.ImportFromExcel(new MemoryStream(b));
+
+
+
+
+                int c = importgrid1.Model.ColumnCount;
+                int r = importgrid1.Model.RowCount;
+                // Row 0 is the header row, so the last data row is RowCount - 1. The column boxes
+                // are capped the same way.
+                to.MaxValue = r - 1;
+                depth.MaxValue = c - 1;
+                N1.MaxValue = c - 1;
+                N2.MaxValue = c - 1;
+                N3.MaxValue = c - 1;
+                // "Row to" is only preset when there are at least two data rows. Otherwise it
+                // keeps its current value.
+                if (r > 2)
+                {
+                    textto.Text = (r - 1).ToString();
+                    to.Value = r - 1;
+                }
+
+                importgrid1.Model.ColumnWidths[0] = 30;
+
+                importgrid1.Model.RowHeights.SetRange(0, r - 1, 25);
+                importgrid1.Model.ColumnWidths.SetRange(1, c - 1, 80);
+                return;
+            }
+            else if (result == true && opf.FilterIndex == 4)
+            {
+                importgrid1.Model.VolatileCellStyles.Clear();
+                importgrid1.Model.Data.Clear();
+                importgrid1.InvalidateCells();
+                // First pass sizes the grid. ii1 starts at 1 for the header row, so 3 lines give
+                // RowCount 4. jj ends as the field count of the last line read, and one column is
+                // added for the row header: "a,b,c" gives ColumnCount 4.
+                int ii1 = 1;
+                int jj = 1;
+
+                foreach (string line in File.ReadLines(opf.FileName))
+                {
+                    ii1 = ii1 + 1;
+                    jj = line.Split(',').Length;
+                }
+                importgrid1.Model.RowCount = ii1;
+                importgrid1.Model.ColumnCount = jj + 1;
+                int r = 1;
+                // Second pass fills the cells. Line n goes to grid row n.
+                foreach (string line in File.ReadLines(opf.FileName))
+                {
+                    
+                    if (line.Split(',').Length > 0)
+                    {
+                        for (int i = 0; i < line.Split(',').Length; i++)
+                        {
+                            
+                            // Fields are shifted by one column because column 0 holds the row
+                            // numbers.
+                            importgrid1.Model[r, i+1].CellValue = line.Split(',').ElementAt(i).ToString();
+                        }
+                    }
+
+                    r = r + 1;
+                }
+
+
+                int c = importgrid1.Model.ColumnCount;
+                int ro = importgrid1.Model.RowCount;
+                to.MaxValue = ro - 1;
+                depth.MaxValue = c - 1;
+                N1.MaxValue = c - 1;
+                N2.MaxValue = c - 1;
+                N3.MaxValue = c - 1;
+                if (ro > 2)
+                {
+                    textto.Text = (ro - 1).ToString();
+                    to.Value = ro - 1;
+                }
+                importgrid1.Model.ColumnWidths[0] = 30;
+
+                importgrid1.Model.RowHeights.SetRange(0, ro - 1, 25);
+                importgrid1.Model.ColumnWidths.SetRange(1, c - 1, 80);
+            }
+
+        }
+
+        /// <summary>
+        /// Paints the header row and column with their numeric indices. These are the numbers the
+        /// user types into the row and column boxes.
+        /// </summary>
+        private void importgrid1_QueryCellInfo(object sender, Syncfusion.Windows.Controls.Grid.GridQueryCellInfoEventArgs e)
+        {
+            if (e.Cell.RowIndex == 0)
+            {
+                if (e.Cell.ColumnIndex > 0)
+                {
+                    e.Style.CellValue = e.Cell.ColumnIndex;
+                    e.Style.Background = System.Windows.Media.Brushes.LightSkyBlue;
+                }
+            }
+            if (e.Cell.ColumnIndex == 0)
+            {
+                if (e.Cell.RowIndex > 0)
+                {
+                    e.Style.CellValue = e.Cell.RowIndex;
+                    e.Style.Background = System.Windows.Media.Brushes.LightSkyBlue;
+                }
+            }
+            if (e.Cell.RowIndex == 0)
+            {
+                if (e.Cell.ColumnIndex == 0)
+                {
+                    e.Style.Background = System.Windows.Media.Brushes.LightSkyBlue;
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Appends rows from..to of the grid to SPTTable, using the chosen depth and N columns.
+        /// Every row is validated before any row is added, so a bad cell leaves the table
+        /// unchanged.
+        /// </summary>
+        private void finish_Click(object sender, RoutedEventArgs e)
+        {
+            int rowfrom = (int)from.Value;
+            int rowto = (int)to.Value;
+            int depthcolumn = (int)depth.Value;
+            int n1column = (int)N1.Value;
+            int n2column = (int)N2.Value;
+            int n3column = (int)N3.Value;
+            if (rowfrom > rowto)
+            {
+                MessageBox.Show("Row to can not be lesser than Row from");
+                return;
+            }
+            else
+            {
+                for (int i = rowfrom; i <= rowto; i++)
+                {
+                    double result3;
+                    // The ?. turns an empty cell into a null string, which TryParse rejects
+                    // instead of throwing. Depth may be fractional, but N1 to N3 must parse as
+                    // integers.
+                    bool b1 = double.TryParse(importgrid1.Model[i, depthcolumn].CellValue?.ToString(), out result3);
+                    if (b1 == false)
+                    {
+                        MessageBox.Show("Cell (" + i.ToString() + "," + depthcolumn.ToString() + ") is not in valid format");
+                        return;
+                    }
+                    int result5;
+                    bool b3 = int.TryParse(importgrid1.Model[i, n1column].CellValue?.ToString(), out result5);
+                    if (b3 == false)
+                    {
+                        MessageBox.Show("Cell (" + i.ToString() + "," + n1column.ToString() + ") is not in valid format");
+                        return;
+                    }
+                    int result6;
+                    bool b4 = int.TryParse(importgrid1.Model[i, n2column].CellValue?.ToString(), out result6);
+                    if (b4 == false)
+                    {
+                        MessageBox.Show("Cell (" + i.ToString() + "," + n2column.ToString() + ") is not in valid format");
+                        return;
+                    }
+                    int result7;
+                    bool b5 = int.TryParse(importgrid1.Model[i, n3column].CellValue?.ToString(), out result7);
+                    if (b5 == false)
+                    {
+                        MessageBox.Show("Cell (" + i.ToString() + "," + n3column.ToString() + ") is not in valid format");
+                        return;
+                    }
+
+                }
+
+                for (int i = rowfrom; i <= rowto; i++)
+                {
+                    // Safe to convert directly because the loop above has already proved every
+                    // cell parses.
+                    string stringdepth = importgrid1.Model[i, depthcolumn].CellValue.ToString();
+                    string stringN1 = importgrid1.Model[i, n1column].CellValue.ToString();
+                    string stringN2 = importgrid1.Model[i, n2column].CellValue.ToString();
+                    string stringN3 = importgrid1.Model[i, n3column].CellValue.ToString();
+
+                    double result3 = Convert.ToDouble(stringdepth);
+                    int result5 = Convert.ToInt32(stringN1);
+                    int result6 = Convert.ToInt32(stringN2);
+                    int result7 = Convert.ToInt32(stringN3);
+                    string fieldtestname = fieldtestData["Name"].ToString();
+                    string type = fieldtestData["Type"].ToString();
+                    // Imported rows have no lab sample attached yet, so Sampleindex is stored as
+                    // an empty string.
+                    string s1 = "";
+                    System.Data.DataRow newrow = Dset.SPTTable.NewRow();
+                    newrow["ID"] = id1;
+                    newrow["Type"] = type;
+                    newrow["Fieldtestname"] = fieldtestname;
+                    newrow["Depth"] = result3;
+                    newrow["N1"] = result5;
+                    newrow["N2"] = result6;
+                    newrow["N3"] = result7;
+                    newrow["Sampleindex"] = s1;
+
+                    Dset.SPTTable.Rows.Add(newrow);
+
+                    // Clearing the selection before re-selecting fieldtestData forces a selection
+                    // change in the main window, even when that item was already selected.
+                    foreach (Window item in System.Windows.Application.Current.Windows)
+                    {
+                        if (item.GetType() == typeof(Rallafen.MainWindow))
+                        {
+                            ((Rallafen.MainWindow)item).fieldtestnamecombo1.SelectedIndex = -1;
+                            ((Rallafen.MainWindow)item).fieldtestnamecombo1.SelectedItem = fieldtestData;
+                        }
+                    }
+                }
+                // The dialog closes only after all rows are added. Any validation failure returns
+                // earlier and keeps it open.
+                Close();
+            }
+        }
+    }
+
+
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+using System.Windows;
+
+namespace Rallafen.Windows.SPT
+{
+    /// <summary>
+    /// Interaction logic for Addspt.xaml
+    /// </summary>
+    public partial class Addspt : Window
+    {
+        public Dset Dset;
+        public int id1;
+        public DataRowView fieldtestData;
+        /// <summary>
+        /// id becomes the new row's ID; data is the field test row whose Name and Type are copied
+        /// into the row.
+        /// </summary>
+        public Addspt(int id,DataRowView data, Dset dset)
+        {
+            InitializeComponent();
+            this.id1 = id;
+            Dset = dset;
+            this.fieldtestData = data;
+        }
+
+        private void cancel_Click(object sender, RoutedEventArgs e)
+        {
+            this.Close();
+        }
+
+        private void add_Click(object sender, RoutedEventArgs e)
+        {
+            var fieldtestname = fieldtestData["Name"].ToString();
+            string atype = fieldtestData["Type"].ToString();
+            // These casts expect every numeric box to hold a value; an empty box leaves Value null
+            // and the cast throws.
+            double depth = (double)Depth.Value;
+            int n1 = (int)N1.Value;
+            int n2 = (int)N2.Value;
+            int n3 = (int)N3.Value;
+            var sampleindex1 = sampleindex.Text.ToString();
+
+            // NewRow only takes the table's schema; the row joins SPTTable at Rows.Add.
+            DataRow row = Dset.SPTTable.NewRow();
+            row["ID"] = id1;
+            row["Type"] = atype;
+            row["Fieldtestname"] = fieldtestname;
+            row["Depth"] = depth;
+            row["N1"] = n1;
+            row["N2"] = n2;
+            row["N3"] = n3;
+            row["Sampleindex"] = sampleindex1;
+           
+            Dset.SPTTable.Rows.Add(row);
+
+            // Clearing the selection first makes setting the same item again count as a change, so
+            // the main window reloads the field test.
+            foreach (var w in Application.Current.Windows)
+            {
+                if (w.GetType() == typeof(MainWindow))
+                {
+                    (w as MainWindow).fieldtestnamecombo1.SelectedIndex = -1;
+                    (w as MainWindow).fieldtestnamecombo1.SelectedItem = fieldtestData;
+                }
+            }
+        }
+    }
+}
