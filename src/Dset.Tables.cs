@@ -788,7 +788,7 @@ namespace Rallafen {
         }
 
         public partial class graphreportDataTable : DataTable {
-            public graphreportDataTable() { InitTable(this, "graphreport", "B:double, L:double, Area:double, qshear:double, qsettle:double, qall:double, allowableload:double, elasticsettle:double, primarysettle:double, secondarysettle:double, totalsettle:double"); this.InitVars(); }
+            public graphreportDataTable() { InitTable(this, "graphreport", "B:double, L:double, Area:double, qshear:double, qsettle:double, qall:double, allowableload:double, elasticsettle:double, primarysettle:double, secondarysettle:double, totalsettle:double, imgqu:bytes, imgsettle:bytes"); this.InitVars(); }
             internal graphreportDataTable(DataTable table) { CopyTable(this, table); }
             internal void InitVars() { }
         }

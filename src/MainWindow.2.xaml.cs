@@ -766,11 +766,11 @@ namespace Rallafen
         {
             if (TreeSelect == "Borehole")
             {
-                Showlog(loggcanvas, loggcanvas.ActualHeight - 20, 10);
+                Showlog(loggcanvas, loggcanvas.ActualHeight - 20, 10, fieldtestnamecombo);
             }
             else if (TreeSelect == "SPT")
             {
-                Showlog(loggcanvas1, loggcanvas1.ActualHeight - 20, 10);
+                Showlog(loggcanvas1, loggcanvas1.ActualHeight - 20, 10, fieldtestnamecombo1);
             }
         }
     }

@@ -18,17 +18,17 @@ namespace Rallafen
     public partial class MainWindow : Window
     {
         /// <summary>
-        /// Redraws the whole borehole log for the field test selected in fieldtestnamecombo. acth
+        /// Redraws the whole borehole log for the field test selected in listBox. acth
         /// is the canvas height in pixels and slide widens the layer column and shifts the sample
         /// and groundwater columns right by the same amount. Only Borehole and SPT tests get drawn,
         /// apart from the top "0" tick.
         /// </summary>
-        public void Showlog(Canvas canvas, double acth, double slide)
+        public void Showlog(Canvas canvas, double acth, double slide, ListBox listBox)
         {
             // The canvas is cleared before the early return, so having no test selected leaves it
             // empty instead of showing the previous log.
             canvas.Children.Clear();
-            if (fieldtestnamecombo.SelectedIndex < 0)
+            if (listBox.SelectedIndex < 0)
             {
                 return;
             }
@@ -39,7 +39,7 @@ namespace Rallafen
             Canvas.SetTop(Textfstk, 0);
             canvas.Children.Add(Textfstk);
             //样式一
-            DataRowView fildH = fieldtestnamecombo.SelectedItem as DataRowView;
+            DataRowView fildH = listBox.SelectedItem as DataRowView;
             if (fildH["Type"].ToString() == "Borehole" || fildH["Type"].ToString()=="SPT")
             {
                 DataRow fil = fildH.Row;

@@ -233,7 +233,7 @@ namespace Rallafen
                     // The log canvas is redrawn at a fixed 665 height before capture, so the
                     // bitmap scale does not depend on the current window size. The canvas is
                     // redrawn at its on-screen size once the report is shown.
-                    Showlog(loggcanvas, 665, 8);
+                    Showlog(loggcanvas, 665, 8, fieldtestnamecombo);
                     // Layout is forced so the canvas reflects the redraw before it is turned into
                     // a bitmap. Without it, the old layout could end up in the image.
                     loggcanvas.UpdateLayout();
@@ -475,7 +475,7 @@ namespace Rallafen
                     report.ShowWithWpf();
                     // The on-screen log is restored from the canvas's current height, minus 20,
                     // after the fixed-size render used for the report image.
-                    Showlog(loggcanvas, loggcanvas.ActualHeight - 20, 10);
+                    Showlog(loggcanvas, loggcanvas.ActualHeight - 20, 10, fieldtestnamecombo);
                     
                 }
              
@@ -506,7 +506,7 @@ namespace Rallafen
                     // Here the full depth is scaled to 15.8 report units, which is less than the
                     // 16.4 the borehole report uses. Example: a Depth of 10 gives zfactor 1.58.
                     double zfactor = 15.8 / (double)SelecteddataRow["Depth"];
-                    Showlog(loggcanvas1, 665, 8);
+                    Showlog(loggcanvas1, 665, 8, fieldtestnamecombo1);
                     
                     loggcanvas1.UpdateLayout();
                     StiReport report = reportviewer("Rallafen.Reports.SPTOnePage.mrt");
@@ -728,7 +728,7 @@ namespace Rallafen
 
                     report.RenderWithWpf();
                     report.ShowWithWpf();
-                    Showlog(loggcanvas1, loggcanvas1.ActualHeight - 20, 10);
+                    Showlog(loggcanvas1, loggcanvas1.ActualHeight - 20, 10, fieldtestnamecombo1);
 
                 }
 

@@ -174,6 +174,7 @@ namespace Rallafen
             tempgrid.Children.Remove(chart);
             hostgrid.Children.Add(chart);
         }
+        string filename = Path.Combine(Path.GetTempPath(), "Rallafen.xml");
         public StiReport reportviewer(String reportname)
         {
             // The current data set is written to disk and read back with the embedded schema. This

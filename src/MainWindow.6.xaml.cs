@@ -16,7 +16,6 @@ using System.Windows.Media.Animation;
 
 namespace Rallafen
 {
-    using Rallafen.UserControls;
     using System.Drawing;
     using System.Windows.Media.Imaging;
     using Syncfusion.UI.Xaml.Grid;

@@ -216,7 +216,7 @@ namespace Rallafen
             var H = 0d;
             if ((bool)autoparamcheckbox.IsChecked)
             {
-                H = Convert.ToDouble(Dset.info.Rows[0]["totalthickness"].ToString());
+                H = Convert.ToDouble(Dset.info.Rows[0]["totallayersthickness"].ToString());
             }
             else
             {

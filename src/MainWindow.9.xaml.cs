@@ -291,9 +291,9 @@ namespace Rallafen
             {
                 listB.Add(j);
             }
-            // Bto is always appended so the last requested width is plotted even when the steps
-            // don't land on it. For example, 1 to 2.5 step 1 gives 1, 2, 2.5.
-            listB.Add(bto);
+            // Bto is appended when the steps don't land on it (within drift), so the last requested
+            // width is plotted once. For example, 1 to 2.5 step 1 gives 1, 2, 2.5.
+            if (bto - listB[listB.Count - 1] > Bint * 1e-6) listB.Add(bto);
             this.Dset.graphreport.Clear();
             foreach (double B in listB)
             {
@@ -556,11 +556,11 @@ namespace Rallafen
             // sub-rectangles. The same branch rule repeats for all four corners.
             if (i1to >= i2to)
             {
-                i1p1 = (0.5 / Math.PI) * ((2 * mto * nto * Math.Pow(i1to, 0.5) * (i1to + 1)) / (i1to * (i1to + i2to)) + Math.Atan(2 * mto * nto * Math.Pow(i1to, 0.5) / (i1to - i2to)));
+                i1p1 = (0.25 / Math.PI) * ((2 * mto * nto * Math.Pow(i1to, 0.5) * (i1to + 1)) / (i1to * (i1to + i2to)) + Math.Atan(2 * mto * nto * Math.Pow(i1to, 0.5) / (i1to - i2to)));
             }
             else
             {
-                i1p1 = (0.5 / Math.PI) * ((2 * mto * nto * Math.Pow(i1to, 0.5) * (i1to + 1)) / (i1to * (i1to + i2to)) + Math.Atan(2 * mto * nto * Math.Pow(i1to, 0.5) / (i1to - i2to)) + Math.PI);
+                i1p1 = (0.25 / Math.PI) * ((2 * mto * nto * Math.Pow(i1to, 0.5) * (i1to + 1)) / (i1to * (i1to + i2to)) + Math.Atan(2 * mto * nto * Math.Pow(i1to, 0.5) / (i1to - i2to)) + Math.PI);
             }
             double mbo = x0 / Z;
             double nbo = y0prime / Z;
@@ -569,11 +569,11 @@ namespace Rallafen
             double i2p2;
             if (i1bo >= i2bo)
             {
-                i2p2 = (0.5 / Math.PI) * ((2 * mbo * nbo * Math.Pow(i1bo, 0.5) * (i1bo + 1)) / (i1bo * (i1bo + i2bo)) + Math.Atan(2 * mbo * nbo * Math.Pow(i1bo, 0.5) / (i1bo - i2bo)));
+                i2p2 = (0.25 / Math.PI) * ((2 * mbo * nbo * Math.Pow(i1bo, 0.5) * (i1bo + 1)) / (i1bo * (i1bo + i2bo)) + Math.Atan(2 * mbo * nbo * Math.Pow(i1bo, 0.5) / (i1bo - i2bo)));
             }
             else
             {
-                i2p2 = (0.5 / Math.PI) * ((2 * mbo * nbo * Math.Pow(i1bo, 0.5) * (i1bo + 1)) / (i1bo * (i1bo + i2bo)) + Math.Atan(2 * mbo * nbo * Math.Pow(i1bo, 0.5) / (i1bo - i2bo)) + Math.PI);
+                i2p2 = (0.25 / Math.PI) * ((2 * mbo * nbo * Math.Pow(i1bo, 0.5) * (i1bo + 1)) / (i1bo * (i1bo + i2bo)) + Math.Atan(2 * mbo * nbo * Math.Pow(i1bo, 0.5) / (i1bo - i2bo)) + Math.PI);
             }
 
             double mbb = x0prime / Z;
@@ -583,11 +583,11 @@ namespace Rallafen
             double i3p3;
             if (i1bb >= i2bb)
             {
-                i3p3 = (0.5 / Math.PI) * ((2 * mbb * nbb * Math.Pow(i1bb, 0.5) * (i1bb + 1)) / (i1bb * (i1bb + i2bb)) + Math.Atan(2 * mbb * nbb * Math.Pow(i1bb, 0.5) / (i1bb - i2bb)));
+                i3p3 = (0.25 / Math.PI) * ((2 * mbb * nbb * Math.Pow(i1bb, 0.5) * (i1bb + 1)) / (i1bb * (i1bb + i2bb)) + Math.Atan(2 * mbb * nbb * Math.Pow(i1bb, 0.5) / (i1bb - i2bb)));
             }
             else
             {
-                i3p3 = (0.5 / Math.PI) * ((2 * mbb * nbb * Math.Pow(i1bb, 0.5) * (i1bb + 1)) / (i1bb * (i1bb + i2bb)) + Math.Atan(2 * mbb * nbb * Math.Pow(i1bb, 0.5) / (i1bb - i2bb)) + Math.PI);
+                i3p3 = (0.25 / Math.PI) * ((2 * mbb * nbb * Math.Pow(i1bb, 0.5) * (i1bb + 1)) / (i1bb * (i1bb + i2bb)) + Math.Atan(2 * mbb * nbb * Math.Pow(i1bb, 0.5) / (i1bb - i2bb)) + Math.PI);
             }
             double mbt = x0prime / Z;
             double nbt = y0 / Z;
@@ -596,11 +596,11 @@ namespace Rallafen
             double i4p4;
             if (i1bt >= i2bt)
             {
-                i4p4 = (0.5 / Math.PI) * ((2 * mbt * nbt * Math.Pow(i1bt, 0.5) * (i1bt + 1)) / (i1bt * (i1bt + i2bt)) + Math.Atan(2 * mbt * nbt * Math.Pow(i1bt, 0.5) / (i1bt - i2bt)));
+                i4p4 = (0.25 / Math.PI) * ((2 * mbt * nbt * Math.Pow(i1bt, 0.5) * (i1bt + 1)) / (i1bt * (i1bt + i2bt)) + Math.Atan(2 * mbt * nbt * Math.Pow(i1bt, 0.5) / (i1bt - i2bt)));
             }
             else
             {
-                i4p4 = (0.5 / Math.PI) * ((2 * mbt * nbt * Math.Pow(i1bt, 0.5) * (i1bt + 1)) / (i1bt * (i1bt + i2bt)) + Math.Atan(2 * mbt * nbt * Math.Pow(i1bt, 0.5) / (i1bt - i2bt)) + Math.PI);
+                i4p4 = (0.25 / Math.PI) * ((2 * mbt * nbt * Math.Pow(i1bt, 0.5) * (i1bt + 1)) / (i1bt * (i1bt + i2bt)) + Math.Atan(2 * mbt * nbt * Math.Pow(i1bt, 0.5) / (i1bt - i2bt)) + Math.PI);
             }
             List<double> dsigmalist = new List<double>() { };
             // At Z = 0 the factors computed above come from division by zero and are not used. The

@@ -65,7 +65,7 @@ namespace Rallafen
             double allsett = Convert.ToDouble(allS.Text.ToString());
             if (autoparamcheckbox.IsChecked == true)
             {
-                double altcalc = Convert.ToDouble(Dset.info.Rows[0]["totalthickness"].ToString());
+                double altcalc = Convert.ToDouble(Dset.info.Rows[0]["totallayersthickness"].ToString());
             }
             // eqn selects the effective-area case: 0 for no positive eccentricity, 1 for width
             // only, 2 for length only, 3 for both. A zero or negative eccentricity on both sides

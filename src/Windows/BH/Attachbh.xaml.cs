@@ -134,7 +134,7 @@ namespace Windows.BH
             // page is left out of the image.
             visual.Children.Add(paginator.GetPage(0).Visual);
 
-            var renderTarget = new RenderTargetBitmap((int)size.Width, (int)size.Height, 200, 200, PixelFormats.Pbgra32);
+            var renderTarget = new RenderTargetBitmap((int)(size.Width * 200 / 96), (int)(size.Height * 200 / 96), 200, 200, PixelFormats.Pbgra32);
 
             renderTarget.Render(visual);
 

@@ -121,7 +121,7 @@ namespace Rallafen.Windows.BH
 
 
             //---Update the layers with depthcorrection
-            MainWindow dd = new MainWindow();
+            MainWindow dd = (MainWindow)Application.Current.MainWindow;
             // Depths come from the thicknesses, so this must run after Thickness is written above.
             dd.DepthcorrectionBHlayer(fieldrow);
 

@@ -117,7 +117,7 @@ namespace Rallafen.Windows.CPT
                         {
                             qt = row.Field<double>("qt"),
                         });
-                        if (CPTcheckT == null)
+                        if (!CPTcheckT.Any())
                         {
                             MessageBox.Show("Insufficient Data for calculation");
                             return;

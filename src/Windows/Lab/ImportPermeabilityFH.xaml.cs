@@ -284,8 +284,8 @@ namespace Rallafen.Windows.Lab
                 {
                     if (currentWindow.GetType() == typeof(MainWindow))
                     {
-                        ((currentWindow as MainWindow).CompactiontestsListbox).SelectedIndex = -1;
-                        ((currentWindow as MainWindow).CompactiontestsListbox).SelectedItem = permchtestData;
+                        ((currentWindow as MainWindow).PermeabilitytestsListbox).SelectedIndex = -1;
+                        ((currentWindow as MainWindow).PermeabilitytestsListbox).SelectedItem = permchtestData;
                     }
                 }
             }

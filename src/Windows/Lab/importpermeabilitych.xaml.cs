@@ -263,8 +263,8 @@ namespace Rallafen.Windows.Lab
                 {
                     if (window.GetType() == typeof(MainWindow))
                     {
-                        (window as MainWindow).CompactiontestsListbox.SelectedIndex = -1;
-                        (window as MainWindow).CompactiontestsListbox.SelectedItem = permchtestData;
+                        (window as MainWindow).PermeabilitytestsListbox.SelectedIndex = -1;
+                        (window as MainWindow).PermeabilitytestsListbox.SelectedItem = permchtestData;
                     }
                 }
 
