@@ -216,9 +216,10 @@ namespace Rallafen {
         public PermeabilityFHDataTable PermeabilityFH => this.tablePermeabilityFH;
 
         // The total thickness of the footing's soil layers: every layers row belongs to the info row through
-        // Help (both default to 1), so the sum follows the layers grid.
+        // Help (both default to 1), so the sum follows the layers grid. An SPT reading's N is its last two blow counts.
         private void InitExpressions() {
             this.info.Columns["totallayersthickness"].Expression = "IsNull(Sum(Child(FK_info_layers).thickness), 0)";
+            this.SPTTable.Columns["N"].Expression = "N2 + N3";
         }
 
         // Adds the columns of a table from a list of "name[:type][=default]" entries; the type is string when omitted.
@@ -443,7 +444,7 @@ namespace Rallafen {
 
         public partial class SPTTableDataTable : DataTable {
             private DataColumn columnID, columnType, columnFieldtestname;
-            public SPTTableDataTable(bool initExpressions) { InitTable(this, "SPTTable", "ID:int, Type, Fieldtestname, Depth:double, N1:int, N2:int, N3:int, Sampleindex"); this.InitVars(); }
+            public SPTTableDataTable(bool initExpressions) { InitTable(this, "SPTTable", "ID:int, Type, Fieldtestname, Depth:double, N1:int, N2:int, N3:int, Sampleindex, N:int"); this.InitVars(); }
             internal SPTTableDataTable(DataTable table) { CopyTable(this, table); }
             public DataColumn IDColumn => this.columnID;
             public DataColumn TypeColumn => this.columnType;
