@@ -376,8 +376,8 @@ namespace Rallafen
 
         /// <summary>
         /// Effective vertical stress at a depth from the layers: γ above the water depth dw, γ − 9.8
-        /// below it (γ is taken as the saturated weight there, as the bearing code does); the deepest
-        /// layer goes on below the stack.
+        /// below it (γ is taken as the saturated weight there, as the bearing code does; without the
+        /// automatic parameters γ and γsat of info); the deepest layer goes on below the stack.
         /// </summary>
         double effectivestress(double depth)
         {
@@ -390,9 +390,12 @@ namespace Rallafen
                 {
                     bottom = depth;
                 }
-                double gamma = Convert.ToDouble(Dset.layers.Rows[i]["gamma"]);
+                // Without the automatic parameters the soil weights are the footing's own (info), as in the bearing code.
+                bool auto = autoparamcheckbox.IsChecked == true;
+                double gamma = auto ? Convert.ToDouble(Dset.layers.Rows[i]["gamma"]) : (double)Dset.info.Rows[0]["gamma"];
+                double gammasat = auto ? gamma : (double)Dset.info.Rows[0]["gammasat"];
                 double dry = Math.Max(Math.Min(bottom, dw) - top, 0);
-                sigma += dry * gamma + (bottom - top - dry) * (gamma - 9.8);
+                sigma += dry * gamma + (bottom - top - dry) * (gammasat - 9.8);
                 top = bottom;
             }
             return sigma;

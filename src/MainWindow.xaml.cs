@@ -65,6 +65,8 @@ namespace Rallafen
             Dset.General1.Rows.Add(Dset.General1.NewRow());
             Dset.info.Rows.Add(Dset.info.NewRow());
             DataContext = Dset;
+            // The field test list of the selected tree page follows the project.
+            projectcombo.SelectionChanged += (s, e) => treeview_ItemSelected(s, null);
             SyncfusionLicenseProvider.RegisterLicense("YOUR_SYNCFUSION_LICENSE_KEY");
             Stimulsoft.Base.StiLicense.Key = "YOUR_STIMULSOFT_LICENSE_KEY";
             // CREATE A SAVING DIRECTORY

@@ -257,9 +257,11 @@ namespace Stimulsoft.Report
 
         static BitmapSource ToBitmapSource(System.Drawing.Image image)
         {
+            // A copy is saved: the callers' bitmaps come from streams they have closed since, which GDI+ may read again on Save.
+            using (System.Drawing.Bitmap copy = new System.Drawing.Bitmap(image))
             using (MemoryStream stream = new MemoryStream())
             {
-                image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                copy.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
                 stream.Position = 0;
                 return BitmapFrame.Create(stream, BitmapCreateOptions.None, BitmapCacheOption.OnLoad);
             }

@@ -75,7 +75,10 @@ namespace Syncfusion.UI.Xaml.Charts
             if (encoder.Frames.Count == 0)
             {
                 var bitmap = new RenderTargetBitmap(Math.Max(1, (int)Math.Ceiling(ActualWidth)), Math.Max(1, (int)Math.Ceiling(ActualHeight)), 96, 96, PixelFormats.Pbgra32);
-                bitmap.Render(this);
+                // Drawn through a brush: rendering the chart itself would shift it by its offset in the parent panel.
+                var visual = new DrawingVisual();
+                using (DrawingContext dc = visual.RenderOpen()) dc.DrawRectangle(new VisualBrush(this), null, new Rect(0, 0, ActualWidth, ActualHeight));
+                bitmap.Render(visual);
                 encoder.Frames.Add(BitmapFrame.Create(bitmap));
             }
             encoder.Save(stream);

@@ -37,6 +37,13 @@ namespace Syncfusion.UI.Xaml.Grid
             QueryRowHeight?.Invoke(this, args);
             e.Row.Height = args.Handled ? args.Height : double.NaN;
         }
+
+        // A row's child relations show as columns of a plain DataGrid; the grid shows the row's own values only.
+        protected override void OnAutoGeneratingColumn(DataGridAutoGeneratingColumnEventArgs e)
+        {
+            base.OnAutoGeneratingColumn(e);
+            e.Cancel |= typeof(IBindingList).IsAssignableFrom(e.PropertyType);
+        }
     }
 
     public class GridColumnSizer
