@@ -111,5 +111,25 @@ namespace Rallafen.Tests
             Assert.Equal(0, dset.Parameters.Rows.Count);
             Assert.Equal(0, dset.Correlations.Rows.Count);
         }
+
+        [Fact]
+        public void DerivedColumnsFollowTheirRows()
+        {
+            // The footing code reads the layers' total thickness from the one info row; the SPT
+            // chart plots N, the last two blow counts of a reading.
+            dset.General1.Rows.Add(dset.General1.NewRow());
+            dset.info.Rows.Add(dset.info.NewRow());
+            foreach (double thickness in new[] { 1.5, 2.0 })
+            {
+                DataRow layer = dset.layers.NewRow();
+                layer["thickness"] = thickness;
+                dset.layers.Rows.Add(layer);
+            }
+            int id = AddProjectWithTest("SPT", "S1");
+            dset.SPTTable.Rows.Add(id, "SPT", "S1", 1.5, 2, 3, 4, "");
+
+            Assert.Equal(3.5, (double)dset.info[0]["totallayersthickness"]);
+            Assert.Equal(7, (int)dset.SPTTable.Rows[0]["N"]);
+        }
     }
 }
