@@ -1,5 +1,6 @@
 using Stimulsoft.Base.Drawing;
 using Stimulsoft.Report.Components;
+using Syncfusion.UI.Xaml.Grid;
 using System;
 using System.Data;
 using System.Linq;
@@ -21,192 +22,69 @@ namespace Rallafen
 
         private void addcpt_Click(object sender, RoutedEventArgs e)
         {
-            //=========checks=========
-            if (projectcombo.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a project");
-                return;
-            }
-
-            if (fieldtestnamecombo2.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a field test");
-                return;
-            }
-
-            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            DataRowView selectedft = fieldtestnamecombo2.SelectedItem as DataRowView;
-            Windows.CPT.Addcpt x = new Windows.CPT.Addcpt(projectid, selectedft, Dset);
-            x.ShowDialog();
+            OpenOnSelected(fieldtestnamecombo2, "Please select a field test", (id, ft) => new Windows.CPT.Addcpt(id, ft, Dset));
         }
 
         private void editcpt_Click(object sender, RoutedEventArgs e)
         {
-            //=========checks=========
-            if (projectcombo.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a project");
-                return;
-            }
+            OpenOnSelected(fieldtestnamecombo2, "Please select a field test", (id, ft) => CPTTable.CurrentItem is DataRowView row ? new Windows.CPT.Editcpt(id, row, Dset, ft) : null);
+        }
 
-            if (fieldtestnamecombo2.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a field test");
-                return;
-            }
-
-            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            DataRowView selectedft = fieldtestnamecombo2.SelectedItem as DataRowView;
-            DataRowView selectedrow = CPTTable.CurrentItem as DataRowView;
-            if (selectedrow != null)
-            {
-                Windows.CPT.Editcpt x = new Windows.CPT.Editcpt(projectid, selectedrow, Dset, selectedft);
-                x.ShowDialog();
-            }
+        private void delcpt_Click(object sender, RoutedEventArgs e)
+        {
+            DelReading(CPTTable, fieldtestnamecombo2, "FK_FieldTests_CPTTable", DepthcorrectionCPT);
         }
 
         /// <summary>
-        /// Deletes the current reading, then keeps the test's Depth at its deepest remaining
-        /// reading (0 when none is left, as for a borehole without layers).
+        /// Deletes the current reading of the test selected in listBox, then keeps the test's Depth
+        /// at its deepest remaining reading (0 when none is left, as for a borehole without layers).
         /// </summary>
-        private void delcpt_Click(object sender, RoutedEventArgs e)
+        public void DelReading(SfDataGrid grid, ListBox listBox, string relation, Action<DataRowView> depthcorrection)
         {
-            if (fieldtestnamecombo2.SelectedIndex < 0)
+            if (listBox.SelectedIndex < 0)
             {
                 MessageBox.Show("Please select a field test");
                 return;
             }
 
-            DataRowView selectedft = fieldtestnamecombo2.SelectedItem as DataRowView;
-            TablerowDel(CPTTable);
-            // DepthcorrectionCPT throws when the test has no reading left.
-            if (selectedft.Row.GetChildRows("FK_FieldTests_CPTTable").Length > 0)
+            DataRowView selectedft = listBox.SelectedItem as DataRowView;
+            TablerowDel(grid);
+            // The depth correction throws when the test has no reading left.
+            if (selectedft.Row.GetChildRows(relation).Length > 0)
             {
-                DepthcorrectionCPT(selectedft);
+                depthcorrection(selectedft);
             }
             else
             {
                 selectedft["Depth"] = 0.0;
             }
-            fieldtestnamecombo2.SelectedIndex = -1;
-            fieldtestnamecombo2.SelectedItem = selectedft;
+            listBox.SelectedIndex = -1;
+            listBox.SelectedItem = selectedft;
         }
 
         private void cptsettlement_Click(object sender, RoutedEventArgs e)
         {
-            //=========checks=========
-            if (projectcombo.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a project");
-                return;
-            }
-
-            if (fieldtestnamecombo2.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a field test");
-                return;
-            }
-
-            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            DataRowView selectedft = fieldtestnamecombo2.SelectedItem as DataRowView;
-            // The settlement walks adjacent readings, so they are passed ordered by depth.
-            DataRow[] cptrows = selectedft.Row.GetChildRows("FK_FieldTests_CPTTable").OrderBy(r => (double)r["Depth"]).ToArray();
-            CPTInterpretation.Interpret(cptrows, selectedft["GWT"] is double gwt ? gwt : double.NaN);
-            Windows.CPT.CPTSettlement x = new Windows.CPT.CPTSettlement(cptrows, projectid, selectedft, Dset);
-            x.ShowDialog();
+            OpenOnSelected(fieldtestnamecombo2, "Please select a field test", (id, ft) => new Windows.CPT.CPTSettlement(InterpretedCPT(ft), id, ft, Dset));
         }
 
         private void adddcp_Click(object sender, RoutedEventArgs e)
         {
-            //=========checks=========
-            if (projectcombo.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a project");
-                return;
-            }
-
-            if (fieldtestnamecombo3.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a field test");
-                return;
-            }
-
-            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            DataRowView selectedft = fieldtestnamecombo3.SelectedItem as DataRowView;
-            Windows.DCP.Adddcp x = new Windows.DCP.Adddcp(projectid, selectedft, Dset);
-            x.ShowDialog();
+            OpenOnSelected(fieldtestnamecombo3, "Please select a field test", (id, ft) => new Windows.DCP.Adddcp(id, ft, Dset));
         }
 
         private void editdcp_Click(object sender, RoutedEventArgs e)
         {
-            //=========checks=========
-            if (projectcombo.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a project");
-                return;
-            }
-
-            if (fieldtestnamecombo3.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a field test");
-                return;
-            }
-
-            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            DataRowView selectedft = fieldtestnamecombo3.SelectedItem as DataRowView;
-            DataRowView selectedrow = DCPTable.CurrentItem as DataRowView;
-            if (selectedrow != null)
-            {
-                Windows.DCP.Editdcp x = new Windows.DCP.Editdcp(projectid, selectedrow, Dset, selectedft);
-                x.ShowDialog();
-            }
+            OpenOnSelected(fieldtestnamecombo3, "Please select a field test", (id, ft) => DCPTable.CurrentItem is DataRowView row ? new Windows.DCP.Editdcp(id, row, Dset, ft) : null);
         }
 
-        /// <summary>
-        /// Same as delcpt_Click for the DCP readings.
-        /// </summary>
         private void deldcp_Click(object sender, RoutedEventArgs e)
         {
-            if (fieldtestnamecombo3.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a field test");
-                return;
-            }
-
-            DataRowView selectedft = fieldtestnamecombo3.SelectedItem as DataRowView;
-            TablerowDel(DCPTable);
-            // DepthcorrectionDCP throws when the test has no reading left.
-            if (selectedft.Row.GetChildRows("FK_FieldTests_DCPTable").Length > 0)
-            {
-                DepthcorrectionDCP(selectedft);
-            }
-            else
-            {
-                selectedft["Depth"] = 0.0;
-            }
-            fieldtestnamecombo3.SelectedIndex = -1;
-            fieldtestnamecombo3.SelectedItem = selectedft;
+            DelReading(DCPTable, fieldtestnamecombo3, "FK_FieldTests_DCPTable", DepthcorrectionDCP);
         }
 
         private void importfromexcelDCP_Click(object sender, RoutedEventArgs e)
         {
-            //=========checks=========
-            if (projectcombo.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a project");
-                return;
-            }
-
-            if (fieldtestnamecombo3.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a field test");
-                return;
-            }
-
-            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            DataRowView selectedft = fieldtestnamecombo3.SelectedItem as DataRowView;
-            Windows.DCP.ImportDCP x = new Windows.DCP.ImportDCP(projectid, selectedft, Dset);
-            x.ShowDialog();
+            OpenOnSelected(fieldtestnamecombo3, "Please select a field test", (id, ft) => new Windows.DCP.ImportDCP(id, ft, Dset));
         }
 
         private void addlabsample_Click(object sender, RoutedEventArgs e)
@@ -301,10 +179,10 @@ namespace Rallafen
         }
 
         /// <summary>
-        /// Opens a lab import window on the test selected in listBox; open builds the window from
-        /// the project ID and that test.
+        /// Opens a window on the test selected in listBox (a field test or a lab test); open builds
+        /// the window from the project ID and that test, or gives null when there is nothing to open.
         /// </summary>
-        public void ImportLabTest(ListBox listBox, Func<int, DataRowView, Window> open)
+        public void OpenOnSelected(ListBox listBox, string message, Func<int, DataRowView, Window> open)
         {
             //=========checks=========
             if (projectcombo.SelectedIndex < 0)
@@ -315,63 +193,74 @@ namespace Rallafen
 
             if (listBox.SelectedIndex < 0)
             {
-                MessageBox.Show("Please select a test");
+                MessageBox.Show(message);
                 return;
             }
 
             int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
             DataRowView selectedtest = listBox.SelectedItem as DataRowView;
-            open(projectid, selectedtest).ShowDialog();
+            open(projectid, selectedtest)?.ShowDialog();
+        }
+
+        /// <summary>
+        /// The CPT test's readings ordered by depth, as the bearing and settlement windows walk them,
+        /// with the values they read derived from the readings.
+        /// </summary>
+        DataRow[] InterpretedCPT(DataRowView selectedft)
+        {
+            DataRow[] cptrows = selectedft.Row.GetChildRows("FK_FieldTests_CPTTable").OrderBy(r => (double)r["Depth"]).ToArray();
+            CPTInterpretation.Interpret(cptrows, selectedft["GWT"] is double gwt ? gwt : double.NaN);
+            return cptrows;
         }
 
         private void importsieve_Click(object sender, RoutedEventArgs e)
         {
-            ImportLabTest(ParticletestsListbox, (id, test) => new Windows.Lab.ImportSieve(id, test, Dset));
+            OpenOnSelected(ParticletestsListbox, "Please select a test", (id, test) => new Windows.Lab.ImportSieve(id, test, Dset));
         }
 
         private void importhydro_Click(object sender, RoutedEventArgs e)
         {
-            ImportLabTest(ParticletestsListbox, (id, test) => new Windows.Lab.ImportHydro(id, test, Dset));
+            OpenOnSelected(ParticletestsListbox, "Please select a test", (id, test) => new Windows.Lab.ImportHydro(id, test, Dset));
         }
 
         private void importhydro152h_Click(object sender, RoutedEventArgs e)
         {
-            ImportLabTest(ParticletestsListbox, (id, test) => new Windows.Lab.ImportHydro152h(id, test, Dset));
+            OpenOnSelected(ParticletestsListbox, "Please select a test", (id, test) => new Windows.Lab.ImportHydro152h(id, test, Dset));
         }
 
         private void importliquidlimit_Click(object sender, RoutedEventArgs e)
         {
-            ImportLabTest(ConsistencytestsListbox, (id, test) => new Windows.Lab.ImportLiquidLimit(id, test, Dset));
+            OpenOnSelected(ConsistencytestsListbox, "Please select a test", (id, test) => new Windows.Lab.ImportLiquidLimit(id, test, Dset));
         }
 
         private void importliquidlimitfall_Click(object sender, RoutedEventArgs e)
         {
-            ImportLabTest(ConsistencytestsListbox, (id, test) => new Windows.Lab.ImportLiquidLimitFall(id, test, Dset));
+            OpenOnSelected(ConsistencytestsListbox, "Please select a test", (id, test) => new Windows.Lab.ImportLiquidLimitFall(id, test, Dset));
         }
 
         private void importplasticlimit_Click(object sender, RoutedEventArgs e)
         {
-            ImportLabTest(ConsistencytestsListbox, (id, test) => new Windows.Lab.ImportPlasticLimit(id, test, Dset));
+            OpenOnSelected(ConsistencytestsListbox, "Please select a test", (id, test) => new Windows.Lab.ImportPlasticLimit(id, test, Dset));
         }
 
         private void importwatercontent_Click(object sender, RoutedEventArgs e)
         {
-            ImportLabTest(ConsistencytestsListbox, (id, test) => new Windows.Lab.ImportWaterContent(id, test, Dset));
+            OpenOnSelected(ConsistencytestsListbox, "Please select a test", (id, test) => new Windows.Lab.ImportWaterContent(id, test, Dset));
         }
 
         private void importcompaction_Click(object sender, RoutedEventArgs e)
         {
-            ImportLabTest(CompactiontestsListbox, (id, test) => new Windows.Lab.ImportCompaction(id, test, Dset));
+            OpenOnSelected(CompactiontestsListbox, "Please select a test", (id, test) => new Windows.Lab.ImportCompaction(id, test, Dset));
         }
 
         private void importpermeabilitych_Click(object sender, RoutedEventArgs e)
         {
-            ImportLabTest(PermeabilitytestsListbox, (id, test) => new Windows.Lab.ImportPermeabilityCH(id, test, Dset));
+            OpenOnSelected(PermeabilitytestsListbox, "Please select a test", (id, test) => new Windows.Lab.ImportPermeabilityCH(id, test, Dset));
         }
 
         private void importpermeabilityfh_Click(object sender, RoutedEventArgs e)
         {
-            ImportLabTest(PermeabilitytestsListbox, (id, test) => new Windows.Lab.ImportPermeabilityFH(id, test, Dset));
+            OpenOnSelected(PermeabilitytestsListbox, "Please select a test", (id, test) => new Windows.Lab.ImportPermeabilityFH(id, test, Dset));
         }
 
         private void licmanager_Click(object sender, RoutedEventArgs e)

@@ -120,22 +120,7 @@ namespace Rallafen
 
         private void BHCBEarringbutton_Click(object sender, RoutedEventArgs e)
         {
-            if (projectcombo.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a project");
-                return;
-            }
-            if (fieldtestnamecombo2.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a field test");
-                return;
-            }
-            DataRowView selectedft = fieldtestnamecombo2.SelectedItem as DataRowView;
-            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            DataRow[] rows = selectedft.Row.GetChildRows("FK_FieldTests_CPTTable").OrderBy(r => (double)r["Depth"]).ToArray();
-            CPTInterpretation.Interpret(rows, selectedft["GWT"] is double gwt ? gwt : double.NaN);
-            Windows.CPT.CPTBearingCap x = new Windows.CPT.CPTBearingCap(rows, projectid, selectedft, Dset);
-            x.ShowDialog();
+            OpenOnSelected(fieldtestnamecombo2, "Please select a field test", (id, ft) => new Windows.CPT.CPTBearingCap(InterpretedCPT(ft), id, ft, Dset));
         }
 
         private void plotcpt_Click(object sender, RoutedEventArgs e)
@@ -207,57 +192,17 @@ namespace Rallafen
 
         private void importfromexcelCPT_Click(object sender, RoutedEventArgs e)
         {
-            if (projectcombo.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a project");
-                return;
-            }
-            if (fieldtestnamecombo2.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a field test");
-                return;
-            }
-            DataRowView selectedft = fieldtestnamecombo2.SelectedItem as DataRowView;
-            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            Windows.CPT.ImportCPT x = new Windows.CPT.ImportCPT(projectid, selectedft, Dset);
-            x.ShowDialog();
+            OpenOnSelected(fieldtestnamecombo2, "Please select a field test", (id, ft) => new Windows.CPT.ImportCPT(id, ft, Dset));
         }
 
         private void addspt_Click(object sender, RoutedEventArgs e)
         {
-            if (projectcombo.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a project");
-                return;
-            }
-            if (fieldtestnamecombo1.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a field test");
-                return;
-            }
-            DataRowView selectedft = fieldtestnamecombo1.SelectedItem as DataRowView;
-            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            Windows.SPT.Addspt x = new Windows.SPT.Addspt(projectid, selectedft, Dset);
-            x.ShowDialog();
+            OpenOnSelected(fieldtestnamecombo1, "Please select a field test", (id, ft) => new Windows.SPT.Addspt(id, ft, Dset));
         }
 
         private void editspt_Click(object sender, RoutedEventArgs e)
         {
-            if (projectcombo.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a project");
-                return;
-            }
-            if (fieldtestnamecombo1.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a field test");
-                return;
-            }
-            DataRowView selectedrow = SPTTable.CurrentItem as DataRowView;
-            DataRowView selectedft = fieldtestnamecombo1.SelectedItem as DataRowView;
-            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            Windows.SPT.Editspt x = new Windows.SPT.Editspt(projectid, selectedrow, Dset, selectedft);
-            x.ShowDialog();
+            OpenOnSelected(fieldtestnamecombo1, "Please select a field test", (id, ft) => SPTTable.CurrentItem is DataRowView row ? new Windows.SPT.Editspt(id, row, Dset, ft) : null);
         }
 
         private void delspt_Click(object sender, RoutedEventArgs e)
@@ -281,20 +226,7 @@ namespace Rallafen
 
         private void importfromexcelSPT_Click(object sender, RoutedEventArgs e)
         {
-            if (projectcombo.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a project");
-                return;
-            }
-            if (fieldtestnamecombo1.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a field test");
-                return;
-            }
-            DataRowView selectedft = fieldtestnamecombo1.SelectedItem as DataRowView;
-            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            Windows.SPT.Import x = new Windows.SPT.Import(projectid, selectedft, Dset);
-            x.ShowDialog();
+            OpenOnSelected(fieldtestnamecombo1, "Please select a field test", (id, ft) => new Windows.SPT.Import(id, ft, Dset));
         }
 
         private void addlogo_Click(object sender, RoutedEventArgs e)
