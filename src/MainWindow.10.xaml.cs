@@ -105,23 +105,7 @@ namespace Rallafen
 
         private void editlabsample_Click(object sender, RoutedEventArgs e)
         {
-            //=========checks=========
-            if (projectcombo.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a project");
-                return;
-            }
-
-            if (LabSamplesListbox.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a lab sample");
-                return;
-            }
-
-            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            DataRowView selectedsample = LabSamplesListbox.SelectedItem as DataRowView;
-            Windows.Lab.Editlabsample x = new Windows.Lab.Editlabsample(projectid, Dset, selectedsample);
-            x.ShowDialog();
+            OpenOnSelected(LabSamplesListbox, "Please select a lab sample", (id, sample) => new Windows.Lab.Editlabsample(id, Dset, sample));
         }
 
         private void addparticletest_Click(object sender, RoutedEventArgs e)
@@ -150,37 +134,28 @@ namespace Rallafen
         /// </summary>
         public void AddLabTest(DataTable tests, ListBox listBox)
         {
-            //=========checks=========
-            if (projectcombo.SelectedIndex < 0)
+            OpenOnSelected(LabSamplesListbox, "Please select a lab sample", (projectid, sample) =>
             {
-                MessageBox.Show("Please select a project");
-                return;
-            }
+                string sampleindex = sample["Sampleindex"].ToString();
+                int testid = 1 + tests.AsEnumerable()
+                    .Where(r => r.RowState != DataRowState.Deleted && (int)r["ID"] == projectid && r["Sampleindex"].ToString() == sampleindex)
+                    .Select(r => (int)r["TestID"]).DefaultIfEmpty(0).Max();
 
-            if (LabSamplesListbox.SelectedIndex < 0)
-            {
-                MessageBox.Show("Please select a lab sample");
-                return;
-            }
+                DataRow row = tests.NewRow();
+                row["ID"] = projectid;
+                row["Sampleindex"] = sampleindex;
+                row["TestID"] = testid;
+                tests.Rows.Add(row);
 
-            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            string sampleindex = (LabSamplesListbox.SelectedItem as DataRowView)["Sampleindex"].ToString();
-            int testid = 1 + tests.AsEnumerable()
-                .Where(r => r.RowState != DataRowState.Deleted && (int)r["ID"] == projectid && r["Sampleindex"].ToString() == sampleindex)
-                .Select(r => (int)r["TestID"]).DefaultIfEmpty(0).Max();
-
-            DataRow row = tests.NewRow();
-            row["ID"] = projectid;
-            row["Sampleindex"] = sampleindex;
-            row["TestID"] = testid;
-            tests.Rows.Add(row);
-
-            listBox.SelectedItem = listBox.Items.OfType<DataRowView>().FirstOrDefault(r => r.Row == row);
+                listBox.SelectedItem = listBox.Items.OfType<DataRowView>().FirstOrDefault(r => r.Row == row);
+                return null;
+            });
         }
 
         /// <summary>
-        /// Opens a window on the test selected in listBox (a field test or a lab test); open builds
-        /// the window from the project ID and that test, or gives null when there is nothing to open.
+        /// Opens a window on the row selected in listBox (a field test, a lab sample or a lab test);
+        /// open builds the window from the project ID and that row, or gives null when there is
+        /// nothing to open.
         /// </summary>
         public void OpenOnSelected(ListBox listBox, string message, Func<int, DataRowView, Window> open)
         {
