@@ -8,7 +8,7 @@ namespace Rallafen
     public static class CPTInterpretation
     {
         // rows: one test's CPTTable readings ordered by depth; gwt: ground-water depth in m (NaN
-        // when none). Units: Depth m, qc and qt MPa, fs and u2 kPa, stresses and M kPa, Gamma kN/m³.
+        // when none). Units: Depth m, qc, qt and M MPa, fs, u2 and stresses kPa, Gamma kN/m³.
         public static void Interpret(DataRow[] rows, double gwt)
         {
             const double a = 0.8, pa = 100, gw = 9.81;
@@ -32,14 +32,14 @@ namespace Rallafen
                 double fr = fs / (qtk - sigmav) * 100;
                 double ic = Math.Sqrt(Math.Pow(3.47 - Math.Log10(qt1), 2) + Math.Pow(Math.Log10(fr) + 1.22, 2));
                 int sbtn = ic < 1.31 ? 7 : ic < 2.05 ? 6 : ic < 2.60 ? 5 : ic < 2.95 ? 4 : ic < 3.60 ? 3 : 2;
-                // Constrained modulus M = alphaM * (qt - sigmav).
+                // Constrained modulus M = alphaM * (qt - sigmav), in MPa as CPTSettlement reads it.
                 double alpham = ic > 2.2 ? Math.Min(qt1, 14) : 0.0188 * Math.Pow(10, 0.55 * ic + 1.68);
                 row["qt"] = qt;
                 row["Gamma"] = gamma;
                 row["Sigmav"] = sigmav;
                 row["Sigmaprimev"] = sigmaprimev;
                 row["SBTn"] = sbtn;
-                row["M"] = alpham * (qtk - sigmav);
+                row["M"] = alpham * (qtk - sigmav) / 1000;
             }
         }
     }

@@ -65,8 +65,8 @@ namespace Rallafen
 
         /// <summary>
         /// Average settlement of a flexible footing on a layer of depth H (Janbu et al. 1956, factors
-        /// of Christian and Carrier 1978): Se = A1·A2·q0·B/Es. A1 (μ0) from Df/B, A2 (μ1) from H/B
-        /// and L/B, read from the charts. Returns [0] Se (mm), [1] A1, [2] A2.
+        /// of Christian and Carrier 1978): Se = A1·A2·q0·B/Es. A1 (μ1) from H/B and L/B, A2 (μ0)
+        /// from Df/B, read from the charts. Returns [0] Se (mm), [1] A1, [2] A2.
         /// </summary>
         public List<double> janbu(double q0, double B, double L)
         {
@@ -87,8 +87,8 @@ namespace Rallafen
                 new double[] { 0, 0.25, 0.45, 0.62, 0.76, 0.88, 0.93, 0.96, 0.97, 0.98 },
                 new double[] { 0, 0.22, 0.40, 0.52, 0.61, 0.67, 0.69, 0.70, 0.71, 0.71 },
             };
-            double A1 = interpolate(dfb, mu0, Df / B);
-            double A2 = interpolate(hb, bl, mu1, H / B, B / L);
+            double A1 = interpolate(hb, bl, mu1, H / B, B / L);
+            double A2 = interpolate(dfb, mu0, Df / B);
             double Se = A1 * A2 * q0 * B / Es * 1000;
             return new List<double>() { Se, A1, A2 };
         }
@@ -184,7 +184,8 @@ namespace Rallafen
         /// <summary>
         /// The sublayers of the Schmertmann sum: each layer cut to the zone from the base to z2 below it,
         /// and at z1 where Iz peaks, so Iz at the middle of a sublayer is its mean. The deepest layer is
-        /// taken to go on below the stack. Rows outside the zone or with Es ≤ 0 carry an Error text.
+        /// taken to go on below the stack. Rows outside the zone carry an Error text; inside it a
+        /// sublayer counts as Iz·Δz/Es, so an Es of 0 gives an infinite settlement, as in janbu.
         /// </summary>
         public DataTable shmertmanntable(double q0, double B, double L)
         {
@@ -222,14 +223,7 @@ namespace Rallafen
                     double zm = (part[0] + part[1]) / 2;
                     double iz = zm <= z1 ? iz0 + (izm - iz0) * zm / z1 : izm * (z2 - zm) / (z2 - z1);
                     double deltaz = part[1] - part[0];
-                    if (es <= 0)
-                    {
-                        dt.Rows.Add("Es must be greater than 0", deltaz, es, iz, 0);
-                    }
-                    else
-                    {
-                        dt.Rows.Add("", deltaz, es, iz, iz / es * deltaz);
-                    }
+                    dt.Rows.Add("", deltaz, es, iz, iz / es * deltaz);
                 }
             }
             return dt;

@@ -52,19 +52,19 @@ namespace Rallafen.Tests
 
             // 2 m: Qt1 = (10000 - 34.84512)/29.94012 = 332.836, Fr = 100/9965.155*100 = 1.00350,
             // Ic = sqrt((3.47 - 2.52223)^2 + (0.00152 + 1.22)^2) = 1.54608 -> zone 6,
-            // alphaM = 0.0188*10^(0.55*1.54608 + 1.68) = 6.37533, M = 6.37533*9965.155.
+            // alphaM = 0.0188*10^(0.55*1.54608 + 1.68) = 6.37533, M = 6.37533*9965.155/1000 MPa.
             Assert.Equal(6, (int)rows[1]["SBTn"]);
-            Assert.Equal(63531.157, (double)rows[1]["M"], 2);
+            Assert.Equal(63.531157, (double)rows[1]["M"], 5);
             // 3 m: Qt1 = (1000 - 50.50188)/35.78688 = 26.532, Fr = 10/949.498*100 = 1.05319,
             // Ic = sqrt((3.47 - 1.42376)^2 + (0.02251 + 1.22)^2) = 2.39393 -> zone 5,
-            // alphaM = min(26.532, 14) = 14, M = 14*949.49812.
+            // alphaM = min(26.532, 14) = 14, M = 14*949.49812/1000 MPa.
             Assert.Equal(5, (int)rows[2]["SBTn"]);
-            Assert.Equal(13292.97368, (double)rows[2]["M"], 4);
+            Assert.Equal(13.29297368, (double)rows[2]["M"], 7);
             // Without water at 2 m in a soft clay (Rf = 5 %): Ic = 3.04388 -> zone 3,
             // alphaM = Qt1 = (500 - 34.31356)/34.31356 = 13.5715 < 14.
             rows = Interpret(double.NaN, new[] { 1, 5, 40, 0.0 }, new[] { 2, 0.5, 25, 0.0 });
             Assert.Equal(3, (int)rows[1]["SBTn"]);
-            Assert.Equal(13.57149832 * (500 - 34.31356123), (double)rows[1]["M"], 3);
+            Assert.Equal(13.57149832 * (500 - 34.31356123) / 1000, (double)rows[1]["M"], 6);
         }
     }
 }
