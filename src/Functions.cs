@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Data;
 using System.Globalization;
 using System.IO;
@@ -23,11 +24,23 @@ namespace Rallafen
         public static RecentSave SetRcentfromFile(string path)
         {
             RecentSave recent = new RecentSave();
+            recent.Path = path;
             if (File.Exists(path))
             {
-                recent.Recent = File.ReadAllLines(path).ToList();
+                recent.Recent = new ObservableCollection<string>(File.ReadAllLines(path));
             }
             return recent;
+        }
+
+        /// <summary>
+        /// Puts the applied project at the top of the recent list (once) and writes the list back to
+        /// its file, one entry per line.
+        /// </summary>
+        public static void ProjectInfoWrite(string company, string client, string project, string projectno, string location, RecentSave recentSave)
+        {
+            recentSave.Recent.Remove(project);
+            recentSave.Recent.Insert(0, project);
+            File.WriteAllLines(recentSave.Path, recentSave.Recent);
         }
 
         /// <summary>
@@ -108,6 +121,9 @@ namespace Rallafen
     /// </summary>
     public class RecentSave
     {
-        public List<string> Recent { get; set; } = new List<string>();
+        public ObservableCollection<string> Recent { get; set; } = new ObservableCollection<string>();
+
+        /// <summary>The file the list is read from and written to.</summary>
+        public string Path { get; set; }
     }
 }

@@ -134,22 +134,33 @@ namespace Rallafen
         /// </summary>
         public void AddLabTest(DataTable tests, ListBox listBox)
         {
-            OpenOnSelected(LabSamplesListbox, "Please select a lab sample", (projectid, sample) =>
+            //=========checks=========
+            if (projectcombo.SelectedIndex < 0)
             {
-                string sampleindex = sample["Sampleindex"].ToString();
-                int testid = 1 + tests.AsEnumerable()
-                    .Where(r => r.RowState != DataRowState.Deleted && (int)r["ID"] == projectid && r["Sampleindex"].ToString() == sampleindex)
-                    .Select(r => (int)r["TestID"]).DefaultIfEmpty(0).Max();
+                MessageBox.Show("Please select a project");
+                return;
+            }
 
-                DataRow row = tests.NewRow();
-                row["ID"] = projectid;
-                row["Sampleindex"] = sampleindex;
-                row["TestID"] = testid;
-                tests.Rows.Add(row);
+            if (LabSamplesListbox.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a lab sample");
+                return;
+            }
 
-                listBox.SelectedItem = listBox.Items.OfType<DataRowView>().FirstOrDefault(r => r.Row == row);
-                return null;
-            });
+            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+            DataRowView sample = LabSamplesListbox.SelectedItem as DataRowView;
+            string sampleindex = sample["Sampleindex"].ToString();
+            int testid = 1 + tests.AsEnumerable()
+                .Where(r => r.RowState != DataRowState.Deleted && (int)r["ID"] == projectid && r["Sampleindex"].ToString() == sampleindex)
+                .Select(r => (int)r["TestID"]).DefaultIfEmpty(0).Max();
+
+            DataRow row = tests.NewRow();
+            row["ID"] = projectid;
+            row["Sampleindex"] = sampleindex;
+            row["TestID"] = testid;
+            tests.Rows.Add(row);
+
+            listBox.SelectedItem = listBox.Items.OfType<DataRowView>().FirstOrDefault(r => r.Row == row);
         }
 
         /// <summary>

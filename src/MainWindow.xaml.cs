@@ -65,8 +65,6 @@ namespace Rallafen
             Dset.General1.Rows.Add(Dset.General1.NewRow());
             Dset.info.Rows.Add(Dset.info.NewRow());
             DataContext = Dset;
-            // The field test list of the selected tree page follows the project.
-            projectcombo.SelectionChanged += (s, e) => treeview_ItemSelected(s, null);
             SyncfusionLicenseProvider.RegisterLicense("YOUR_SYNCFUSION_LICENSE_KEY");
             Stimulsoft.Base.StiLicense.Key = "YOUR_STIMULSOFT_LICENSE_KEY";
             // CREATE A SAVING DIRECTORY
@@ -92,7 +90,6 @@ namespace Rallafen
                  istrial = true;
             }
             else { Functions.Setregvalues("Exit", "0"); }
-            Printfinec.IsEnabled = !istrial;
           
             maintab.SelectedIndex = 0;
             maintab_Copy.SelectedIndex = 2;
@@ -103,14 +100,37 @@ namespace Rallafen
             var selNode = treeview.SelectedItem as TreeViewNode;
             if (selNode == null) return;
             string t = selNode.Content?.ToString() ?? "";
-            ListBox list = t == "Borehole" ? fieldtestnamecombo : t == "SPT" ? fieldtestnamecombo1 : t == "CPT" ? fieldtestnamecombo2 : t == "DCP" ? fieldtestnamecombo3 : null;
+            ListBox list = null;
+            if (t == "Borehole")
+            {
+                list = fieldtestnamecombo;
+            }
+            else if (t == "SPT")
+            {
+                list = fieldtestnamecombo1;
+            }
+            else if (t == "CPT")
+            {
+                list = fieldtestnamecombo2;
+            }
+            else if (t == "DCP")
+            {
+                list = fieldtestnamecombo3;
+            }
             if (list != null)
             {
                 TreeSelect = t;
                 DataRowView selectedproject = projectcombo.SelectedItem as DataRowView;
                 list.ItemsSource = selectedproject == null ? null : new DataView(Dset.FieldTests, "ID = " + Convert.ToInt32(selectedproject["ID"]) + " AND Type = '" + t + "'", "", DataViewRowState.CurrentRows);
             }
-            if (FindName(t.Replace(" ", "") + "page") is TabItem page) maintab.SelectedItem = page;
+            TabItem page = FindName(t.Replace(" ", "") + "page") as TabItem;
+            if (page != null) maintab.SelectedItem = page;
+        }
+
+        // The field test list of the selected tree page follows the project.
+        private void projectcombo_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            treeview_ItemSelected(sender, null);
         }
         //Fileteststables
         private void delfieldtest_Click(object sender, RoutedEventArgs e)
@@ -272,7 +292,7 @@ namespace Rallafen
             string location1 = location.Text;
             DataRow g = Dset.General1.Rows.Count > 0 ? Dset.General1.Rows[0] : Dset.General1.Rows.Add();
             g["labpartnersorganizations"] = company; g["client"] = client1; g["project"] = project1; g["projectno"] = projectno1; g["location"] = location1;
-            
+            Functions.ProjectInfoWrite(company, client1, project1, projectno1, location1,RecentSave);
         }
     }
    

@@ -1,4 +1,4 @@
-// Stand-in for the vendor's SfDataGrid: a WPF DataGrid that also takes a DataTable as ItemsSource and offers the row-height query.
+// Stand-in for the vendor's SfDataGrid: a WPF DataGrid that also takes a DataTable as ItemsSource and offers the row-height query; as the vendor's grid, it neither adds nor deletes rows and edits only with AllowEditing.
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -14,6 +14,18 @@ namespace Syncfusion.UI.Xaml.Grid
         public SfDataGrid()
         {
             GridColumnSizer = new GridColumnSizer(this);
+            IsReadOnly = true;
+            CanUserAddRows = false;
+            CanUserDeleteRows = false;
+        }
+
+        public static readonly DependencyProperty AllowEditingProperty = DependencyProperty.Register(nameof(AllowEditing), typeof(bool), typeof(SfDataGrid),
+            new PropertyMetadata(false, (d, e) => ((DataGrid)d).IsReadOnly = !(bool)e.NewValue));
+
+        public bool AllowEditing
+        {
+            get { return (bool)GetValue(AllowEditingProperty); }
+            set { SetValue(AllowEditingProperty, value); }
         }
 
         public GridColumnSizer GridColumnSizer { get; }

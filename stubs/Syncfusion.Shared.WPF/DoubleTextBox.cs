@@ -1,4 +1,4 @@
-// Stand-in for the vendor's DoubleTextBox: a WPF TextBox whose nullable Value follows the typed text and back.
+// Stand-in for the vendor's DoubleTextBox: a WPF TextBox whose Value follows the typed text and back; as the vendor's box with its null option off, it starts at 0 and a cleared box holds 0.
 using System.Windows;
 using System.Windows.Controls;
 
@@ -8,9 +8,14 @@ namespace Syncfusion.Windows.Shared
     {
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(
             "Value", typeof(double?), typeof(DoubleTextBox),
-            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
+            new FrameworkPropertyMetadata(0.0, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged));
 
         private bool syncing;
+
+        public DoubleTextBox()
+        {
+            Text = "0";
+        }
 
         public double? Value
         {
@@ -32,7 +37,12 @@ namespace Syncfusion.Windows.Shared
             base.OnTextChanged(e);
             if (syncing) return;
             syncing = true;
-            if (string.IsNullOrWhiteSpace(Text)) Value = null;
+            if (string.IsNullOrWhiteSpace(Text))
+            {
+                Value = 0;
+                Text = "0";
+                SelectAll();
+            }
             else if (double.TryParse(Text, out double v)) Value = v;
             syncing = false;
         }

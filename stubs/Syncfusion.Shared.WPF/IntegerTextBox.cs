@@ -1,4 +1,4 @@
-// Stand-in for the vendor's IntegerTextBox: a WPF TextBox whose nullable Value follows the typed text and is held within MinValue..MaxValue.
+// Stand-in for the vendor's IntegerTextBox: a WPF TextBox whose Value follows the typed text and is held within MinValue..MaxValue; as the vendor's box with its null option off, it starts at 0 and a cleared box holds 0.
 using System.Windows;
 using System.Windows.Controls;
 
@@ -8,7 +8,7 @@ namespace Syncfusion.Windows.Shared
     {
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(
             "Value", typeof(long?), typeof(IntegerTextBox),
-            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged, CoerceValue));
+            new FrameworkPropertyMetadata(0L, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnValueChanged, CoerceValue));
 
         public static readonly DependencyProperty MinValueProperty = DependencyProperty.Register(
             "MinValue", typeof(long), typeof(IntegerTextBox), new PropertyMetadata(long.MinValue, OnRangeChanged));
@@ -17,6 +17,11 @@ namespace Syncfusion.Windows.Shared
             "MaxValue", typeof(long), typeof(IntegerTextBox), new PropertyMetadata(long.MaxValue, OnRangeChanged));
 
         private bool syncing;
+
+        public IntegerTextBox()
+        {
+            ShowValue();
+        }
 
         public long? Value
         {
@@ -72,7 +77,12 @@ namespace Syncfusion.Windows.Shared
             base.OnTextChanged(e);
             if (syncing) return;
             syncing = true;
-            if (string.IsNullOrWhiteSpace(Text)) Value = null;
+            if (string.IsNullOrWhiteSpace(Text))
+            {
+                Value = 0;
+                ShowValue();
+                SelectAll();
+            }
             else if (long.TryParse(Text, out long v)) Value = v;
             syncing = false;
         }
