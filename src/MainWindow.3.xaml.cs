@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -44,9 +45,13 @@ namespace Rallafen
             {
                 DataRow fil = fildH.Row;
                 DataRow[] childfrows = fil.GetChildRows("FieldTests_BHLayers");
+                // A test with no depth yet has nothing to scale, so only the top label shows.
+                if (Convert.ToDouble(fildH["Depth"]) == 0)
+                {
+                    return;
+                }
                 // Pixels per metre. 20 px is held back so the bottom label still fits. For
-                // example, acth 420 and Depth 10 give (420-20)/10 = 40 px per metre. A Depth of
-                // zero makes this infinite, and every later position is then not a number.
+                // example, acth 420 and Depth 10 give (420-20)/10 = 40 px per metre.
                 double scale = (acth - 20) / Convert.ToDouble(fildH["Depth"]);//比例尺
                 DataRow[] childrows = fil.GetChildRows("FK_FieldTests_FieldSamples");
 
@@ -67,11 +72,10 @@ namespace Rallafen
                         to = Convert.ToDouble(childrows[i]["Depthto"]);
                         stkline = "F1 M 0,0L 5,0";
                         double length = (to - from) * scale;
-                        // The path strings are built from doubles with the current culture. Under
-                        // a culture that uses a comma as the decimal separator, a fractional
-                        // length would break Geometry.Parse.
-                        stklinedis = "F1 M 5,0L 5," + length;
-                        stkline2 = "F1 M 0," + length + "L 5," + length;
+                        // The path strings are built with the invariant culture, the one
+                        // Geometry.Parse reads, whatever the user's decimal separator.
+                        stklinedis = "F1 M 5,0L 5," + length.ToString(CultureInfo.InvariantCulture);
+                        stkline2 = "F1 M 0," + length.ToString(CultureInfo.InvariantCulture) + "L 5," + length.ToString(CultureInfo.InvariantCulture);
                     }
                     else
                     {

@@ -60,8 +60,10 @@ namespace Rallafen
             {
                 PngBitmapEncoder encoder = new PngBitmapEncoder();
                 encoder.Frames.Add(BitmapFrame.Create(rtb));
-                chart.Save(stream, encoder);
-                var image = new Bitmap(stream);
+                encoder.Save(stream);
+                // A bitmap reads from its stream for as long as it lives, so it gets its own copy
+                // of the bytes, which outlives this block.
+                var image = new Bitmap(new MemoryStream(stream.ToArray()));
 
                 stiImage.Image = image;
             }
@@ -112,8 +114,8 @@ namespace Rallafen
             {
                 PngBitmapEncoder encoder = new PngBitmapEncoder();
                 encoder.Frames.Add(BitmapFrame.Create(rtb));
-                renderTarget.Save(stream, encoder);
-                var image = new Bitmap(stream);
+                encoder.Save(stream);
+                var image = new Bitmap(new MemoryStream(stream.ToArray()));
 
                 stiImage.Image = image;
             }
@@ -166,8 +168,8 @@ namespace Rallafen
                 PngBitmapEncoder encoder = new PngBitmapEncoder();
                 encoder.Frames.Add(BitmapFrame.Create(bmp));
                 
-                chart.Save(stream, encoder);
-                var image = new Bitmap(stream);
+                encoder.Save(stream);
+                var image = new Bitmap(new MemoryStream(stream.ToArray()));
                 stiImage.Image = image;
             }
             stream.Dispose();
@@ -231,10 +233,10 @@ namespace Rallafen
             BitmapEncoder encoder = new PngBitmapEncoder();
             encoder.Frames.Add(BitmapFrame.Create(rtb));
 
-            using (System.IO.Stream s = new MemoryStream())
+            using (MemoryStream s = new MemoryStream())
             {
                 encoder.Save(s);
-                return new Bitmap(s);
+                return new Bitmap(new MemoryStream(s.ToArray()));
             }
         }
         public Image CreateBitmapFromVisualRect(System.Windows.Media.Visual target, int width, int height, int startx, int starty, int w, int h)
@@ -249,10 +251,10 @@ namespace Rallafen
             CroppedBitmap bmp = new CroppedBitmap(rtb, new Int32Rect(startx, starty, w, h));
             BitmapEncoder encoder = new PngBitmapEncoder();
             encoder.Frames.Add(BitmapFrame.Create(bmp));
-            using (System.IO.Stream s = new MemoryStream())
+            using (MemoryStream s = new MemoryStream())
             {
                 encoder.Save(s);
-                return new Bitmap(s);
+                return new Bitmap(new MemoryStream(s.ToArray()));
             }
         }
 

@@ -86,9 +86,9 @@ namespace Rallafen
             {
                 PngBitmapEncoder encoder = new PngBitmapEncoder();
                 encoder.Frames.Add(BitmapFrame.Create(renderTarget));
-                // The encoder already holds the rendered frame, so the PNG written here is the
+                // The encoder holds only the rendered frame, so the PNG written here is the
                 // off-screen render at 300 DPI, not the on-screen chart.
-                chart.Save(stream, encoder);
+                encoder.Save(stream);
             }
             // ToArray still works after the stream is disposed, so the bytes can be read once the
             // using block has closed it.

@@ -412,7 +412,7 @@ namespace Rallafen
                     // from the footing depth down to depth+B, in the same borehole. BH is compared
                     // as text. Deleted rows are excluded, because reading a deleted typed row
                     // throws.
-                    IEnumerable<int> sptcolumn = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && r1.depth >= depth && r1.depth <= depth + B).Select(r1 => r1.N60);
+                    IEnumerable<int> sptcolumn = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && r1["N60"] != DBNull.Value && r1.depth >= depth && r1.depth <= depth + B).Select(r1 => r1.N60);
                     double sptsum = 0;
                     int Navg = 0;
                     foreach (var p in sptcolumn)
@@ -559,7 +559,7 @@ namespace Rallafen
                     // sptrad3 averages N60 from 0.5B above the footing to 2B below it. For
                     // example, at 3 m depth with B = 1 m the window is 2.5 to 5 m. Only the
                     // Modified Meyerhof result uses it.
-                    IEnumerable<int> sptcolumn3 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && r1.depth >= depth - 0.5 * B && r1.depth <= depth + 2 * B).Select(r1 => r1.N60);
+                    IEnumerable<int> sptcolumn3 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && r1["N60"] != DBNull.Value && r1.depth >= depth - 0.5 * B && r1.depth <= depth + 2 * B).Select(r1 => r1.N60);
                     double sptsum3 = 0;
                     int Navg3 = 0;
                     foreach (var p in sptcolumn3)
@@ -629,7 +629,7 @@ namespace Rallafen
                     // this is 0.42·3.33^0.75 ≈ 1.03 m.
                     double burlandBr = 1.4 * Math.Pow(B / 0.3, 0.75) * 0.3;
 
-                    IEnumerable<int> sptcolumn4 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && r1.depth >= depth && r1.depth <= depth + burlandBr).Select(r1 => r1.N160);
+                    IEnumerable<int> sptcolumn4 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && r1["N160"] != DBNull.Value && r1.depth >= depth && r1.depth <= depth + burlandBr).Select(r1 => r1.N160);
                     double sptsum4 = 0;
                     int Navg4 = 0;
                     foreach (var p in sptcolumn4)

@@ -1007,8 +1007,8 @@ namespace Rallafen
                     ffcc = Math.Pow((1 - inc / 90), 2);
                     ffqq = ffcc;
                     // This divides by the averaged ϕ. Example: β = 10, ϕ = 30 gives (1 − 1/3)² =
-                    // 0.444.
-                    ffrr = Math.Pow((1 - inc / phiall), 2);
+                    // 0.444; β at or above ϕ gives 0.
+                    ffrr = Math.Pow(Math.Max(0, 1 - inc / phiall), 2);
                     simplepar(10, 5, 11, false, "Inclination (deg.) > 0 & ϕ > 0:", section1, document);
                     latexpar(5, 5, "F_{ci}=F_{qi}=(1-\\frac{\\beta^{o}}{90^{o}})^{2}= ", ffcc.ToString("0.00"), "", section1, document);
                     latexpar(5, 5, "F_{\\gamma i}=(1-\\frac{\\beta^{o}}{\\phi^{'}})^{2}= ", ffrr.ToString("0.00"), "", section1, document);
@@ -1185,7 +1185,7 @@ namespace Rallafen
                 {
                     fc = 1 + (b2 / l2) * (nq / nc);
                     fq = 1 + (b2 / l2) * Math.Sin(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (B / L);
+                    fg = 1 - 0.4 * (b2 / l2);
                     latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
                     latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\sin \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
                     latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
@@ -1194,7 +1194,7 @@ namespace Rallafen
                 {
                     fc = 1 + (b2 / l2) * (nq / nc);
                     fq = 1 + (b2 / l2) * Math.Tan(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (B / L);
+                    fg = 1 - 0.4 * (b2 / l2);
                     latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
                     latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
                     latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
@@ -1313,7 +1313,7 @@ namespace Rallafen
                 {
                     fc = 1 + (b2 / l2) * (nq / nc);
                     fq = 1 + (b2 / l2) * Math.Sin(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (B / L);
+                    fg = 1 - 0.4 * (b2 / l2);
                     latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
                     latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\sin \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
                     latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
@@ -1322,7 +1322,7 @@ namespace Rallafen
                 {
                     fc = 1 + (b2 / l2) * (nq / nc);
                     fq = 1 + (b2 / l2) * Math.Tan(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (B / L);
+                    fg = 1 - 0.4 * (b2 / l2);
                     latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
                     latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
                     latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
@@ -1436,7 +1436,7 @@ namespace Rallafen
                 {
                     fc = 1 + (b2 / l2) * (nq / nc);
                     fq = 1 + (b2 / l2) * Math.Sin(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (B / L);
+                    fg = 1 - 0.4 * (b2 / l2);
                     latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
                     latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\sin \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
                     latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
@@ -1445,7 +1445,7 @@ namespace Rallafen
                 {
                     fc = 1 + (b2 / l2) * (nq / nc);
                     fq = 1 + (b2 / l2) * Math.Tan(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (B / L);
+                    fg = 1 - 0.4 * (b2 / l2);
                     latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
                     latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
                     latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);

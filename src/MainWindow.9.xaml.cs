@@ -50,6 +50,7 @@ namespace Rallafen
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
             encoder.Save(ms);
             ms.Flush();
+            ms.Position = 0;
             System.Drawing.Bitmap img = new System.Drawing.Bitmap(ms);
             DocPicture picture = paragraph.AppendPicture(img);
             // Height and width are set after appending, so they override the bitmap's own pixel
@@ -160,15 +161,17 @@ namespace Rallafen
             // into the grids.
             this.Dset.info.AcceptChanges();
             this.Dset.layers.AcceptChanges();
-            double bfrom = Convert.ToDouble(Bfrom.Text.ToString());
-            double bto = Convert.ToDouble(Bto.Text.ToString());
-            double Bint = Convert.ToDouble(Bintervals.Text.ToString());
-            double LognofB = Convert.ToDouble(LBgraph.Text.ToString());
-            double incint = Convert.ToDouble(incgraph.Text.ToString());
+            double bfrom, bto, Bint, LognofB, incint;
+            // An empty or non-numeric box is reported instead of throwing.
+            if (!double.TryParse(Bfrom.Text, out bfrom) || !double.TryParse(Bto.Text, out bto) || !double.TryParse(Bintervals.Text, out Bint) || !double.TryParse(LBgraph.Text, out LognofB) || !double.TryParse(incgraph.Text, out incint))
+            {
+                System.Windows.MessageBox.Show("Please enter valid numbers for B, L/B and the inclination.");
+                return;
+            }
             double totlayerheight = (double)Dset.info[0]["totallayersthickness"];
-            // Zero width would give zero area and divide by zero in the stress routines. Only
-            // exactly zero is rejected here.
-            if (bfrom == 0)
+            // Zero width would give zero area and divide by zero in the stress routines, and a
+            // negative width has no meaning, so both are rejected here.
+            if (bfrom <= 0)
             {
                 System.Windows.MessageBox.Show("B must be greater than 0");
                 return;

@@ -68,13 +68,12 @@ namespace Rallafen
             SyncfusionLicenseProvider.RegisterLicense("YOUR_SYNCFUSION_LICENSE_KEY");
             Stimulsoft.Base.StiLicense.Key = "YOUR_STIMULSOFT_LICENSE_KEY";
             // CREATE A SAVING DIRECTORY
-            if (!System.IO.Directory.Exists(Assembly.GetExecutingAssembly().Location.Replace("Rallafen.dll", "")))
+            if (!System.IO.Directory.Exists(AppContext.BaseDirectory))
             {
-                Directory.CreateDirectory((Assembly.GetExecutingAssembly().Location.Replace("Rallafen.dll", "")));
+                Directory.CreateDirectory((AppContext.BaseDirectory));
             }
-            // Recent.txt sits beside the executable, found by stripping the assembly file name from the
-            // assembly path.
-            RecentSave =  Functions.SetRcentfromFile(Assembly.GetExecutingAssembly().Location.Replace("Rallafen.dll", "")+"\\Recent.txt");
+            // Recent.txt sits beside the executable, in the application's base folder.
+            RecentSave =  Functions.SetRcentfromFile(AppContext.BaseDirectory+"\\Recent.txt");
             recentlist.ItemsSource = RecentSave.Recent;
             fillsoils();
             // Protecting Trial Programme from modifying needed Files
@@ -256,9 +255,9 @@ namespace Rallafen
 
             if (projectlogo != null)
             {
-                if (!System.IO.Directory.Exists(Assembly.GetExecutingAssembly().Location.Replace("Rallafen.dll", "")))
+                if (!System.IO.Directory.Exists(AppContext.BaseDirectory))
                 {
-                    Directory.CreateDirectory((Assembly.GetExecutingAssembly().Location.Replace("Rallafen.dll", "")));
+                    Directory.CreateDirectory((AppContext.BaseDirectory));
                 }
                 Directory.CreateDirectory(Directory.GetCurrentDirectory() + "\\Resources");
                 // The logo is always copied to a fixed name under Resources and overwrites any

@@ -375,8 +375,9 @@ namespace Rallafen
                 {
                     IC = Math.Pow(1 - inc / 90, 2);
                     IQ = Math.Pow(1 - inc / 90, 2);
-                    // For example, inc 10 with phi 30 gives (1 - 1/3)², about 0.444.
-                    IGAMMA = Math.Pow(1 - inc / strphiq, 2);
+                    // For example, inc 10 with phi 30 gives (1 - 1/3)², about 0.444. An inclination
+                    // at or above phi gives 0, not a factor that grows again.
+                    IGAMMA = Math.Pow(Math.Max(0, 1 - inc / strphiq), 2);
                 }
             }
             // Shape Factors
@@ -472,13 +473,13 @@ namespace Rallafen
                 {
                     SC = 1 + Bqtt / Lqtt * (NQ / NC);
                     SQ = 1 + Bqtt / Lqtt * Math.Sin(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (B / L);
+                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
                 }
                 else if (Shape == "Vesic (1975)")
                 {
                     SC = 1 + Bqtt / Lqtt * (NQ / NC);
                     SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (B / L);
+                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
                 }
                 else if (Shape == "Michalowski (2005)")
                 {
@@ -537,13 +538,13 @@ namespace Rallafen
                 {
                     SC = 1 + Bqtt / Lqtt * (NQ / NC);
                     SQ = 1 + Bqtt / Lqtt * Math.Sin(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (B / L);
+                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
                 }
                 else if (Shape == "Vesic (1975)")
                 {
                     SC = 1 + Bqtt / Lqtt * (NQ / NC);
                     SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (B / L);
+                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
                 }
                 else if (Shape == "Michalowski (2005)")
                 {
@@ -599,13 +600,13 @@ namespace Rallafen
                 {
                     SC = 1 + Bqtt / Lqtt * (NQ / NC);
                     SQ = 1 + Bqtt / Lqtt * Math.Sin(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (B / L);
+                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
                 }
                 else if (Shape == "Vesic (1975)")
                 {
                     SC = 1 + Bqtt / Lqtt * (NQ / NC);
                     SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (B / L);
+                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
                 }
                 else if (Shape == "Michalowski (2005)")
                 {
@@ -627,10 +628,10 @@ namespace Rallafen
             shmerterr = false;
             double shmergood = 0, shmerbad = 0;
             // Coarse search for the pressure at which total settlement first exceeds the allowed
-            // value. It starts at 0.1 and steps by 20, so it tries 0.1, 20.1, 40.1 and so on. The
-            // loop bound is infinite, so the only way out is the break below or one of the
-            // Schmertmann early returns.
-            for (double bc = 0.1; bc <= double.PositiveInfinity; bc += 20)
+            // value. It starts at 0.1 and steps by 20, so it tries 0.1, 20.1, 40.1 and so on, up
+            // to 100000 kPa, far past any soil's bearing capacity. It ends at the break below, at
+            // one of the Schmertmann early returns, or at that bound.
+            for (double bc = 0.1; bc <= 100000; bc += 20)
             {
                 double elastq = 0, secondaryq = 0, primaryq = 0;
                 double netqttt;
@@ -763,8 +764,14 @@ namespace Rallafen
                     }
                 }
             }
+            // A settlement that stays within the allowed value up to the bound does not limit the
+            // pressure, so the bound is taken as the settlement-limited pressure.
+            if (shmergood == 0)
+            {
+                Sqtlvl = 100000;
+            }
             // Fine search inside the bracket in steps of 0.5. If the coarse loop never sets the
-            // bracket, both ends stay 0, the loop tests only 0, and Sqtlvl keeps its value of 0
+            // bracket, both ends stay 0, the loop tests only 0, and Sqtlvl keeps the bound
             // unless settlement at 0 already exceeds the limit.
             for (double bc = shmerbad; bc <= shmergood; bc += 0.5)
             {
