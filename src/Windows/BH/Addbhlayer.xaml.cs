@@ -43,9 +43,9 @@ namespace Rallafen.Windows.BH
         }
         private void add_Click(object sender, RoutedEventArgs e)
         {
-            double thickness1 = Convert.ToDouble(thickness.Text.ToString());
-            // Only exactly zero is rejected. Negative thickness is accepted.
-            if (thickness1 == 0)
+            double thickness1 = (double)thickness.Value;
+            // A zero or negative thickness is rejected.
+            if (thickness1 <= 0)
             {
                 MessageBox.Show("Thickness must be greater than 0");
                 return;
@@ -130,6 +130,9 @@ namespace Rallafen.Windows.BH
             newrow["Depthfrom"] = depthfrom2;
             newrow["Depthto"] = depthto2;
             Dset.BHLayers.Rows.Add(newrow);
+            // The handler is static and attached once, so repeated adds and closed dialogs leave
+            // no further handlers on the main grid.
+            (System.Windows.Application.Current.MainWindow as MainWindow).BHlayersdatagrid.QueryRowHeight -= dataGrid_QueryRowHeight;
             (System.Windows.Application.Current.MainWindow as MainWindow).BHlayersdatagrid.QueryRowHeight += dataGrid_QueryRowHeight;
 
             // The main window combo is refreshed only for SPT tests.
@@ -152,7 +155,7 @@ namespace Rallafen.Windows.BH
         /// Rows grow to fit their content only when the auto height exceeds 35. Shorter rows keep
         /// the grid's default height.
         /// </summary>
-        private void dataGrid_QueryRowHeight(object sender, QueryRowHeightEventArgs e)
+        private static void dataGrid_QueryRowHeight(object sender, QueryRowHeightEventArgs e)
         {
             var options = new GridRowSizingOptions();
             if ((System.Windows.Application.Current.MainWindow as MainWindow).BHlayersdatagrid.GridColumnSizer.GetAutoRowHeight(e.RowIndex, options, out var height))

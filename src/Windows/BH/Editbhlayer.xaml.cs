@@ -38,7 +38,7 @@ namespace Rallafen.Windows.BH
         {
             // Soil patterns of this borehole only, with deleted rows skipped because reading a
             // field of a deleted DataRow throws.
-            var myRows = savedsoils.AsEnumerable().Where(myRow => myRow.Field<int>("ID") == id1 && myRow.RowState != DataRowState.Deleted);
+            var myRows = savedsoils.AsEnumerable().Where(myRow => myRow.RowState != DataRowState.Deleted && myRow.Field<int>("ID") == id1);
 
             this.soilnamecombo.ItemsSource = myRows;
             // Throws if Thickness is DBNull, since the unboxing cast has no null check.
@@ -62,8 +62,8 @@ namespace Rallafen.Windows.BH
         /// </summary>
         private void edit_Click(object sender, RoutedEventArgs e)
         {
-            double thickvalue = Convert.ToDouble(this.thickness.Text.ToString());
-            if (thickvalue == 0)
+            double thickvalue = (double)this.thickness.Value;
+            if (thickvalue <= 0)
             {
                 MessageBox.Show("Thickness must be greater than 0");
                 return;
@@ -79,12 +79,11 @@ namespace Rallafen.Windows.BH
             string layerdecriptionvalue = this.layerdecription.Text.ToString();
 
                   // The combo index is used as a row position in this copied table, so both lists
-                  // must hold the same rows in the same order. This copy does not skip deleted
-                  // rows, while the combo source does, so a deleted soil would shift the
-                  // positions. CopyToDataTable also throws when no rows match.
+                  // must hold the same rows in the same order: like the combo source, this copy
+                  // skips deleted rows. CopyToDataTable also throws when no rows match.
                   int selectedsoil=this.soilnamecombo.SelectedIndex;
         DataTable soildatatable=savedsoils.AsEnumerable()
-          .Where(myRow => myRow.Field<int>("ID") == id1).CopyToDataTable();
+          .Where(myRow => myRow.RowState != DataRowState.Deleted && myRow.Field<int>("ID") == id1).CopyToDataTable();
 
 
             string Soil_BH = soildatatable.Rows[selectedsoil]["Name"].ToString();
@@ -125,6 +124,9 @@ namespace Rallafen.Windows.BH
             // Depths come from the thicknesses, so this must run after Thickness is written above.
             dd.DepthcorrectionBHlayer(fieldrow);
 
+            // The handler is static and attached once, so repeated edits and closed dialogs leave
+            // no further handlers on the main grid.
+            ((MainWindow)Application.Current.MainWindow).BHlayersdatagrid.QueryRowHeight -= new EventHandler<Syncfusion.UI.Xaml.Grid.QueryRowHeightEventArgs>(dataGrid_QueryRowHeight);
             ((MainWindow)Application.Current.MainWindow).BHlayersdatagrid.QueryRowHeight += new EventHandler<Syncfusion.UI.Xaml.Grid.QueryRowHeightEventArgs>(dataGrid_QueryRowHeight);
 
             // For SPT tests, clearing and then setting the selection again forces the main
@@ -150,7 +152,7 @@ namespace Rallafen.Windows.BH
         /// Grows a row only when its content needs more than 35 units. Shorter rows keep the grid's
         /// default height.
         /// </summary>
-        private void dataGrid_QueryRowHeight(object sender, Syncfusion.UI.Xaml.Grid.QueryRowHeightEventArgs e)
+        private static void dataGrid_QueryRowHeight(object sender, Syncfusion.UI.Xaml.Grid.QueryRowHeightEventArgs e)
         {
             // Initialize the GridRowSizingOptions.
             Syncfusion.UI.Xaml.Grid.GridRowSizingOptions gridRowSizingOptions = new Syncfusion.UI.Xaml.Grid.GridRowSizingOptions();

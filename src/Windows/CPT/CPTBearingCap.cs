@@ -53,11 +53,16 @@ namespace Rallafen.Windows.CPT
                 }
                 else
                 {
-                    // Rows are walked from the end because deleting an added row removes it, which
+                    // Only this test's earlier results are deleted; other tests keep theirs. Rows
+                    // are walked from the end because deleting an added row removes it, which
                     // would shift later indices in a forward loop.
                     for (int j1 = Dset.CPTBearing.Rows.Count - 1; j1 >= 0; j1--)
                     {
-                        Dset.CPTBearing.Rows[j1].Delete();
+                        DataRow bearingrow = Dset.CPTBearing.Rows[j1];
+                        if (bearingrow.RowState != DataRowState.Deleted && (int)bearingrow["ID"] == id1 && bearingrow["Type"].ToString() == type1 && bearingrow["Fieldtestname"].ToString() == fieldtestname1)
+                        {
+                            bearingrow.Delete();
+                        }
                     }
 
                     double i1 = default;

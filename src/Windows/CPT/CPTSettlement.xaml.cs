@@ -53,7 +53,7 @@ namespace Rallafen.Windows.CPT
             Dset.SelectedInsituTest.Rows.Add(id1, type, fieldtestname, isfailed);
             if (type == "CPT")
             {
-                // These casts throw when any input box is empty.
+                // A cleared number box holds 0, so Value is never null here.
                 double footwidth = (double)footingWidth.Value.Value;
                 double footlength = (double)footingLength.Value.Value;
                 double footpress = (double)footingPressure.Value.Value;
@@ -214,6 +214,12 @@ namespace Rallafen.Windows.CPT
             double foottime = (double)footingtime.Value.Value;
             bool isrigid = (bool)footingisrigid.IsChecked;
             bool creepcheck = (bool)footingcreepcalc.IsChecked;
+            // The calculation stops early for a test that is not a CPT or a footing at or below
+            // the test depth; there is then no result to report.
+            if (fieldtestData["Type"].ToString() != "CPT" || footdepth >= (double)fieldtestData["Depth"])
+            {
+                return;
+            }
             foreach (Window window in System.Windows.Application.Current.Windows)
             {
                 if (window.GetType() == typeof(MainWindow))

@@ -33,8 +33,7 @@ namespace Rallafen.Windows.SPT
         {
             var fieldtestname = fieldtestData["Name"].ToString();
             string atype = fieldtestData["Type"].ToString();
-            // These casts expect every numeric box to hold a value; an empty box leaves Value null
-            // and the cast throws.
+            // A cleared number box holds 0, so every Value here is set.
             double depth = (double)Depth.Value;
             int n1 = (int)N1.Value;
             int n2 = (int)N2.Value;
