@@ -45,7 +45,7 @@ namespace Rallafen.Windows.CPT
                 importgrid1.InvalidateCells();
                 // The whole file is read into memory and the stream is closed before import, so
                 // the grid never keeps the file open.
-                FileStream fileStream = new(dlg.FileName, FileMode.Open);
+                FileStream fileStream = new(dlg.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 byte[] bFile = new byte[fileStream.Length];
                 fileStream.Read(bFile, 0, (int)fileStream.Length);
                 fileStream.Close();
@@ -83,9 +83,9 @@ namespace Rallafen.Windows.CPT
                 foreach (var line in File.ReadLines(dlg.FileName))
                 {
                     row++;
-                    // Only the last line's field count sets the column count. A longer earlier
-                    // line has cells past that count.
-                    col = line.Split(',').Length;
+                    // The widest line's field count sets the column count, so every field of
+                    // every line has a grid column.
+                    col = Math.Max(col, line.Split(',').Length);
                 }
                 importgrid1.Model.RowCount = row;
                 // One extra column for the row-number header column, so comma field j lands in
@@ -175,22 +175,22 @@ namespace Rallafen.Windows.CPT
             // CPTTable untouched instead of half imported.
             for (int i = from1; i <= to1; i++)
             {
-                if (!double.TryParse(importgrid1.Model[i, depth1].CellValue.ToString(), out double d))
+                if (!double.TryParse(importgrid1.Model[i, depth1].CellValue?.ToString(), out double d))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + depth1.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse(importgrid1.Model[i, qc1].CellValue.ToString(), out double q))
+                if (!double.TryParse(importgrid1.Model[i, qc1].CellValue?.ToString(), out double q))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + qc1.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse(importgrid1.Model[i, fs1].CellValue.ToString(), out double fs))
+                if (!double.TryParse(importgrid1.Model[i, fs1].CellValue?.ToString(), out double fs))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + fs1.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse(importgrid1.Model[i, u1].CellValue.ToString(), out double u))
+                if (!double.TryParse(importgrid1.Model[i, u1].CellValue?.ToString(), out double u))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + u1.ToString() + ") is not in valid format");
                     return;

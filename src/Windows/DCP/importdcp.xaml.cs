@@ -53,7 +53,7 @@ namespace Rallafen.Windows.DCP
                 importgrid1.Model.Data.Clear();
                 importgrid1.InvalidateCells();
 
-                FileStream impfile = new FileStream(openFileDialog.FileName, System.IO.FileMode.Open);
+                FileStream impfile = new FileStream(openFileDialog.FileName, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 // The whole file is copied into memory and the stream closed before import.
                 byte[] data = new byte[impfile.Length];
                 impfile.Read(data, 0, (int)impfile.Length);
@@ -94,9 +94,9 @@ namespace Rallafen.Windows.DCP
                 foreach (string line in System.IO.File.ReadLines(openFileDialog.FileName))
                 {
                     rows = rows + 1;
-                    // Only the last line's field count is kept, so a row longer than the last one
-                    // is cut off when written.
-                    columns = line.Split(',').Length;
+                    // The widest line's field count is kept, so every field of every line has a
+                    // grid column.
+                    columns = Math.Max(columns, line.Split(',').Length);
                 }
 
                 importgrid1.Model.RowCount = rows;
@@ -193,17 +193,17 @@ namespace Rallafen.Windows.DCP
             for (int row = From; row <= To; ++row)
             {
                 // An empty cell fails here because its text does not parse as a number.
-                if (!double.TryParse((importgrid1.Model[row, Depth].CellValue).ToString(), out _))
+                if (!double.TryParse((importgrid1.Model[row, Depth].CellValue)?.ToString(), out _))
                 {
                     System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + Depth.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse((importgrid1.Model[row, N1].CellValue).ToString(), out _))
+                if (!double.TryParse((importgrid1.Model[row, N1].CellValue)?.ToString(), out _))
                 {
                     System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + N1.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse((importgrid1.Model[row, M1].CellValue).ToString(), out _))
+                if (!double.TryParse((importgrid1.Model[row, M1].CellValue)?.ToString(), out _))
                 {
                     System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + M1.ToString() + ") is not in valid format");
                     return;

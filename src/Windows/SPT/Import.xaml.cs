@@ -52,7 +52,7 @@ namespace Rallafen.Windows.SPT
                 // The whole file is copied into memory and the file is closed before the grid
                 // reads it. The grid then parses from a MemoryStream and does not hold the file
                 // open.
-                FileStream f = new FileStream(opf.FileName, System.IO.FileMode.Open);
+                FileStream f = new FileStream(opf.FileName, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 byte[] b = new byte[f.Length];
                 f.Read(b, 0, (int)f.Length);
                 f.Close();
@@ -90,7 +90,7 @@ namespace Rallafen.Windows.SPT
                 importgrid1.Model.Data.Clear();
                 importgrid1.InvalidateCells();
                 // First pass sizes the grid. ii1 starts at 1 for the header row, so 3 lines give
-                // RowCount 4. jj ends as the field count of the last line read, and one column is
+                // RowCount 4. jj ends as the field count of the widest line, and one column is
                 // added for the row header: "a,b,c" gives ColumnCount 4.
                 int ii1 = 1;
                 int jj = 1;
@@ -98,7 +98,7 @@ namespace Rallafen.Windows.SPT
                 foreach (string line in File.ReadLines(opf.FileName))
                 {
                     ii1 = ii1 + 1;
-                    jj = line.Split(',').Length;
+                    jj = Math.Max(jj, line.Split(',').Length);
                 }
                 importgrid1.Model.RowCount = ii1;
                 importgrid1.Model.ColumnCount = jj + 1;
