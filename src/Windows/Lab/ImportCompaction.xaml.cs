@@ -107,18 +107,18 @@ namespace Rallafen.Windows.Lab
                 int rows = 1;
                 // The first pass only counts; rows starts at 1 to leave room for the header row,
                 // so a 10-line file gives a RowCount of 11. The column count is taken from the
-                // last line only.
+                // widest line.
                 int colsexcel = 1;
 
                 foreach (var line in File.ReadLines(dialog.FileName))
                 {
                     rows++;
-                    colsexcel = line.Split(',').Length;
+                    colsexcel = Math.Max(colsexcel, line.Split(',').Length);
                 }
 
                 importgrid1.Model.RowCount = rows;
-                // One extra column for the header column; an earlier line with more fields than
-                // the last one would write past ColumnCount.
+                // One extra column for the header column; the widest line decides, so every field
+                // lies inside ColumnCount.
                 importgrid1.Model.ColumnCount = colsexcel + 1;
 
                 // Data starts at grid row 1 because row 0 is the header band filled in
@@ -227,25 +227,25 @@ namespace Rallafen.Windows.Lab
             {
                 // Checks stop at the first bad cell in row order, then column order, and report it
                 // with the grid coordinates shown in the header band.
-                if (double.TryParse(importgrid1.Model[y, CupNrCol].CellValue.ToString(), out _) != true)
+                if (double.TryParse(importgrid1.Model[y, CupNrCol].CellValue?.ToString(), out _) != true)
                 {
                     MessageBox.Show("Cell (" + y + "," + CupNrCol + ") is not in valid format");
                     return;
                 }
 
-                else if (double.TryParse(importgrid1.Model[y, CupWCol].CellValue.ToString(), out _) != true)
+                else if (double.TryParse(importgrid1.Model[y, CupWCol].CellValue?.ToString(), out _) != true)
                 {
                     MessageBox.Show("Cell (" + y + "," + CupWCol + ") is not in valid format");
                     return;
                 }
 
-                else if (double.TryParse(importgrid1.Model[y, WetsoilCupCol].CellValue.ToString(), out _) != true)
+                else if (double.TryParse(importgrid1.Model[y, WetsoilCupCol].CellValue?.ToString(), out _) != true)
                 {
                     MessageBox.Show("Cell (" + y + "," + WetsoilCupCol + ") is not in valid format");
                     return;
                 }
 
-                else if (double.TryParse(importgrid1.Model[y, DrysoilCupCol].CellValue.ToString(), out _) != true)
+                else if (double.TryParse(importgrid1.Model[y, DrysoilCupCol].CellValue?.ToString(), out _) != true)
                 {
                     MessageBox.Show("Cell (" + y + "," + DrysoilCupCol + ") is not in valid format");
                     return;

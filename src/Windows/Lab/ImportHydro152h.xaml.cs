@@ -55,7 +55,7 @@ namespace Rallafen.Windows.Lab
                 importgrid1.Model.Data.Clear();
                 importgrid1.InvalidateCells();
 
-                FileStream bs = new FileStream(openFileDialog.FileName, FileMode.Open);
+                FileStream bs = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 // The whole file is copied into memory first, and the grid imports from that copy
                 // rather than from the file stream.
@@ -102,9 +102,9 @@ namespace Rallafen.Windows.Lab
                 foreach (string r in File.ReadLines(openFileDialog.FileName))
                 {
                     rowCount++;
-                    // The column count comes from the last line read only. Earlier lines with more
-                    // fields would index past ColumnCount.
-                    colCount = r.Split(',').Length;
+                    // The column count comes from the widest line, so no field indexes past
+                    // ColumnCount.
+                    colCount = Math.Max(colCount, r.Split(',').Length);
                 }
                 importgrid1.Model.RowCount = rowCount;
                 // One extra column for header column 0. For example, "a,b,c" gives ColumnCount 4.
@@ -180,7 +180,8 @@ namespace Rallafen.Windows.Lab
 
         /// <summary>
         /// Reads the rows from..to using the chosen columns and adds one LabParticleHydro152h row
-        /// per grid row. The picker boxes are read through .Value.Value, so an empty box throws.
+        /// per grid row. The picker boxes never hold null (a cleared box reads 0), so .Value.Value
+        /// does not throw.
         /// </summary>
         private void finish_Click(object sender, RoutedEventArgs e)
         {
@@ -204,28 +205,28 @@ namespace Rallafen.Windows.Lab
             {
                 double n;
 
-                bool isNumeric1 = double.TryParse(importgrid1.Model[i, ColumnTime].CellValue.ToString(), out n);
+                bool isNumeric1 = double.TryParse(importgrid1.Model[i, ColumnTime].CellValue?.ToString(), out n);
                 if (!isNumeric1)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnTime.ToString() + ") is not in valid format");
                     return;
                 }
                 double p;
-                bool isNumeric2 = double.TryParse(importgrid1.Model[i, ColumnR].CellValue.ToString(), out p);
+                bool isNumeric2 = double.TryParse(importgrid1.Model[i, ColumnR].CellValue?.ToString(), out p);
                 if (!isNumeric2)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnR.ToString() + ") is not in valid format");
                     return;
                 }
                 double v;
-                bool isNumeric3 = double.TryParse(importgrid1.Model[i, ColumnTempAir].CellValue.ToString(), out v);
+                bool isNumeric3 = double.TryParse(importgrid1.Model[i, ColumnTempAir].CellValue?.ToString(), out v);
                 if (!isNumeric3)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnTempAir.ToString() + ") is not in valid format");
                     return;
                 }
                 double w;
-                bool isNumeric4 = double.TryParse(importgrid1.Model[i, Columnft].CellValue.ToString(), out w);
+                bool isNumeric4 = double.TryParse(importgrid1.Model[i, Columnft].CellValue?.ToString(), out w);
                 if (!isNumeric4)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + Columnft.ToString() + ") is not in valid format");

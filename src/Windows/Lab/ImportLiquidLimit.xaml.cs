@@ -54,7 +54,7 @@ namespace Rallafen.Windows.Lab
                 importgrid1.Model.Data.Clear();
                 importgrid1.InvalidateCells();
 
-                FileStream bs = new FileStream(openFileDialog.FileName, FileMode.Open);
+                FileStream bs = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 // The whole file is copied into memory first, and the grid imports from that copy
                 // rather than from the file stream.
@@ -102,9 +102,9 @@ namespace Rallafen.Windows.Lab
                 foreach (string r in File.ReadLines(openFileDialog.FileName))
                 {
                     rowCount++;
-                    // The column count comes from the last line read only. Earlier lines with more
-                    // fields would index past ColumnCount.
-                    colCount = r.Split(',').Length;
+                    // The column count comes from the widest line, so no field indexes past
+                    // ColumnCount.
+                    colCount = Math.Max(colCount, r.Split(',').Length);
                 }
                 importgrid1.Model.RowCount = rowCount;
                 // One extra column for header column 0. For example, "a,b,c" gives ColumnCount 4.
@@ -181,7 +181,8 @@ namespace Rallafen.Windows.Lab
 
         /// <summary>
         /// Reads the rows from..to using five chosen columns and adds one ConsistencyLL row per
-        /// grid row. The picker boxes are read through .Value.Value, so an empty box throws.
+        /// grid row. The picker boxes never hold null (a cleared box reads 0), so .Value.Value
+        /// does not throw.
         /// </summary>
         private void finish_Click(object sender, RoutedEventArgs e)
         {
@@ -206,35 +207,35 @@ namespace Rallafen.Windows.Lab
             {
                 double n;
 
-                bool isNumeric1 = double.TryParse(importgrid1.Model[i, ColumnBlow].CellValue.ToString(), out n);
+                bool isNumeric1 = double.TryParse(importgrid1.Model[i, ColumnBlow].CellValue?.ToString(), out n);
                 if (!isNumeric1)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnBlow.ToString() + ") is not in valid format");
                     return;
                 }
                 double p;
-                bool isNumeric2 = double.TryParse(importgrid1.Model[i, ColumnCupNr].CellValue.ToString(), out p);
+                bool isNumeric2 = double.TryParse(importgrid1.Model[i, ColumnCupNr].CellValue?.ToString(), out p);
                 if (!isNumeric2)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnCupNr.ToString() + ") is not in valid format");
                     return;
                 }
                 double v;
-                bool isNumeric3 = double.TryParse(importgrid1.Model[i, ColumnCupW].CellValue.ToString(), out v);
+                bool isNumeric3 = double.TryParse(importgrid1.Model[i, ColumnCupW].CellValue?.ToString(), out v);
                 if (!isNumeric3)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnCupW.ToString() + ") is not in valid format");
                     return;
                 }
                 double w;
-                bool isNumeric4 = double.TryParse(importgrid1.Model[i, ColumnWetsoilCup].CellValue.ToString(), out w);
+                bool isNumeric4 = double.TryParse(importgrid1.Model[i, ColumnWetsoilCup].CellValue?.ToString(), out w);
                 if (!isNumeric4)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnWetsoilCup.ToString() + ") is not in valid format");
                     return;
                 }
                 double x1;
-                bool isNumeric5 = double.TryParse(importgrid1.Model[i, ColumnDrysoilCup].CellValue.ToString(), out x1);
+                bool isNumeric5 = double.TryParse(importgrid1.Model[i, ColumnDrysoilCup].CellValue?.ToString(), out x1);
                 if (!isNumeric5)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnDrysoilCup.ToString() + ") is not in valid format");

@@ -59,7 +59,7 @@ namespace Rallafen.Windows.Lab
 
                     importgrid1.InvalidateCells();
 
-                    using (FileStream filestream = new FileStream(dialog.FileName, FileMode.Open))
+                    using (FileStream filestream = new FileStream(dialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         // The whole file is copied into memory and the stream is closed before the
                         // import, so the importer reads from a MemoryStream and not the file
@@ -105,9 +105,9 @@ namespace Rallafen.Windows.Lab
                     foreach (string line in File.ReadLines(dialog.FileName))
                     {
                         rowno += 1;
-                        // Column count is taken from the last line only; a longer earlier line
-                        // would write past ColumnCount.
-                        columncount = line.Split(',').Length;
+                        // Column count is taken from the widest line, so no line writes past
+                        // ColumnCount.
+                        columncount = Math.Max(columncount, line.Split(',').Length);
                     }
                     importgrid1.Model.RowCount = rowno;
                     // One column is added for the header column at index 0, so CSV field k goes to
