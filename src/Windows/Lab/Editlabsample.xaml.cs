@@ -1,4 +1,6 @@
 using Syncfusion.Windows.Tools.Controls;
+using System.Data;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -91,6 +93,16 @@ namespace Rallafen.Windows.Lab
             double depthfrom1 = (double)depthfrom.Value;
             double depthto1 = (double)depthto.Value;
             string sampleindex = samlpeindex.Text.ToString();
+            // The index must stay unique under this ID, as the add dialog checks; the sample being
+            // edited does not count against itself.
+            int myCount = (from row in Dset.LabSamples.AsEnumerable()
+                           where (row.Sampleindex.ToString() == sampleindex && row.ID == id1 && row != bhsampleData.Row)
+                           select row).Count();
+            if (myCount > 0)
+            {
+                MessageBox.Show("This Name: " + sampleindex + " is already used. Please enter a unique name.");
+                return;
+            }
             string fieldtesttype = samplefieldtest.Text.ToString();
             string description = sampledescription.Text.ToString();
             string notes = samplenotes.Text.ToString();

@@ -58,13 +58,15 @@ namespace Rallafen.Windows.Lab
                 importgrid1.InvalidateCells();
 
                 // Open document
-                var fileStream = new FileStream(dlg.FileName, FileMode.Open);
-                var inputStream = new byte[fileStream.Length];
-                // The whole file is copied into memory and the stream is closed before importing,
-                // so the file is not held open while the grid is built.
-                fileStream.Read(inputStream, 0, (int)fileStream.Length);
-                fileStream.Close();
-                importgrid1.Model.ImportFromExcel(new MemoryStream(inputStream));
+                using (var fileStream = new FileStream(dlg.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    var inputStream = new byte[fileStream.Length];
+                    // The whole file is copied into memory and the stream is closed before importing,
+                    // so the file is not held open while the grid is built.
+                    fileStream.Read(inputStream, 0, (int)fileStream.Length);
+                    fileStream.Close();
+                    importgrid1.Model.ImportFromExcel(new MemoryStream(inputStream));
+                }
 
                 int columnnr = importgrid1.Model.ColumnCount;
                 int rownr = importgrid1.Model.RowCount;
@@ -102,9 +104,9 @@ namespace Rallafen.Windows.Lab
                 foreach (string ln in File.ReadLines(dlg.FileName))
                 {
                     countlong++;
-                    // The column count comes from the last line read, so a file whose lines have
-                    // different field counts is sized by its final line.
-                    countrow = ln.Split(',').Length;
+                    // The column count comes from the widest line, so a file whose lines have
+                    // different field counts is sized by its longest line.
+                    countrow = Math.Max(countrow, ln.Split(',').Length);
                 }
 
                 importgrid1.Model.RowCount = countlong;
@@ -204,38 +206,45 @@ namespace Rallafen.Windows.Lab
             // adds nothing.
             for (int i = a; i <= b; i++)
             {
-                if (double.TryParse(importgrid1.Model[i, h1t].CellValue.ToString(), out double h1Value) == false)
+                if (double.TryParse(importgrid1.Model[i, h1t].CellValue?.ToString(), out double h1Value) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + h1t.ToString() + ") is not in valid format");
                     return;
                 }
 
-                if (double.TryParse(importgrid1.Model[i, h2t].CellValue.ToString(), out double h2Value) == false)
+                if (double.TryParse(importgrid1.Model[i, h2t].CellValue?.ToString(), out double h2Value) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + h2t.ToString() + ") is not in valid format");
                     return;
                 }
 
-                if (double.TryParse(importgrid1.Model[i, vt].CellValue.ToString(), out double vValue) == false)
+                if (double.TryParse(importgrid1.Model[i, vt].CellValue?.ToString(), out double vValue) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + vt.ToString() + ") is not in valid format");
                     return;
                 }
 
 
-                if (double.TryParse(importgrid1.Model[i, timet].CellValue.ToString(), out double timeValue) == false)
+                if (double.TryParse(importgrid1.Model[i, timet].CellValue?.ToString(), out double timeValue) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + timet.ToString() + ") is not in valid format");
                     return;
                 }
 
 
-                if (double.TryParse(importgrid1.Model[i, tempt].CellValue.ToString(), out double tempValue) == false)
+                if (double.TryParse(importgrid1.Model[i, tempt].CellValue?.ToString(), out double tempValue) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + tempt.ToString() + ") is not in valid format");
                     return;
                 }
 
+                // The temperature is range checked here, rounded as the adding loop stores it, so
+                // an out-of-range row anywhere adds nothing.
+                if (Math.Round(tempValue) < 15 || Math.Round(tempValue) > 30)
+                {
+                    MessageBox.Show("Temperature at Cell (" + i.ToString() + "," + tempt.ToString() + ") should be between 15 and 30");
+                    return;
+                }
 
             }
 
@@ -251,18 +260,10 @@ namespace Rallafen.Windows.Lab
                 double h2d = Convert.ToDouble(h2Value);
                 double vd = Convert.ToDouble(vValue);
                 double timed = Convert.ToDouble(timeValue);
-                // Temperature is rounded to a whole degree before the range check and before it is
-                // stored. For example, 14.6 becomes 15 and is accepted, while 30.5 becomes 30
-                // under banker's rounding and is also accepted.
+                // Temperature is rounded to a whole degree before it is stored, as the range check
+                // in the first loop rounds it. For example, 14.6 becomes 15 and is accepted, while
+                // 30.5 becomes 30 under banker's rounding and is also accepted.
                 double tempd = Math.Round(Convert.ToDouble(tempValue));
-
-                // The temperature check runs inside the adding loop, so rows added before the
-                // failing row stay in the table.
-                if (tempd < 15 || tempd > 30)
-                {
-                    MessageBox.Show("Temperature at Cell (" + i.ToString() + "," + tempt.ToString() + ") should be between 15 and 30");
-                    return;
-                }
 
                 string Sampleindexn = permchtestData["Sampleindex"].ToString();
                 int testid = (int)permchtestData["TestID"];

@@ -54,7 +54,7 @@ namespace Rallafen.Windows.Lab
                 importgrid1.InvalidateCells();
 
                 // Open document
-                var fileStream = new FileStream(dlg.FileName, FileMode.Open);
+                var fileStream = new FileStream(dlg.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 var inputStream = new byte[fileStream.Length];
                 fileStream.Read(inputStream, 0, (int)fileStream.Length);
                 fileStream.Close();
@@ -94,8 +94,8 @@ namespace Rallafen.Windows.Lab
                 foreach (string ln in File.ReadLines(dlg.FileName))
                 {
                     countlong++;
-                    // The column count is taken from the last line only.
-                    countrow = ln.Split(',').Length;
+                    // The column count is taken from the widest line.
+                    countrow = Math.Max(countrow, ln.Split(',').Length);
                 }
 
                 importgrid1.Model.RowCount = countlong;
@@ -191,26 +191,26 @@ namespace Rallafen.Windows.Lab
             for (int i = a; i <= b; i++)
             {
                 // The cup number must also be numeric because it is stored as a double.
-                if (double.TryParse(importgrid1.Model[i, CupNrt].CellValue.ToString(), out double CupNrValue) == false)
+                if (double.TryParse(importgrid1.Model[i, CupNrt].CellValue?.ToString(), out double CupNrValue) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + CupNrt.ToString() + ") is not in valid format");
                     return;
                 }
 
-                if (double.TryParse(importgrid1.Model[i, CupWt].CellValue.ToString(), out double CupWValue) == false)
+                if (double.TryParse(importgrid1.Model[i, CupWt].CellValue?.ToString(), out double CupWValue) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + CupWt.ToString() + ") is not in valid format");
                     return;
                 }
 
-                if (double.TryParse(importgrid1.Model[i, WetsoilCupt].CellValue.ToString(), out double WetsoilCupValue) == false)
+                if (double.TryParse(importgrid1.Model[i, WetsoilCupt].CellValue?.ToString(), out double WetsoilCupValue) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + WetsoilCupt.ToString() + ") is not in valid format");
                     return;
                 }
 
 
-                if (double.TryParse(importgrid1.Model[i, DrysoilCupt].CellValue.ToString(), out double DrysoilCupValue) == false)
+                if (double.TryParse(importgrid1.Model[i, DrysoilCupt].CellValue?.ToString(), out double DrysoilCupValue) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + DrysoilCupt.ToString() + ") is not in valid format");
                     return;

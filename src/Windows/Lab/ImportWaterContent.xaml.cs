@@ -39,7 +39,7 @@ namespace Rallafen.Windows.Lab
 
                     // The file is copied into a buffer and closed before ImportFromExcel parses it
                     // from memory.
-                    FileStream FS = new FileStream(opendialog.FileName, System.IO.FileMode.Open);
+                    FileStream FS = new FileStream(opendialog.FileName, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     byte[] buffer = new byte[FS.Length];
                     FS.Read(buffer, 0, (int)FS.Length);
                     FS.Close();
@@ -86,9 +86,9 @@ namespace Rallafen.Windows.Lab
                     {
 
                         ++itemrow;
-                        // The column count is taken from the last line only; a last line "1,2,3,4"
+                        // The column count is taken from the widest line; a widest line "1,2,3,4"
                         // gives ColumnCount 5 including header column 0.
-                        itemcol = line.Split(',').Length;
+                        itemcol = Math.Max(itemcol, line.Split(',').Length);
                     }
                     importgrid1.Model.RowCount = itemrow;
                     importgrid1.Model.ColumnCount = itemcol + 1;

@@ -41,7 +41,7 @@ namespace Rallafen.Windows.Lab
 
                     // The whole file is read into memory and the stream closed before the grid
                     // parses it, so the file is not held open during the import.
-                    FileStream FS = new FileStream(opendialog.FileName, System.IO.FileMode.Open);
+                    FileStream FS = new FileStream(opendialog.FileName, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     byte[] buffer = new byte[FS.Length];
                     FS.Read(buffer, 0, (int)FS.Length);
                     FS.Close();
@@ -82,10 +82,10 @@ namespace Rallafen.Windows.Lab
                     {
 
                         ++itemrow;
-                        // Only the last line's field count is kept, so the column count follows
-                        // the final line; a file whose last line is "a,b" gets ColumnCount 3
+                        // The largest field count is kept, so the column count follows the
+                        // widest line; a file whose widest line is "a,b" gets ColumnCount 3
                         // (header column plus 2).
-                        itemcol = line.Split(',').Length;
+                        itemcol = Math.Max(itemcol, line.Split(',').Length);
                     }
                     importgrid1.Model.RowCount = itemrow;
                     importgrid1.Model.ColumnCount = itemcol + 1;

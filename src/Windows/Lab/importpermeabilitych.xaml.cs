@@ -53,7 +53,7 @@ namespace Rallafen.Windows.Lab
 
                     importgrid1.InvalidateCells();
 
-                    using (FileStream filestream = new FileStream(dialog.FileName, FileMode.Open))
+                    using (FileStream filestream = new FileStream(dialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         // The file is read fully into memory and closed before the Excel import
                         // reads the copy.
@@ -93,9 +93,9 @@ namespace Rallafen.Windows.Lab
                     foreach (string line in File.ReadLines(dialog.FileName))
                     {
                         rowno += 1;
-                        // Only the last line sets the column count, so an earlier line with more
-                        // fields would exceed ColumnCount.
-                        columncount = line.Split(',').Length;
+                        // The widest line sets the column count, so every line's fields fit
+                        // within ColumnCount.
+                        columncount = Math.Max(columncount, line.Split(',').Length);
                     }
                     importgrid1.Model.RowCount = rowno;
                     // One extra column is added for the row-number column at index 0.
@@ -183,8 +183,8 @@ namespace Rallafen.Windows.Lab
                 return;
             }
 
-            // This pass checks that every selected cell is numeric before any row is added; a
-            // failure aborts with nothing imported.
+            // This pass checks that every selected cell is numeric, and every temperature in
+            // range, before any row is added; a failure aborts with nothing imported.
             for (int rr = fromm; rr <= too; rr++)
             {
 
@@ -216,6 +216,13 @@ namespace Rallafen.Windows.Lab
                     return;
                 }
 
+                // The temperature is checked rounded, as the adding loop stores it.
+                if (Math.Round(numb4Count) < 15 || Math.Round(numb4Count) > 30)
+                {
+                    MessageBox.Show("Temperature at Cell (" + rr.ToString() + "," + tempt.ToString() + ") should be between 15 and 30");
+                    return;
+                }
+
 
             }
             for (int rows = fromm; rows <= too; rows++)
@@ -228,17 +235,10 @@ namespace Rallafen.Windows.Lab
                 double H1 = Convert.ToDouble(H);
                 double V1 = Convert.ToDouble(V);
                 double TT1 = Convert.ToDouble(TT);
-                // The temperature is rounded before the range check and stored rounded. For
-                // example, 14.6 becomes 15 and passes, while 30.5 becomes 30 under banker's
-                // rounding.
+                // The temperature is stored rounded, as the range check in the validation loop
+                // rounds it. For example, 14.6 becomes 15 and passes, while 30.5 becomes 30 under
+                // banker's rounding.
                 double Tempt1 = Math.Round(Convert.ToDouble(Tempt));
-                // This check runs in the adding loop, not in the validation loop, so rows above an
-                // out-of-range row are already added to PermeabilityCH when the import stops.
-                if (Tempt1 < 15 || Tempt1 > 30)
-                {
-                    MessageBox.Show("Temperature at Cell (" + rows.ToString() + "," + tempt.ToString() + ") should be between 15 and 30");
-                    return;
-                }
 
                 // Every imported row gets the ID, TestID and Sampleindex of the test passed in.
                 string sampleindex = permchtestData["Sampleindex"].ToString();
