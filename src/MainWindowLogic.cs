@@ -631,7 +631,8 @@ namespace Rallafen
             // value. It starts at 0.1 and steps by 20, so it tries 0.1, 20.1, 40.1 and so on, up
             // to 100000 kPa, far past any soil's bearing capacity. It ends at the break below, at
             // one of the Schmertmann early returns, or at that bound.
-            for (double bc = 0.1; bc <= 100000; bc += 20)
+            double searchbound = 100000;
+            for (double bc = 0.1; bc <= searchbound; bc += 20)
             {
                 double elastq = 0, secondaryq = 0, primaryq = 0;
                 double netqttt;
@@ -768,7 +769,7 @@ namespace Rallafen
             // pressure, so the bound is taken as the settlement-limited pressure.
             if (shmergood == 0)
             {
-                Sqtlvl = 100000;
+                Sqtlvl = searchbound;
             }
             // Fine search inside the bracket in steps of 0.5. If the coarse loop never sets the
             // bracket, both ends stay 0, the loop tests only 0, and Sqtlvl keeps the bound
