@@ -14,7 +14,7 @@ using Syncfusion.UI.Xaml.Grid;
 namespace Rallafen
 {
     /// <summary>
-    /// Helpers called by the start-up code and the kept jobs of MainWindow.xaml.cs.
+    /// Helpers called by the start-up code, the kept jobs of MainWindow.xaml.cs and the import dialogs.
     /// </summary>
     public static class Functions
     {
@@ -55,6 +55,22 @@ namespace Rallafen
             catch (Exception)
             {
                 return null;
+            }
+        }
+
+        /// <summary>
+        /// The lines of a text file, read with write sharing, so that a file still open in a
+        /// spreadsheet program can be read.
+        /// </summary>
+        public static IEnumerable<string> ReadLinesShared(string path)
+        {
+            using (StreamReader reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                {
+                    yield return line;
+                }
             }
         }
 

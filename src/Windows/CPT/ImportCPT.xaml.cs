@@ -80,7 +80,7 @@ namespace Rallafen.Windows.CPT
                 // data rows 1 to 3.
                 int row = 1;
                 int col = 1;
-                foreach (var line in File.ReadLines(dlg.FileName))
+                foreach (var line in Functions.ReadLinesShared(dlg.FileName))
                 {
                     row++;
                     // The widest line's field count sets the column count, so every field of
@@ -92,7 +92,7 @@ namespace Rallafen.Windows.CPT
                 // grid column j + 1.
                 importgrid1.Model.ColumnCount = col + 1;
                 int i = 1;
-                foreach (var line in File.ReadLines(dlg.FileName))
+                foreach (var line in Functions.ReadLinesShared(dlg.FileName))
                 {
                     // Split always returns at least one element, even for an empty line, so this
                     // test always passes. An empty line writes one empty cell.

@@ -91,7 +91,7 @@ namespace Rallafen.Windows.DCP
                 int rows = 1;
                 int columns = 1;
 
-                foreach (string line in System.IO.File.ReadLines(openFileDialog.FileName))
+                foreach (string line in Functions.ReadLinesShared(openFileDialog.FileName))
                 {
                     rows = rows + 1;
                     // The widest line's field count is kept, so every field of every line has a
@@ -105,7 +105,7 @@ namespace Rallafen.Windows.DCP
 
                 int row = 1;
 
-                foreach (string t in System.IO.File.ReadLines(openFileDialog.FileName))
+                foreach (string t in Functions.ReadLinesShared(openFileDialog.FileName))
                 {
                     // Split always returns at least one element, so every line is written.
                     if (t.Split(',').Length != 0)

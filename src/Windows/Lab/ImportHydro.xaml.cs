@@ -110,7 +110,7 @@ namespace Rallafen.Windows.Lab
                 // widest line.
                 int colsexcel = 1;
 
-                foreach (var line in File.ReadLines(dialog.FileName))
+                foreach (var line in Functions.ReadLinesShared(dialog.FileName))
                 {
                     rows++;
                     colsexcel = Math.Max(colsexcel, line.Split(',').Length);
@@ -124,7 +124,7 @@ namespace Rallafen.Windows.Lab
                 // Data starts at grid row 1 because row 0 is the header band filled in
                 // QueryCellInfo.
                 int rowsize = 1;
-                foreach (var line in File.ReadLines(dialog.FileName))
+                foreach (var line in Functions.ReadLinesShared(dialog.FileName))
                 {
                     if (line.Split(',').Length != 0)
                     {

@@ -99,7 +99,7 @@ namespace Rallafen.Windows.Lab
                 int rowCount = 1;
                 int colCount = 1;
 
-                foreach (string r in File.ReadLines(openFileDialog.FileName))
+                foreach (string r in Functions.ReadLinesShared(openFileDialog.FileName))
                 {
                     rowCount++;
                     // The column count comes from the widest line, so no field indexes past
@@ -113,7 +113,7 @@ namespace Rallafen.Windows.Lab
                 int rowCount2 = 1;
 
                 // The file is read a second time, so the grid is sized before any cell is written.
-                foreach (string r2 in File.ReadLines(openFileDialog.FileName))
+                foreach (string r2 in Functions.ReadLinesShared(openFileDialog.FileName))
                 {
                     if (r2.Split(',').Length != 0)
                     {

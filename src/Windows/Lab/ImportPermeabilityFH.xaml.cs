@@ -101,7 +101,7 @@ namespace Rallafen.Windows.Lab
                 // RowCount 11.
                 int countlong = 1;
                 int countrow = 1;
-                foreach (string ln in File.ReadLines(dlg.FileName))
+                foreach (string ln in Functions.ReadLinesShared(dlg.FileName))
                 {
                     countlong++;
                     // The column count comes from the widest line, so a file whose lines have
@@ -115,7 +115,7 @@ namespace Rallafen.Windows.Lab
                 importgrid1.Model.ColumnCount = countrow + 1;
 
                 int r = 1;
-                foreach (string ln in File.ReadLines(dlg.FileName))
+                foreach (string ln in Functions.ReadLinesShared(dlg.FileName))
                 {
                     // The split is plain and has no quote handling, so a comma inside a quoted
                     // field starts a new column.

@@ -91,7 +91,7 @@ namespace Rallafen.Windows.Lab
                 // Starting at 1 reserves grid row 0 for the header.
                 int countlong = 1;
                 int countrow = 1;
-                foreach (string ln in File.ReadLines(dlg.FileName))
+                foreach (string ln in Functions.ReadLinesShared(dlg.FileName))
                 {
                     countlong++;
                     // The column count is taken from the widest line.
@@ -104,7 +104,7 @@ namespace Rallafen.Windows.Lab
                 importgrid1.Model.ColumnCount = countrow + 1;
 
                 int r = 1;
-                foreach (string ln in File.ReadLines(dlg.FileName))
+                foreach (string ln in Functions.ReadLinesShared(dlg.FileName))
                 {
                     if (ln.Split(',').Length != 0)
                     {

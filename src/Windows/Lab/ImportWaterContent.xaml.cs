@@ -82,7 +82,7 @@ namespace Rallafen.Windows.Lab
                     int itemrow = 1;
                     int itemcol = 1;
 
-                    foreach (string line in System.IO.File.ReadLines(opendialog.FileName))
+                    foreach (string line in Functions.ReadLinesShared(opendialog.FileName))
                     {
 
                         ++itemrow;
@@ -97,7 +97,7 @@ namespace Rallafen.Windows.Lab
                     m = 1;
                     // Second pass over the file, after sizing; m starts at 1 so line n lands in
                     // grid row n.
-                    foreach (string line in System.IO.File.ReadLines(opendialog.FileName))
+                    foreach (string line in Functions.ReadLinesShared(opendialog.FileName))
                     {
                         if (line.Split(',').Length != 0)
                         {

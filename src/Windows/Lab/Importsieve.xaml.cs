@@ -78,7 +78,7 @@ namespace Rallafen.Windows.Lab
                     int itemrow = 1;
                     int itemcol = 1;
 
-                    foreach (string line in System.IO.File.ReadLines(opendialog.FileName))
+                    foreach (string line in Functions.ReadLinesShared(opendialog.FileName))
                     {
 
                         ++itemrow;
@@ -94,7 +94,7 @@ namespace Rallafen.Windows.Lab
                     m = 1;
                     // The file is read a second time because the grid must be sized before cells
                     // are written; m starts at 1 to skip the header row.
-                    foreach (string line in System.IO.File.ReadLines(opendialog.FileName))
+                    foreach (string line in Functions.ReadLinesShared(opendialog.FileName))
                     {
                         if (line.Split(',').Length != 0)
                         {

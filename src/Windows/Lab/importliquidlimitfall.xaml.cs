@@ -102,7 +102,7 @@ namespace Rallafen.Windows.Lab
                     // can be the header. For example, 10 lines give RowCount 11 and rows 1 to 10.
                     int rowno = 1;
                     int columncount = 1;
-                    foreach (string line in File.ReadLines(dialog.FileName))
+                    foreach (string line in Functions.ReadLinesShared(dialog.FileName))
                     {
                         rowno += 1;
                         // Column count is taken from the widest line, so no line writes past
@@ -116,7 +116,7 @@ namespace Rallafen.Windows.Lab
 
                     int irow = 1;
 
-                    foreach (string line in File.ReadLines(dialog.FileName))
+                    foreach (string line in Functions.ReadLinesShared(dialog.FileName))
                     {
                         var items = line.Split(',').Length;
                         // String.Split always returns at least one element, so an empty line still

@@ -90,7 +90,7 @@ namespace Rallafen.Windows.Lab
                     // to 5 under the header row 0.
                     int rowno = 1;
                     int columncount = 1;
-                    foreach (string line in File.ReadLines(dialog.FileName))
+                    foreach (string line in Functions.ReadLinesShared(dialog.FileName))
                     {
                         rowno += 1;
                         // The widest line sets the column count, so every line's fields fit
@@ -103,7 +103,7 @@ namespace Rallafen.Windows.Lab
 
                     int irow = 1;
 
-                    foreach (string line in File.ReadLines(dialog.FileName))
+                    foreach (string line in Functions.ReadLinesShared(dialog.FileName))
                     {
                         var items = line.Split(',').Length;
                         if (items != 0)

@@ -95,7 +95,7 @@ namespace Rallafen.Windows.SPT
                 int ii1 = 1;
                 int jj = 1;
 
-                foreach (string line in File.ReadLines(opf.FileName))
+                foreach (string line in Functions.ReadLinesShared(opf.FileName))
                 {
                     ii1 = ii1 + 1;
                     jj = Math.Max(jj, line.Split(',').Length);
@@ -104,7 +104,7 @@ namespace Rallafen.Windows.SPT
                 importgrid1.Model.ColumnCount = jj + 1;
                 int r = 1;
                 // Second pass fills the cells. Line n goes to grid row n.
-                foreach (string line in File.ReadLines(opf.FileName))
+                foreach (string line in Functions.ReadLinesShared(opf.FileName))
                 {
                     
                     if (line.Split(',').Length > 0)
