@@ -409,10 +409,11 @@ namespace Rallafen
                     dr25["reference"] = "Teng (1969)";
                     dr25["formula"] = "Qa(kPa) = 0.1570464(2N^{2}BR_{w}+6(100+N^{2})D_{f}R'_{w})/FS";
                     // Teng's N is the average of N60 times a Cn of 350/(sigmav+70) over SPT rows
-                    // from the footing depth down to depth+B, in the same borehole. BH is compared
-                    // as text. Deleted rows are excluded, because reading a deleted typed row
-                    // throws.
-                    IEnumerable<int> sptcolumn = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && r1["N60"] != DBNull.Value && r1.depth >= depth && r1.depth <= depth + B).Select(r1 => r1.N60);
+                    // from the footing depth down to depth+B, in the same borehole of the same
+                    // project: another project's borehole of the same name has its own rows. BH is
+                    // compared as text. Deleted rows are excluded, because reading a deleted typed
+                    // row throws.
+                    IEnumerable<int> sptcolumn = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1["N60"] != DBNull.Value && r1.depth >= depth && r1.depth <= depth + B).Select(r1 => r1.N60);
                     double sptsum = 0;
                     int Navg = 0;
                     foreach (var p in sptcolumn)
@@ -476,7 +477,7 @@ namespace Rallafen
                     dr26["formula"] = "Qa(kPa) = 314.0928(NB/10(C_{w1}+C_{w2}D_{f}/B))/FS";
                     // Meyerhof averages uncorrected spt over depth to depth+1.5B. For example,
                     // with B = 0.5 m the window goes from depth to depth+0.75 m.
-                    IEnumerable<int> sptcolumn1 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && r1.depth >= depth && r1.depth <= depth + 1.5 * B).Select(r1 => r1.spt);
+                    IEnumerable<int> sptcolumn1 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1.depth >= depth && r1.depth <= depth + 1.5 * B).Select(r1 => r1.spt);
                     double sptsum1 = 0;
                     int Navg1 = 0;
                     foreach (var p in sptcolumn1)
@@ -538,7 +539,7 @@ namespace Rallafen
                     dr37["formula"] = "(B <= 1.22)\\Rightarrow Qa(kPa) = 0.4713 \\frac{NS_{e}}{C_{w}C_{d}} \\\\ (B > 1.22)\\Rightarrow Qa(kPa) = 0.3142 \\frac{NS_{e}}{C_{w}C_{d}}\\left( \\frac{3.28B+1}{3.28B} \\right)^{2}";
                     // sptrad2 averages uncorrected spt from depth to depth+B. Both Terzaghi & Peck
                     // and Anagnostopoulos reuse it, so changing this window changes both results.
-                    IEnumerable<int> sptcolumn2 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && r1.depth >= depth && r1.depth <= depth + B).Select(r1 => r1.spt);
+                    IEnumerable<int> sptcolumn2 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1.depth >= depth && r1.depth <= depth + B).Select(r1 => r1.spt);
                     double sptsum2 = 0;
                     int Navg2 = 0;
                     foreach (var p in sptcolumn2)
@@ -559,7 +560,7 @@ namespace Rallafen
                     // sptrad3 averages N60 from 0.5B above the footing to 2B below it. For
                     // example, at 3 m depth with B = 1 m the window is 2.5 to 5 m. Only the
                     // Modified Meyerhof result uses it.
-                    IEnumerable<int> sptcolumn3 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && r1["N60"] != DBNull.Value && r1.depth >= depth - 0.5 * B && r1.depth <= depth + 2 * B).Select(r1 => r1.N60);
+                    IEnumerable<int> sptcolumn3 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1["N60"] != DBNull.Value && r1.depth >= depth - 0.5 * B && r1.depth <= depth + 2 * B).Select(r1 => r1.N60);
                     double sptsum3 = 0;
                     int Navg3 = 0;
                     foreach (var p in sptcolumn3)
@@ -629,7 +630,7 @@ namespace Rallafen
                     // this is 0.42·3.33^0.75 ≈ 1.03 m.
                     double burlandBr = 1.4 * Math.Pow(B / 0.3, 0.75) * 0.3;
 
-                    IEnumerable<int> sptcolumn4 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && r1["N160"] != DBNull.Value && r1.depth >= depth && r1.depth <= depth + burlandBr).Select(r1 => r1.N160);
+                    IEnumerable<int> sptcolumn4 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1["N160"] != DBNull.Value && r1.depth >= depth && r1.depth <= depth + burlandBr).Select(r1 => r1.N160);
                     double sptsum4 = 0;
                     int Navg4 = 0;
                     foreach (var p in sptcolumn4)
@@ -726,9 +727,9 @@ namespace Rallafen
 
 
 
-                        // The effective stress is converted to t/m2 as 11·sigmav3. The same value
-                        // is shown in the note.
-                        double Drrangey15 = 100 * Math.Pow(spt, 0.5) / (4.188 + 0.639 * Math.Pow(11 * sigmav3, 0.606));
+                        // The effective stress is converted to t/m2 as 10·sigmav3, since 1 kg/cm2
+                        // is 10 t/m2. The same value is shown in the note.
+                        double Drrangey15 = 100 * Math.Pow(spt, 0.5) / (4.188 + 0.639 * Math.Pow(10 * sigmav3, 0.606));
                         if (Drrangey15 < 0)
                         {
                             Drrangey15 = 0;
@@ -737,7 +738,7 @@ namespace Rallafen
                         {
                             Drrangey15 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Effective stress in tons/m2 = " + (11 * sigmav3).ToString("N2"), "Borowczyk & Frankowski (1981)", "Dr=100 \\frac{(N)^{0.5}}{4.188+0.639({\\sigma }'_{V0})^{0.606}}", Drrangey15, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Effective stress in tons/m2 = " + (10 * sigmav3).ToString("N2"), "Borowczyk & Frankowski (1981)", "Dr=100 \\frac{(N)^{0.5}}{4.188+0.639({\\sigma }'_{V0})^{0.606}}", Drrangey15, null, null, null, BHid);
 
 
 
@@ -910,7 +911,7 @@ namespace Rallafen
                         {
                             frictionangle11 = 45;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Friction Angle (Phi) (deg)", "", "Kishida (1967)", "{\\phi }' = (20N)^{0.5}+27^{\\circ}", frictionangle11, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Friction Angle (Phi) (deg)", "", "Kishida (1967)", "{\\phi }' = (20N)^{0.5}+15^{\\circ}", frictionangle11, null, null, null, BHid);
 
 
                         double frictionangle12 = 3.5 * Math.Pow(spt, 0.5) + 20;
@@ -1065,9 +1066,9 @@ namespace Rallafen
                         }
                         Dset.Correlations.Rows.Add(BH, depth, "Friction Angle (Phi) (deg)", "Effective stress in kPa = " + sigmav.ToString("N2"), "Schmertmann (1975)", "{\\phi }' =tan^{-1}(N_{60}/(12.2+\\frac{20.3*{\\sigma }'_{v0}}{100}))^{0.34}*180/\\pi", frictionangle23, null, null, null, BHid);
 
-                        // N60/6·7 rescales N60 to an N70 basis as N60·7/6. For example, N60 30
-                        // gives N70 35.
-                        double frictionangle25 = 20 + 0.45 * N60 / 6 * 7;
+                        // Blow counts fall as the hammer energy rises, so N60·6/7 rescales N60 to an
+                        // N70 basis. For example, N60 35 gives N70 30.
+                        double frictionangle25 = 20 + 0.45 * N60 * 6 / 7;
                         if (frictionangle25 < 0)
                         {
                             frictionangle25 = 0;
@@ -1078,7 +1079,7 @@ namespace Rallafen
                         }
                         Dset.Correlations.Rows.Add(BH, depth, "Friction Angle (Phi) (deg)", "General case", "Shioi and Fukui (1954)", "{\\phi }' =20+0.45*N_{70}", frictionangle25, null, null, null, BHid);
 
-                        double frictionangle26 = 15 + Math.Pow(18 * N60 / 6 * 7, 0.5);
+                        double frictionangle26 = 15 + Math.Pow(18 * N60 * 6 / 7, 0.5);
                         if (frictionangle26 < 0)
                         {
                             frictionangle26 = 0;
@@ -1089,7 +1090,7 @@ namespace Rallafen
                         }
                         Dset.Correlations.Rows.Add(BH, depth, "Friction Angle (Phi) (deg)", "For roads and bridges", "Shioi and Fukui (1954)", "{\\phi }' = 15+(18 * N_{70})^{0.5}", frictionangle26, null, null, null, BHid);
 
-                        double frictionangle27 = 27 + 0.36 * N60 / 6 * 7;
+                        double frictionangle27 = 27 + 0.36 * N60 * 6 / 7;
                         if (frictionangle27 < 0)
                         {
                             frictionangle27 = 0;
@@ -1496,7 +1497,7 @@ namespace Rallafen
                         double undrainedshear9 = 2.1 * N60 + 17.6;
                         Dset.Correlations.Rows.Add(BH, depth, "Undrained Shear Strength (su) (kPa)", "Iran clay", "Nassaji & Kalantari (2011)", "Su(kPa) =2.1N_{60}+17.6", undrainedshear9, null, null, null, BHid);
 
-                        double undrainedshear10 = 6.932 * N60 * 7 / 6;
+                        double undrainedshear10 = 6.932 * N60 * 6 / 7;
                         Dset.Correlations.Rows.Add(BH, depth, "Undrained Shear Strength (su) (kPa)", "Silty clays – Turkey", "Cangir & Dipova (2017)", "Su(kPa) =6.932N_{70}", undrainedshear10, null, null, null, BHid);
 
                         double undrainedshear11 = 8.32 * N60;
@@ -1635,7 +1636,7 @@ namespace Rallafen
                         Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Fatehnia et al. (2015)", "V_{s}(m/s) =77.1(N)^{0.355}", unconfcompstrength39, null, null, null, BHid);
 
                         double unconfcompstrength40 = 94.4 * Math.Pow(spt, 0.379);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Kirar et al. (2016)", "V_{s}(m/s) =77.1(N)^{0.355}", unconfcompstrength40, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Kirar et al. (2016)", "V_{s}(m/s) =94.4(N)^{0.379}", unconfcompstrength40, null, null, null, BHid);
 
 
                         double shearmodu = 14 * Math.Pow(spt, 0.722);
