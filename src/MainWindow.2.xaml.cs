@@ -657,7 +657,7 @@ namespace Rallafen
         }
 
         /// <summary>
-        /// The current row may be null; it is passed to the edit dialog unchecked.
+        /// Opens the edit dialog on the grid's current layer row; with no current row it asks for one.
         /// </summary>
         public void EditLayer(SfDataGrid sfDataGrid, ListBox listBox)
         {
@@ -668,6 +668,11 @@ namespace Rallafen
             }
 
             DataRowView selectedrow = sfDataGrid.CurrentItem as DataRowView;
+            if (selectedrow == null)
+            {
+                MessageBox.Show("Please select a row");
+                return;
+            }
 
             int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
             DataTable savedsoilsdt = Dset.SavedSoils;

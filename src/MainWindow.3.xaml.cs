@@ -83,8 +83,9 @@ namespace Rallafen
                     }
                     // Samples ending more than 0.1 m below the test depth are skipped, so they
                     // cannot spill past the bottom tick. The 0.1 gives room for rounding at the
-                    // bottom.
-                    if (to <= Convert.ToDouble(fildH["Depth"]) + 0.1)
+                    // bottom. A sample ending above its start has no bracket height and is
+                    // skipped too.
+                    if (to >= from && to <= Convert.ToDouble(fildH["Depth"]) + 0.1)
                     {
                         GeometryDrawing gd1 = new GeometryDrawing();
                         gd1.Geometry = Geometry.Parse(stkline);
@@ -515,9 +516,14 @@ namespace Rallafen
                 MessageBox.Show("Please select a field test");
                 return;
             }
-            // The sample passed in is the grid's current item. It can be null when no row is
-            // current, and no check is made here.
+            // The sample passed in is the grid's current item. It is null when no row is current,
+            // and the dialog would then have no sample to load.
             DataRowView Drv = sfDataGrid.CurrentItem as DataRowView;
+            if (Drv == null)
+            {
+                MessageBox.Show("Please select a row");
+                return;
+            }
             int ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
             DataRowView Drvcombo = listBox.SelectedItem as DataRowView;
             Editsample editsample = new Editsample(ID, Drv, Dset, Drvcombo);
