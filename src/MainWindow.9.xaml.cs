@@ -162,10 +162,12 @@ namespace Rallafen
             this.Dset.info.AcceptChanges();
             this.Dset.layers.AcceptChanges();
             double bfrom, bto, Bint, LognofB, incint;
-            // An empty or non-numeric box is reported instead of throwing.
-            if (!double.TryParse(Bfrom.Text, out bfrom) || !double.TryParse(Bto.Text, out bto) || !double.TryParse(Bintervals.Text, out Bint) || !double.TryParse(LBgraph.Text, out LognofB) || !double.TryParse(incgraph.Text, out incint))
+            // An empty or non-numeric box is reported instead of throwing, here or in Qu, which
+            // reads the load, eccentricity, Ir, a and settlement boxes for every width.
+            if (!double.TryParse(Bfrom.Text, out bfrom) || !double.TryParse(Bto.Text, out bto) || !double.TryParse(Bintervals.Text, out Bint) || !double.TryParse(LBgraph.Text, out LognofB) || !double.TryParse(incgraph.Text, out incint)
+                || !double.TryParse(verticalload.Text, out _) || !double.TryParse(eccbgraph.Text, out _) || !double.TryParse(ecclgraph.Text, out _) || !double.TryParse(consa.Text, out _) || !double.TryParse(Ir.Text, out _) || !double.TryParse(allS.Text, out _))
             {
-                System.Windows.MessageBox.Show("Please enter valid numbers for B, L/B and the inclination.");
+                System.Windows.MessageBox.Show("Please enter valid numbers for B, L/B, the inclination, the eccentricities, the load, Ir, a and the allowed settlement.");
                 return;
             }
             double totlayerheight = (double)Dset.info[0]["totallayersthickness"];
@@ -187,6 +189,12 @@ namespace Rallafen
             if (Bint <= 0)
             {
                 System.Windows.MessageBox.Show("B intervals must be greater than 0");
+                return;
+            }
+            // Qu takes B as the shorter side, as the footing report does, so L/B is at least 1.
+            if (LognofB < 1)
+            {
+                System.Windows.MessageBox.Show("L must be greater or equal to B");
                 return;
             }
             if (this.Dset.layers.Rows.Count == 0)
