@@ -554,7 +554,9 @@ namespace Rallafen
                         // The average to 3 m is (2·30 + 1·20)/3 = 26.67, and 26.67·3 = 80. The
                         // average to 1 m is 30, and 30·1 = 30. The result is (80 − 30)/2 = 25. The
                         // division by B needs B > 0, which the check on finecB guarantees.
-                        phiall = (AverageValue(B + thewaterdepth, "phiplain") * (B + thewaterdepth) - AverageValue(thewaterdepth, "phiplain") * thewaterdepth) / B;
+                        // The subtraction leaves a residue such as -1.8e-15 for a band wholly in
+                        // ϕ = 0 soil, so it is rounded to 9 decimals for the ϕ = 0 tests below.
+                        phiall = Math.Round((AverageValue(B + thewaterdepth, "phiplain") * (B + thewaterdepth) - AverageValue(thewaterdepth, "phiplain") * thewaterdepth) / B, 9);
                     }
                     else
                     {
@@ -592,7 +594,9 @@ namespace Rallafen
                     simplepar(15, 15, 11, false, "weighted average values based on the relative thicknesses of each stratum in the zone between the bottom of the footing and a depth B below the bottom is calculated:", section1, document);
                     if (thewaterdepth > 0)
                     {
-                        phiall = (AverageValue(B + thewaterdepth, "phi") * (B + thewaterdepth) - AverageValue(thewaterdepth, "phi") * thewaterdepth) / B;
+                        // The subtraction leaves a residue such as -1.8e-15 for a band wholly in
+                        // ϕ = 0 soil, so it is rounded to 9 decimals for the ϕ = 0 tests below.
+                        phiall = Math.Round((AverageValue(B + thewaterdepth, "phi") * (B + thewaterdepth) - AverageValue(thewaterdepth, "phi") * thewaterdepth) / B, 9);
                     }
                     else
                     {
@@ -664,6 +668,8 @@ namespace Rallafen
             var stream3 = new System.IO.MemoryStream();
             encoder3.Save(stream3);
             stream3.Flush();
+            // The bitmap reads from the stream's position, which the save left at the end.
+            stream3.Position = 0;
             var bitmap2 = new System.Drawing.Bitmap(stream3);
 
             var picture2 = paragraph.AppendPicture(bitmap2);
@@ -2077,6 +2083,8 @@ namespace Rallafen
             var stream2 = new System.IO.MemoryStream();
             encoder2.Save(stream2);
             stream2.Flush();
+            // The bitmap reads from the stream's position, which the save left at the end.
+            stream2.Position = 0;
             var bitmap1 = new System.Drawing.Bitmap(stream2);
 
             var picture = paragraph2.AppendPicture(bitmap1);

@@ -106,7 +106,9 @@ namespace Rallafen
                         // taken as the depth-weighted average to df + B, minus the part above df.
                         // For example, with df 1, B 2, an average of 28 to depth 3 and 25 to depth
                         // 1, the result is (28 × 3 - 25 × 1) / 2 = 29.5.
-                        strphiq = (AverageValue(B + df0calc, "phiplain") * (B + df0calc) - AverageValue(df0calc, "phiplain") * df0calc) / (B);
+                        // The subtraction leaves a residue such as -1.8e-15 for a band wholly in phi = 0
+                        // soil, so it is rounded to 9 decimals for the phi = 0 tests below.
+                        strphiq = Math.Round((AverageValue(B + df0calc, "phiplain") * (B + df0calc) - AverageValue(df0calc, "phiplain") * df0calc) / (B), 9);
                     }
                     else
                     {
@@ -134,7 +136,9 @@ namespace Rallafen
                 {
                     if (df0calc > 0)
                     {
-                        strphiq = (AverageValue(B + df0calc, "phi") * (B + df0calc) - AverageValue(df0calc, "phi") * df0calc) / (B);
+                        // The subtraction leaves a residue such as -1.8e-15 for a band wholly in phi = 0
+                        // soil, so it is rounded to 9 decimals for the phi = 0 tests below.
+                        strphiq = Math.Round((AverageValue(B + df0calc, "phi") * (B + df0calc) - AverageValue(df0calc, "phi") * df0calc) / (B), 9);
                     }
                     else
                     {
@@ -496,6 +500,10 @@ namespace Rallafen
                 }
                 // The weight term uses the effective width, not B.
                 strshallowqt = (strcq * NC * SC * DC * IC + surchargeq * NQ * SQ * DQ * IQ + 0.5 * strgammaq * Bqtt * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
+                // That capacity acts on the effective area B'·L'. The settlement search, the choice
+                // of the smaller pressure and the graph's allowable load (pressure × B·L) all take a
+                // pressure on the whole footing, so it is spread over B·L.
+                strshallowqt = strshallowqt * Bqtt * Lqtt / (B * L);
             }
             else if (eqn == 2)
             {
@@ -560,6 +568,10 @@ namespace Rallafen
                     }
                 }
                 strshallowqt = (strcq * NC * SC * DC * IC + surchargeq * NQ * SQ * DQ * IQ + 0.5 * strgammaq * Bqtt * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
+                // That capacity acts on the effective area B'·L'. The settlement search, the choice
+                // of the smaller pressure and the graph's allowable load (pressure × B·L) all take a
+                // pressure on the whole footing, so it is spread over B·L.
+                strshallowqt = strshallowqt * Bqtt * Lqtt / (B * L);
             }
             else if (eqn == 3)
             {
@@ -622,6 +634,10 @@ namespace Rallafen
                     }
                 }
                 strshallowqt = (strcq * NC * SC * DC * IC + surchargeq * NQ * SQ * DQ * IQ + 0.5 * strgammaq * Bqtt * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
+                // That capacity acts on the effective area B'·L'. The settlement search, the choice
+                // of the smaller pressure and the graph's allowable load (pressure × B·L) all take a
+                // pressure on the whole footing, so it is spread over B·L.
+                strshallowqt = strshallowqt * Bqtt * Lqtt / (B * L);
             }
 
             // This flag is cleared on every call, so it reflects only this run.
@@ -1108,9 +1124,10 @@ namespace Rallafen
                 // Sqtlvl in the fine search.
                 qallow = Sqtlvl;
             }
-            // The result order is fixed: bearing capacity / fs, settlement-limited pressure,
-            // governing allowable pressure, elastic settlement, summed primary consolidation,
-            // summed secondary consolidation, and total settlement after applying irr and consaa.
+            // The result order is fixed: bearing capacity / fs (a pressure on B·L),
+            // settlement-limited pressure, governing allowable pressure, elastic settlement, summed
+            // primary consolidation, summed secondary consolidation, and total settlement after
+            // applying irr and consaa.
             result.Add(strshallowqt);
             result.Add(Sqtlvl);
             result.Add(qallow);
