@@ -16,6 +16,8 @@ namespace Rallafen.Windows.CPT
         public int id1;
         public DataRowView fieldtestData;
         public DataRow[] cptrows;
+        // Set once a calculation has bound its results, so a report is built only from them.
+        bool calculated;
         public CPTBearingCap(DataRow[] CPTR, int id, DataRowView data, Dset dset)
         {
 
@@ -31,6 +33,7 @@ namespace Rallafen.Windows.CPT
             var fieldtestname1 = fieldtestData["Name"].ToString();
             int select1 = 1;
             double maxdepth1 = (double)fieldtestData["Depth"];
+            calculated = false;
 
             // SelectedInsituTest is cleared first so it holds only the test being calculated.
             Dset.SelectedInsituTest.Clear();
@@ -44,6 +47,12 @@ namespace Rallafen.Windows.CPT
                 double depth2 = (double)cptbearingcheckdepth.Value;
                 double rkvalue = (double)cptbearingrk.Value;
                 bool isInclude = cptbearingincludesoil.IsChecked.Value;
+                // A step that is not positive would make the factor loop below never end.
+                if (alphastep <= 0 && talpha < talpha2)
+                {
+                    MessageBox.Show("Step must be greater than 0");
+                    return;
+                }
                 // The base depth must lie above the sounding's total depth, or there is no tip
                 // resistance below it to average.
                 if (depth >= maxdepth1)
@@ -100,8 +109,10 @@ namespace Rallafen.Windows.CPT
                     }
                     List<double> alphalist = new List<double>();
                     // Factors run from start in steps below end, and end is then appended, so the
-                    // end value is always included. For example, 1 to 2 by 0.5 gives 1, 1.5, 2.
-                    for (double h = talpha; h < talpha2; h += alphastep)
+                    // end value is always included once. For example, 1 to 2 by 0.5 gives 1, 1.5,
+                    // 2. A step that drifts to just below end (0.9999999999999999 for 0 to 1 by
+                    // 0.1) counts as end.
+                    for (double h = talpha; h < talpha2 - alphastep * 1e-6; h += alphastep)
                     {
                         alphalist.Add(h);
                     }
@@ -156,6 +167,7 @@ namespace Rallafen.Windows.CPT
                 CPTBearingchartserie.ItemsSource = table;
 
                 CPTbearingtable.ItemsSource = table;
+                calculated = true;
             }
         }
 
@@ -163,6 +175,11 @@ namespace Rallafen.Windows.CPT
         {
            // The calculation is rerun so the report matches the current inputs.
            CPTtoolBearingCalc_Click(CPTtoolBearingCalc, new RoutedEventArgs());
+            // A calculation that stopped with a message has no result to report.
+            if (calculated == false)
+            {
+                return;
+            }
 
             foreach (Window window in Application.Current.Windows)
             {

@@ -183,11 +183,15 @@ namespace Rallafen.Windows.CPT
                 }
 
                 CPTsettlementtable.ItemsSource = dt12;
-                // The creep series is rebound only when creep is on. When creep is off, it keeps
-                // whatever was bound to it before.
+                // The creep series shows this run's creep when creep is on, and nothing when it is
+                // off, so no earlier run's creep stays on the chart or in the report.
                 if (creepcheck)
                 {
                     settlementserie.ItemsSource = dt12;
+                }
+                else
+                {
+                    settlementserie.ItemsSource = null;
                 }
                 settlementserieoverall.ItemsSource = dt12;
                 DataTable dtcpt = new DataTable();
@@ -273,21 +277,20 @@ namespace Rallafen.Windows.CPT
                         Creeptext.Text = "No";
                     }
 
-                    // Index 0 may be a row left over from a previous run and marked deleted. In
-                    // that case the totals are not written into the report.
-                    if (Dset.CPTSettlement.Rows.Count > 0)
+                    // Rows left over from a previous run and marked deleted come first once the
+                    // data set has accepted its changes, so the totals are read from the first
+                    // live row, the shallowest layer of this run, which holds the whole sum.
+                    DataRow totalsrow = Dset.CPTSettlement.FirstOrDefault(x => x.RowState != DataRowState.Deleted);
+                    if (totalsrow != null)
                     {
-                        if (Dset.CPTSettlement[0].RowState != DataRowState.Deleted)
-                        {
-                            StiText totalp = report.GetComponents()["totalp"] as StiText;
-                            totalp.Text = Dset.CPTSettlement[0]["TotalSetPrimary"].ToString();
+                        StiText totalp = report.GetComponents()["totalp"] as StiText;
+                        totalp.Text = totalsrow["TotalSetPrimary"].ToString();
 
-                            StiText totals = report.GetComponents()["totals"] as StiText;
-                            totals.Text = Dset.CPTSettlement[0]["TotalSetCreep"].ToString();
+                        StiText totals = report.GetComponents()["totals"] as StiText;
+                        totals.Text = totalsrow["TotalSetCreep"].ToString();
 
-                            StiText total = report.GetComponents()["total"] as StiText;
-                            total.Text = Dset.CPTSettlement[0]["TotalSetOvearall"].ToString();
-                        }
+                        StiText total = report.GetComponents()["total"] as StiText;
+                        total.Text = totalsrow["TotalSetOvearall"].ToString();
                     }
                     report.RenderWithWpf();
                     report.ShowWithWpf();
