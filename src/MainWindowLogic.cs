@@ -568,9 +568,7 @@ namespace Rallafen
                     }
                 }
                 strshallowqt = (strcq * NC * SC * DC * IC + surchargeq * NQ * SQ * DQ * IQ + 0.5 * strgammaq * Bqtt * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
-                // That capacity acts on the effective area B'·L'. The settlement search, the choice
-                // of the smaller pressure and the graph's allowable load (pressure × B·L) all take a
-                // pressure on the whole footing, so it is spread over B·L.
+                // Spread over B·L, as in the width case.
                 strshallowqt = strshallowqt * Bqtt * Lqtt / (B * L);
             }
             else if (eqn == 3)
@@ -634,9 +632,7 @@ namespace Rallafen
                     }
                 }
                 strshallowqt = (strcq * NC * SC * DC * IC + surchargeq * NQ * SQ * DQ * IQ + 0.5 * strgammaq * Bqtt * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
-                // That capacity acts on the effective area B'·L'. The settlement search, the choice
-                // of the smaller pressure and the graph's allowable load (pressure × B·L) all take a
-                // pressure on the whole footing, so it is spread over B·L.
+                // Spread over B·L, as in the width case.
                 strshallowqt = strshallowqt * Bqtt * Lqtt / (B * L);
             }
 
