@@ -12,7 +12,7 @@ public partial class addfieldtest : Window
 #region Declarations
 private Dset Dset;
 
-public int id1;
+public int projectId;
 #endregion Declarations
 
 /// <summary>
@@ -21,7 +21,7 @@ public int id1;
 public addfieldtest(int id, Dset dset)
 {
 InitializeComponent();
-this.id1 = id;
+this.projectId = id;
 this.Dset = dset;
 }
 private void AddFieldTest_Click(object sender, RoutedEventArgs e)
@@ -32,7 +32,7 @@ if (name == "")
 MessageBox.Show("Please enter Name");
 return;
 }
-int ID = this.id1;
+int ID = this.projectId;
 // Names only need to be unique among rows with the same ID. The comparison is exact, so "BH1" and
 // "bh1" both pass.
 int count = this.Dset.FieldTests.AsEnumerable().Where(row => row.Name.ToString() == name && row.ID == ID).Select(row => new
@@ -72,7 +72,7 @@ else if (selectedIndex == 3)
 type = "DCP";
 }
 System.Data.DataRow data1 = this.Dset.FieldTests.NewRow();
-data1["ID"] = this.id1;
+data1["ID"] = this.projectId;
 data1["Name"] = name;
 data1["Type"] = type;
 data1["log"] = lg;
@@ -92,7 +92,7 @@ this.Dset.FieldTests.Rows.Add(data1);
 if (type == "Borehole")
 {
 DataRow tablerow = this.Dset.BHData.NewRow();
-tablerow["ID"] = this.id1;
+tablerow["ID"] = this.projectId;
 tablerow["Fieldtestname"] = name;
 tablerow["Type"] = type;
 this.Dset.BHData.Rows.Add(tablerow);
@@ -100,24 +100,24 @@ this.Dset.BHData.Rows.Add(tablerow);
 else if (type == "SPT")
 {
 DataRow tablerow = this.Dset.SPTData.NewRow();
-tablerow["ID"] = this.id1;
+tablerow["ID"] = this.projectId;
 tablerow["Fieldtestname"] = name;
 tablerow["Type"] = type;
 this.Dset.SPTData.Rows.Add(tablerow);
 DataRow tablerow1 = this.Dset.Boreholes.NewRow();
-tablerow1["ID"] = this.id1;
+tablerow1["ID"] = this.projectId;
 tablerow1["BH"] = name;
 this.Dset.Boreholes.Rows.Add(tablerow1);
 }
 else if (type == "CPT")
 {
 DataRow tablerow = this.Dset.CPTData.NewRow();
-tablerow["ID"] = this.id1;
+tablerow["ID"] = this.projectId;
 tablerow["Fieldtestname"] = name;
 tablerow["Type"] = type;
 this.Dset.CPTData.Rows.Add(tablerow);
 DataRow tablerow1 = this.Dset.CPTUnitWeight.NewRow();
-tablerow1["ID"] = this.id1;
+tablerow1["ID"] = this.projectId;
 tablerow1["Fieldtestname"] = name;
 tablerow1["Type"] = type;
 this.Dset.CPTUnitWeight.Rows.Add(tablerow1);
@@ -125,7 +125,7 @@ this.Dset.CPTUnitWeight.Rows.Add(tablerow1);
 else if (type == "DCP")
 {
 DataRow tablerow = this.Dset.DCPData.NewRow();
-tablerow["ID"] = this.id1;
+tablerow["ID"] = this.projectId;
 tablerow["Fieldtestname"] = name;
 tablerow["Type"] = type;
 this.Dset.DCPData.Rows.Add(tablerow);

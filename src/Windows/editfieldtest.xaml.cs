@@ -11,7 +11,7 @@ public partial class editfieldtest : Window
 {
 #region Declarations
 private Dset Dset;
-public int id1;
+public int projectId;
 public DataRowView data1;
 #endregion Declarations
 
@@ -21,7 +21,7 @@ public DataRowView data1;
 public editfieldtest(int id, Dset dset, DataRowView data)
 {
 InitializeComponent();
-this.id1 = id;
+this.projectId = id;
 this.Dset = dset;
 this.data1 = data;
 }
@@ -33,7 +33,7 @@ if (name == "")
 MessageBox.Show("Please enter Name");
 return;
 }
-int ID = this.id1;
+int ID = this.projectId;
 int count0 = this.Dset.FieldTests.AsEnumerable().Where(row => row.Name.ToString() == name && row.ID == ID).Select(row => new
 {
     Name = row.Name.ToString()
@@ -70,7 +70,7 @@ else if (selectedIndex == 3)
 {
 type = "DCP";
 }
-this.data1["ID"] = this.id1;
+this.data1["ID"] = this.projectId;
 this.data1["Name"] = name;
 this.data1["Type"] = type;
 this.data1["log"] = lg;

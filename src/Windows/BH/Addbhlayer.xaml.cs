@@ -11,7 +11,7 @@ namespace Rallafen.Windows.BH
     public partial class Addbhlayer : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView fieldtestData;
         public DataTable savedsoils;
         /// <summary>
@@ -21,7 +21,7 @@ namespace Rallafen.Windows.BH
         public Addbhlayer(int id, DataRowView data, Dset dset, DataTable savedsoils)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             Dset = dset;
             fieldtestData = data;
             this.savedsoils = savedsoils;
@@ -32,7 +32,7 @@ namespace Rallafen.Windows.BH
             // The query is deferred, so the combo reflects savedsoils as it is when enumerated.
             // Deleted rows are excluded so that the combo indexes line up with soilform below.
             var myRows = from myRow in savedsoils.AsEnumerable()
-                         where myRow.RowState != DataRowState.Deleted && myRow.Field<int>("ID") == id1
+                         where myRow.RowState != DataRowState.Deleted && myRow.Field<int>("ID") == projectId
                          select myRow;
             soilnamecombo.ItemsSource = myRows;
         }
@@ -62,7 +62,7 @@ namespace Rallafen.Windows.BH
             // Thickness of all existing layers with this ID, Name and Type. Their sum is the depth
             // where the new layer starts.
             var result = Dset.BHLayers.AsEnumerable()
-                    .Where(row => row.ID == id1 & row.Name == FieldTestName & row.Type == Type)
+                    .Where(row => row.ID == projectId & row.Name == FieldTestName & row.Type == Type)
                     .Select(row => new
                     {
                         thickn = row.Thickness
@@ -94,7 +94,7 @@ namespace Rallafen.Windows.BH
             int selectedindex = soilnamecombo.SelectedIndex;
             // This is rebuilt with the same filter as the combo source, so SelectedIndex addresses
             // the same soil row.
-            var soilform = savedsoils.AsEnumerable().Where(myrow => myrow.RowState != DataRowState.Deleted && myrow.Field<int>("ID") == id1).CopyToDataTable();
+            var soilform = savedsoils.AsEnumerable().Where(myrow => myrow.RowState != DataRowState.Deleted && myrow.Field<int>("ID") == projectId).CopyToDataTable();
             string Sname2 = soilform.Rows[selectedindex]["Name"].ToString();
             string Scat2 = soilform.Rows[selectedindex]["Cat"].ToString();
             string Sfill2 = soilform.Rows[selectedindex]["Fill"].ToString();
@@ -126,7 +126,7 @@ namespace Rallafen.Windows.BH
             newrow["ClassASTM"] = classification2;
             newrow["Notes"] = notes2;
             newrow["RQD"] = rqd2;
-            newrow["ID"] = id1;
+            newrow["ID"] = projectId;
             newrow["Depthfrom"] = depthfrom2;
             newrow["Depthto"] = depthto2;
             Dset.BHLayers.Rows.Add(newrow);

@@ -7,12 +7,12 @@ namespace Rallafen.Windows.BH
     public partial class Addsample : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView fieldtestData;
         public Addsample(int id, DataRowView data, Dset dset)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             Dset = dset;
             fieldtestData = data;
         }
@@ -69,7 +69,7 @@ namespace Rallafen.Windows.BH
             string samlpeindex2 = samlpeindex.Text.ToString();
             DataRow newrow = Dset.FieldSamples.NewRow();
             //Build the new row;
-            newrow["ID"] = id1;
+            newrow["ID"] = projectId;
             newrow["Type"] = Type;
             newrow["Fieldtestname"] = Name2;
             newrow["Depthfrom"] = depthfrom2;

@@ -15,14 +15,14 @@ namespace Windows.BH
     public partial class Attachbh : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public System.Data.DataRowView fieldtestData;
 
         public Attachbh(int id, System.Data.DataRowView data, Dset dset)
         {
             InitializeComponent();
             // This id becomes the ID column of the new attachment row.
-            id1 = id;
+            projectId = id;
             Dset = dset;
             fieldtestData = data;
         }
@@ -48,7 +48,7 @@ namespace Windows.BH
                 // The row is only added to the in-memory BHAttach table, and every attachment
                 // saved here is stored as page 1.
                 System.Data.DataRow dd = Dset.BHAttach.NewRow();
-                dd["ID"] = this.id1;
+                dd["ID"] = this.projectId;
                 dd["Type"] = type;
                 dd["Fieldtestname"] = fieldtestname;
                 dd["Name"] = attachedname;

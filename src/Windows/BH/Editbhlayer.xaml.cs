@@ -12,20 +12,20 @@ namespace Rallafen.Windows.BH
     public partial class Editbhlayer : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView bhlayerData;
         public DataTable savedsoils;
         public DataRowView fieldrow;
 
         /// <summary>
         /// Keeps references to the caller's rows, so every assignment in edit_Click writes straight
-        /// into the shared DataRowViews with no separate save step. id1 is the borehole ID used to
+        /// into the shared DataRowViews with no separate save step. projectId is the project ID used to
         /// filter savedsoils and written back to the layer.
         /// </summary>
         public Editbhlayer(int id, DataRowView data, Dset dset, DataTable savedsoils, DataRowView fieldrow)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             Dset = dset;
             bhlayerData = data;
             this.savedsoils = savedsoils;
@@ -38,7 +38,7 @@ namespace Rallafen.Windows.BH
         {
             // Soil patterns of this borehole only, with deleted rows skipped because reading a
             // field of a deleted DataRow throws.
-            var myRows = savedsoils.AsEnumerable().Where(myRow => myRow.RowState != DataRowState.Deleted && myRow.Field<int>("ID") == id1);
+            var myRows = savedsoils.AsEnumerable().Where(myRow => myRow.RowState != DataRowState.Deleted && myRow.Field<int>("ID") == projectId);
 
             this.soilnamecombo.ItemsSource = myRows;
             // Throws if Thickness is DBNull, since the unboxing cast has no null check.
@@ -83,7 +83,7 @@ namespace Rallafen.Windows.BH
                   // skips deleted rows. CopyToDataTable also throws when no rows match.
                   int selectedsoil=this.soilnamecombo.SelectedIndex;
         DataTable soildatatable=savedsoils.AsEnumerable()
-          .Where(myRow => myRow.RowState != DataRowState.Deleted && myRow.Field<int>("ID") == id1).CopyToDataTable();
+          .Where(myRow => myRow.RowState != DataRowState.Deleted && myRow.Field<int>("ID") == projectId).CopyToDataTable();
 
 
             string Soil_BH = soildatatable.Rows[selectedsoil]["Name"].ToString();
@@ -116,7 +116,7 @@ namespace Rallafen.Windows.BH
             bhlayerData["ClassASTM"] = classificationvalue;
             bhlayerData["Notes"] = notesvalue;
             bhlayerData["RQD"] = rqdvalue;
-            bhlayerData["ID"]=id1;
+            bhlayerData["ID"]=projectId;
 
 
             //---Update the layers with depthcorrection

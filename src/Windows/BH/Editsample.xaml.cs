@@ -16,14 +16,14 @@ namespace Rallafen.Windows.BH
         /// Holds references to the caller's rows; Edit_Click writes straight into the sample row.
         /// </summary>
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView bhsampleData;
         public DataRowView fieldrow;
 
         public Editsample(int id, DataRowView data, Dset dset, DataRowView fieldrow)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             Dset = dset;
             bhsampleData = data;
             this.fieldrow = fieldrow;
@@ -140,7 +140,7 @@ namespace Rallafen.Windows.BH
             double depthfrommy = (double)this.depthfrom.Value;
             string sampleindexmy = this.samlpeindex.Text.ToString();
 
-            bhsampleData["ID"] = this.id1;
+            bhsampleData["ID"] = this.projectId;
             bhsampleData["Type"] = mytype;
             bhsampleData["Fieldtestname"] = Fieldtestname;
             bhsampleData["Depthfrom"] = depthfrommy;

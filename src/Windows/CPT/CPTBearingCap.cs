@@ -13,7 +13,7 @@ namespace Rallafen.Windows.CPT
     public partial class CPTBearingCap : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView fieldtestData;
         public DataRow[] cptrows;
         // Set once a calculation has bound its results, so a report is built only from them.
@@ -22,7 +22,7 @@ namespace Rallafen.Windows.CPT
         {
 
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             Dset = dset;
             fieldtestData = data;
             cptrows = CPTR;
@@ -37,7 +37,7 @@ namespace Rallafen.Windows.CPT
 
             // SelectedInsituTest is cleared first so it holds only the test being calculated.
             Dset.SelectedInsituTest.Clear();
-            Dset.SelectedInsituTest.Rows.Add(id1, type1, fieldtestname1, select1);
+            Dset.SelectedInsituTest.Rows.Add(projectId, type1, fieldtestname1, select1);
             if (type1 == "CPT")
             {
                 double talpha = (double)cptbearingstart.Value;
@@ -68,7 +68,7 @@ namespace Rallafen.Windows.CPT
                     for (int j1 = Dset.CPTBearing.Rows.Count - 1; j1 >= 0; j1--)
                     {
                         DataRow bearingrow = Dset.CPTBearing.Rows[j1];
-                        if (bearingrow.RowState != DataRowState.Deleted && (int)bearingrow["ID"] == id1 && bearingrow["Type"].ToString() == type1 && bearingrow["Fieldtestname"].ToString() == fieldtestname1)
+                        if (bearingrow.RowState != DataRowState.Deleted && (int)bearingrow["ID"] == projectId && bearingrow["Type"].ToString() == type1 && bearingrow["Fieldtestname"].ToString() == fieldtestname1)
                         {
                             bearingrow.Delete();
                         }
@@ -125,7 +125,7 @@ namespace Rallafen.Windows.CPT
                         // Only live rows of this test between the base and the check depth
                         // contribute.
                         var CPTcheckT = Dset.CPTTable.AsEnumerable().Where(row => row.RowState != DataRowState.Deleted &&
-                        row.Field<int>("ID") == id1 &&
+                        row.Field<int>("ID") == projectId &&
                         row.Field<string>("Type").ToString() == type1 &&
                         row.Field<string>("Fieldtestname") == fieldtestname1 &&
                         row.Field<double>("Depth") >= depth
@@ -151,13 +151,13 @@ namespace Rallafen.Windows.CPT
                             // overburden is added unfactored.
                             var cal = rkvalue * bearingstress + i1;
 
-                            Dset.CPTBearing.Rows.Add(id1, type1, fieldtestname1, talpha1, depth, checkdepth, bearingstress, rkvalue, i1, cal);
+                            Dset.CPTBearing.Rows.Add(projectId, type1, fieldtestname1, talpha1, depth, checkdepth, bearingstress, rkvalue, i1, cal);
                         }
                     }
                 }
                 var table = new DataTable();
                 // Deleted rows are excluded so earlier results for this test are not shown.
-                var rowscheck = Dset.CPTBearing.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == id1).Where(x => x.Type == type1).Where(x => x.Fieldtestname == fieldtestname1);
+                var rowscheck = Dset.CPTBearing.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == projectId).Where(x => x.Type == type1).Where(x => x.Fieldtestname == fieldtestname1);
                 // CopyToDataTable throws on an empty sequence, so an empty table is bound instead.
                 if (rowscheck.Any())
                 {

@@ -27,7 +27,7 @@ namespace Rallafen.Windows.CPT
     public partial class CPTSettlement : System.Windows.Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView fieldtestData;
         public DataRow[] cptrows;
 
@@ -38,7 +38,7 @@ namespace Rallafen.Windows.CPT
         public CPTSettlement(DataRow[] CPTR,int id,DataRowView data, Dset dset)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             this.Dset = dset;
             fieldtestData = data;
             cptrows=CPTR;
@@ -50,7 +50,7 @@ namespace Rallafen.Windows.CPT
             int isfailed = 1;
             double depth = (double)fieldtestData["Depth"];
             Dset.SelectedInsituTest.Clear();
-            Dset.SelectedInsituTest.Rows.Add(id1, type, fieldtestname, isfailed);
+            Dset.SelectedInsituTest.Rows.Add(projectId, type, fieldtestname, isfailed);
             if (type == "CPT")
             {
                 // A cleared number box holds 0, so Value is never null here.
@@ -136,7 +136,7 @@ namespace Rallafen.Windows.CPT
                         }
                         double overallsettle = elasticsettle + creep;   
                         DataRow dataRow = Dset.CPTSettlement.NewRow();
-                        dataRow["ID"] = id1;
+                        dataRow["ID"] = projectId;
                         dataRow["Type"] = type;
                         dataRow["Fieldtestname"] = fieldtestname;
                         dataRow["Startdepth"] = upperbound;
@@ -175,7 +175,7 @@ namespace Rallafen.Windows.CPT
                     }
                 }
                 DataTable dt12 = new DataTable();
-                var dt13 = Dset.CPTSettlement.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == id1).Where(x => x.Type == type).Where(x => x.Fieldtestname == fieldtestname);
+                var dt13 = Dset.CPTSettlement.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == projectId).Where(x => x.Type == type).Where(x => x.Fieldtestname == fieldtestname);
                 // CopyToDataTable throws on an empty sequence, so an empty table is bound instead.
                 if (dt13.Any())
                 {
@@ -195,7 +195,7 @@ namespace Rallafen.Windows.CPT
                 }
                 settlementserieoverall.ItemsSource = dt12;
                 DataTable dtcpt = new DataTable();
-                var dtcpt1 = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == id1).Where(x => x.Type == type).Where(x => x.Fieldtestname == fieldtestname);
+                var dtcpt1 = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == projectId).Where(x => x.Type == type).Where(x => x.Fieldtestname == fieldtestname);
                 if (dtcpt1.Any())
                 {
                     dtcpt = dtcpt1.CopyToDataTable();

@@ -13,7 +13,7 @@ namespace Rallafen.Windows.CPT
     public partial class ImportCPT : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView fieldtestData;
         /// <summary>
         /// Opens the CPT import dialog for one field test. The id and the Name and Type of the data
@@ -23,7 +23,7 @@ namespace Rallafen.Windows.CPT
         public ImportCPT(int id, DataRowView data, Dset dset)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             Dset = dset;
             fieldtestData = data;
         }
@@ -40,18 +40,18 @@ namespace Rallafen.Windows.CPT
             // sent through the Excel importer.
             if (result == true && dlg.FilterIndex != 4)
             {
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
                 // The whole file is read into memory and the stream is closed before import, so
                 // the grid never keeps the file open.
                 FileStream fileStream = new(dlg.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 byte[] bFile = new byte[fileStream.Length];
                 fileStream.Read(bFile, 0, (int)fileStream.Length);
                 fileStream.Close();
-                importgrid1.Model.ImportFromExcel(new MemoryStream(bFile));
-                int colcount = importgrid1.Model.ColumnCount;
-                int rowcount = importgrid1.Model.RowCount;
+                importGrid.Model.ImportFromExcel(new MemoryStream(bFile));
+                int colcount = importGrid.Model.ColumnCount;
+                int rowcount = importGrid.Model.RowCount;
                 // Row 0 and column 0 of the grid are headers, so the last data index is count - 1.
                 // The row and column spinners are capped there.
                 to.MaxValue = rowcount - 1;
@@ -66,15 +66,15 @@ namespace Rallafen.Windows.CPT
                     to.Value = rowcount - 1;
                 }
 
-                importgrid1.Model.ColumnWidths[0] = 30;
-                importgrid1.Model.RowHeights.SetRange(0, rowcount - 1, 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, colcount - 1, 80);
+                importGrid.Model.ColumnWidths[0] = 30;
+                importGrid.Model.RowHeights.SetRange(0, rowcount - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, colcount - 1, 80);
             }
             else if (result == true && dlg.FilterIndex == 4)
             {
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
                 // Row starts at 1 and is bumped once per line, so a file of N lines gives RowCount
                 // N + 1 (header row plus N data rows). For example, 3 lines give RowCount 4 and
                 // data rows 1 to 3.
@@ -87,10 +87,10 @@ namespace Rallafen.Windows.CPT
                     // every line has a grid column.
                     col = Math.Max(col, line.Split(',').Length);
                 }
-                importgrid1.Model.RowCount = row;
+                importGrid.Model.RowCount = row;
                 // One extra column for the row-number header column, so comma field j lands in
                 // grid column j + 1.
-                importgrid1.Model.ColumnCount = col + 1;
+                importGrid.Model.ColumnCount = col + 1;
                 int i = 1;
                 foreach (var line in Functions.ReadLinesShared(dlg.FileName))
                 {
@@ -100,13 +100,13 @@ namespace Rallafen.Windows.CPT
                     {
                         for (int j = 0; j < line.Split(',').Length; j++)
                         {
-                            importgrid1.Model[i, j + 1].CellValue = line.Split(',').ElementAt(j).ToString();
+                            importGrid.Model[i, j + 1].CellValue = line.Split(',').ElementAt(j).ToString();
                         }
                     }
                     i++;
                 }
-                int colcount = importgrid1.Model.ColumnCount;
-                int rowcount = importgrid1.Model.RowCount;
+                int colcount = importGrid.Model.ColumnCount;
+                int rowcount = importGrid.Model.RowCount;
                 to.MaxValue = rowcount - 1;
                 depth.MaxValue = colcount - 1;
                 qc.MaxValue = colcount - 1;
@@ -118,16 +118,16 @@ namespace Rallafen.Windows.CPT
                     to.Value = rowcount - 1;
                 }
 
-                importgrid1.Model.ColumnWidths[0] = 30;
-                importgrid1.Model.RowHeights.SetRange(0, rowcount - 1, 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, colcount - 1, 80);
+                importGrid.Model.ColumnWidths[0] = 30;
+                importGrid.Model.RowHeights.SetRange(0, rowcount - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, colcount - 1, 80);
             }
         }
         /// <summary>
         /// Paints the header band. Row 0 shows column numbers and column 0 shows row numbers. These
         /// are the same 1-based indexes the user types into the row and column boxes.
         /// </summary>
-        private void importgrid1_QueryCellInfo(object sender, Syncfusion.Windows.Controls.Grid.GridQueryCellInfoEventArgs e)
+        private void importGrid_QueryCellInfo(object sender, Syncfusion.Windows.Controls.Grid.GridQueryCellInfoEventArgs e)
         {
             if (e.Cell.RowIndex == 0)
             {
@@ -175,22 +175,22 @@ namespace Rallafen.Windows.CPT
             // CPTTable untouched instead of half imported.
             for (int i = from1; i <= to1; i++)
             {
-                if (!double.TryParse(importgrid1.Model[i, depth1].CellValue?.ToString(), out double d))
+                if (!double.TryParse(importGrid.Model[i, depth1].CellValue?.ToString(), out double d))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + depth1.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse(importgrid1.Model[i, qc1].CellValue?.ToString(), out double q))
+                if (!double.TryParse(importGrid.Model[i, qc1].CellValue?.ToString(), out double q))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + qc1.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse(importgrid1.Model[i, fs1].CellValue?.ToString(), out double fs))
+                if (!double.TryParse(importGrid.Model[i, fs1].CellValue?.ToString(), out double fs))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + fs1.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse(importgrid1.Model[i, u1].CellValue?.ToString(), out double u))
+                if (!double.TryParse(importGrid.Model[i, u1].CellValue?.ToString(), out double u))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + u1.ToString() + ") is not in valid format");
                     return;
@@ -199,10 +199,10 @@ namespace Rallafen.Windows.CPT
 
             for (int i = from1; i <= to1; i++)
             {
-                string depth2 = importgrid1.Model[i, depth1].CellValue.ToString();
-                string qc2 = importgrid1.Model[i, qc1].CellValue.ToString();
-                string fs2 = importgrid1.Model[i, fs1].CellValue.ToString();
-                string u2 = importgrid1.Model[i, u1].CellValue.ToString();
+                string depth2 = importGrid.Model[i, depth1].CellValue.ToString();
+                string qc2 = importGrid.Model[i, qc1].CellValue.ToString();
+                string fs2 = importGrid.Model[i, fs1].CellValue.ToString();
+                string u2 = importGrid.Model[i, u1].CellValue.ToString();
                 double depth3 = Convert.ToDouble(depth2);
                 double qc3 = Convert.ToDouble(qc2);
                 double fs3 = Convert.ToDouble(fs2);
@@ -210,7 +210,7 @@ namespace Rallafen.Windows.CPT
                 string FieldTestName = fieldtestData["Name"].ToString();
                 string Type = fieldtestData["Type"].ToString();
                 DataRow newrowZL = Dset.CPTTable.NewRow();
-                newrowZL["ID"] = id1;
+                newrowZL["ID"] = projectId;
                 newrowZL["Type"] = Type;
                 newrowZL["Fieldtestname"] = FieldTestName;
                 newrowZL["Depth"] = depth3;
@@ -220,7 +220,7 @@ namespace Rallafen.Windows.CPT
                 Dset.CPTTable.Rows.Add(newrowZL);
                 // The maximum is recomputed over all live rows of this test after each insert.
                 // Depth therefore covers readings imported earlier, not just this batch.
-                double maxdepth = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted && x.ID == id1 & x.Fieldtestname == FieldTestName & x.Type == Type).Max(x => x.Depth);
+                double maxdepth = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted && x.ID == projectId & x.Fieldtestname == FieldTestName & x.Type == Type).Max(x => x.Depth);
                 fieldtestData["Depth"] = maxdepth;
                 // Clearing the selection and then setting it again forces the main window's combo
                 // to raise a change, so it reloads the test with the new depth.

@@ -17,7 +17,7 @@ namespace Rallafen.Windows.CPT
         /// Table set that new CPTTable rows are added to.
         /// </summary>
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView fieldtestData;
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace Rallafen.Windows.CPT
         public Addcpt(int id, DataRowView data, Dset dset)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             this.Dset = dset;
             this.fieldtestData = data;
         }
@@ -42,7 +42,7 @@ namespace Rallafen.Windows.CPT
             double u2 = (double)this.u2.Value;
 
             DataRow toAdd = Dset.CPTTable.NewRow();
-            toAdd["ID"] = id1;
+            toAdd["ID"] = projectId;
             toAdd["Type"] = Type;
             toAdd["Fieldtestname"] = FieldTestName;
             toAdd["Depth"] = Depth;
@@ -54,7 +54,7 @@ namespace Rallafen.Windows.CPT
             Dset.CPTTable.Rows.Add(toAdd);
 
             var Dsetselect = from x in Dset.CPTTable
-                             where x.RowState != DataRowState.Deleted && x.ID == id1 && x.Fieldtestname == FieldTestName && x.Type == Type
+                             where x.RowState != DataRowState.Deleted && x.ID == projectId && x.Fieldtestname == FieldTestName && x.Type == Type
                              select x;
             double max = Dsetselect.Max(x => x.Depth);
 

@@ -16,7 +16,7 @@ namespace Rallafen.Windows.CPT
     public partial class Editcpt : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView cptData;
         public DataRowView fieldrow;
         /// <summary>
@@ -26,7 +26,7 @@ namespace Rallafen.Windows.CPT
         public Editcpt(int id,DataRowView data, Dset dset,DataRowView fieldrow)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             this.Dset = dset;
             cptData = data;
             this.fieldrow = fieldrow;
@@ -43,7 +43,7 @@ namespace Rallafen.Windows.CPT
             string Type = fieldrow["Type"].ToString();
             // The test's Depth becomes the deepest non-deleted reading of this test, so an edited
             // reading may extend or shorten it. Max throws if no reading matches.
-            var depth = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted && x.ID == id1 & x.Fieldtestname ==FieldTestName & x.Type ==Type).Max(x => x.Depth);
+            var depth = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted && x.ID == projectId & x.Fieldtestname ==FieldTestName & x.Type ==Type).Max(x => x.Depth);
             fieldrow["Depth"] = depth;
             foreach (Window window in System.Windows.Application.Current.Windows)
             {

@@ -10,12 +10,12 @@ namespace Rallafen.Windows.DCP
     public partial class Adddcp : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public System.Data.DataRowView fieldtestData;
         public Adddcp(int id, System.Data.DataRowView data, Dset dset)
         {
             InitializeComponent();
-            this.id1 = id;
+            this.projectId = id;
             this.Dset = dset;
             this.fieldtestData=data;
 
@@ -38,7 +38,7 @@ namespace Rallafen.Windows.DCP
                 
                 System.Data.DataRow r = this.Dset.DCPTable.NewRow();
                 {
-                    r["ID"] = id1;
+                    r["ID"] = projectId;
                     r["Type"] = Type;
 
                     r["Fieldtestname"] = FieldTestName;
@@ -50,7 +50,7 @@ namespace Rallafen.Windows.DCP
                
                // Deleted rows are skipped because reading their fields throws; the maximum depth
                // over this test's readings, including the new one, becomes the test's depth.
-               double? Depth11 = Dset.DCPTable.Where(x => x.RowState != System.Data.DataRowState.Deleted && x.ID == id1 & x.Fieldtestname == FieldTestName & x.Type == Type).Max(x => x.Depth);
+               double? Depth11 = Dset.DCPTable.Where(x => x.RowState != System.Data.DataRowState.Deleted && x.ID == projectId & x.Fieldtestname == FieldTestName & x.Type == Type).Max(x => x.Depth);
                fieldtestData["Depth"] = Depth11;
 
                    foreach (Window window in System.Windows.Application.Current.Windows)

@@ -21,7 +21,7 @@ namespace Rallafen.Windows.DCP
         /// maximum reads the edited value.
         /// </summary>
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView dcpData;
         public DataRowView fieldrow;
 
@@ -32,7 +32,7 @@ namespace Rallafen.Windows.DCP
         public Editdcp(int id, DataRowView data, Dset dset, DataRowView fieldrow)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             this.Dset = dset;
             this.dcpData = data;
             this.fieldrow = fieldrow;
@@ -52,10 +52,10 @@ namespace Rallafen.Windows.DCP
 
             // Deleted rows are skipped because reading a column of a deleted DataRow throws.
             var Dsetselect = from x in Dset.DCPTable
-                             where x.RowState != DataRowState.Deleted && x.ID == id1 && x.Fieldtestname == FieldTestName && x.Type == Type                        
+                             where x.RowState != DataRowState.Deleted && x.ID == projectId && x.Fieldtestname == FieldTestName && x.Type == Type                        
                              select x;
             // Max throws on an empty sequence, but the row just edited keeps it non-empty as long
-            // as it matches id1, name and type.
+            // as it matches projectId, name and type.
             double Depth = Dsetselect.Max(x => x.Depth);
 
             fieldrow["Depth"] = Depth;

@@ -22,7 +22,7 @@ namespace Rallafen.Windows.DCP
         /// Table set that imported rows are added to.
         /// </summary>
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView fieldtestData;
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace Rallafen.Windows.DCP
         public ImportDCP(int id, DataRowView data, Dset dset)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             this.Dset = dset;
             this.fieldtestData = data;
         }
@@ -49,9 +49,9 @@ namespace Rallafen.Windows.DCP
             // Excel import.
             if (result == true && openFileDialog.FilterIndex != 4)
             {
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
 
                 FileStream impfile = new FileStream(openFileDialog.FileName, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 // The whole file is copied into memory and the stream closed before import.
@@ -59,9 +59,9 @@ namespace Rallafen.Windows.DCP
                 impfile.Read(data, 0, (int)impfile.Length);
                 impfile.Close();
 
-                Syncfusion.Windows.Controls.Grid.Converter.GridModelImportExtensions.ImportFromExcel(importgrid1.Model, new MemoryStream(data));
-                int colcount = importgrid1.Model.ColumnCount;
-                int rowcount = importgrid1.Model.RowCount;
+                Syncfusion.Windows.Controls.Grid.Converter.GridModelImportExtensions.ImportFromExcel(importGrid.Model, new MemoryStream(data));
+                int colcount = importGrid.Model.ColumnCount;
+                int rowcount = importGrid.Model.RowCount;
                 // Row 0 and column 0 are header cells, so the last usable index is count - 1; e.g.
                 // RowCount 11 allows rows up to 10.
                 to.MaxValue = rowcount - 1;
@@ -76,16 +76,16 @@ namespace Rallafen.Windows.DCP
                     to.Value = rowcount - 1;                 
                 }
 
-                importgrid1.Model.ColumnWidths[0] = 30;
-                importgrid1.Model.RowHeights.SetRange(0, rowcount - 1, 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, colcount-1, 80);
+                importGrid.Model.ColumnWidths[0] = 30;
+                importGrid.Model.RowHeights.SetRange(0, rowcount - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, colcount-1, 80);
             }
 
             else if (result == true && openFileDialog.FilterIndex == 4)
             {
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
 
                 // Rows starts at 1 to leave row 0 for headers; after 10 lines RowCount is 11.
                 int rows = 1;
@@ -99,9 +99,9 @@ namespace Rallafen.Windows.DCP
                     columns = Math.Max(columns, line.Split(',').Length);
                 }
 
-                importgrid1.Model.RowCount = rows;
+                importGrid.Model.RowCount = rows;
                 // One extra column for the row-number header in column 0.
-                importgrid1.Model.ColumnCount = columns + 1;
+                importGrid.Model.ColumnCount = columns + 1;
 
                 int row = 1;
 
@@ -114,14 +114,14 @@ namespace Rallafen.Windows.DCP
                         {
                             // CSV line n goes to grid row n and field i to column i + 1, past the
                             // header column.
-                            importgrid1.Model[row, (i + 1)].CellValue = (t.Split(',').ElementAt(i)).ToString();
+                            importGrid.Model[row, (i + 1)].CellValue = (t.Split(',').ElementAt(i)).ToString();
                         }
                     }
                     row = row + 1;
                 }
                 
-                int colcount = importgrid1.Model.ColumnCount;
-                int rowcount = importgrid1.Model.RowCount;
+                int colcount = importGrid.Model.ColumnCount;
+                int rowcount = importGrid.Model.RowCount;
                 to.MaxValue = rowcount - 1;
                 depth.MaxValue = colcount - 1;
                 N.MaxValue = colcount - 1;
@@ -133,9 +133,9 @@ namespace Rallafen.Windows.DCP
                     to.Value = rowcount - 1;
                 }
 
-                importgrid1.Model.ColumnWidths[0] = 30;
-                importgrid1.Model.RowHeights.SetRange(0, rowcount - 1, 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, colcount - 1, 80);
+                importGrid.Model.ColumnWidths[0] = 30;
+                importGrid.Model.RowHeights.SetRange(0, rowcount - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, colcount - 1, 80);
             }
 
         }
@@ -143,7 +143,7 @@ namespace Rallafen.Windows.DCP
         /// Row 0 shows column numbers and column 0 shows row numbers, matching the indexes typed
         /// into the from, to, depth, N and M boxes.
         /// </summary>
-        private void importgrid1_QueryCellInfo(object sender, Syncfusion.Windows.Controls.Grid.GridQueryCellInfoEventArgs e)
+        private void importGrid_QueryCellInfo(object sender, Syncfusion.Windows.Controls.Grid.GridQueryCellInfoEventArgs e)
         {
             if (e.Cell.RowIndex == 0)
             {
@@ -193,17 +193,17 @@ namespace Rallafen.Windows.DCP
             for (int row = From; row <= To; ++row)
             {
                 // An empty cell fails here because its text does not parse as a number.
-                if (!double.TryParse((importgrid1.Model[row, Depth].CellValue)?.ToString(), out _))
+                if (!double.TryParse((importGrid.Model[row, Depth].CellValue)?.ToString(), out _))
                 {
                     System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + Depth.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse((importgrid1.Model[row, N1].CellValue)?.ToString(), out _))
+                if (!double.TryParse((importGrid.Model[row, N1].CellValue)?.ToString(), out _))
                 {
                     System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + N1.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse((importgrid1.Model[row, M1].CellValue)?.ToString(), out _))
+                if (!double.TryParse((importGrid.Model[row, M1].CellValue)?.ToString(), out _))
                 {
                     System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + M1.ToString() + ") is not in valid format");
                     return;
@@ -213,9 +213,9 @@ namespace Rallafen.Windows.DCP
 
             for (int row = From; row <= To; ++row)
             {
-                string depth = (importgrid1.Model[row, Depth].CellValue).ToString();
-                string n = (importgrid1.Model[row, N1].CellValue).ToString();
-                string m = (importgrid1.Model[row, M1].CellValue).ToString();
+                string depth = (importGrid.Model[row, Depth].CellValue).ToString();
+                string n = (importGrid.Model[row, N1].CellValue).ToString();
+                string m = (importGrid.Model[row, M1].CellValue).ToString();
 
                 // Parsing uses the current culture, the same as the TryParse check above.
                 double Depth2 = Convert.ToDouble(depth);
@@ -226,7 +226,7 @@ namespace Rallafen.Windows.DCP
                 string Type = fieldtestData["Type"].ToString();
 
                 DataRow toAdd = Dset.DCPTable.NewRow();
-                toAdd["ID"] = id1;
+                toAdd["ID"] = projectId;
                 toAdd["Type"] = Type;
                 toAdd["Fieldtestname"] = FieldTestName;
                 toAdd["Depth"] = Depth2;
@@ -236,7 +236,7 @@ namespace Rallafen.Windows.DCP
 
                 // The maximum is recalculated after each added row; only the final value remains.
                 var Dsetselect = from x in Dset.DCPTable
-                                 where x.RowState != DataRowState.Deleted && x.ID == id1 && x.Fieldtestname == FieldTestName && x.Type == Type                      
+                                 where x.RowState != DataRowState.Deleted && x.ID == projectId && x.Fieldtestname == FieldTestName && x.Type == Type                      
                                  select x;
                 double max = Dsetselect.Max(x => x.Depth);
 

@@ -18,12 +18,12 @@ namespace Rallafen.Windows.SPT
     public partial class Import : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public System.Data.DataRowView  fieldtestData;
         public Import(int id, System.Data.DataRowView data, Dset dset)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             Dset = dset;
             fieldtestData = data;
         }
@@ -45,9 +45,9 @@ namespace Rallafen.Windows.SPT
 
             if (result == true && opf.FilterIndex != 4)
             {
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
 
                 // The whole file is copied into memory and the file is closed before the grid
                 // reads it. The grid then parses from a MemoryStream and does not hold the file
@@ -56,13 +56,13 @@ namespace Rallafen.Windows.SPT
                 byte[] b = new byte[f.Length];
                 f.Read(b, 0, (int)f.Length);
                 f.Close();
-                importgrid1.Model.ImportFromExcel(new MemoryStream(b));
+                importGrid.Model.ImportFromExcel(new MemoryStream(b));
 
 
 
 
-                int c = importgrid1.Model.ColumnCount;
-                int r = importgrid1.Model.RowCount;
+                int c = importGrid.Model.ColumnCount;
+                int r = importGrid.Model.RowCount;
                 // Row 0 is the header row, so the last data row is RowCount - 1. The column boxes
                 // are capped the same way.
                 to.MaxValue = r - 1;
@@ -78,17 +78,17 @@ namespace Rallafen.Windows.SPT
                     to.Value = r - 1;
                 }
 
-                importgrid1.Model.ColumnWidths[0] = 30;
+                importGrid.Model.ColumnWidths[0] = 30;
 
-                importgrid1.Model.RowHeights.SetRange(0, r - 1, 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, c - 1, 80);
+                importGrid.Model.RowHeights.SetRange(0, r - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, c - 1, 80);
                 return;
             }
             else if (result == true && opf.FilterIndex == 4)
             {
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
                 // First pass sizes the grid. ii1 starts at 1 for the header row, so 3 lines give
                 // RowCount 4. jj ends as the field count of the widest line, and one column is
                 // added for the row header: "a,b,c" gives ColumnCount 4.
@@ -100,8 +100,8 @@ namespace Rallafen.Windows.SPT
                     ii1 = ii1 + 1;
                     jj = Math.Max(jj, line.Split(',').Length);
                 }
-                importgrid1.Model.RowCount = ii1;
-                importgrid1.Model.ColumnCount = jj + 1;
+                importGrid.Model.RowCount = ii1;
+                importGrid.Model.ColumnCount = jj + 1;
                 int r = 1;
                 // Second pass fills the cells. Line n goes to grid row n.
                 foreach (string line in Functions.ReadLinesShared(opf.FileName))
@@ -114,7 +114,7 @@ namespace Rallafen.Windows.SPT
                             
                             // Fields are shifted by one column because column 0 holds the row
                             // numbers.
-                            importgrid1.Model[r, i+1].CellValue = line.Split(',').ElementAt(i).ToString();
+                            importGrid.Model[r, i+1].CellValue = line.Split(',').ElementAt(i).ToString();
                         }
                     }
 
@@ -122,8 +122,8 @@ namespace Rallafen.Windows.SPT
                 }
 
 
-                int c = importgrid1.Model.ColumnCount;
-                int ro = importgrid1.Model.RowCount;
+                int c = importGrid.Model.ColumnCount;
+                int ro = importGrid.Model.RowCount;
                 to.MaxValue = ro - 1;
                 depth.MaxValue = c - 1;
                 N1.MaxValue = c - 1;
@@ -134,10 +134,10 @@ namespace Rallafen.Windows.SPT
                     textto.Text = (ro - 1).ToString();
                     to.Value = ro - 1;
                 }
-                importgrid1.Model.ColumnWidths[0] = 30;
+                importGrid.Model.ColumnWidths[0] = 30;
 
-                importgrid1.Model.RowHeights.SetRange(0, ro - 1, 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, c - 1, 80);
+                importGrid.Model.RowHeights.SetRange(0, ro - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, c - 1, 80);
             }
 
         }
@@ -146,7 +146,7 @@ namespace Rallafen.Windows.SPT
         /// Paints the header row and column with their numeric indices. These are the numbers the
         /// user types into the row and column boxes.
         /// </summary>
-        private void importgrid1_QueryCellInfo(object sender, Syncfusion.Windows.Controls.Grid.GridQueryCellInfoEventArgs e)
+        private void importGrid_QueryCellInfo(object sender, Syncfusion.Windows.Controls.Grid.GridQueryCellInfoEventArgs e)
         {
             if (e.Cell.RowIndex == 0)
             {
@@ -200,28 +200,28 @@ namespace Rallafen.Windows.SPT
                     // The ?. turns an empty cell into a null string, which TryParse rejects
                     // instead of throwing. Depth may be fractional, but N1 to N3 must parse as
                     // integers.
-                    bool b1 = double.TryParse(importgrid1.Model[i, depthcolumn].CellValue?.ToString(), out result3);
+                    bool b1 = double.TryParse(importGrid.Model[i, depthcolumn].CellValue?.ToString(), out result3);
                     if (b1 == false)
                     {
                         MessageBox.Show("Cell (" + i.ToString() + "," + depthcolumn.ToString() + ") is not in valid format");
                         return;
                     }
                     int result5;
-                    bool b3 = int.TryParse(importgrid1.Model[i, n1column].CellValue?.ToString(), out result5);
+                    bool b3 = int.TryParse(importGrid.Model[i, n1column].CellValue?.ToString(), out result5);
                     if (b3 == false)
                     {
                         MessageBox.Show("Cell (" + i.ToString() + "," + n1column.ToString() + ") is not in valid format");
                         return;
                     }
                     int result6;
-                    bool b4 = int.TryParse(importgrid1.Model[i, n2column].CellValue?.ToString(), out result6);
+                    bool b4 = int.TryParse(importGrid.Model[i, n2column].CellValue?.ToString(), out result6);
                     if (b4 == false)
                     {
                         MessageBox.Show("Cell (" + i.ToString() + "," + n2column.ToString() + ") is not in valid format");
                         return;
                     }
                     int result7;
-                    bool b5 = int.TryParse(importgrid1.Model[i, n3column].CellValue?.ToString(), out result7);
+                    bool b5 = int.TryParse(importGrid.Model[i, n3column].CellValue?.ToString(), out result7);
                     if (b5 == false)
                     {
                         MessageBox.Show("Cell (" + i.ToString() + "," + n3column.ToString() + ") is not in valid format");
@@ -234,10 +234,10 @@ namespace Rallafen.Windows.SPT
                 {
                     // Safe to convert directly because the loop above has already proved every
                     // cell parses.
-                    string stringdepth = importgrid1.Model[i, depthcolumn].CellValue.ToString();
-                    string stringN1 = importgrid1.Model[i, n1column].CellValue.ToString();
-                    string stringN2 = importgrid1.Model[i, n2column].CellValue.ToString();
-                    string stringN3 = importgrid1.Model[i, n3column].CellValue.ToString();
+                    string stringdepth = importGrid.Model[i, depthcolumn].CellValue.ToString();
+                    string stringN1 = importGrid.Model[i, n1column].CellValue.ToString();
+                    string stringN2 = importGrid.Model[i, n2column].CellValue.ToString();
+                    string stringN3 = importGrid.Model[i, n3column].CellValue.ToString();
 
                     double result3 = Convert.ToDouble(stringdepth);
                     int result5 = Convert.ToInt32(stringN1);
@@ -249,7 +249,7 @@ namespace Rallafen.Windows.SPT
                     // an empty string.
                     string s1 = "";
                     System.Data.DataRow newrow = Dset.SPTTable.NewRow();
-                    newrow["ID"] = id1;
+                    newrow["ID"] = projectId;
                     newrow["Type"] = type;
                     newrow["Fieldtestname"] = fieldtestname;
                     newrow["Depth"] = result3;

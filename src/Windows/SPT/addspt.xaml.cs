@@ -10,7 +10,7 @@ namespace Rallafen.Windows.SPT
     public partial class Addspt : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView fieldtestData;
         /// <summary>
         /// id becomes the new row's ID; data is the field test row whose Name and Type are copied
@@ -19,7 +19,7 @@ namespace Rallafen.Windows.SPT
         public Addspt(int id,DataRowView data, Dset dset)
         {
             InitializeComponent();
-            this.id1 = id;
+            this.projectId = id;
             Dset = dset;
             this.fieldtestData = data;
         }
@@ -42,7 +42,7 @@ namespace Rallafen.Windows.SPT
 
             // NewRow only takes the table's schema; the row joins SPTTable at Rows.Add.
             DataRow row = Dset.SPTTable.NewRow();
-            row["ID"] = id1;
+            row["ID"] = projectId;
             row["Type"] = atype;
             row["Fieldtestname"] = fieldtestname;
             row["Depth"] = depth;

@@ -9,7 +9,7 @@ namespace Rallafen.Windows.SPT
     public partial class Editspt : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView sptData;
         public DataRowView fieldrow;
         /// <summary>
@@ -19,7 +19,7 @@ namespace Rallafen.Windows.SPT
         public Editspt(int id, DataRowView data, Dset dset, DataRowView fieldrow)
         {
             InitializeComponent();
-            this.id1 = id;
+            this.projectId = id;
             Dset = dset;
             this.sptData = data;
             this.fieldrow = fieldrow;
