@@ -22,17 +22,17 @@ namespace Rallafen
 
         private void addcpt_Click(object sender, RoutedEventArgs e)
         {
-            OpenOnSelected(fieldtestnamecombo2, "Please select a field test", (id, ft) => new Windows.CPT.Addcpt(id, ft, Dset));
+            OpenOnSelected(cpttestlist, "Please select a field test", (id, ft) => new Windows.CPT.Addcpt(id, ft, Dset));
         }
 
         private void editcpt_Click(object sender, RoutedEventArgs e)
         {
-            OpenOnSelected(fieldtestnamecombo2, "Please select a field test", (id, ft) => CPTTable.CurrentItem is DataRowView row ? new Windows.CPT.Editcpt(id, row, Dset, ft) : null);
+            OpenOnSelected(cpttestlist, "Please select a field test", (id, ft) => CPTTable.CurrentItem is DataRowView row ? new Windows.CPT.Editcpt(id, row, Dset, ft) : null);
         }
 
         private void delcpt_Click(object sender, RoutedEventArgs e)
         {
-            DelReading(CPTTable, fieldtestnamecombo2, "FK_FieldTests_CPTTable", DepthcorrectionCPT);
+            DelReading(CPTTable, cpttestlist, "FK_FieldTests_CPTTable", DepthcorrectionCPT);
         }
 
         /// <summary>
@@ -64,27 +64,27 @@ namespace Rallafen
 
         private void cptsettlement_Click(object sender, RoutedEventArgs e)
         {
-            OpenOnSelected(fieldtestnamecombo2, "Please select a field test", (id, ft) => new Windows.CPT.CPTSettlement(InterpretedCPT(ft), id, ft, Dset));
+            OpenOnSelected(cpttestlist, "Please select a field test", (id, ft) => new Windows.CPT.CPTSettlement(InterpretedCPT(ft), id, ft, Dset));
         }
 
         private void adddcp_Click(object sender, RoutedEventArgs e)
         {
-            OpenOnSelected(fieldtestnamecombo3, "Please select a field test", (id, ft) => new Windows.DCP.Adddcp(id, ft, Dset));
+            OpenOnSelected(dcptestlist, "Please select a field test", (id, ft) => new Windows.DCP.Adddcp(id, ft, Dset));
         }
 
         private void editdcp_Click(object sender, RoutedEventArgs e)
         {
-            OpenOnSelected(fieldtestnamecombo3, "Please select a field test", (id, ft) => DCPTable.CurrentItem is DataRowView row ? new Windows.DCP.Editdcp(id, row, Dset, ft) : null);
+            OpenOnSelected(dcptestlist, "Please select a field test", (id, ft) => DCPTable.CurrentItem is DataRowView row ? new Windows.DCP.Editdcp(id, row, Dset, ft) : null);
         }
 
         private void deldcp_Click(object sender, RoutedEventArgs e)
         {
-            DelReading(DCPTable, fieldtestnamecombo3, "FK_FieldTests_DCPTable", DepthcorrectionDCP);
+            DelReading(DCPTable, dcptestlist, "FK_FieldTests_DCPTable", DepthcorrectionDCP);
         }
 
         private void importfromexcelDCP_Click(object sender, RoutedEventArgs e)
         {
-            OpenOnSelected(fieldtestnamecombo3, "Please select a field test", (id, ft) => new Windows.DCP.ImportDCP(id, ft, Dset));
+            OpenOnSelected(dcptestlist, "Please select a field test", (id, ft) => new Windows.DCP.ImportDCP(id, ft, Dset));
         }
 
         private void addlabsample_Click(object sender, RoutedEventArgs e)

@@ -556,11 +556,11 @@ namespace Rallafen
 
             if(TreeSelect== "Borehole")
             {
-                AddLayer(fieldtestnamecombo);
+                AddLayer(boreholetestlist);
             }
             else if (TreeSelect == "SPT")
             {
-                AddLayer(fieldtestnamecombo1);
+                AddLayer(spttestlist);
             }
         }
 
@@ -590,16 +590,16 @@ namespace Rallafen
         {
             if (TreeSelect == "Borehole")
             {
-                DelLayer(BHlayersdatagrid, fieldtestnamecombo);
+                DelLayer(BHlayersdatagrid, boreholetestlist);
             }
             else if (TreeSelect == "SPT")
             {
-                DelLayer(BHlayersdatagrid1, fieldtestnamecombo1);
+                DelLayer(SPTlayersdatagrid, spttestlist);
                 // Clearing and re-setting the same selection raises selection-changed again so the
                 // SPT view reloads after depths are recalculated.
-                DataRowView selectedrow = fieldtestnamecombo1.SelectedItem as DataRowView;
-                fieldtestnamecombo1.SelectedIndex = -1;
-                fieldtestnamecombo1.SelectedItem = selectedrow;
+                DataRowView selectedrow = spttestlist.SelectedItem as DataRowView;
+                spttestlist.SelectedIndex = -1;
+                spttestlist.SelectedItem = selectedrow;
             }
         }
 
@@ -648,11 +648,11 @@ namespace Rallafen
 
             if (TreeSelect == "Borehole")
             {
-                EditLayer(BHlayersdatagrid, fieldtestnamecombo);
+                EditLayer(BHlayersdatagrid, boreholetestlist);
             }
             else if (TreeSelect == "SPT")
             {
-                EditLayer(BHlayersdatagrid1, fieldtestnamecombo1);
+                EditLayer(SPTlayersdatagrid, spttestlist);
             }           
         }
 
@@ -771,11 +771,11 @@ namespace Rallafen
         {
             if (TreeSelect == "Borehole")
             {
-                Showlog(loggcanvas, loggcanvas.ActualHeight - 20, 10, fieldtestnamecombo);
+                Showlog(boreholelogcanvas, boreholelogcanvas.ActualHeight - 20, 10, boreholetestlist);
             }
             else if (TreeSelect == "SPT")
             {
-                Showlog(loggcanvas1, loggcanvas1.ActualHeight - 20, 10, fieldtestnamecombo1);
+                Showlog(sptlogcanvas, sptlogcanvas.ActualHeight - 20, 10, spttestlist);
             }
         }
     }

@@ -472,10 +472,10 @@ namespace Rallafen
             // other value does nothing.
             if (TreeSelect == "Borehole")
             {
-                AddSample(fieldtestnamecombo);
+                AddSample(boreholetestlist);
             }else if (TreeSelect == "SPT")
             {
-                AddSample(fieldtestnamecombo1);
+                AddSample(spttestlist);
             }    
                 
         }
@@ -502,11 +502,11 @@ namespace Rallafen
             }
             if (TreeSelect == "Borehole")
             {
-                EditSample(BHsamplesdatagrid,fieldtestnamecombo);
+                EditSample(BHsamplesdatagrid,boreholetestlist);
             }
             else if (TreeSelect == "SPT")
             {
-                EditSample(BHsamplesdatagrid1, fieldtestnamecombo1);
+                EditSample(SPTsamplesdatagrid, spttestlist);
             }
         }
         public void EditSample(SfDataGrid sfDataGrid, ListBox listBox)
@@ -539,7 +539,7 @@ namespace Rallafen
             }
             else if (TreeSelect == "SPT")
             {
-                TablerowDel(BHsamplesdatagrid1);
+                TablerowDel(SPTsamplesdatagrid);
             }
         }
         #endregion
@@ -554,11 +554,11 @@ namespace Rallafen
             }
             if (TreeSelect == "Borehole")
             {
-                AddDrill(fieldtestnamecombo);
+                AddDrill(boreholetestlist);
             }
             else if (TreeSelect == "SPT")
             {
-                AddDrill(fieldtestnamecombo1);
+                AddDrill(spttestlist);
             }
         }
         public void AddDrill(ListBox listBox)
@@ -594,7 +594,7 @@ namespace Rallafen
             }
             else if (TreeSelect == "SPT")
             {
-                TablerowDel(BHDrillgrid1);
+                TablerowDel(SPTDrillgrid);
             }
         }
         #endregion
@@ -611,11 +611,11 @@ namespace Rallafen
             }
             if (TreeSelect == "Borehole")
             {
-                AddCasing(fieldtestnamecombo);
+                AddCasing(boreholetestlist);
             }
             else if (TreeSelect == "SPT")
             {
-                AddCasing(fieldtestnamecombo1);
+                AddCasing(spttestlist);
             }
         }
         #endregion

@@ -67,7 +67,7 @@ namespace Rallafen
             }
             else if (TreeSelect == "SPT")
             {
-                TablerowDel(BHCasinggrid1);
+                TablerowDel(SPTCasinggrid);
             }
         }
 
@@ -105,19 +105,19 @@ namespace Rallafen
 
             if (TreeSelect == "Borehole")
             {
-                AddAttach(fieldtestnamecombo);
+                AddAttach(boreholetestlist);
             }
             else if (TreeSelect == "SPT")
             {
-                AddAttach(fieldtestnamecombo1);
+                AddAttach(spttestlist);
             }
             else if (TreeSelect == "CPT")
             {
-                AddAttach(fieldtestnamecombo2);
+                AddAttach(cpttestlist);
             }
             else if (TreeSelect == "DCP")
             {
-                AddAttach(fieldtestnamecombo3);
+                AddAttach(dcptestlist);
             }
         }
 
@@ -147,15 +147,15 @@ namespace Rallafen
             }
             else if (TreeSelect == "SPT")
             {
-                TablerowDel(BHAttachgrid1);
+                TablerowDel(SPTAttachgrid);
             }
             else if (TreeSelect == "CPT")
             {
-                TablerowDel(BHAttachgrid2);
+                TablerowDel(CPTAttachgrid);
             }
             else if (TreeSelect == "DCP")
             {
-                TablerowDel(BHAttachgrid3);
+                TablerowDel(DCPAttachgrid);
             }
         }
 
@@ -204,12 +204,12 @@ namespace Rallafen
 
             if (TreeSelect == "Borehole")
             {
-                if (fieldtestnamecombo.SelectedIndex < 0)
+                if (boreholetestlist.SelectedIndex < 0)
                 {
                     MessageBox.Show("Please select a field test");
                     return;
                 }
-                DataRowView SelecteddataRow = fieldtestnamecombo.SelectedItem as DataRowView;
+                DataRowView SelecteddataRow = boreholetestlist.SelectedItem as DataRowView;
                 int Borehole_ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
                 string TestType = SelecteddataRow["Type"].ToString();
                 string Fieldtestname = SelecteddataRow["Name"].ToString();
@@ -233,17 +233,17 @@ namespace Rallafen
                     // The log canvas is redrawn at a fixed 665 height before capture, so the
                     // bitmap scale does not depend on the current window size. The canvas is
                     // redrawn at its on-screen size once the report is shown.
-                    Showlog(loggcanvas, 665, 8, fieldtestnamecombo);
+                    Showlog(boreholelogcanvas, 665, 8, boreholetestlist);
                     // Layout is forced so the canvas reflects the redraw before it is turned into
                     // a bitmap. Without it, the old layout could end up in the image.
-                    loggcanvas.UpdateLayout();
+                    boreholelogcanvas.UpdateLayout();
                     StiReport report = reportviewer("Rallafen.Reports.BHOnePage.mrt");
                     StiImage image3 = report.GetComponents()["Image3"] as StiImage;
                     image3.Stretch = true;
                     image3.AspectRatio = true;
                     image3.VertAlignment = Stimulsoft.Base.Drawing.StiVertAlignment.Top;
                     image3.HorAlignment = Stimulsoft.Base.Drawing.StiHorAlignment.Right;
-                    image3.Image = CreateBitmapFromVisual(loggcanvas, 330, 2250);
+                    image3.Image = CreateBitmapFromVisual(boreholelogcanvas, 330, 2250);
                     StiDataBand DataBand2 = report.GetComponents()["DataBand2"] as StiDataBand;
 
                     DataTable Stratigtable = new DataTable();
@@ -475,7 +475,7 @@ namespace Rallafen
                     report.ShowWithWpf();
                     // The on-screen log is restored from the canvas's current height, minus 20,
                     // after the fixed-size render used for the report image.
-                    Showlog(loggcanvas, loggcanvas.ActualHeight - 20, 10, fieldtestnamecombo);
+                    Showlog(boreholelogcanvas, boreholelogcanvas.ActualHeight - 20, 10, boreholetestlist);
                     
                 }
              
@@ -484,12 +484,12 @@ namespace Rallafen
 
             else if (TreeSelect == "SPT")
             {
-                if (fieldtestnamecombo1.SelectedIndex < 0)
+                if (spttestlist.SelectedIndex < 0)
                 {
                     MessageBox.Show("Please select a field test");
                     return;
                 }
-                DataRowView SelecteddataRow = fieldtestnamecombo1.SelectedItem as DataRowView;
+                DataRowView SelecteddataRow = spttestlist.SelectedItem as DataRowView;
                 int Borehole_ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
                 // TestType is set to SPT here and not read from the row, so the check below is
                 // always true.
@@ -506,16 +506,16 @@ namespace Rallafen
                     // Here the full depth is scaled to 15.8 report units, which is less than the
                     // 16.4 the borehole report uses. Example: a Depth of 10 gives zfactor 1.58.
                     double zfactor = 15.8 / (double)SelecteddataRow["Depth"];
-                    Showlog(loggcanvas1, 665, 8, fieldtestnamecombo1);
+                    Showlog(sptlogcanvas, 665, 8, spttestlist);
                     
-                    loggcanvas1.UpdateLayout();
+                    sptlogcanvas.UpdateLayout();
                     StiReport report = reportviewer("Rallafen.Reports.SPTOnePage.mrt");
                     StiImage image3 = report.GetComponents()["Image3"] as StiImage;
                     image3.Stretch = true;
                     image3.AspectRatio = true;
                     image3.VertAlignment = Stimulsoft.Base.Drawing.StiVertAlignment.Top;
                     image3.HorAlignment = Stimulsoft.Base.Drawing.StiHorAlignment.Right;
-                    image3.Image = CreateBitmapFromVisual(loggcanvas1, 330, 2250);
+                    image3.Image = CreateBitmapFromVisual(sptlogcanvas, 330, 2250);
                     StiImage image5 = report.GetComponents()["Image5"] as StiImage;
                     image5.Stretch = true;
                     image5.AspectRatio = true;
@@ -728,7 +728,7 @@ namespace Rallafen
 
                     report.RenderWithWpf();
                     report.ShowWithWpf();
-                    Showlog(loggcanvas1, loggcanvas1.ActualHeight - 20, 10, fieldtestnamecombo1);
+                    Showlog(sptlogcanvas, sptlogcanvas.ActualHeight - 20, 10, spttestlist);
 
                 }
 
@@ -736,12 +736,12 @@ namespace Rallafen
             }
             else if (TreeSelect == "CPT")
             {
-                if (fieldtestnamecombo2.SelectedIndex < 0)
+                if (cpttestlist.SelectedIndex < 0)
                 {
                     MessageBox.Show("Please select a field test");
                     return;
                 }
-                DataRowView SelecteddataRow = fieldtestnamecombo2.SelectedItem as DataRowView;
+                DataRowView SelecteddataRow = cpttestlist.SelectedItem as DataRowView;
                 int Borehole_ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
                 string TestType = "CPT";
                 string Fieldtestname = SelecteddataRow["Name"].ToString();
@@ -784,12 +784,12 @@ namespace Rallafen
             }
             else if (TreeSelect == "DCP")
             {
-                if (fieldtestnamecombo3.SelectedIndex < 0)
+                if (dcptestlist.SelectedIndex < 0)
                 {
                     MessageBox.Show("Please select a field test");
                     return;
                 }
-                DataRowView SelecteddataRow = fieldtestnamecombo3.SelectedItem as DataRowView;
+                DataRowView SelecteddataRow = dcptestlist.SelectedItem as DataRowView;
                 int Borehole_ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
                 string TestType = "DCP";
                 string Fieldtestname = SelecteddataRow["Name"].ToString();

@@ -1706,7 +1706,7 @@ namespace Rallafen
             FStext.Text = FS.ToString();
             bhenergytext.Text = BHenergy.ToString();
             this.waterlevel.Text = waterlevel.ToString();
-            waterlevel_Copy.Text = Rodlengthabove.ToString();
+            rodlengthabovetext.Text = Rodlengthabove.ToString();
         }
     }
     #endregion

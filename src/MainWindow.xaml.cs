@@ -91,7 +91,7 @@ namespace Rallafen
             else { Functions.Setregvalues("Exit", "0"); }
           
             maintab.SelectedIndex = 0;
-            maintab_Copy.SelectedIndex = 2;
+            bearingtab.SelectedIndex = 2;
             
         }
         private void treeview_ItemSelected(object sender, Syncfusion.UI.Xaml.TreeView.ItemSelectedEventArgs e)
@@ -102,19 +102,19 @@ namespace Rallafen
             ListBox list = null;
             if (t == "Borehole")
             {
-                list = fieldtestnamecombo;
+                list = boreholetestlist;
             }
             else if (t == "SPT")
             {
-                list = fieldtestnamecombo1;
+                list = spttestlist;
             }
             else if (t == "CPT")
             {
-                list = fieldtestnamecombo2;
+                list = cpttestlist;
             }
             else if (t == "DCP")
             {
-                list = fieldtestnamecombo3;
+                list = dcptestlist;
             }
             if (list != null)
             {
@@ -139,12 +139,12 @@ namespace Rallafen
 
         private void BHCBEarringbutton_Click(object sender, RoutedEventArgs e)
         {
-            OpenOnSelected(fieldtestnamecombo2, "Please select a field test", (id, ft) => new Windows.CPT.CPTBearingCap(InterpretedCPT(ft), id, ft, Dset));
+            OpenOnSelected(cpttestlist, "Please select a field test", (id, ft) => new Windows.CPT.CPTBearingCap(InterpretedCPT(ft), id, ft, Dset));
         }
 
         private void plotcpt_Click(object sender, RoutedEventArgs e)
         {
-            var v = (fieldtestnamecombo2.SelectedItem as DataRowView)?.CreateChildView("FK_FieldTests_CPTTable");
+            var v = (cpttestlist.SelectedItem as DataRowView)?.CreateChildView("FK_FieldTests_CPTTable");
             foreach (var c in new[] { qcchart, fschart, u2chart }) c.Series[0].ItemsSource = v;
         }
         // DCP Combos
@@ -196,11 +196,11 @@ namespace Rallafen
 
         private void ClearTableCPT_Click(object sender, RoutedEventArgs e)
         {
-            if (fieldtestnamecombo2.SelectedItem is not DataRowView ft) return;
+            if (cpttestlist.SelectedItem is not DataRowView ft) return;
             foreach (DataRow r in ft.Row.GetChildRows("FK_FieldTests_CPTTable")) r.Delete();
             ft["Depth"] = 0.0;
             Dset.AcceptChanges();
-            fieldtestnamecombo2.SelectedIndex = -1; fieldtestnamecombo2.SelectedItem = ft;
+            cpttestlist.SelectedIndex = -1; cpttestlist.SelectedItem = ft;
         }
 
         private void exporttoexcelCPT_Click(object sender, RoutedEventArgs e)
@@ -211,17 +211,17 @@ namespace Rallafen
 
         private void importfromexcelCPT_Click(object sender, RoutedEventArgs e)
         {
-            OpenOnSelected(fieldtestnamecombo2, "Please select a field test", (id, ft) => new Windows.CPT.ImportCPT(id, ft, Dset));
+            OpenOnSelected(cpttestlist, "Please select a field test", (id, ft) => new Windows.CPT.ImportCPT(id, ft, Dset));
         }
 
         private void addspt_Click(object sender, RoutedEventArgs e)
         {
-            OpenOnSelected(fieldtestnamecombo1, "Please select a field test", (id, ft) => new Windows.SPT.Addspt(id, ft, Dset));
+            OpenOnSelected(spttestlist, "Please select a field test", (id, ft) => new Windows.SPT.Addspt(id, ft, Dset));
         }
 
         private void editspt_Click(object sender, RoutedEventArgs e)
         {
-            OpenOnSelected(fieldtestnamecombo1, "Please select a field test", (id, ft) => SPTTable.CurrentItem is DataRowView row ? new Windows.SPT.Editspt(id, row, Dset, ft) : null);
+            OpenOnSelected(spttestlist, "Please select a field test", (id, ft) => SPTTable.CurrentItem is DataRowView row ? new Windows.SPT.Editspt(id, row, Dset, ft) : null);
         }
 
         private void delspt_Click(object sender, RoutedEventArgs e)
@@ -231,10 +231,10 @@ namespace Rallafen
 
         private void CleartableSPT_Click(object sender, RoutedEventArgs e)
         {
-            if (fieldtestnamecombo1.SelectedItem is not DataRowView ft) return;
+            if (spttestlist.SelectedItem is not DataRowView ft) return;
             foreach (DataRow r in ft.Row.GetChildRows("FK_FieldTests_SPTTable")) r.Delete();
             Dset.AcceptChanges();
-            fieldtestnamecombo1.SelectedIndex = -1; fieldtestnamecombo1.SelectedItem = ft;
+            spttestlist.SelectedIndex = -1; spttestlist.SelectedItem = ft;
         }
 
         private void exporttoexcelSPT_Click(object sender, RoutedEventArgs e)
@@ -245,7 +245,7 @@ namespace Rallafen
 
         private void importfromexcelSPT_Click(object sender, RoutedEventArgs e)
         {
-            OpenOnSelected(fieldtestnamecombo1, "Please select a field test", (id, ft) => new Windows.SPT.Import(id, ft, Dset));
+            OpenOnSelected(spttestlist, "Please select a field test", (id, ft) => new Windows.SPT.Import(id, ft, Dset));
         }
 
         private void addlogo_Click(object sender, RoutedEventArgs e)

@@ -144,8 +144,8 @@ namespace Rallafen.Windows.BH
                     // Find Main Window
                     if (window.GetType() == typeof(MainWindow))
                     {
-                        (window as MainWindow).fieldtestnamecombo1.SelectedIndex = -1;
-                        (window as MainWindow).fieldtestnamecombo1.SelectedItem = fieldtestData;
+                        (window as MainWindow).spttestlist.SelectedIndex = -1;
+                        (window as MainWindow).spttestlist.SelectedItem = fieldtestData;
                     }
                 }
             }

@@ -138,9 +138,9 @@ namespace Rallafen.Windows.BH
                     //find which is the main window
                     if (window.GetType() == typeof(MainWindow))
                     {
-                        (window as MainWindow).fieldtestnamecombo1.SelectedIndex = -1;
+                        (window as MainWindow).spttestlist.SelectedIndex = -1;
 
-                        (window as MainWindow).fieldtestnamecombo1.SelectedItem = fieldrow;
+                        (window as MainWindow).spttestlist.SelectedItem = fieldrow;
                     }
                 }
             }

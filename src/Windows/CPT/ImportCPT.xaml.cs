@@ -229,8 +229,8 @@ namespace Rallafen.Windows.CPT
                     // Find Main Window
                     if (window.GetType() == typeof(MainWindow))
                     {
-                        (window as MainWindow).fieldtestnamecombo2.SelectedIndex = -1;
-                        (window as MainWindow).fieldtestnamecombo2.SelectedItem = fieldtestData;
+                        (window as MainWindow).cpttestlist.SelectedIndex = -1;
+                        (window as MainWindow).cpttestlist.SelectedItem = fieldtestData;
                     }
                 }
             }

@@ -67,8 +67,8 @@ namespace Rallafen.Windows.CPT
             {
                 if (window.GetType() == typeof(MainWindow))
                 {
-                    (window as MainWindow).fieldtestnamecombo2.SelectedIndex = -1;
-                    (window as MainWindow).fieldtestnamecombo2.SelectedItem = fieldtestData;
+                    (window as MainWindow).cpttestlist.SelectedIndex = -1;
+                    (window as MainWindow).cpttestlist.SelectedItem = fieldtestData;
                 }
             }
 

@@ -49,8 +49,8 @@ namespace Rallafen.Windows.CPT
             {
                 if (window.GetType() == typeof(MainWindow))
                 {
-                    (window as MainWindow).fieldtestnamecombo2.SelectedIndex = -1;
-                    (window as MainWindow).fieldtestnamecombo2.SelectedItem =fieldrow;
+                    (window as MainWindow).cpttestlist.SelectedIndex = -1;
+                    (window as MainWindow).cpttestlist.SelectedItem =fieldrow;
                 }
             }
             Close();

@@ -60,8 +60,8 @@ namespace Rallafen.Windows.DCP
                     // readings and the updated depth.
                     if (window.GetType() == typeof(MainWindow))
                     {
-                         (window as MainWindow).fieldtestnamecombo3.SelectedIndex = -1;
-                         (window as MainWindow).fieldtestnamecombo3.SelectedItem = fieldtestData;
+                         (window as MainWindow).dcptestlist.SelectedIndex = -1;
+                         (window as MainWindow).dcptestlist.SelectedItem = fieldtestData;
                         
                         
                     }

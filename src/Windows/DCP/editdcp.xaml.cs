@@ -66,8 +66,8 @@ namespace Rallafen.Windows.DCP
             {
                 if (window.GetType() == typeof(MainWindow))
                 {
-                    (window as MainWindow).fieldtestnamecombo3.SelectedIndex = -1;
-                    (window as MainWindow).fieldtestnamecombo3.SelectedItem = fieldrow;
+                    (window as MainWindow).dcptestlist.SelectedIndex = -1;
+                    (window as MainWindow).dcptestlist.SelectedItem = fieldrow;
                 }
             }
             this.Close();

@@ -266,8 +266,8 @@ namespace Rallafen.Windows.SPT
                     {
                         if (item.GetType() == typeof(Rallafen.MainWindow))
                         {
-                            ((Rallafen.MainWindow)item).fieldtestnamecombo1.SelectedIndex = -1;
-                            ((Rallafen.MainWindow)item).fieldtestnamecombo1.SelectedItem = fieldtestData;
+                            ((Rallafen.MainWindow)item).spttestlist.SelectedIndex = -1;
+                            ((Rallafen.MainWindow)item).spttestlist.SelectedItem = fieldtestData;
                         }
                     }
                 }

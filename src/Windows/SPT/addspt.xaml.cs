@@ -59,8 +59,8 @@ namespace Rallafen.Windows.SPT
             {
                 if (w.GetType() == typeof(MainWindow))
                 {
-                    (w as MainWindow).fieldtestnamecombo1.SelectedIndex = -1;
-                    (w as MainWindow).fieldtestnamecombo1.SelectedItem = fieldtestData;
+                    (w as MainWindow).spttestlist.SelectedIndex = -1;
+                    (w as MainWindow).spttestlist.SelectedItem = fieldtestData;
                 }
             }
         }

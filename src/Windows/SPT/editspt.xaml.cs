@@ -55,8 +55,8 @@ namespace Rallafen.Windows.SPT
             {
                 if (w.GetType() == typeof(MainWindow))
                 {
-                    (w as MainWindow).fieldtestnamecombo1.SelectedIndex = -1;
-                    (w as MainWindow).fieldtestnamecombo1.SelectedItem = fieldrow;
+                    (w as MainWindow).spttestlist.SelectedIndex = -1;
+                    (w as MainWindow).spttestlist.SelectedItem = fieldrow;
                 }
             }
 
