@@ -21,7 +21,7 @@ DataRow newRow = this.Dset.Projects.NewRow();
 newRow["Date"] = DateTime.Today;
 newRow["Company"] = Company.Text.ToString();
 newRow["Client"] = Client.Text.ToString();
-newRow["Name"] = Name.Text.ToString();
+newRow["Name"] = ProjectName.Text.ToString();
 newRow["Number"] = Number.Text.ToString();
 newRow["Location"] = Location.Text.ToString();
 this.Dset.Projects.Rows.Add(newRow);
@@ -32,7 +32,7 @@ int ProjectId = (int)newRow["ID"];
 DataRow general = this.Dset.General.NewRow();
 general["ID"] = ProjectId;
 general["jobno"] = Number.Text.ToString();
-general["project"] = Name.Text.ToString();
+general["project"] = ProjectName.Text.ToString();
 general["location"] = Location.Text.ToString();
 general["client"] = Client.Text.ToString();
 

@@ -25,7 +25,7 @@ this.projectId = id;
 this.Dset = dset;
 this.data1 = data;
 }
-private void AddFieldTest_Click(object sender, RoutedEventArgs e)
+private void SaveFieldTest_Click(object sender, RoutedEventArgs e)
 {
 string name = fieldtestname.Text.ToString();
 if (name == "")

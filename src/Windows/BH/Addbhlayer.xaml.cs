@@ -90,7 +90,7 @@ namespace Rallafen.Windows.BH
                 depthfrom2 = sum;
                 depthto2 = sum + thickness1;
             }
-            string layerdecription2 = layerdecription.Text.ToString();
+            string layerdecription2 = layerdescription.Text.ToString();
             int selectedindex = soilnamecombo.SelectedIndex;
             // This is rebuilt with the same filter as the combo source, so SelectedIndex addresses
             // the same soil row.

@@ -66,7 +66,7 @@ namespace Rallafen.Windows.BH
             string Type = fieldtestData["Type"].ToString();
             double depthfrom2 = (double)depthfrom.Value;
 
-            string samlpeindex2 = samlpeindex.Text.ToString();
+            string samlpeindex2 = sampleindex.Text.ToString();
             DataRow newrow = Dset.FieldSamples.NewRow();
             //Build the new row;
             newrow["ID"] = projectId;

@@ -43,7 +43,7 @@ namespace Rallafen.Windows.BH
             this.soilnamecombo.ItemsSource = myRows;
             // Throws if Thickness is DBNull, since the unboxing cast has no null check.
             this.thickness.Value = (double)bhlayerData["Thickness"];
-            this.layerdecription.Text = bhlayerData["LayerDescription"].ToString();
+            this.layerdescription.Text = bhlayerData["LayerDescription"].ToString();
             this.stratigraphy.Text = bhlayerData["Stratigraphy"].ToString();
             this.classification.Text = bhlayerData["ClassASTM"].ToString();
             this.notes.Text = bhlayerData["Notes"].ToString();
@@ -76,7 +76,7 @@ namespace Rallafen.Windows.BH
                 return;
             }
 
-            string layerdecriptionvalue = this.layerdecription.Text.ToString();
+            string layerdecriptionvalue = this.layerdescription.Text.ToString();
 
                   // The combo index is used as a row position in this copied table, so both lists
                   // must hold the same rows in the same order: like the combo source, this copy

@@ -42,7 +42,7 @@ namespace Rallafen.Windows.BH
             }
 
             this.depthtobool.IsChecked = (bool)bhsampleData["Depthtobool"];
-            this.samlpeindex.Text = (string)bhsampleData["Sampleindex"];
+            this.sampleindex.Text = (string)bhsampleData["Sampleindex"];
 
             // Unknown sample types fall back to index 0, "undisturbed". These strings and
             // positions must match the combo items in the XAML and the mapping in Edit_Click.
@@ -138,7 +138,7 @@ namespace Rallafen.Windows.BH
             string mytype = fieldrow["Type"].ToString();
 
             double depthfrommy = (double)this.depthfrom.Value;
-            string sampleindexmy = this.samlpeindex.Text.ToString();
+            string sampleindexmy = this.sampleindex.Text.ToString();
 
             bhsampleData["ID"] = this.projectId;
             bhsampleData["Type"] = mytype;

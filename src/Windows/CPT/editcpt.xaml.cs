@@ -32,7 +32,7 @@ namespace Rallafen.Windows.CPT
             this.fieldrow = fieldrow;
         }
 
-        private void add_Click(object sender, RoutedEventArgs e)
+        private void ok_Click(object sender, RoutedEventArgs e)
         {
             cptData["Depth"]= Depth.Value;
             cptData["qc"] = qc.Value;

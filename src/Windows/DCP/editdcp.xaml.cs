@@ -38,7 +38,7 @@ namespace Rallafen.Windows.DCP
             this.fieldrow = fieldrow;
         }
 
-        private void add_Click(object sender, RoutedEventArgs e)
+        private void edit_Click(object sender, RoutedEventArgs e)
         {
             // The reading row is written before the maximum is taken, so the query below already
             // sees the new depth.

@@ -42,7 +42,7 @@ namespace Rallafen.Windows.SPT
             this.Close();
         }
 
-        private void add_Click(object sender, RoutedEventArgs e)
+        private void save_Click(object sender, RoutedEventArgs e)
         {
             sptData["Depth"] = Depth.Value;
             sptData["N1"] = N1.Value;
