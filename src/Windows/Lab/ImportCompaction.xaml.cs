@@ -59,19 +59,19 @@ namespace Rallafen.Windows.Lab
             // branch runs; reordering the filter string breaks the dispatch.
             if (result == true && dialog.FilterIndex != 4)
             {
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
                 // FileShare.ReadWrite lets a workbook still open in Excel be read; the bytes are
                 // copied into memory so the file handle is released before parsing.
                 FileStream filestream = new FileStream(dialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 byte[] streamData = new byte[filestream.Length];
                 filestream.Read(streamData, 0, (int)filestream.Length);
                 filestream.Close();
-                importgrid1.Model.ImportFromExcel(new MemoryStream(streamData));
+                importGrid.Model.ImportFromExcel(new MemoryStream(streamData));
 
-                int Counter_cols = importgrid1.Model.ColumnCount;
-                int Counter_rows = importgrid1.Model.RowCount;
+                int Counter_cols = importGrid.Model.ColumnCount;
+                int Counter_rows = importGrid.Model.RowCount;
 
                 // Grid row and column 0 are the header band, so the last usable index is count
                 // minus one; the spinners are capped there to keep picks inside the grid.
@@ -91,17 +91,17 @@ namespace Rallafen.Windows.Lab
                 }
 
                 // Header 
-                importgrid1.Model.ColumnWidths[0] = 30;
+                importGrid.Model.ColumnWidths[0] = 30;
                 // Example: a grid with 11 rows gets heights set on rows 0 to 10, and with 5
                 // columns gets widths set on columns 1 to 4.
-                importgrid1.Model.RowHeights.SetRange(0, Counter_rows - 1, 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, Counter_cols - 1, 80);
+                importGrid.Model.RowHeights.SetRange(0, Counter_rows - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, Counter_cols - 1, 80);
             }
             else if (result == true && dialog.FilterIndex == 4)
             {
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
 
                 //excelwerte vars
                 int rows = 1;
@@ -116,10 +116,10 @@ namespace Rallafen.Windows.Lab
                     colsexcel = Math.Max(colsexcel, line.Split(',').Length);
                 }
 
-                importgrid1.Model.RowCount = rows;
+                importGrid.Model.RowCount = rows;
                 // One extra column for the header column; the widest line decides, so every field
                 // lies inside ColumnCount.
-                importgrid1.Model.ColumnCount = colsexcel + 1;
+                importGrid.Model.ColumnCount = colsexcel + 1;
 
                 // Data starts at grid row 1 because row 0 is the header band filled in
                 // QueryCellInfo.
@@ -132,15 +132,15 @@ namespace Rallafen.Windows.Lab
                         {
                             // Fields are split on plain commas with no quote handling, so a quoted
                             // value containing a comma shifts every later field to the right.
-                            importgrid1.Model[rowsize, i + 1].CellValue = line.Split(',').ElementAt(i).ToString();
+                            importGrid.Model[rowsize, i + 1].CellValue = line.Split(',').ElementAt(i).ToString();
                         }
                     }
 
                     rowsize = rowsize + 1;
                 }
 
-                int Counter_cols = importgrid1.Model.ColumnCount;
-                int Counter_rows = importgrid1.Model.RowCount;
+                int Counter_cols = importGrid.Model.ColumnCount;
+                int Counter_rows = importGrid.Model.RowCount;
 
                 to.MaxValue = Counter_rows - 1;
                 CupNr.MaxValue = Counter_cols - 1;
@@ -156,9 +156,9 @@ namespace Rallafen.Windows.Lab
                 }
 
                 // Header 
-                importgrid1.Model.ColumnWidths[0] = 30;
-                importgrid1.Model.RowHeights.SetRange(0, Counter_rows - 1, 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, Counter_cols - 1, 80);
+                importGrid.Model.ColumnWidths[0] = 30;
+                importGrid.Model.RowHeights.SetRange(0, Counter_rows - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, Counter_cols - 1, 80);
 
             }
         }
@@ -167,7 +167,7 @@ namespace Rallafen.Windows.Lab
         /// Draws row and column numbers in the header band so the user can read the indices to type
         /// into the row and column boxes.
         /// </summary>
-        private void importgrid1_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
+        private void importGrid_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
         {
             if (e.Cell.RowIndex == 0)
             {
@@ -227,25 +227,25 @@ namespace Rallafen.Windows.Lab
             {
                 // Checks stop at the first bad cell in row order, then column order, and report it
                 // with the grid coordinates shown in the header band.
-                if (double.TryParse(importgrid1.Model[y, CupNrCol].CellValue?.ToString(), out _) != true)
+                if (double.TryParse(importGrid.Model[y, CupNrCol].CellValue?.ToString(), out _) != true)
                 {
                     MessageBox.Show("Cell (" + y + "," + CupNrCol + ") is not in valid format");
                     return;
                 }
 
-                else if (double.TryParse(importgrid1.Model[y, CupWCol].CellValue?.ToString(), out _) != true)
+                else if (double.TryParse(importGrid.Model[y, CupWCol].CellValue?.ToString(), out _) != true)
                 {
                     MessageBox.Show("Cell (" + y + "," + CupWCol + ") is not in valid format");
                     return;
                 }
 
-                else if (double.TryParse(importgrid1.Model[y, WetsoilCupCol].CellValue?.ToString(), out _) != true)
+                else if (double.TryParse(importGrid.Model[y, WetsoilCupCol].CellValue?.ToString(), out _) != true)
                 {
                     MessageBox.Show("Cell (" + y + "," + WetsoilCupCol + ") is not in valid format");
                     return;
                 }
 
-                else if (double.TryParse(importgrid1.Model[y, DrysoilCupCol].CellValue?.ToString(), out _) != true)
+                else if (double.TryParse(importGrid.Model[y, DrysoilCupCol].CellValue?.ToString(), out _) != true)
                 {
                     MessageBox.Show("Cell (" + y + "," + DrysoilCupCol + ") is not in valid format");
                     return;
@@ -257,10 +257,10 @@ namespace Rallafen.Windows.Lab
             //wenn die validy format korrekt helfen
             for (int i = from_get; i <= to_get; i++)
             {             
-                string CupNrT = importgrid1.Model[i, CupNrCol].CellValue.ToString();
-                string CupWT = importgrid1.Model[i,CupWCol].CellValue.ToString();
-                string WetsoilCupT = importgrid1.Model[i, WetsoilCupCol].CellValue.ToString();
-                string DrysoilCupT = importgrid1.Model[i, DrysoilCupCol].CellValue.ToString();
+                string CupNrT = importGrid.Model[i, CupNrCol].CellValue.ToString();
+                string CupWT = importGrid.Model[i,CupWCol].CellValue.ToString();
+                string WetsoilCupT = importGrid.Model[i, WetsoilCupCol].CellValue.ToString();
+                string DrysoilCupT = importGrid.Model[i, DrysoilCupCol].CellValue.ToString();
                    
               
 

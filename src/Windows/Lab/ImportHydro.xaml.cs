@@ -56,19 +56,19 @@ namespace Rallafen.Windows.Lab
             // branch runs; reordering the filter string breaks the dispatch.
             if (result == true && dialog.FilterIndex != 4)
             {
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
                 // FileShare.ReadWrite lets a workbook still open in Excel be read; the bytes are
                 // copied into memory so the file handle is released before parsing.
                 FileStream filestream = new FileStream(dialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 byte[] streamData = new byte[filestream.Length];
                 filestream.Read(streamData, 0, (int)filestream.Length);
                 filestream.Close();
-                importgrid1.Model.ImportFromExcel(new MemoryStream(streamData));
+                importGrid.Model.ImportFromExcel(new MemoryStream(streamData));
 
-                int Counter_cols = importgrid1.Model.ColumnCount;
-                int Counter_rows = importgrid1.Model.RowCount;
+                int Counter_cols = importGrid.Model.ColumnCount;
+                int Counter_rows = importGrid.Model.RowCount;
 
                 // Grid row and column 0 are the header band, so the last usable index is count
                 // minus one; all six column spinners share the same cap.
@@ -89,18 +89,18 @@ namespace Rallafen.Windows.Lab
                 }
 
                 // Header 
-                importgrid1.Model.ColumnWidths[0] = 30;
+                importGrid.Model.ColumnWidths[0] = 30;
                 // Example: a grid with 11 rows gets heights set on rows 0 to 10, and with 8
                 // columns gets widths set on columns 1 to 7.
-                importgrid1.Model.RowHeights.SetRange(0, Counter_rows - 1, 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, Counter_cols - 1, 80);
+                importGrid.Model.RowHeights.SetRange(0, Counter_rows - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, Counter_cols - 1, 80);
             }
             else if (result == true && dialog.FilterIndex == 4)
             {
 
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
 
 
                 //excelwerte vars
@@ -116,10 +116,10 @@ namespace Rallafen.Windows.Lab
                     colsexcel = Math.Max(colsexcel, line.Split(',').Length);
                 }
 
-                importgrid1.Model.RowCount = rows;
+                importGrid.Model.RowCount = rows;
                 // One extra column for the header column; the widest line decides, so every field
                 // lies inside ColumnCount.
-                importgrid1.Model.ColumnCount = colsexcel + 1;
+                importGrid.Model.ColumnCount = colsexcel + 1;
 
                 // Data starts at grid row 1 because row 0 is the header band filled in
                 // QueryCellInfo.
@@ -132,15 +132,15 @@ namespace Rallafen.Windows.Lab
                         {
                             // Fields are split on plain commas with no quote handling, so a quoted
                             // value containing a comma shifts every later field to the right.
-                            importgrid1.Model[rowsize, i + 1].CellValue = line.Split(',').ElementAt(i).ToString();
+                            importGrid.Model[rowsize, i + 1].CellValue = line.Split(',').ElementAt(i).ToString();
                         }
                     }
 
                     rowsize = rowsize + 1;
                 }
 
-                int Counter_cols = importgrid1.Model.ColumnCount;
-                int Counter_rows = importgrid1.Model.RowCount;
+                int Counter_cols = importGrid.Model.ColumnCount;
+                int Counter_rows = importGrid.Model.RowCount;
 
                 to.MaxValue = Counter_rows - 1;
                 Time.MaxValue = Counter_cols - 1;
@@ -157,9 +157,9 @@ namespace Rallafen.Windows.Lab
                 }
 
                 // Header 
-                importgrid1.Model.ColumnWidths[0] = 30;
-                importgrid1.Model.RowHeights.SetRange(0, Counter_rows - 1, 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, Counter_cols - 1, 80);
+                importGrid.Model.ColumnWidths[0] = 30;
+                importGrid.Model.RowHeights.SetRange(0, Counter_rows - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, Counter_cols - 1, 80);
 
 
 
@@ -170,7 +170,7 @@ namespace Rallafen.Windows.Lab
         /// Draws row and column numbers in the header band so the user can read the indices to type
         /// into the row and column boxes.
         /// </summary>
-        private void importgrid1_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
+        private void importGrid_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
         {
             if (e.Cell.RowIndex == 0)
             {
@@ -231,38 +231,38 @@ namespace Rallafen.Windows.Lab
                 // Checks stop at the first bad cell, testing columns in the order time,
                 // temperature, Rd, d, W, X, and report it with the grid coordinates shown in the
                 // header band.
-                if (double.TryParse(importgrid1.Model[y, Time_get].CellValue?.ToString(), out _) != true)
+                if (double.TryParse(importGrid.Model[y, Time_get].CellValue?.ToString(), out _) != true)
                 {
                     MessageBox.Show("Cell (" + y + "," + Time_get + ") is not in valid format");
                     return;
                 }
 
-                 else if (double.TryParse(importgrid1.Model[y, Temp_get].CellValue?.ToString(), out _) != true)
+                 else if (double.TryParse(importGrid.Model[y, Temp_get].CellValue?.ToString(), out _) != true)
                 {
                     MessageBox.Show("Cell (" + y + "," + Temp_get + ") is not in valid format");
                     return;
                 }
 
-                else if (double.TryParse(importgrid1.Model[y, Rd_get].CellValue?.ToString(), out _) != true)
+                else if (double.TryParse(importGrid.Model[y, Rd_get].CellValue?.ToString(), out _) != true)
                 {
                     MessageBox.Show("Cell (" + y + "," + Rd_get + ") is not in valid format");
                     return;
                 }
 
-                else if (double.TryParse(importgrid1.Model[y, d_get].CellValue?.ToString(), out _) != true)
+                else if (double.TryParse(importGrid.Model[y, d_get].CellValue?.ToString(), out _) != true)
                 {
                     MessageBox.Show("Cell (" + y + "," + d_get + ") is not in valid format");
                     return;
                 }
 
-                else if (double.TryParse(importgrid1.Model[y, W_get].CellValue?.ToString(), out _) != true)
+                else if (double.TryParse(importGrid.Model[y, W_get].CellValue?.ToString(), out _) != true)
                 {
                     MessageBox.Show("Cell (" + y + "," + W_get + ") is not in valid format");
                     return;
                 }
 
 
-                else if (double.TryParse(importgrid1.Model[y, X_get].CellValue?.ToString(), out _) != true)
+                else if (double.TryParse(importGrid.Model[y, X_get].CellValue?.ToString(), out _) != true)
                 {
                     MessageBox.Show("Cell (" + y + "," + X_get + ") is not in valid format");
                     return;
@@ -276,12 +276,12 @@ namespace Rallafen.Windows.Lab
                 for (int i = from_get; i <= to_get; i++)
                 {
 
-                    string TimeT = importgrid1.Model[i, Time_get].CellValue.ToString();
-                    string TempT = importgrid1.Model[i, Temp_get].CellValue.ToString();
-                    string RdT = importgrid1.Model[i, Rd_get].CellValue.ToString();
-                    string dT = importgrid1.Model[i, d_get].CellValue.ToString();
-                    string wT = importgrid1.Model[i,  W_get].CellValue.ToString();
-                    string XT = importgrid1.Model[i, X_get].CellValue.ToString();
+                    string TimeT = importGrid.Model[i, Time_get].CellValue.ToString();
+                    string TempT = importGrid.Model[i, Temp_get].CellValue.ToString();
+                    string RdT = importGrid.Model[i, Rd_get].CellValue.ToString();
+                    string dT = importGrid.Model[i, d_get].CellValue.ToString();
+                    string wT = importGrid.Model[i,  W_get].CellValue.ToString();
+                    string XT = importGrid.Model[i, X_get].CellValue.ToString();
                    
                     // Uses the current culture like double.TryParse above, so the same strings
                     // that passed validation convert here.

@@ -50,9 +50,9 @@ namespace Rallafen.Windows.Lab
             // the Excel importer, so reordering the filter string changes which path a file takes.
             if (result == true && openFileDialog.FilterIndex != 4)
             {
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
 
                 FileStream bs = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
@@ -61,10 +61,10 @@ namespace Rallafen.Windows.Lab
                 byte[] netbyte = new byte[bs.Length];
                 bs.Read(netbyte, 0, (int)bs.Length);
                 bs.Close();
-                importgrid1.Model.ImportFromExcel(new MemoryStream(netbyte));
+                importGrid.Model.ImportFromExcel(new MemoryStream(netbyte));
 
-                int ColumnsCount = importgrid1.Model.ColumnCount;
-                int RowsCount = importgrid1.Model.RowCount;
+                int ColumnsCount = importGrid.Model.ColumnCount;
+                int RowsCount = importGrid.Model.RowCount;
 
                 // Upper limits follow the loaded grid, so a row or column number past the last
                 // imported one cannot be entered.
@@ -83,16 +83,16 @@ namespace Rallafen.Windows.Lab
                     textto.Text = (RowsCount - 1).ToString();
                     to.Value = RowsCount - 1;
                 }
-                importgrid1.Model.ColumnWidths[0] = 30;
-                importgrid1.Model.RowHeights.SetRange(0, (RowsCount - 1), 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, (ColumnsCount - 1), 80);
+                importGrid.Model.ColumnWidths[0] = 30;
+                importGrid.Model.RowHeights.SetRange(0, (RowsCount - 1), 25);
+                importGrid.Model.ColumnWidths.SetRange(1, (ColumnsCount - 1), 80);
 
             }
             else if (result == true && openFileDialog.FilterIndex == 4)
             {
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
 
                 // Starting at 1 leaves room for header row 0. A file with three lines gives
                 // RowCount 4, that is, rows 0 to 3.
@@ -106,9 +106,9 @@ namespace Rallafen.Windows.Lab
                     // ColumnCount.
                     colCount = Math.Max(colCount, r.Split(',').Length);
                 }
-                importgrid1.Model.RowCount = rowCount;
+                importGrid.Model.RowCount = rowCount;
                 // One extra column for header column 0. For example, "a,b,c" gives ColumnCount 4.
-                importgrid1.Model.ColumnCount = colCount + 1;
+                importGrid.Model.ColumnCount = colCount + 1;
 
                 int rowCount2 = 1;
 
@@ -121,14 +121,14 @@ namespace Rallafen.Windows.Lab
                         {
                             // Fields are split on every comma with no quote handling, and they are
                             // stored as text. Numeric checking happens only in finish_Click.
-                            importgrid1.Model[rowCount2, i + 1].CellValue = r2.Split(',').ElementAt(i).ToString();
+                            importGrid.Model[rowCount2, i + 1].CellValue = r2.Split(',').ElementAt(i).ToString();
                         }
                     }
                     rowCount2++;
                 }
 
-                int ColumnsCount = importgrid1.Model.ColumnCount;
-                int RowsCount = importgrid1.Model.RowCount;
+                int ColumnsCount = importGrid.Model.ColumnCount;
+                int RowsCount = importGrid.Model.RowCount;
 
                 to.MaxValue = RowsCount - 1;
 
@@ -143,16 +143,16 @@ namespace Rallafen.Windows.Lab
                     textto.Text = (RowsCount - 1).ToString();
                     to.Value = RowsCount - 1;
                 }
-                importgrid1.Model.ColumnWidths[0] = 30;
-                importgrid1.Model.RowHeights.SetRange(0, (RowsCount - 1), 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, (ColumnsCount - 1), 80);
+                importGrid.Model.ColumnWidths[0] = 30;
+                importGrid.Model.RowHeights.SetRange(0, (RowsCount - 1), 25);
+                importGrid.Model.ColumnWidths.SetRange(1, (ColumnsCount - 1), 80);
             }
         }
         /// <summary>
         /// Paints the header row with column numbers and the header column with row numbers. These
         /// are the numbers the user types into the range and column boxes.
         /// </summary>
-        private void importgrid1_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
+        private void importGrid_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
         {
             if (e.Cell.RowIndex == 0)
             {
@@ -207,35 +207,35 @@ namespace Rallafen.Windows.Lab
             {
                 double n;
 
-                bool isNumeric1 = double.TryParse(importgrid1.Model[i, ColumnBlow].CellValue?.ToString(), out n);
+                bool isNumeric1 = double.TryParse(importGrid.Model[i, ColumnBlow].CellValue?.ToString(), out n);
                 if (!isNumeric1)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnBlow.ToString() + ") is not in valid format");
                     return;
                 }
                 double p;
-                bool isNumeric2 = double.TryParse(importgrid1.Model[i, ColumnCupNr].CellValue?.ToString(), out p);
+                bool isNumeric2 = double.TryParse(importGrid.Model[i, ColumnCupNr].CellValue?.ToString(), out p);
                 if (!isNumeric2)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnCupNr.ToString() + ") is not in valid format");
                     return;
                 }
                 double v;
-                bool isNumeric3 = double.TryParse(importgrid1.Model[i, ColumnCupW].CellValue?.ToString(), out v);
+                bool isNumeric3 = double.TryParse(importGrid.Model[i, ColumnCupW].CellValue?.ToString(), out v);
                 if (!isNumeric3)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnCupW.ToString() + ") is not in valid format");
                     return;
                 }
                 double w;
-                bool isNumeric4 = double.TryParse(importgrid1.Model[i, ColumnWetsoilCup].CellValue?.ToString(), out w);
+                bool isNumeric4 = double.TryParse(importGrid.Model[i, ColumnWetsoilCup].CellValue?.ToString(), out w);
                 if (!isNumeric4)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnWetsoilCup.ToString() + ") is not in valid format");
                     return;
                 }
                 double x1;
-                bool isNumeric5 = double.TryParse(importgrid1.Model[i, ColumnDrysoilCup].CellValue?.ToString(), out x1);
+                bool isNumeric5 = double.TryParse(importGrid.Model[i, ColumnDrysoilCup].CellValue?.ToString(), out x1);
                 if (!isNumeric5)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnDrysoilCup.ToString() + ") is not in valid format");
@@ -244,11 +244,11 @@ namespace Rallafen.Windows.Lab
             }
             for (int i = ColumnFrom; i <= ColumnTo; i++)
             {
-                string Blow1 = importgrid1.Model[i, ColumnBlow].CellValue.ToString();
-                string CupNr1 = importgrid1.Model[i, ColumnCupNr].CellValue.ToString();
-                string CupW1 = importgrid1.Model[i, ColumnCupW].CellValue.ToString();
-                string WetsoilCup1 = importgrid1.Model[i, ColumnWetsoilCup].CellValue.ToString();
-                string DrysoilCup1 = importgrid1.Model[i, ColumnDrysoilCup].CellValue.ToString();
+                string Blow1 = importGrid.Model[i, ColumnBlow].CellValue.ToString();
+                string CupNr1 = importGrid.Model[i, ColumnCupNr].CellValue.ToString();
+                string CupW1 = importGrid.Model[i, ColumnCupW].CellValue.ToString();
+                string WetsoilCup1 = importGrid.Model[i, ColumnWetsoilCup].CellValue.ToString();
+                string DrysoilCup1 = importGrid.Model[i, ColumnDrysoilCup].CellValue.ToString();
 
 
                 double Blowtop = Convert.ToDouble(Blow1);

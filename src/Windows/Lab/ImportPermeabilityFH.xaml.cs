@@ -53,9 +53,9 @@ namespace Rallafen.Windows.Lab
             {
                 // Clear the previous import so that a second file does not leave stale cells or
                 // styles behind.
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
 
                 // Open document
                 using (var fileStream = new FileStream(dlg.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
@@ -65,11 +65,11 @@ namespace Rallafen.Windows.Lab
                     // so the file is not held open while the grid is built.
                     fileStream.Read(inputStream, 0, (int)fileStream.Length);
                     fileStream.Close();
-                    importgrid1.Model.ImportFromExcel(new MemoryStream(inputStream));
+                    importGrid.Model.ImportFromExcel(new MemoryStream(inputStream));
                 }
 
-                int columnnr = importgrid1.Model.ColumnCount;
-                int rownr = importgrid1.Model.RowCount;
+                int columnnr = importGrid.Model.ColumnCount;
+                int rownr = importGrid.Model.RowCount;
                 // Row 0 and column 0 are header cells, so the last usable data index is the count
                 // minus one. For example, 11 grid rows give data rows 1 to 10.
                 to.MaxValue = rownr - 1;
@@ -87,15 +87,15 @@ namespace Rallafen.Windows.Lab
                     to.Value = rownr - 1;
                 }
 
-                importgrid1.Model.ColumnWidths[0] = 30;
-                importgrid1.Model.RowHeights.SetRange(0, rownr - 1, 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, columnnr - 1, 80);
+                importGrid.Model.ColumnWidths[0] = 30;
+                importGrid.Model.RowHeights.SetRange(0, rownr - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, columnnr - 1, 80);
             }
             else if (result == true && dlg.FilterIndex == 4)
             {
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
 
                 // Starting at 1 reserves grid row 0 for the header, so a 10-line file gives
                 // RowCount 11.
@@ -109,10 +109,10 @@ namespace Rallafen.Windows.Lab
                     countrow = Math.Max(countrow, ln.Split(',').Length);
                 }
 
-                importgrid1.Model.RowCount = countlong;
+                importGrid.Model.RowCount = countlong;
                 // One extra column is added for the header column 0, which shifts the fields so
                 // that field i lands in grid column i + 1.
-                importgrid1.Model.ColumnCount = countrow + 1;
+                importGrid.Model.ColumnCount = countrow + 1;
 
                 int r = 1;
                 foreach (string ln in Functions.ReadLinesShared(dlg.FileName))
@@ -123,14 +123,14 @@ namespace Rallafen.Windows.Lab
                     {
                         for (int i = 0; i < ln.Split(',').Length; i++)
                         {
-                            importgrid1.Model[r, i + 1].CellValue = ln.Split(',').ElementAt(i).ToString();
+                            importGrid.Model[r, i + 1].CellValue = ln.Split(',').ElementAt(i).ToString();
                         }
                     }
                     r = r + 1;
                 }
 
-                int columnnr1 = importgrid1.Model.ColumnCount;
-                int rownr1 = importgrid1.Model.RowCount;
+                int columnnr1 = importGrid.Model.ColumnCount;
+                int rownr1 = importGrid.Model.RowCount;
 
                 to.MaxValue = rownr1 - 1;
                 h1.MaxValue = columnnr1 - 1;
@@ -145,9 +145,9 @@ namespace Rallafen.Windows.Lab
                     to.Value = rownr1 - 1;
                 }
 
-                importgrid1.Model.ColumnWidths[0] = 30;
-                importgrid1.Model.RowHeights.SetRange(0, rownr1 - 1, 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, columnnr1 - 1, 80);
+                importGrid.Model.ColumnWidths[0] = 30;
+                importGrid.Model.RowHeights.SetRange(0, rownr1 - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, columnnr1 - 1, 80);
             }
         }
 
@@ -156,7 +156,7 @@ namespace Rallafen.Windows.Lab
         /// The grid asks for each cell's style as it draws. Row 0 shows column numbers and column 0
         /// shows row numbers, so the user can type those indices into the boxes on the left.
         /// </summary>
-        private void importgrid1_QueryCellInfo(object sender, Syncfusion.Windows.Controls.Grid.GridQueryCellInfoEventArgs e)
+        private void importGrid_QueryCellInfo(object sender, Syncfusion.Windows.Controls.Grid.GridQueryCellInfoEventArgs e)
         {
             if (e.Cell.RowIndex == 0)
             {
@@ -206,33 +206,33 @@ namespace Rallafen.Windows.Lab
             // adds nothing.
             for (int i = a; i <= b; i++)
             {
-                if (double.TryParse(importgrid1.Model[i, h1t].CellValue?.ToString(), out double h1Value) == false)
+                if (double.TryParse(importGrid.Model[i, h1t].CellValue?.ToString(), out double h1Value) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + h1t.ToString() + ") is not in valid format");
                     return;
                 }
 
-                if (double.TryParse(importgrid1.Model[i, h2t].CellValue?.ToString(), out double h2Value) == false)
+                if (double.TryParse(importGrid.Model[i, h2t].CellValue?.ToString(), out double h2Value) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + h2t.ToString() + ") is not in valid format");
                     return;
                 }
 
-                if (double.TryParse(importgrid1.Model[i, vt].CellValue?.ToString(), out double vValue) == false)
+                if (double.TryParse(importGrid.Model[i, vt].CellValue?.ToString(), out double vValue) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + vt.ToString() + ") is not in valid format");
                     return;
                 }
 
 
-                if (double.TryParse(importgrid1.Model[i, timet].CellValue?.ToString(), out double timeValue) == false)
+                if (double.TryParse(importGrid.Model[i, timet].CellValue?.ToString(), out double timeValue) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + timet.ToString() + ") is not in valid format");
                     return;
                 }
 
 
-                if (double.TryParse(importgrid1.Model[i, tempt].CellValue?.ToString(), out double tempValue) == false)
+                if (double.TryParse(importGrid.Model[i, tempt].CellValue?.ToString(), out double tempValue) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + tempt.ToString() + ") is not in valid format");
                     return;
@@ -250,11 +250,11 @@ namespace Rallafen.Windows.Lab
 
             for (int i = a; i <= b; i++)
             {
-                string h1Value = importgrid1.Model[i, h1t].CellValue.ToString();
-                string h2Value = importgrid1.Model[i, h2t].CellValue.ToString();
-                string vValue = importgrid1.Model[i, vt].CellValue.ToString();
-                string timeValue = importgrid1.Model[i, timet].CellValue.ToString();
-                string tempValue = importgrid1.Model[i, tempt].CellValue.ToString();
+                string h1Value = importGrid.Model[i, h1t].CellValue.ToString();
+                string h2Value = importGrid.Model[i, h2t].CellValue.ToString();
+                string vValue = importGrid.Model[i, vt].CellValue.ToString();
+                string timeValue = importGrid.Model[i, timet].CellValue.ToString();
+                string tempValue = importGrid.Model[i, tempt].CellValue.ToString();
 
                 double h1d = Convert.ToDouble(h1Value);
                 double h2d = Convert.ToDouble(h2Value);

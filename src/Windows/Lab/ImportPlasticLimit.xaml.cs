@@ -49,9 +49,9 @@ namespace Rallafen.Windows.Lab
             // filter the user picked, not the file extension.
             if (result == true && dlg.FilterIndex != 4)
             {
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
 
                 // Open document
                 var fileStream = new FileStream(dlg.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
@@ -60,10 +60,10 @@ namespace Rallafen.Windows.Lab
                 fileStream.Close();
                 // The file bytes are handed to the grid's Excel importer from memory, so the file
                 // itself is already closed at this point.
-                importgrid1.Model.ImportFromExcel(new MemoryStream(inputStream));
+                importGrid.Model.ImportFromExcel(new MemoryStream(inputStream));
 
-                int columnnr = importgrid1.Model.ColumnCount;
-                int rownr = importgrid1.Model.RowCount;
+                int columnnr = importGrid.Model.ColumnCount;
+                int rownr = importGrid.Model.RowCount;
                 // Row 0 and column 0 are header cells, so the last selectable index is the count
                 // minus one.
                 to.MaxValue = rownr - 1;
@@ -78,15 +78,15 @@ namespace Rallafen.Windows.Lab
                     to.Value = rownr - 1;
                 }
 
-                importgrid1.Model.ColumnWidths[0] = 30;
-                importgrid1.Model.RowHeights.SetRange(0, rownr - 1, 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, columnnr - 1, 80);
+                importGrid.Model.ColumnWidths[0] = 30;
+                importGrid.Model.RowHeights.SetRange(0, rownr - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, columnnr - 1, 80);
             }
             else if (result == true && dlg.FilterIndex == 4)
             {
-                importgrid1.Model.VolatileCellStyles.Clear();
-                importgrid1.Model.Data.Clear();
-                importgrid1.InvalidateCells();
+                importGrid.Model.VolatileCellStyles.Clear();
+                importGrid.Model.Data.Clear();
+                importGrid.InvalidateCells();
 
                 // Starting at 1 reserves grid row 0 for the header.
                 int countlong = 1;
@@ -98,10 +98,10 @@ namespace Rallafen.Windows.Lab
                     countrow = Math.Max(countrow, ln.Split(',').Length);
                 }
 
-                importgrid1.Model.RowCount = countlong;
+                importGrid.Model.RowCount = countlong;
                 // One extra column is added for header column 0, and fields are written from grid
                 // column 1 onward.
-                importgrid1.Model.ColumnCount = countrow + 1;
+                importGrid.Model.ColumnCount = countrow + 1;
 
                 int r = 1;
                 foreach (string ln in Functions.ReadLinesShared(dlg.FileName))
@@ -110,14 +110,14 @@ namespace Rallafen.Windows.Lab
                     {
                         for (int i = 0; i < ln.Split(',').Length; i++)
                         {
-                            importgrid1.Model[r, i + 1].CellValue = ln.Split(',').ElementAt(i).ToString();
+                            importGrid.Model[r, i + 1].CellValue = ln.Split(',').ElementAt(i).ToString();
                         }
                     }
                     r = r + 1;
                 }
 
-                int columnnr1 = importgrid1.Model.ColumnCount;
-                int rownr1 = importgrid1.Model.RowCount;
+                int columnnr1 = importGrid.Model.ColumnCount;
+                int rownr1 = importGrid.Model.RowCount;
 
                 to.MaxValue = rownr1 - 1;
                 CupNr.MaxValue = columnnr1 - 1;
@@ -131,9 +131,9 @@ namespace Rallafen.Windows.Lab
                     to.Value = rownr1 - 1;
                 }
 
-                importgrid1.Model.ColumnWidths[0] = 30;
-                importgrid1.Model.RowHeights.SetRange(0, rownr1 - 1, 25);
-                importgrid1.Model.ColumnWidths.SetRange(1, columnnr1 - 1, 80);
+                importGrid.Model.ColumnWidths[0] = 30;
+                importGrid.Model.RowHeights.SetRange(0, rownr1 - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, columnnr1 - 1, 80);
             }
         }
 
@@ -143,7 +143,7 @@ namespace Rallafen.Windows.Lab
         /// The header cells show row and column numbers, which are the indices the user types into
         /// the boxes on the left.
         /// </summary>
-        private void importgrid1_QueryCellInfo(object sender, Syncfusion.Windows.Controls.Grid.GridQueryCellInfoEventArgs e)
+        private void importGrid_QueryCellInfo(object sender, Syncfusion.Windows.Controls.Grid.GridQueryCellInfoEventArgs e)
         {
             if (e.Cell.RowIndex == 0)
             {
@@ -191,26 +191,26 @@ namespace Rallafen.Windows.Lab
             for (int i = a; i <= b; i++)
             {
                 // The cup number must also be numeric because it is stored as a double.
-                if (double.TryParse(importgrid1.Model[i, CupNrt].CellValue?.ToString(), out double CupNrValue) == false)
+                if (double.TryParse(importGrid.Model[i, CupNrt].CellValue?.ToString(), out double CupNrValue) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + CupNrt.ToString() + ") is not in valid format");
                     return;
                 }
 
-                if (double.TryParse(importgrid1.Model[i, CupWt].CellValue?.ToString(), out double CupWValue) == false)
+                if (double.TryParse(importGrid.Model[i, CupWt].CellValue?.ToString(), out double CupWValue) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + CupWt.ToString() + ") is not in valid format");
                     return;
                 }
 
-                if (double.TryParse(importgrid1.Model[i, WetsoilCupt].CellValue?.ToString(), out double WetsoilCupValue) == false)
+                if (double.TryParse(importGrid.Model[i, WetsoilCupt].CellValue?.ToString(), out double WetsoilCupValue) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + WetsoilCupt.ToString() + ") is not in valid format");
                     return;
                 }
 
 
-                if (double.TryParse(importgrid1.Model[i, DrysoilCupt].CellValue?.ToString(), out double DrysoilCupValue) == false)
+                if (double.TryParse(importGrid.Model[i, DrysoilCupt].CellValue?.ToString(), out double DrysoilCupValue) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + DrysoilCupt.ToString() + ") is not in valid format");
                     return;
@@ -222,10 +222,10 @@ namespace Rallafen.Windows.Lab
             // do not throw for cells that passed.
             for (int i = a; i <= b; i++)
             {
-                string CupNrValue = importgrid1.Model[i, CupNrt].CellValue.ToString();
-                string CupWValue = importgrid1.Model[i, CupWt].CellValue.ToString();
-                string WetsoilCupValue = importgrid1.Model[i, WetsoilCupt].CellValue.ToString();
-                string DrysoilCupValue = importgrid1.Model[i, DrysoilCupt].CellValue.ToString();
+                string CupNrValue = importGrid.Model[i, CupNrt].CellValue.ToString();
+                string CupWValue = importGrid.Model[i, CupWt].CellValue.ToString();
+                string WetsoilCupValue = importGrid.Model[i, WetsoilCupt].CellValue.ToString();
+                string DrysoilCupValue = importGrid.Model[i, DrysoilCupt].CellValue.ToString();
 
                 double CupNrd = Convert.ToDouble(CupNrValue);
                 double CupWd = Convert.ToDouble(CupWValue);

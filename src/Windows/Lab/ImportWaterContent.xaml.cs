@@ -33,9 +33,9 @@ namespace Rallafen.Windows.Lab
             {
                 if (opendialog.FilterIndex != 4)
                 {
-                    importgrid1.Model.VolatileCellStyles.Clear();
-                    importgrid1.Model.Data.Clear();
-                    importgrid1.InvalidateCells();
+                    importGrid.Model.VolatileCellStyles.Clear();
+                    importGrid.Model.Data.Clear();
+                    importGrid.InvalidateCells();
 
                     // The file is copied into a buffer and closed before ImportFromExcel parses it
                     // from memory.
@@ -43,12 +43,12 @@ namespace Rallafen.Windows.Lab
                     byte[] buffer = new byte[FS.Length];
                     FS.Read(buffer, 0, (int)FS.Length);
                     FS.Close();
-                    importgrid1.Model.ImportFromExcel(new System.IO.MemoryStream(buffer));
+                    importGrid.Model.ImportFromExcel(new System.IO.MemoryStream(buffer));
 
                     // Counts include header row 0 and column 0, so the largest selectable index is
                     // Count-1.
-                    int i = Int32.Parse(importgrid1.Model.ColumnCount.ToString());
-                    int j = Int32.Parse(importgrid1.Model.RowCount.ToString());
+                    int i = Int32.Parse(importGrid.Model.ColumnCount.ToString());
+                    int j = Int32.Parse(importGrid.Model.RowCount.ToString());
                     to.MaxValue = Convert.ToInt64(j-1);
                     CupNr.MaxValue = Convert.ToInt64(i-1);
                     CupW.MaxValue=Convert.ToInt64(i-1);
@@ -65,18 +65,18 @@ namespace Rallafen.Windows.Lab
                     }
                     
                    
-                    importgrid1.Model.ColumnWidths[0] = 30;
-                    importgrid1.Model.RowHeights.SetRange(0, j-1, 25);
-                    importgrid1.Model.ColumnWidths.SetRange(1, i-1, 80);
+                    importGrid.Model.ColumnWidths[0] = 30;
+                    importGrid.Model.RowHeights.SetRange(0, j-1, 25);
+                    importGrid.Model.ColumnWidths.SetRange(1, i-1, 80);
                 }
                 else if (opendialog.FilterIndex == 4)
                 {
 
                     // FilterIndex 4 is the .csv entry of the 1-based Filter list; the grid is
                     // cleared before it is resized and refilled.
-                    importgrid1.Model.VolatileCellStyles.Clear();
-                    importgrid1.Model.Data.Clear();
-                    importgrid1.InvalidateCells();
+                    importGrid.Model.VolatileCellStyles.Clear();
+                    importGrid.Model.Data.Clear();
+                    importGrid.InvalidateCells();
                     // itemrow starts at 1 for header row 0: a file of 5 lines gives RowCount 6 and
                     // data rows 1..5.
                     int itemrow = 1;
@@ -90,8 +90,8 @@ namespace Rallafen.Windows.Lab
                         // gives ColumnCount 5 including header column 0.
                         itemcol = Math.Max(itemcol, line.Split(',').Length);
                     }
-                    importgrid1.Model.RowCount = itemrow;
-                    importgrid1.Model.ColumnCount = itemcol + 1;
+                    importGrid.Model.RowCount = itemrow;
+                    importGrid.Model.ColumnCount = itemcol + 1;
 
                     int m;
                     m = 1;
@@ -103,15 +103,15 @@ namespace Rallafen.Windows.Lab
                         {
                             for (int k = 0; k < line.Split(',').Length; k++)
                             {
-                                importgrid1.Model[m, k + 1].CellValue = line.Split(',').ElementAt(k).ToString();
+                                importGrid.Model[m, k + 1].CellValue = line.Split(',').ElementAt(k).ToString();
                             }
 
                         }
                         m++;
                     }
 
-                    int i = Int32.Parse(importgrid1.Model.ColumnCount.ToString());
-                    int j = Int32.Parse(importgrid1.Model.RowCount.ToString());
+                    int i = Int32.Parse(importGrid.Model.ColumnCount.ToString());
+                    int j = Int32.Parse(importGrid.Model.RowCount.ToString());
                     to.MaxValue = Convert.ToInt64(j-1);
                      CupNr.MaxValue = Convert.ToInt64(i-1);
                     CupW.MaxValue=Convert.ToInt64(i-1);
@@ -126,9 +126,9 @@ namespace Rallafen.Windows.Lab
                       to.Value = (j-1);
                     }
 
-                    importgrid1.Model.ColumnWidths[0] = 30;
-                    importgrid1.Model.RowHeights.SetRange(0, j-1, 25);
-                    importgrid1.Model.ColumnWidths.SetRange(1, i-1, 80);
+                    importGrid.Model.ColumnWidths[0] = 30;
+                    importGrid.Model.RowHeights.SetRange(0, j-1, 25);
+                    importGrid.Model.ColumnWidths.SetRange(1, i-1, 80);
 
                 }
             }
@@ -138,7 +138,7 @@ namespace Rallafen.Windows.Lab
         /// Header cells display their row or column number, matching the indexes the user enters in
         /// the boxes above.
         /// </summary>
-        private void importgrid1_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
+        private void importGrid_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
         {
             if (e.Cell.RowIndex == 0)
                 if (e.Cell.ColumnIndex > 0)
@@ -176,26 +176,26 @@ namespace Rallafen.Windows.Lab
             for (int i=p;i<=pp;i++)
             {
                 double check1;
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[i, pu].CellValue), out check1))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, pu].CellValue), out check1))
                 { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+pu.ToString()+") is not in valid format"); return;}
                 double check;
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[i, puu].CellValue), out check))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, puu].CellValue), out check))
                 { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+puu.ToString()+") is not in valid format"); return;}
                 double check2;
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[i, puw].CellValue), out check2))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, puw].CellValue), out check2))
                 { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+puw.ToString()+") is not in valid format"); return;}
                 double check3;
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[i, puuw].CellValue), out check3))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, puuw].CellValue), out check3))
                 { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+puuw.ToString()+") is not in valid format"); return;}
                
             }
 
             for (int i = p; i <= pp; i++)
             {
-                string value= importgrid1.Model[i, pu].CellValue.ToString();
-                string value2 = importgrid1.Model[i, puu].CellValue.ToString();
-                 string value3 = importgrid1.Model[i, puw].CellValue.ToString();
-                string value4 = importgrid1.Model[i, puuw].CellValue.ToString();
+                string value= importGrid.Model[i, pu].CellValue.ToString();
+                string value2 = importGrid.Model[i, puu].CellValue.ToString();
+                 string value3 = importGrid.Model[i, puw].CellValue.ToString();
+                string value4 = importGrid.Model[i, puuw].CellValue.ToString();
                 // These conversions follow the TryParse checks above on the same text and culture,
                 // so they do not throw.
                 double df = Convert.ToDouble(value);

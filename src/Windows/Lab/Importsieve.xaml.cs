@@ -35,9 +35,9 @@ namespace Rallafen.Windows.Lab
                 // the three Excel entries share this branch.
                 if (opendialog.FilterIndex != 4)
                 {
-                    importgrid1.Model.VolatileCellStyles.Clear();
-                    importgrid1.Model.Data.Clear();
-                    importgrid1.InvalidateCells();
+                    importGrid.Model.VolatileCellStyles.Clear();
+                    importGrid.Model.Data.Clear();
+                    importGrid.InvalidateCells();
 
                     // The whole file is read into memory and the stream closed before the grid
                     // parses it, so the file is not held open during the import.
@@ -45,12 +45,12 @@ namespace Rallafen.Windows.Lab
                     byte[] buffer = new byte[FS.Length];
                     FS.Read(buffer, 0, (int)FS.Length);
                     FS.Close();
-                    importgrid1.Model.ImportFromExcel(new System.IO.MemoryStream(buffer));
+                    importGrid.Model.ImportFromExcel(new System.IO.MemoryStream(buffer));
 
-                    // Row 0 and column 0 are header cells drawn in importgrid1_QueryCellInfo, so
+                    // Row 0 and column 0 are header cells drawn in importGrid_QueryCellInfo, so
                     // data runs from 1 to Count-1; the spinner limits below use that range.
-                    int i = Int32.Parse(importgrid1.Model.ColumnCount.ToString());
-                    int j = Int32.Parse(importgrid1.Model.RowCount.ToString());
+                    int i = Int32.Parse(importGrid.Model.ColumnCount.ToString());
+                    int j = Int32.Parse(importGrid.Model.RowCount.ToString());
                     to.MaxValue = Convert.ToInt64(j-1);
                     Sieve.MaxValue = Convert.ToInt64(i-1);
                     Retained.MaxValue=Convert.ToInt64(i-1);
@@ -63,16 +63,16 @@ namespace Rallafen.Windows.Lab
                     }
                     
                    
-                    importgrid1.Model.ColumnWidths[0] = 30;
-                    importgrid1.Model.RowHeights.SetRange(0, j-1, 25);
-                    importgrid1.Model.ColumnWidths.SetRange(1, i-1, 80);
+                    importGrid.Model.ColumnWidths[0] = 30;
+                    importGrid.Model.RowHeights.SetRange(0, j-1, 25);
+                    importGrid.Model.ColumnWidths.SetRange(1, i-1, 80);
                 }
                 else if (opendialog.FilterIndex == 4)
                 {
 
-                    importgrid1.Model.VolatileCellStyles.Clear();
-                    importgrid1.Model.Data.Clear();
-                    importgrid1.InvalidateCells();
+                    importGrid.Model.VolatileCellStyles.Clear();
+                    importGrid.Model.Data.Clear();
+                    importGrid.InvalidateCells();
                     // itemrow starts at 1 to leave room for header row 0: a file of 3 lines gives
                     // RowCount 4 and data rows 1..3.
                     int itemrow = 1;
@@ -87,8 +87,8 @@ namespace Rallafen.Windows.Lab
                         // (header column plus 2).
                         itemcol = Math.Max(itemcol, line.Split(',').Length);
                     }
-                    importgrid1.Model.RowCount = itemrow;
-                    importgrid1.Model.ColumnCount = itemcol + 1;
+                    importGrid.Model.RowCount = itemrow;
+                    importGrid.Model.ColumnCount = itemcol + 1;
 
                     int m;
                     m = 1;
@@ -102,15 +102,15 @@ namespace Rallafen.Windows.Lab
                             {
                                 // Values are stored as raw text; conversion to numbers happens
                                 // only in finish_Click.
-                                importgrid1.Model[m, k + 1].CellValue = line.Split(',').ElementAt(k).ToString();
+                                importGrid.Model[m, k + 1].CellValue = line.Split(',').ElementAt(k).ToString();
                             }
 
                         }
                         m++;
                     }
 
-                    int i = Int32.Parse(importgrid1.Model.ColumnCount.ToString());
-                    int j = Int32.Parse(importgrid1.Model.RowCount.ToString());
+                    int i = Int32.Parse(importGrid.Model.ColumnCount.ToString());
+                    int j = Int32.Parse(importGrid.Model.RowCount.ToString());
                     to.MaxValue = Convert.ToInt64(j-1);
                     Sieve.MaxValue = Convert.ToInt64(i-1);
                     Retained.MaxValue=Convert.ToInt64(i-1);
@@ -121,9 +121,9 @@ namespace Rallafen.Windows.Lab
                       to.Value = (j-1);
                     }
 
-                    importgrid1.Model.ColumnWidths[0] = 30;
-                    importgrid1.Model.RowHeights.SetRange(0, j-1, 25);
-                    importgrid1.Model.ColumnWidths.SetRange(1, i-1, 80);
+                    importGrid.Model.ColumnWidths[0] = 30;
+                    importGrid.Model.RowHeights.SetRange(0, j-1, 25);
+                    importGrid.Model.ColumnWidths.SetRange(1, i-1, 80);
 
                 }
             }
@@ -133,7 +133,7 @@ namespace Rallafen.Windows.Lab
         /// Header cells show their own row or column number so the user can type the indexes into
         /// the row and column boxes directly.
         /// </summary>
-        private void importgrid1_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
+        private void importGrid_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
         {
             if (e.Cell.RowIndex == 0)
                 if (e.Cell.ColumnIndex > 0)
@@ -166,17 +166,17 @@ namespace Rallafen.Windows.Lab
             for (int i=p;i<=pp;i++)
             {
                 double check1;
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[i, pu].CellValue), out check1))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, pu].CellValue), out check1))
                 { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+pu.ToString()+") is not in valid format"); return;}
                 double check;
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[i, puu].CellValue), out check))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, puu].CellValue), out check))
                 { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+puu.ToString()+") is not in valid format"); return;}
             }
 
             for (int i = p; i <= pp; i++)
             {
-                string value= importgrid1.Model[i, pu].CellValue.ToString();
-                string value2 = importgrid1.Model[i, puu].CellValue.ToString();
+                string value= importGrid.Model[i, pu].CellValue.ToString();
+                string value2 = importGrid.Model[i, puu].CellValue.ToString();
                 // Cannot fail here: the same text passed double.TryParse above, and both use the
                 // current culture.
                 double df = Convert.ToDouble(value);

@@ -53,11 +53,11 @@ namespace Rallafen.Windows.Lab
                 // while an Excel filter is selected goes to the Excel importer.
                 if (dialog.FilterIndex != 4)
                 {
-                    importgrid1.Model.VolatileCellStyles.Clear();
+                    importGrid.Model.VolatileCellStyles.Clear();
 
-                    importgrid1.Model.Data.Clear();
+                    importGrid.Model.Data.Clear();
 
-                    importgrid1.InvalidateCells();
+                    importGrid.InvalidateCells();
 
                     using (FileStream filestream = new FileStream(dialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
@@ -68,10 +68,10 @@ namespace Rallafen.Windows.Lab
                         filestream.Read(data, 0, (int)filestream.Length);
                         filestream.Close();
 
-                        GridModelImportExtensions.ImportFromExcel(importgrid1.Model, new MemoryStream(data));
+                        GridModelImportExtensions.ImportFromExcel(importGrid.Model, new MemoryStream(data));
                     }
-                    int columncount = importgrid1.Model.ColumnCount;
-                    int rowcount = importgrid1.Model.RowCount;
+                    int columncount = importGrid.Model.ColumnCount;
+                    int rowcount = importGrid.Model.RowCount;
                     // Index 0 of the grid is the header row and column, so data indices run from 1
                     // to count - 1; the row and column pickers are capped there.
                     to.MaxValue = rowcount - 1;
@@ -87,17 +87,17 @@ namespace Rallafen.Windows.Lab
                         textto.Text = (rowcount - 1).ToString();
                         to.Value = rowcount - 1;
                     }
-                    importgrid1.Model.ColumnWidths[0] = 30;
-                    importgrid1.Model.RowHeights.SetRange(0, rowcount - 1, 25);
-                    importgrid1.Model.ColumnWidths.SetRange(1, columncount - 1, 80);
+                    importGrid.Model.ColumnWidths[0] = 30;
+                    importGrid.Model.RowHeights.SetRange(0, rowcount - 1, 25);
+                    importGrid.Model.ColumnWidths.SetRange(1, columncount - 1, 80);
                 }
                 else if (dialog.FilterIndex == 4)
                 {
-                    importgrid1.Model.VolatileCellStyles.Clear();
+                    importGrid.Model.VolatileCellStyles.Clear();
 
-                    importgrid1.Model.Data.Clear();
+                    importGrid.Model.Data.Clear();
 
-                    importgrid1.InvalidateCells();
+                    importGrid.InvalidateCells();
                     // Starting at 1 and adding one per line leaves RowCount at lines + 1, so row 0
                     // can be the header. For example, 10 lines give RowCount 11 and rows 1 to 10.
                     int rowno = 1;
@@ -109,10 +109,10 @@ namespace Rallafen.Windows.Lab
                         // ColumnCount.
                         columncount = Math.Max(columncount, line.Split(',').Length);
                     }
-                    importgrid1.Model.RowCount = rowno;
+                    importGrid.Model.RowCount = rowno;
                     // One column is added for the header column at index 0, so CSV field k goes to
                     // grid column k + 1.
-                    importgrid1.Model.ColumnCount = columncount + 1;
+                    importGrid.Model.ColumnCount = columncount + 1;
 
                     int irow = 1;
 
@@ -125,13 +125,13 @@ namespace Rallafen.Windows.Lab
                         {
                             for (int index = 0; index < items; index++)
                             {
-                                importgrid1.Model[irow, (index + 1)].CellValue = line.Split(',').ElementAt(index).ToString();
+                                importGrid.Model[irow, (index + 1)].CellValue = line.Split(',').ElementAt(index).ToString();
                             }
                         }
                         irow += 1;
                     }
-                    int columncount1 = importgrid1.Model.ColumnCount;
-                    int rowcount1 = importgrid1.Model.RowCount;
+                    int columncount1 = importGrid.Model.ColumnCount;
+                    int rowcount1 = importGrid.Model.RowCount;
                     to.MaxValue = rowcount1 - 1;
                     Blow.MaxValue = columncount1 - 1;
                     CupNr.MaxValue = columncount1 - 1;
@@ -143,9 +143,9 @@ namespace Rallafen.Windows.Lab
                         textto.Text = (rowcount1 - 1).ToString();
                         to.Value = rowcount1 - 1;
                     }
-                    importgrid1.Model.ColumnWidths[0] = 30;
-                    importgrid1.Model.RowHeights.SetRange(0, rowcount1 - 1, 25);
-                    importgrid1.Model.ColumnWidths.SetRange(1, columncount1 - 1, 80);
+                    importGrid.Model.ColumnWidths[0] = 30;
+                    importGrid.Model.RowHeights.SetRange(0, rowcount1 - 1, 25);
+                    importGrid.Model.ColumnWidths.SetRange(1, columncount1 - 1, 80);
 
                 }
 
@@ -157,7 +157,7 @@ namespace Rallafen.Windows.Lab
         /// The grid draws row 0 as column numbers and column 0 as row numbers. These are the
         /// indices the user types into the pickers and the ones the error messages report.
         /// </summary>
-        private void importgrid1_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
+        private void importGrid_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
         {
             if (e.Cell.RowIndex == 0)
             {
@@ -210,35 +210,35 @@ namespace Rallafen.Windows.Lab
                 double numb1Count;
                 // Convert.ToString turns a null cell into an empty string, which fails TryParse,
                 // so an empty cell is reported here instead of throwing later.
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, blow].CellValue), out numb1Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, blow].CellValue), out numb1Count))
                 {
                     MessageBox.Show("Cell (" + rr.ToString() + "," + blow.ToString() + ") is not in valid format");
                     return;
                 }
 
                 double numb2Count;
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, cupnr].CellValue), out numb2Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, cupnr].CellValue), out numb2Count))
                 {
                     MessageBox.Show("Cell (" + rr.ToString() + "," + cupnr.ToString() + ") is not in valid format");
                     return;
                 }
 
                 double numb3Count;
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, cupW].CellValue), out numb3Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, cupW].CellValue), out numb3Count))
                 {
                     MessageBox.Show("Cell (" + rr.ToString() + "," + cupW.ToString() + ") is not in valid format");
                     return;
                 }
 
                 double numb4Count;
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, wet].CellValue), out numb4Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, wet].CellValue), out numb4Count))
                 {
                     MessageBox.Show("Cell (" + rr.ToString() + "," + wet.ToString() + ") is not in valid format");
                     return;
                 }
 
                 double numb5Count;
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, dry].CellValue), out numb5Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, dry].CellValue), out numb5Count))
                 {
                     MessageBox.Show("Cell (" + rr.ToString() + "," + dry.ToString() + ") is not in valid format");
                     return;
@@ -247,11 +247,11 @@ namespace Rallafen.Windows.Lab
             }
             for (int rows = fromm; rows <= too; rows++)
             {
-                string BNp = importgrid1.Model[rows, blow].CellValue.ToString();
-                string CNr = importgrid1.Model[rows, cupnr].CellValue.ToString();
-                string CW = importgrid1.Model[rows, cupW].CellValue.ToString();
-                string wetsoil = importgrid1.Model[rows, wet].CellValue.ToString();
-                string drysoil = importgrid1.Model[rows, dry].CellValue.ToString();
+                string BNp = importGrid.Model[rows, blow].CellValue.ToString();
+                string CNr = importGrid.Model[rows, cupnr].CellValue.ToString();
+                string CW = importGrid.Model[rows, cupW].CellValue.ToString();
+                string wetsoil = importGrid.Model[rows, wet].CellValue.ToString();
+                string drysoil = importGrid.Model[rows, dry].CellValue.ToString();
 
                 double blow1=Convert.ToDouble(BNp);
                 double cupnr1= Convert.ToDouble(CNr);

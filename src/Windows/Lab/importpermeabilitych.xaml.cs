@@ -47,11 +47,11 @@ namespace Rallafen.Windows.Lab
 
                 if (dialog.FilterIndex != 4)
                 {
-                    importgrid1.Model.VolatileCellStyles.Clear();
+                    importGrid.Model.VolatileCellStyles.Clear();
 
-                    importgrid1.Model.Data.Clear();
+                    importGrid.Model.Data.Clear();
 
-                    importgrid1.InvalidateCells();
+                    importGrid.InvalidateCells();
 
                     using (FileStream filestream = new FileStream(dialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
@@ -61,10 +61,10 @@ namespace Rallafen.Windows.Lab
                         filestream.Read(data, 0, (int)filestream.Length);
                         filestream.Close();
 
-                        GridModelImportExtensions.ImportFromExcel(importgrid1.Model, new MemoryStream(data));
+                        GridModelImportExtensions.ImportFromExcel(importGrid.Model, new MemoryStream(data));
                     }
-                    int columncount = importgrid1.Model.ColumnCount;
-                    int rowcount = importgrid1.Model.RowCount;
+                    int columncount = importGrid.Model.ColumnCount;
+                    int rowcount = importGrid.Model.RowCount;
                     // Grid index 0 is the header row and column, so valid data indices are 1 to
                     // count - 1.
                     to.MaxValue = rowcount - 1;
@@ -77,15 +77,15 @@ namespace Rallafen.Windows.Lab
                         textto.Text = (rowcount - 1).ToString();
                         to.Value = rowcount - 1;
                     }
-                    importgrid1.Model.ColumnWidths[0] = 30;
-                    importgrid1.Model.RowHeights.SetRange(0, rowcount - 1, 25);
-                    importgrid1.Model.ColumnWidths.SetRange(1, columncount - 1, 80);
+                    importGrid.Model.ColumnWidths[0] = 30;
+                    importGrid.Model.RowHeights.SetRange(0, rowcount - 1, 25);
+                    importGrid.Model.ColumnWidths.SetRange(1, columncount - 1, 80);
                 }
                 else if (dialog.FilterIndex == 4)
                 {
-                    importgrid1.Model.VolatileCellStyles.Clear();
-                    importgrid1.Model.Data.Clear();
-                    importgrid1.InvalidateCells();
+                    importGrid.Model.VolatileCellStyles.Clear();
+                    importGrid.Model.Data.Clear();
+                    importGrid.InvalidateCells();
                     // Starting at 1 leaves RowCount at lines + 1; for example, 5 lines give rows 1
                     // to 5 under the header row 0.
                     int rowno = 1;
@@ -97,9 +97,9 @@ namespace Rallafen.Windows.Lab
                         // within ColumnCount.
                         columncount = Math.Max(columncount, line.Split(',').Length);
                     }
-                    importgrid1.Model.RowCount = rowno;
+                    importGrid.Model.RowCount = rowno;
                     // One extra column is added for the row-number column at index 0.
-                    importgrid1.Model.ColumnCount = columncount + 1;
+                    importGrid.Model.ColumnCount = columncount + 1;
 
                     int irow = 1;
 
@@ -110,13 +110,13 @@ namespace Rallafen.Windows.Lab
                         {
                             for (int index = 0; index < items; index++)
                             {
-                                importgrid1.Model[irow, (index + 1)].CellValue = line.Split(',').ElementAt(index).ToString();
+                                importGrid.Model[irow, (index + 1)].CellValue = line.Split(',').ElementAt(index).ToString();
                             }
                         }
                         irow += 1;
                     }
-                    int columncount1 = importgrid1.Model.ColumnCount;
-                    int rowcount1 = importgrid1.Model.RowCount;
+                    int columncount1 = importGrid.Model.ColumnCount;
+                    int rowcount1 = importGrid.Model.RowCount;
                     to.MaxValue = rowcount1 - 1;
                     h.MaxValue = columncount1 - 1;
                     v.MaxValue = columncount1 - 1;
@@ -127,9 +127,9 @@ namespace Rallafen.Windows.Lab
                         textto.Text = (rowcount1 - 1).ToString();
                         to.Value = rowcount1 - 1;
                     }
-                    importgrid1.Model.ColumnWidths[0] = 30;
-                    importgrid1.Model.RowHeights.SetRange(0, rowcount1 - 1, 25);
-                    importgrid1.Model.ColumnWidths.SetRange(1, columncount1 - 1, 80);
+                    importGrid.Model.ColumnWidths[0] = 30;
+                    importGrid.Model.RowHeights.SetRange(0, rowcount1 - 1, 25);
+                    importGrid.Model.ColumnWidths.SetRange(1, columncount1 - 1, 80);
 
                 }
 
@@ -141,7 +141,7 @@ namespace Rallafen.Windows.Lab
         /// The header row shows column numbers and the header column shows row numbers, matching
         /// the indices the pickers expect.
         /// </summary>
-        private void importgrid1_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
+        private void importGrid_QueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
         {
             if (e.Cell.RowIndex == 0)
             {
@@ -189,28 +189,28 @@ namespace Rallafen.Windows.Lab
             {
 
                 double numb1Count;
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, Hh].CellValue), out numb1Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, Hh].CellValue), out numb1Count))
                 {
                     MessageBox.Show("Cell (" + rr.ToString() + "," + Hh.ToString() + ") is not in valid format");
                     return;
                 }
 
                 double numb2Count;
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, vv].CellValue), out numb2Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, vv].CellValue), out numb2Count))
                 {
                     MessageBox.Show("Cell (" + rr.ToString() + "," + vv.ToString() + ") is not in valid format");
                     return;
                 }
 
                 double numb3Count;
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, timet].CellValue), out numb3Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, timet].CellValue), out numb3Count))
                 {
                     MessageBox.Show("Cell (" + rr.ToString() + "," + timet.ToString() + ") is not in valid format");
                     return;
                 }
 
                 double numb4Count;
-                if (!double.TryParse(Convert.ToString(importgrid1.Model[rr, tempt].CellValue), out numb4Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, tempt].CellValue), out numb4Count))
                 {
                     MessageBox.Show("Cell (" + rr.ToString() + "," + tempt.ToString() + ") is not in valid format");
                     return;
@@ -227,10 +227,10 @@ namespace Rallafen.Windows.Lab
             }
             for (int rows = fromm; rows <= too; rows++)
             {
-                string H = importgrid1.Model[rows, Hh].CellValue.ToString();
-                string V = importgrid1.Model[rows, vv].CellValue.ToString();
-                string TT = importgrid1.Model[rows, timet].CellValue.ToString();
-                string Tempt = importgrid1.Model[rows, tempt].CellValue.ToString();
+                string H = importGrid.Model[rows, Hh].CellValue.ToString();
+                string V = importGrid.Model[rows, vv].CellValue.ToString();
+                string TT = importGrid.Model[rows, timet].CellValue.ToString();
+                string Tempt = importGrid.Model[rows, tempt].CellValue.ToString();
 
                 double H1 = Convert.ToDouble(H);
                 double V1 = Convert.ToDouble(V);
