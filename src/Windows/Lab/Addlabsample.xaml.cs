@@ -14,17 +14,17 @@ namespace Rallafen.Windows.Lab
     public partial class Addlabsample : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public System.Data.DataRow[] fieldtestData;
         public Addlabsample(int id, System.Data.DataRow[] data, Dset dset)
         {
             InitializeComponent();
-            id1 = id; // Number of the borehole
+            projectId = id; // Number of the project
             Dset = dset;
             fieldtestData = data; // data of the borehole
         }
         /// <summary>
-        /// Adds one lab sample to LabSamples for borehole id1. The window stays open, so several
+        /// Adds one lab sample to LabSamples for project projectId. The window stays open, so several
         /// samples can be added in a row.
         /// </summary>
         private void add_Click(object sender, RoutedEventArgs e)
@@ -59,7 +59,7 @@ namespace Rallafen.Windows.Lab
             // A sample index must be unique within a borehole. The same index may exist under a
             // different ID. The comparison is exact and case-sensitive.
             int myCount = (from row in Dset.LabSamples.AsEnumerable()
-                           where (row.Sampleindex.ToString() == sampleindex && row.ID == id1)
+                           where (row.Sampleindex.ToString() == sampleindex && row.ID == projectId)
                            select new
                            {
                                Sampleindex1 = row.Sampleindex.ToString()
@@ -76,7 +76,7 @@ namespace Rallafen.Windows.Lab
 
             System.Data.DataRow newrow = Dset.LabSamples.NewRow();
 
-            newrow["ID"] = id1;
+            newrow["ID"] = projectId;
             newrow["Sampleindex"] = sampleindex;
             newrow["Fieldtest"] = fieldtesttype;
             newrow["Depthfrom"] = depthfrom1;

@@ -10,7 +10,7 @@ namespace Rallafen.Windows.Lab
     public partial class Editlabsample : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public System.Data.DataRowView bhsampleData;
         /// <summary>
         /// Edits an existing LabSamples row in place through its DataRowView.
@@ -18,7 +18,7 @@ namespace Rallafen.Windows.Lab
         public Editlabsample(int id, Dset dset, System.Data.DataRowView fieldrow)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             Dset = dset;
             bhsampleData = fieldrow;
         }
@@ -96,7 +96,7 @@ namespace Rallafen.Windows.Lab
             // The index must stay unique under this ID, as the add dialog checks; the sample being
             // edited does not count against itself.
             int myCount = (from row in Dset.LabSamples.AsEnumerable()
-                           where (row.Sampleindex.ToString() == sampleindex && row.ID == id1 && row != bhsampleData.Row)
+                           where (row.Sampleindex.ToString() == sampleindex && row.ID == projectId && row != bhsampleData.Row)
                            select row).Count();
             if (myCount > 0)
             {
@@ -110,7 +110,7 @@ namespace Rallafen.Windows.Lab
 
             // ID is rewritten with the value passed to the constructor. That can move the sample
             // to another borehole if the caller passes a different ID.
-            bhsampleData["ID"] = id1;
+            bhsampleData["ID"] = projectId;
             bhsampleData["Sampleindex"] = sampleindex;
             bhsampleData["Fieldtest"] = fieldtesttype;
             bhsampleData["Depthfrom"] = depthfrom1;

@@ -26,7 +26,7 @@ namespace Rallafen.Windows.Lab
         /// <summary>
         /// importversionID Compaction
         /// </summary>
-        public int id1;
+        public int projectId;
         //auswahl des veruschsdatensatzes
         public DataRowView comptestData;
       
@@ -38,7 +38,7 @@ namespace Rallafen.Windows.Lab
         public ImportCompaction(int id, DataRowView data, Dset dset)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             Dset = dset;
             comptestData = data;
 
@@ -278,7 +278,7 @@ namespace Rallafen.Windows.Lab
                 DataRow CompactiontestsDataRow = Dset.CompactionMeasure.NewRow();
                 // All rows from one import share the same ID, TestID and Sampleindex and differ
                 // only in the measured values.
-                CompactiontestsDataRow["ID"] = id1;
+                CompactiontestsDataRow["ID"] = projectId;
                 CompactiontestsDataRow["TestID"] = Testidindex;
                 CompactiontestsDataRow["Sampleindex"] = sampleindex;
                 CompactiontestsDataRow["MoldSoilW"] = CupNrTconv;

@@ -25,7 +25,7 @@ namespace Rallafen.Windows.Lab
         /// <summary>
         /// importversionID hydrometer
         /// </summary>
-        public int id1;
+        public int projectId;
         //auswahl des veruschsdatensatzes
         public DataRowView hydrotestData;
 
@@ -37,7 +37,7 @@ namespace Rallafen.Windows.Lab
         public ImportHydro(int id, DataRowView data, Dset dset)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             Dset = dset;
             hydrotestData = data;
         }
@@ -300,7 +300,7 @@ namespace Rallafen.Windows.Lab
                     DataRow LabParticleHydrometerDataRow = Dset.LabParticleHydrometer.NewRow();
                     // All rows from one import share the same ID, TestID and Sampleindex and
                     // differ only in the six measured values.
-                    LabParticleHydrometerDataRow["ID"] = id1;
+                    LabParticleHydrometerDataRow["ID"] = projectId;
                     LabParticleHydrometerDataRow["TestID"] = Testidindex;
                     LabParticleHydrometerDataRow["Sampleindex"] = sampleindex;
                     LabParticleHydrometerDataRow["Time"] = TimeTconv;

@@ -23,7 +23,7 @@ namespace Rallafen.Windows.Lab
     public partial class ImportHydro152h : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView hydrotestData;
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace Rallafen.Windows.Lab
         public ImportHydro152h(int id, DataRowView data, Dset dset)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             this.Dset = dset;
             hydrotestData = data;
         }
@@ -253,7 +253,7 @@ namespace Rallafen.Windows.Lab
                 // Each new row repeats the dialog's id and the test's TestID and Sampleindex; only
                 // the measurement values differ between rows.
                 DataRow row = Dset.LabParticleHydro152h.NewRow();
-                row["ID"] = id1;
+                row["ID"] = projectId;
                 row["TestID"] = testid1;
                 row["Sampleindex"] = IndexSample;
                 row["Time"] = Timetop;

@@ -23,7 +23,7 @@ namespace Rallafen.Windows.Lab
     public partial class ImportLiquidLimit : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView lltestData;
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace Rallafen.Windows.Lab
         public ImportLiquidLimit(int id, DataRowView data, Dset dset)
         {
             InitializeComponent();
-            id1 = id;
+            projectId = id;
             this.Dset = dset;
             lltestData = data;
         }
@@ -265,7 +265,7 @@ namespace Rallafen.Windows.Lab
                 // Each new row repeats the dialog's id and the test's TestID and Sampleindex. The
                 // blow count is stored under BlowOrPene.
                 DataRow row = Dset.ConsistencyLL.NewRow();
-                row["ID"] = id1;
+                row["ID"] = projectId;
                 row["TestID"] = testid1;
                 row["Sampleindex"] = IndexSample;
                 row["CupNr"] = CupNrtop;

@@ -18,7 +18,7 @@ namespace Rallafen.Windows.Lab
         /// rows after the dialog closes.
         /// </summary>
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView permchtestData;
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace Rallafen.Windows.Lab
         {
             InitializeComponent();
 
-            id1 = id;
+            projectId = id;
             Dset = dset;
             permchtestData = data;
         }
@@ -269,7 +269,7 @@ namespace Rallafen.Windows.Lab
                 int testid = (int)permchtestData["TestID"];
 
                 DataRow row = Dset.PermeabilityFH.NewRow();
-                row["ID"] = id1;
+                row["ID"] = projectId;
                 row["TestID"] = testid;
                 row["Sampleindex"] = Sampleindexn;
                 row["h1"] = h1d;

@@ -18,7 +18,7 @@ namespace Rallafen.Windows.Lab
         /// rows after the dialog closes.
         /// </summary>
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView pltestData;
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace Rallafen.Windows.Lab
         {
             InitializeComponent();
 
-            id1 = id;
+            projectId = id;
             Dset = dset;
             pltestData = data;
         }
@@ -238,7 +238,7 @@ namespace Rallafen.Windows.Lab
                 // There is no duplicate check, so importing the same range twice adds the rows
                 // twice.
                 DataRow row = Dset.ConsistencyPL.NewRow();
-                row["ID"] = id1;
+                row["ID"] = projectId;
                 row["TestID"] = testid;
                 row["Sampleindex"] = Sampleindexn;
                 row["CupNr"] = CupNrd;

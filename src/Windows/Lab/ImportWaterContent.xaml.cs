@@ -12,12 +12,12 @@ namespace Rallafen.Windows.Lab
     public partial class ImportWaterContent : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public System.Data.DataRowView wctestData;
         public ImportWaterContent(int id, System.Data.DataRowView data, Dset dset)
         {
             InitializeComponent();
-            this.id1 = id;
+            this.projectId = id;
             this.Dset = dset;
             this.wctestData = data;
         }
@@ -206,7 +206,7 @@ namespace Rallafen.Windows.Lab
                 int testid = (int)wctestData["TestID"];
                 System.Data.DataRow t1 = this.Dset.ConsistencyWaterC.NewRow();
                 {
-                    t1["ID"] = id1;
+                    t1["ID"] = projectId;
                     t1["TestID"] = testid;
                     t1["Sampleindex"] = samplename; ;
                     t1["CupNr"] = df;

@@ -12,12 +12,12 @@ namespace Rallafen.Windows.Lab
     public partial class ImportSieve : Window
     {
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public System.Data.DataRowView sievetestData;
         public ImportSieve(int id, System.Data.DataRowView data, Dset dset)
         {
             InitializeComponent();
-            this.id1 = id;
+            this.projectId = id;
             this.Dset = dset;
             this.sievetestData = data;
         }
@@ -185,7 +185,7 @@ namespace Rallafen.Windows.Lab
                 int testid = (int)sievetestData["TestID"];
                 System.Data.DataRow t1 = this.Dset.LabParticleSieves.NewRow();
                 {
-                    t1["ID"] = id1;
+                    t1["ID"] = projectId;
                     t1["TestID"] = testid;
                     t1["Sampleindex"] = samplename; ;
                     t1["SieveO"] = df;

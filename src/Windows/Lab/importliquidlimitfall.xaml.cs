@@ -20,7 +20,7 @@ namespace Rallafen.Windows.Lab
         /// added to its tables directly.
         /// </summary>
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView lltestData;
         /// <summary>
         /// The ID and the row view of the liquid limit test are stored so that each imported row
@@ -30,7 +30,7 @@ namespace Rallafen.Windows.Lab
         {
             this.InitializeComponent();
 
-            this.id1 = id;
+            this.projectId = id;
             Dset = dset;
             this.lltestData = data;
         }
@@ -266,7 +266,7 @@ namespace Rallafen.Windows.Lab
 
                 DataRow dr = Dset.ConsistencyLLFall.NewRow();
 
-                dr["ID"] = id1;
+                dr["ID"] = projectId;
                 dr["TestID"] = TestID;
                 dr["Sampleindex"] = sampleindex;
                 dr["CupNr"] = cupnr1;

@@ -20,13 +20,13 @@ namespace Rallafen.Windows.Lab
         /// added to its tables directly.
         /// </summary>
         public Dset Dset;
-        public int id1;
+        public int projectId;
         public DataRowView permchtestData;
         public ImportPermeabilityCH(int id, DataRowView data, Dset dset)
         {
             this.InitializeComponent();
 
-            this.id1 = id;
+            this.projectId = id;
             Dset = dset;
             this.permchtestData = data;
         }
@@ -246,7 +246,7 @@ namespace Rallafen.Windows.Lab
 
                 DataRow dr = Dset.PermeabilityCH.NewRow();
 
-                dr["ID"] = id1;
+                dr["ID"] = projectId;
                 dr["TestID"] = TestID;
                 dr["Sampleindex"] = sampleindex;
                 dr["h"] = H1;
