@@ -202,12 +202,12 @@ namespace Rallafen
                 System.Windows.MessageBox.Show("Please enter at least one soil layer");
                 return;
             }
-            string Nc = Nccombo.Text.ToString();
-            string Nq = Nqcombo.Text.ToString();
-            string Ngamma = ngammacombo.Text.ToString();
-            string shape = shapecombo.Text.ToString();
-            string depth = depthcombo.Text.ToString();
-            string inc = Inccombo.Text.ToString();
+            string Nc = Nccombo.Text;
+            string Nq = Nqcombo.Text;
+            string Ngamma = ngammacombo.Text;
+            string shape = shapecombo.Text;
+            string depth = depthcombo.Text;
+            string inc = Inccombo.Text;
             if (Nc == "")
             {
                 System.Windows.MessageBox.Show("Please select Nc method");
@@ -477,8 +477,8 @@ namespace Rallafen
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
-            double consta = Convert.ToDouble(consa.Text.ToString());
-            double rigidity = Convert.ToDouble(Ir.Text.ToString());
+            double consta = Convert.ToDouble(consa.Text);
+            double rigidity = Convert.ToDouble(Ir.Text);
             // The first item of rigidorflexiblecombo forces Ir to 1 in the title, whatever was
             // typed in the Ir box.
             if (rigidorflexiblecombo.SelectedIndex == 0)

@@ -28,20 +28,20 @@ namespace Rallafen
             Dset.info.AcceptChanges();
             Dset.layers.AcceptChanges();
 
-            if (Convert.ToDouble(finecB.Text.ToString()) == 0)
+            if (Convert.ToDouble(finecB.Text) == 0)
             {
                 MessageBox.Show("B must be greater than 0");
                 return;
             }
 
-            if (Convert.ToDouble(finecL.Text.ToString()) == 0)
+            if (Convert.ToDouble(finecL.Text) == 0)
             {
                 MessageBox.Show("L must be greater than 0");
                 return;
             }
             // Later code assumes B is the shorter side. The B/L ratios below are then at most 1,
             // and the eccentric cases pick B' as the smaller effective side.
-            if (Convert.ToDouble(finecB.Text.ToString()) > Convert.ToDouble(finecL.Text.ToString()))
+            if (Convert.ToDouble(finecB.Text) > Convert.ToDouble(finecL.Text))
             {
                 MessageBox.Show("L must be greater or equal to B");
                 return;
@@ -50,18 +50,18 @@ namespace Rallafen
 
             // The eccentricity is limited to B/6 so the resultant stays in the middle third of the
             // footing. Example: B = 2 m allows at most 0.33 m, which the tooltip then shows.
-            if (6 * Convert.ToDouble(eccb.Text.ToString()) > Convert.ToDouble(finecB.Text.ToString()))
+            if (6 * Convert.ToDouble(eccb.Text) > Convert.ToDouble(finecB.Text))
             {
                 MessageBox.Show("B direction eccentricity exceeds allowed value");
-                eccb.ToolTip = "Maximum = " + (Convert.ToDouble(finecB.Text.ToString()) / 6).ToString("0.00") + " (m)";
+                eccb.ToolTip = "Maximum = " + (Convert.ToDouble(finecB.Text) / 6).ToString("0.00") + " (m)";
                 return;
             }
 
-            if (6 * Convert.ToDouble(eccl.Text.ToString()) > Convert.ToDouble(finecL.Text.ToString()))
+            if (6 * Convert.ToDouble(eccl.Text) > Convert.ToDouble(finecL.Text))
             {
 
                 MessageBox.Show("L direction eccentricity exceeds allowed value");
-                eccl.ToolTip = "Maximum = " + (Convert.ToDouble(finecL.Text.ToString()) / 6).ToString("0.00") + " (m)";
+                eccl.ToolTip = "Maximum = " + (Convert.ToDouble(finecL.Text) / 6).ToString("0.00") + " (m)";
                 return;
             }
             if (Dset.layers.Rows.Count == 0)
@@ -71,12 +71,12 @@ namespace Rallafen
             }
 
 
-            string ncmethod = Nccombo.Text.ToString();
-            string nqq = Nqcombo.Text.ToString();
-            string ngammamethod = ngammacombo.Text.ToString();
-            string shape = shapecombo.Text.ToString();
-            string depth = depthcombo.Text.ToString();
-            string inclination = Inccombo.Text.ToString();
+            string ncmethod = Nccombo.Text;
+            string nqq = Nqcombo.Text;
+            string ngammamethod = ngammacombo.Text;
+            string shape = shapecombo.Text;
+            string depth = depthcombo.Text;
+            string inclination = Inccombo.Text;
 
             if (ncmethod == "")
             {
@@ -165,41 +165,41 @@ namespace Rallafen
             bool ignoreelastic = (bool)ignoreelasticcheckbox.IsChecked;
             bool threedimension = (bool)scpthreedimensionbool.IsChecked;
             bool secondaryconsbool = (bool)this.secondaryconsbool.IsChecked;
-            double L = Convert.ToDouble(finecL.Text.ToString());
-            double B = Convert.ToDouble(finecB.Text.ToString());
+            double L = Convert.ToDouble(finecL.Text);
+            double B = Convert.ToDouble(finecB.Text);
             double thewaterdepth = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
-            double qsmax = Convert.ToDouble(verticalload.Text.ToString());
-            double ecc_b = Convert.ToDouble(eccb.Text.ToString());
-            double ecc_l = Convert.ToDouble(eccl.Text.ToString());
-            double inc = Convert.ToDouble(this.inc.Text.ToString());
+            double qsmax = Convert.ToDouble(verticalload.Text);
+            double ecc_b = Convert.ToDouble(eccb.Text);
+            double ecc_l = Convert.ToDouble(eccl.Text);
+            double inc = Convert.ToDouble(this.inc.Text);
             double thewateraboveground = Convert.ToDouble(Dset.info.Rows[0]["dw"].ToString());
             double fs = Convert.ToDouble(Dset.info.Rows[0]["fs"].ToString());
-            double a = Convert.ToDouble(consa.Text.ToString());
-            double ir = double.Parse(Ir.Text.ToString());
+            double a = Convert.ToDouble(consa.Text);
+            double ir = double.Parse(Ir.Text);
             // Index 0 is the flexible option, so Ir is forced to 1 and the typed rigidity factor
             // is ignored.
             if (rigidorflexiblecombo.SelectedIndex == 0)
             {
                 ir = 1;
             }
-            double totalallowedsettle = double.Parse(allS.Text.ToString());
-            double janbuEs = double.Parse(this.janbuEs.Text.ToString());
-            double poissonratio = double.Parse(elastictheorynou.Text.ToString());
-            double time = double.Parse(shmerttime.Text.ToString());
-            double cacons = double.Parse(sconsCa.Text.ToString());
-            double tt1 = double.Parse(sconst1.Text.ToString());
-            double tt2 = double.Parse(sconst2.Text.ToString());
+            double totalallowedsettle = double.Parse(allS.Text);
+            double janbuEs = double.Parse(this.janbuEs.Text);
+            double poissonratio = double.Parse(elastictheorynou.Text);
+            double time = double.Parse(shmerttime.Text);
+            double cacons = double.Parse(sconsCa.Text);
+            double tt1 = double.Parse(sconst1.Text);
+            double tt2 = double.Parse(sconst2.Text);
             string effectivedepthmethod = "";
 
             // The stratum rule is stored only as display text for the report table. The depth
             // actually used comes from stratumdepthmeter.
             if (settlestratummethod.SelectedIndex == 0)
             {
-                effectivedepthmethod = "B *" + stratumtimeb.Text.ToString();
+                effectivedepthmethod = "B *" + stratumtimeb.Text;
             }
             else if (settlestratummethod.SelectedIndex == 1)
             {
-                effectivedepthmethod = stratumdepth.Text.ToString();
+                effectivedepthmethod = stratumdepth.Text;
             }
 
 
@@ -210,7 +210,7 @@ namespace Rallafen
             }
             else if (rigidorflexiblecombo.SelectedIndex == 1)
             {
-                rigidOrflexible = "Rigid (Ir = " + Ir.Text.ToString() + ")";
+                rigidOrflexible = "Rigid (Ir = " + Ir.Text + ")";
             }
             // H is needed only for the depth check in automatic mode.
             var H = 0d;
@@ -447,15 +447,15 @@ namespace Rallafen
 
             if (elasticmethod.SelectedIndex == 0)
             {
-                simplepar(5, 0, 11, false, "Elastic Settlement Method: Janbu et al. (Es(kPa) = " + this.janbuEs.Text.ToString() + ")", section, document);
+                simplepar(5, 0, 11, false, "Elastic Settlement Method: Janbu et al. (Es(kPa) = " + this.janbuEs.Text + ")", section, document);
             }
             else if (elasticmethod.SelectedIndex == 1)
             {
-                simplepar(5, 0, 11, false, "Elastic Settlement Method: Theory of Elasticity (Poisson Ratio = " + elastictheorynou.Text.ToString() + ")", section, document);
+                simplepar(5, 0, 11, false, "Elastic Settlement Method: Theory of Elasticity (Poisson Ratio = " + elastictheorynou.Text + ")", section, document);
             }
             else if (elasticmethod.SelectedIndex == 2)
             {
-                simplepar(5, 0, 11, false, "Elastic Settlement Method: Schmertmann et al.(1978) (Time(years) = " + shmerttime.Text.ToString() + ")", section, document);
+                simplepar(5, 0, 11, false, "Elastic Settlement Method: Schmertmann et al.(1978) (Time(years) = " + shmerttime.Text + ")", section, document);
             }
 
             if (scpstressmethod.SelectedIndex == 0)

@@ -58,9 +58,9 @@ namespace Rallafen
         {
             if (settlestratummethod.SelectedIndex == 1)
             {
-                return Convert.ToDouble(stratumdepth.Text.ToString());
+                return Convert.ToDouble(stratumdepth.Text);
             }
-            return B * Convert.ToDouble(stratumtimeb.Text.ToString());
+            return B * Convert.ToDouble(stratumtimeb.Text);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace Rallafen
         {
             double Df = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
             double H = stratumdepthmeter(q0, B, L);
-            double Es = Convert.ToDouble(janbuEs.Text.ToString());
+            double Es = Convert.ToDouble(janbuEs.Text);
             // μ0 against Df/B.
             double[] dfb = { 0, 0.5, 1, 2, 4, 6, 8, 10, 15, 20 };
             double[] mu0 = { 1.0, 0.96, 0.93, 0.90, 0.87, 0.85, 0.84, 0.82, 0.80, 0.78 };
@@ -102,7 +102,7 @@ namespace Rallafen
         public List<double> theoryelasticity(double q0, double B, double L)
         {
             double Df = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
-            double mu = Convert.ToDouble(elastictheorynou.Text.ToString());
+            double mu = Convert.ToDouble(elastictheorynou.Text);
             double H = stratumdepthmeter(q0, B, L);
             double Es = Df > 0 ? (AverageEs(H + Df) * (H + Df) - AverageEs(Df) * Df) / H : AverageEs(H);
 
@@ -163,7 +163,7 @@ namespace Rallafen
             double net = Math.Max(q0 - q, 0);
             // Schmertmann's embedment factor is not taken below 0.5.
             double C1 = net > 0 ? Math.Max(0.5, 1 - 0.5 * (q / net)) : 0.5;
-            double C2 = 1 + 0.2 * Math.Log10(Convert.ToDouble(shmerttime.Text.ToString()) / 0.1);
+            double C2 = 1 + 0.2 * Math.Log10(Convert.ToDouble(shmerttime.Text) / 0.1);
             double sum = 0;
             foreach (DataRow dr in shmertmanntable(q0, B, L).Rows)
             {
@@ -332,8 +332,8 @@ namespace Rallafen
                 {
                     deltae = cc * Math.Log10((s0 + ds) / s0);
                     ep = e0 - deltae;
-                    caprime = Convert.ToDouble(sconsCa.Text.ToString()) / (1 + ep);
-                    scs = caprime * hc * Math.Log10(Convert.ToDouble(sconst2.Text.ToString()) / Convert.ToDouble(sconst1.Text.ToString())) * 1000;
+                    caprime = Convert.ToDouble(sconsCa.Text) / (1 + ep);
+                    scs = caprime * hc * Math.Log10(Convert.ToDouble(sconst2.Text) / Convert.ToDouble(sconst1.Text)) * 1000;
                 }
                 dt.Rows.Add(scp, scs, depth, hc, beq, kcir, ocr, ds, pc, cc, cs, s0, e0, ep, deltae, caprime, calcmethod, threedimension, errors);
             }

@@ -18,12 +18,12 @@ namespace Rallafen
             Dset.layers.AcceptChanges();
             List<double> result = new List<double>();
             double strshallowqt = 0, Sqtlvl = 0, qallow = 0, ScpQ = 0, kowq = 0, ScsQ = 0, NetQu = 0;
-            string NcV = Nccombo.Text.ToString();
-            string NqV = Nqcombo.Text.ToString();
-            string NgammaV = ngammacombo.Text.ToString();
-            string ShapeV = shapecombo.Text.ToString();
-            string DepthV = depthcombo.Text.ToString();
-            string InclV = Inccombo.Text.ToString();
+            string NcV = Nccombo.Text;
+            string NqV = Nqcombo.Text;
+            string NgammaV = ngammacombo.Text;
+            string ShapeV = shapecombo.Text;
+            string DepthV = depthcombo.Text;
+            string InclV = Inccombo.Text;
             // The selections are stored in the info row first. The factor names compared below are
             // then read back from that row.
             Dset.info.Rows[0]["nc"] = NcV;
@@ -46,23 +46,23 @@ namespace Rallafen
             bool kowsearchq = (bool)scpthreedimensionbool.IsChecked;
             bool SecondaryQ = (bool)secondaryconsbool.IsChecked;
             double df0calc = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
-            double verticalal = Convert.ToDouble(verticalload.Text.ToString());
+            double verticalal = Convert.ToDouble(verticalload.Text);
             // Eccentricity is entered as a percentage of the side. For example, 10 % of B = 2
             // gives 0.2, and the effective width is then 2 - 2 × 0.2 = 1.6.
-            double eccb = Convert.ToDouble(eccbgraph.Text.ToString()) * B / 100;
-            double eccl = Convert.ToDouble(ecclgraph.Text.ToString()) * L / 100;
-            double inc = Convert.ToDouble(incgraph.Text.ToString());
+            double eccb = Convert.ToDouble(eccbgraph.Text) * B / 100;
+            double eccl = Convert.ToDouble(ecclgraph.Text) * L / 100;
+            double inc = Convert.ToDouble(incgraph.Text);
             double dw = Convert.ToDouble(Dset.info.Rows[0]["dw"].ToString());
             double fs = Convert.ToDouble(Dset.info.Rows[0]["fs"].ToString());
-            double consaa = Convert.ToDouble(consa.Text.ToString());
-            double irr = Convert.ToDouble(Ir.Text.ToString());
+            double consaa = Convert.ToDouble(consa.Text);
+            double irr = Convert.ToDouble(Ir.Text);
             // Index 0 of the rigid/flexible choice forces the factor to 1, whatever is typed in
             // Ir.
             if (rigidorflexiblecombo.SelectedIndex == 0)
             {
                 irr = 1;
             }
-            double allsett = Convert.ToDouble(allS.Text.ToString());
+            double allsett = Convert.ToDouble(allS.Text);
             if (autoparamcheckbox.IsChecked == true)
             {
                 double altcalc = Convert.ToDouble(Dset.info.Rows[0]["totallayersthickness"].ToString());
