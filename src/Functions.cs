@@ -21,7 +21,7 @@ namespace Rallafen
         /// <summary>
         /// Reads the recent list, one entry per line. A missing file gives an empty list.
         /// </summary>
-        public static RecentSave SetRcentfromFile(string path)
+        public static RecentSave LoadRecentFromFile(string path)
         {
             RecentSave recent = new RecentSave();
             recent.Path = path;

@@ -73,7 +73,7 @@ namespace Rallafen
                 Directory.CreateDirectory((AppContext.BaseDirectory));
             }
             // Recent.txt sits beside the executable, in the application's base folder.
-            RecentSave =  Functions.SetRcentfromFile(AppContext.BaseDirectory+"\\Recent.txt");
+            RecentSave =  Functions.LoadRecentFromFile(AppContext.BaseDirectory+"\\Recent.txt");
             recentlist.ItemsSource = RecentSave.Recent;
             fillsoils();
             // Protecting Trial Programme from modifying needed Files
@@ -137,7 +137,7 @@ namespace Rallafen
             TablerowDel(fieldteststable);
         }
 
-        private void BHCBEarringbutton_Click(object sender, RoutedEventArgs e)
+        private void cptbearing_Click(object sender, RoutedEventArgs e)
         {
             OpenOnSelected(cpttestlist, "Please select a field test", (id, ft) => new Windows.CPT.CPTBearingCap(InterpretedCPT(ft), id, ft, Dset));
         }
@@ -156,35 +156,35 @@ namespace Rallafen
         }
         private void dcpmomentmenuitem_Click(object sender, RoutedEventArgs e)
         {
-            btnSelectFolder_Click(DCPMomentchart, "DCPMomentFolder", "December", "MomentDCP");
+            SaveChartImage(DCPMomentchart, "DCPMomentFolder", "December", "MomentDCP");
         }
 
         private void dcpnmenuitem_Click(object sender, RoutedEventArgs e)
         {
-            btnSelectFolder_Click(DCPNchart, "DCPNFolder", "January", "nDCP");
+            SaveChartImage(DCPNchart, "DCPNFolder", "January", "nDCP");
         }
 
-        private void correctionfactorschartprintmenu_Click(object sender, RoutedEventArgs e)
+        private void correctionfactorsmenuitem_Click(object sender, RoutedEventArgs e)
         {
-            btnSelectFolder_Click(correctionfactorschart, "Holations", "February", "SPTcorrectionfactors");
+            SaveChartImage(correctionfactorschart, "Holations", "February", "SPTcorrectionfactors");
         }
 
         private void u2menuitem_Click(object sender, RoutedEventArgs e)
         {
-            btnSelectFolder_Click(u2chart, "U2cptFolder", "February", "u2cpt");
+            SaveChartImage(u2chart, "U2cptFolder", "February", "u2cpt");
         }
 
         private void fsmenuitem_Click(object sender, RoutedEventArgs e)
         {
-            btnSelectFolder_Click(fschart, "Fscptfolder", "February", "fscpt");
+            SaveChartImage(fschart, "Fscptfolder", "February", "fscpt");
         }
 
         private void qcmenuitem_Click(object sender, RoutedEventArgs e)
         {
-            btnSelectFolder_Click(qcchart, "Qcfolder", "February", "qccpt");
+            SaveChartImage(qcchart, "Qcfolder", "February", "qccpt");
         }
 
-        void btnSelectFolder_Click(SfChart chart, string folderKey, string month, string fileName)
+        void SaveChartImage(SfChart chart, string folderKey, string month, string fileName)
         {
             SaveFileDialog dlg = new SaveFileDialog() { Filter = "PNG image|*.png", FileName = fileName };
             if (dlg.ShowDialog() != true) return;
@@ -273,7 +273,7 @@ namespace Rallafen
 
         }
 
-        private void delproject_Click(object sender, RoutedEventArgs e)
+        private void dellogo_Click(object sender, RoutedEventArgs e)
         {
             if (File.Exists(Directory.GetCurrentDirectory() + "\\Resources\\ProjectLogo.png"))
             {

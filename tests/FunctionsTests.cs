@@ -13,13 +13,13 @@ namespace Rallafen.Tests
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             try
             {
-                RecentSave recent = Functions.SetRcentfromFile(path);
+                RecentSave recent = Functions.LoadRecentFromFile(path);
                 Functions.ProjectInfoWrite("Org", "Client", "Dam", "1", "Here", recent);
                 Functions.ProjectInfoWrite("Org", "Client", "Bridge", "2", "There", recent);
                 Functions.ProjectInfoWrite("Org", "Client", "Dam", "1", "Here", recent);
 
                 Assert.Equal(new[] { "Dam", "Bridge" }, recent.Recent);
-                Assert.Equal(new[] { "Dam", "Bridge" }, Functions.SetRcentfromFile(path).Recent);
+                Assert.Equal(new[] { "Dam", "Bridge" }, Functions.LoadRecentFromFile(path).Recent);
             }
             finally
             {
