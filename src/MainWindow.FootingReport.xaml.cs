@@ -185,7 +185,7 @@ namespace Rallafen
             double totalallowedsettle = double.Parse(allS.Text);
             double janbuEs = double.Parse(this.janbuEs.Text);
             double poissonratio = double.Parse(elastictheorynou.Text);
-            double time = double.Parse(shmerttime.Text);
+            double time = double.Parse(schmerttime.Text);
             double cacons = double.Parse(sconsCa.Text);
             double tt1 = double.Parse(sconst1.Text);
             double tt2 = double.Parse(sconst2.Text);
@@ -455,7 +455,7 @@ namespace Rallafen
             }
             else if (elasticmethod.SelectedIndex == 2)
             {
-                simplepar(5, 0, 11, false, "Elastic Settlement Method: Schmertmann et al.(1978) (Time(years) = " + shmerttime.Text + ")", section, document);
+                simplepar(5, 0, 11, false, "Elastic Settlement Method: Schmertmann et al.(1978) (Time(years) = " + schmerttime.Text + ")", section, document);
             }
 
             if (scpstressmethod.SelectedIndex == 0)
@@ -1595,19 +1595,19 @@ namespace Rallafen
                 }
                 else if (elasticmethod.SelectedIndex == 2)
                 {
-                    // shmertmann is re-run for every field read below, so each read recomputes the
+                    // schmertmann is re-run for every field read below, so each read recomputes the
                     // whole table. The values stay consistent only while q0, B and L are
                     // unchanged.
-                    double SmaxN = (double)shmertmann(q0, B, L).Rows[0]["Se"];
+                    double SmaxN = (double)schmertmann(q0, B, L).Rows[0]["Se"];
                     SmaxElastic = SmaxN;
-                    double c1 = (double)shmertmann(q0, B, L).Rows[0]["C1"];
-                    double c2 = (double)shmertmann(q0, B, L).Rows[0]["C2"];
-                    double iz0 = (double)shmertmann(q0, B, L).Rows[0]["Iz0"];
-                    double izm = (double)shmertmann(q0, B, L).Rows[0]["Izm"];
-                    double z1 = (double)shmertmann(q0, B, L).Rows[0]["z1"];
-                    double z2 = (double)shmertmann(q0, B, L).Rows[0]["z2"];
-                    double q1 = (double)shmertmann(q0, B, L).Rows[0]["q"];
-                    double qz1 = (double)shmertmann(q0, B, L).Rows[0]["qz1"];
+                    double c1 = (double)schmertmann(q0, B, L).Rows[0]["C1"];
+                    double c2 = (double)schmertmann(q0, B, L).Rows[0]["C2"];
+                    double iz0 = (double)schmertmann(q0, B, L).Rows[0]["Iz0"];
+                    double izm = (double)schmertmann(q0, B, L).Rows[0]["Izm"];
+                    double z1 = (double)schmertmann(q0, B, L).Rows[0]["z1"];
+                    double z2 = (double)schmertmann(q0, B, L).Rows[0]["z2"];
+                    double q1 = (double)schmertmann(q0, B, L).Rows[0]["q"];
+                    double qz1 = (double)schmertmann(q0, B, L).Rows[0]["qz1"];
                     simplepar(5, 5, 11, true, "Elastic Settlement of Shallow Foundation using strain influence factor proposed by Schmertmann et al. (1978):", section2, document);
                     imagepar("resources/shmertmann.JPG", 250, 400, section2, document);
                     simplepar(5, 5, 11, false, "using relations suggested by Salgado (2008) for interpolation of Iz at z = 0, z1, and z2 for rectangular foundations:", section2, document);
@@ -1625,7 +1625,7 @@ namespace Rallafen
                     izzz.Columns.Add("Iz at middle of layer");
                     izzz.Columns.Add("(Iz/Es)*Δz (m^3/kN)");
                     int layerrrrrr = 0;
-                    foreach (System.Data.DataRow dddr in shmertmanntable(q0, B, L).Rows)
+                    foreach (System.Data.DataRow dddr in schmertmanntable(q0, B, L).Rows)
                     {
                         // Rows with a non-empty Error are left out of the printed table, and the
                         // numbering counts only the rows that are shown.
@@ -1859,16 +1859,16 @@ namespace Rallafen
                     }
                     else if (elasticmethod.SelectedIndex == 2)
                     {
-                        double SmaxN = (double)shmertmann(q0, B, L).Rows[0]["Se"];
+                        double SmaxN = (double)schmertmann(q0, B, L).Rows[0]["Se"];
                         SmaxElastic = SmaxN;
-                        double c1 = (double)shmertmann(q0, B, L).Rows[0]["C1"];
-                        double c2 = (double)shmertmann(q0, B, L).Rows[0]["C2"];
-                        double iz0 = (double)shmertmann(q0, B, L).Rows[0]["Iz0"];
-                        double izm = (double)shmertmann(q0, B, L).Rows[0]["Izm"];
-                        double z1 = (double)shmertmann(q0, B, L).Rows[0]["z1"];
-                        double z2 = (double)shmertmann(q0, B, L).Rows[0]["z2"];
-                        double q1 = (double)shmertmann(q0, B, L).Rows[0]["q"];
-                        double qz1 = (double)shmertmann(q0, B, L).Rows[0]["qz1"];
+                        double c1 = (double)schmertmann(q0, B, L).Rows[0]["C1"];
+                        double c2 = (double)schmertmann(q0, B, L).Rows[0]["C2"];
+                        double iz0 = (double)schmertmann(q0, B, L).Rows[0]["Iz0"];
+                        double izm = (double)schmertmann(q0, B, L).Rows[0]["Izm"];
+                        double z1 = (double)schmertmann(q0, B, L).Rows[0]["z1"];
+                        double z2 = (double)schmertmann(q0, B, L).Rows[0]["z2"];
+                        double q1 = (double)schmertmann(q0, B, L).Rows[0]["q"];
+                        double qz1 = (double)schmertmann(q0, B, L).Rows[0]["qz1"];
                         simplepar(5, 5, 11, true, "Elastic Settlement of Shallow Foundation using strain influence factor proposed by Schmertmann et al. (1978):", section2, document);
                         imagepar("resources/shmertmann.JPG", 250, 400, section2, document);
                         simplepar(5, 5, 11, false, "using relations suggested by Salgado (2008) for interpolation of Iz at z = 0, z1, and z2 for rectangular foundations:", section2, document);
@@ -1886,7 +1886,7 @@ namespace Rallafen
                         izzz.Columns.Add("Iz at middle of layer");
                         izzz.Columns.Add("(Iz/Es)*Δz (m^3/kN)");
                         int layerrrrrr = 0;
-                        foreach (System.Data.DataRow dddr in shmertmanntable(q0, B, L).Rows)
+                        foreach (System.Data.DataRow dddr in schmertmanntable(q0, B, L).Rows)
                         {
                             if (dddr["Error"].ToString() == "")
                             {

@@ -156,16 +156,16 @@ namespace Rallafen
         /// base for rectangles: Se = C1·C2·(q0 − q)·Σ(Iz/Es)Δz. Rows[0]: Se (mm), z1, z2 (m below the
         /// base), C1, C2, Iz0, Izm, q (effective stress at the base), qz1 (at z1 below it).
         /// </summary>
-        public DataTable shmertmann(double q0, double B, double L)
+        public DataTable schmertmann(double q0, double B, double L)
         {
-            double[] p = shmertmannprofile(q0, B, L);
+            double[] p = schmertmannprofile(q0, B, L);
             double q = p[4];
             double net = Math.Max(q0 - q, 0);
             // Schmertmann's embedment factor is not taken below 0.5.
             double C1 = net > 0 ? Math.Max(0.5, 1 - 0.5 * (q / net)) : 0.5;
-            double C2 = 1 + 0.2 * Math.Log10(Convert.ToDouble(shmerttime.Text) / 0.1);
+            double C2 = 1 + 0.2 * Math.Log10(Convert.ToDouble(schmerttime.Text) / 0.1);
             double sum = 0;
-            foreach (DataRow dr in shmertmanntable(q0, B, L).Rows)
+            foreach (DataRow dr in schmertmanntable(q0, B, L).Rows)
             {
                 if (dr["Error"].ToString() == "")
                 {
@@ -187,10 +187,10 @@ namespace Rallafen
         /// taken to go on below the stack. Rows outside the zone carry an Error text; inside it a
         /// sublayer counts as Iz·Δz/Es, so an Es of 0 gives an infinite settlement, as in janbu.
         /// </summary>
-        public DataTable shmertmanntable(double q0, double B, double L)
+        public DataTable schmertmanntable(double q0, double B, double L)
         {
             double Df = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
-            double[] p = shmertmannprofile(q0, B, L);
+            double[] p = schmertmannprofile(q0, B, L);
             double z1 = p[0], z2 = p[1], iz0 = p[2], izm = p[3];
             DataTable dt = new DataTable();
             dt.Columns.Add("Error", typeof(string));
@@ -396,9 +396,9 @@ namespace Rallafen
         }
 
         /// <summary>
-        /// z1, z2, Iz at the base, Izm, q and qz1 of the Schmertmann profile (see shmertmann).
+        /// z1, z2, Iz at the base, Izm, q and qz1 of the Schmertmann profile (see schmertmann).
         /// </summary>
-        double[] shmertmannprofile(double q0, double B, double L)
+        double[] schmertmannprofile(double q0, double B, double L)
         {
             double Df = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
             double z1 = Math.Min(0.5 * B + 0.0555 * (L - B), B);

@@ -661,7 +661,7 @@ namespace Rallafen
                     else if (elasticmethod.SelectedIndex == 2)
                     {
                         double totc = (double)Dset.info[0]["totallayersthickness"];
-                        double z1c = (double)shmertmann(bc, B, L).Rows[0]["z1"];
+                        double z1c = (double)schmertmann(bc, B, L).Rows[0]["z1"];
                         if (totc < (z1c + df0calc))
                         {
                             shmerterr = true;
@@ -675,7 +675,7 @@ namespace Rallafen
                             result.Add(0);
                             return result;
                         }
-                        elastq = (double)shmertmann(bc, B, L).Rows[0]["Se"];
+                        elastq = (double)schmertmann(bc, B, L).Rows[0]["Se"];
                     }
                     // Eccentricities are passed back as percentages of B and L, the form in which
                     // they were entered.
@@ -723,7 +723,7 @@ namespace Rallafen
                         else if (elasticmethod.SelectedIndex == 2)
                         {
                             double totc = (double)Dset.info[0]["totallayersthickness"];
-                            double z1c = (double)shmertmann(bc, B, L).Rows[0]["z1"];
+                            double z1c = (double)schmertmann(bc, B, L).Rows[0]["z1"];
                             if (totc < (z1c + df0calc))
                             {
                                 shmerterr = true;
@@ -737,7 +737,7 @@ namespace Rallafen
                                 result.Add(0);
                                 return result;
                             }
-                            elastq = (double)shmertmann(bc, B, L).Rows[0]["Se"];
+                            elastq = (double)schmertmann(bc, B, L).Rows[0]["Se"];
                         }
                     }
                     else
@@ -802,7 +802,7 @@ namespace Rallafen
                     else if (elasticmethod.SelectedIndex == 2)
                     {
                         double totc = (double)Dset.info[0]["totallayersthickness"];
-                        double z1c = (double)shmertmann(bc, B, L).Rows[0]["z1"];
+                        double z1c = (double)schmertmann(bc, B, L).Rows[0]["z1"];
                         if (totc < (z1c + df0calc))
                         {
                             shmerterr = true;
@@ -816,7 +816,7 @@ namespace Rallafen
                             result.Add(0);
                             return result;
                         }
-                        elastqr = (double)shmertmann(bc, B, L).Rows[0]["Se"];
+                        elastqr = (double)schmertmann(bc, B, L).Rows[0]["Se"];
                     }
                     DataTable kow1 = Sc(bc, B, L, (eccb / B) * 100, (eccl / L) * 100);
                     foreach (DataRow row in kow1.Rows)
@@ -857,7 +857,7 @@ namespace Rallafen
                         else if (elasticmethod.SelectedIndex == 2)
                         {
                             double totc = (double)Dset.info[0]["totallayersthickness"];
-                            double z1c = (double)shmertmann(bc, B, L).Rows[0]["z1"];
+                            double z1c = (double)schmertmann(bc, B, L).Rows[0]["z1"];
                             if (totc < (z1c + df0calc))
                             {
                                 shmerterr = true;
@@ -871,7 +871,7 @@ namespace Rallafen
                                 result.Add(0);
                                 return result;
                             }
-                            elastqr = (double)shmertmann(bc, B, L).Rows[0]["Se"];
+                            elastqr = (double)schmertmann(bc, B, L).Rows[0]["Se"];
                         }
                     }
                     else
@@ -911,7 +911,7 @@ namespace Rallafen
                         else if (elasticmethod.SelectedIndex == 2)
                         {
                             double totc = (double)Dset.info[0]["totallayersthickness"];
-                            double z1c = (double)shmertmann(bc - 0.5, B, L).Rows[0]["z1"];
+                            double z1c = (double)schmertmann(bc - 0.5, B, L).Rows[0]["z1"];
                             if (totc < (z1c + df0calc))
                             {
                                 shmerterr = true;
@@ -925,7 +925,7 @@ namespace Rallafen
                                 result.Add(0);
                                 return result;
                             }
-                            ScpQ = (double)shmertmann(bc - 0.5, B, L).Rows[0]["Se"];
+                            ScpQ = (double)schmertmann(bc - 0.5, B, L).Rows[0]["Se"];
                         }
                         DataTable kow1 = Sc(bc - 0.5, B, L, (eccb / B) * 100, (eccl / L) * 100);
                         foreach (DataRow row in kow1.Rows)
@@ -969,7 +969,7 @@ namespace Rallafen
                             else if (elasticmethod.SelectedIndex == 2)
                             {
                                 double totc = (double)Dset.info[0]["totallayersthickness"];
-                                double z1c = (double)shmertmann(bc - 0.5, B, L).Rows[0]["z1"];
+                                double z1c = (double)schmertmann(bc - 0.5, B, L).Rows[0]["z1"];
                                 if (totc < (z1c + df0calc))
                                 {
                                     shmerterr = true;
@@ -983,7 +983,7 @@ namespace Rallafen
                                     result.Add(0);
                                     return result;
                                 }
-                                ScpQ = (double)shmertmann(bc - 0.5, B, L).Rows[0]["Se"];
+                                ScpQ = (double)schmertmann(bc - 0.5, B, L).Rows[0]["Se"];
                             }
                         }
                         else
@@ -1028,7 +1028,7 @@ namespace Rallafen
                     else if (elasticmethod.SelectedIndex == 2)
                     {
                         double totc = (double)Dset.info[0]["totallayersthickness"];
-                        double z1c = (double)shmertmann(qallow, B, L).Rows[0]["z1"];
+                        double z1c = (double)schmertmann(qallow, B, L).Rows[0]["z1"];
                         if (totc < (z1c + df0calc))
                         {
                             shmerterr = true;
@@ -1042,7 +1042,7 @@ namespace Rallafen
                             result.Add(0);
                             return result;
                         }
-                        ScpQ = (double)shmertmann(qallow, B, L).Rows[0]["Se"];
+                        ScpQ = (double)schmertmann(qallow, B, L).Rows[0]["Se"];
                     }
                     DataTable kow1 = Sc(qallow, B, L, (eccb / B) * 100, (eccl / L) * 100);
                     foreach (DataRow row in kow1.Rows)
@@ -1080,7 +1080,7 @@ namespace Rallafen
                         else if (elasticmethod.SelectedIndex == 2)
                         {
                             double totc = (double)Dset.info[0]["totallayersthickness"];
-                            double z1c = (double)shmertmann(qallow, B, L).Rows[0]["z1"];
+                            double z1c = (double)schmertmann(qallow, B, L).Rows[0]["z1"];
                             if (totc < (z1c + df0calc))
                             {
                                 shmerterr = true;
@@ -1094,7 +1094,7 @@ namespace Rallafen
                                 result.Add(0);
                                 return result;
                             }
-                            ScpQ = (double)shmertmann(qallow, B, L).Rows[0]["Se"];
+                            ScpQ = (double)schmertmann(qallow, B, L).Rows[0]["Se"];
                         }
                     }
                     else
