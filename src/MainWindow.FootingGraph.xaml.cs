@@ -92,7 +92,7 @@ namespace Rallafen
         /// Saves the fine-calculation report to Word or PDF. documentfinecalc must already hold
         /// content. An empty document is treated as "no report generated yet" and nothing is saved.
         /// </summary>
-        private void Printfinec_Click(object sender, RoutedEventArgs e)
+        private void SaveFootingReport_Click(object sender, RoutedEventArgs e)
         {
             if (documentfinecalc.Count == 0)
             {
@@ -512,7 +512,7 @@ namespace Rallafen
             this.Dset.AcceptChanges();
         }
 
-        private void dellayertable1_Click(object sender, RoutedEventArgs e)
+        private void clearlayertable_Click(object sender, RoutedEventArgs e)
         {
             // Rows are deleted from the end backwards so the indices still to be visited don't
             // shift.

@@ -13,7 +13,7 @@ namespace Rallafen
     {
         /// <summary>
         /// The footing report kept after it is built; an empty document until the first report, so
-        /// Printfinec_Click can test its Count.
+        /// SaveFootingReport_Click can test its Count.
         /// </summary>
         public Spire.Doc.Document documentfinecalc = new Spire.Doc.Document();
 
