@@ -55,21 +55,21 @@ namespace Rallafen.Windows.Lab
                 sampletype = "other";
             double depthfrom1 = (double)depthfrom.Value;
             double depthto1 = (double)depthto.Value;
-            string sampleindex = samlpeindex.Text.ToString();
+            string newindex = sampleindex.Text.ToString();
             // A sample index must be unique within a borehole. The same index may exist under a
             // different ID. The comparison is exact and case-sensitive.
-            int myCount = (from row in Dset.LabSamples.AsEnumerable()
-                           where (row.Sampleindex.ToString() == sampleindex && row.ID == projectId)
+            int duplicateCount = (from row in Dset.LabSamples.AsEnumerable()
+                           where (row.Sampleindex.ToString() == newindex && row.ID == projectId)
                            select new
                            {
                                Sampleindex1 = row.Sampleindex.ToString()
                            }).Count();
-           if(myCount>0)
+           if(duplicateCount>0)
             {
-                MessageBox.Show("This Name: "+ sampleindex+" is already used. Please enter a unique name.");
+                MessageBox.Show("This Name: "+ newindex+" is already used. Please enter a unique name.");
                 return;
             }
-            string fieldtesttype = samplefieldtest.Text.ToString();
+            string fieldtestname = samplefieldtest.Text.ToString();
             string description = sampledescription.Text.ToString();
             string notes = samplenotes.Text.ToString();
 
@@ -77,8 +77,8 @@ namespace Rallafen.Windows.Lab
             System.Data.DataRow newrow = Dset.LabSamples.NewRow();
 
             newrow["ID"] = projectId;
-            newrow["Sampleindex"] = sampleindex;
-            newrow["Fieldtest"] = fieldtesttype;
+            newrow["Sampleindex"] = newindex;
+            newrow["Fieldtest"] = fieldtestname;
             newrow["Depthfrom"] = depthfrom1;
             newrow["Depthto"] = depthto1;
             newrow["Sampletype"] = sampletype;

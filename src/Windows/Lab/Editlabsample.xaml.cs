@@ -11,31 +11,31 @@ namespace Rallafen.Windows.Lab
     {
         public Dset Dset;
         public int projectId;
-        public System.Data.DataRowView bhsampleData;
+        public System.Data.DataRowView labsampleData;
         /// <summary>
         /// Edits an existing LabSamples row in place through its DataRowView.
         /// </summary>
-        public Editlabsample(int id, Dset dset, System.Data.DataRowView fieldrow)
+        public Editlabsample(int id, Dset dset, System.Data.DataRowView labsample)
         {
             InitializeComponent();
             projectId = id;
             Dset = dset;
-            bhsampleData = fieldrow;
+            labsampleData = labsample;
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             // These direct casts expect every column to hold a value of that type. A DBNull in any
             // of them throws here.
-            depthfrom.Value = (double)(bhsampleData["Depthfrom"]);
-            depthto.Value = (double)(bhsampleData["Depthto"]);
-           samlpeindex.Text = (string)(bhsampleData["Sampleindex"]);
-            samplefieldtest.Text = (string)(bhsampleData["Fieldtest"]);
-            sampledescription.Text= (string)(bhsampleData["Description"]);
-            samplenotes.Text = (string)(bhsampleData["Notes"]);
+            depthfrom.Value = (double)(labsampleData["Depthfrom"]);
+            depthto.Value = (double)(labsampleData["Depthto"]);
+           sampleindex.Text = (string)(labsampleData["Sampleindex"]);
+            samplefieldtest.Text = (string)(labsampleData["Fieldtest"]);
+            sampledescription.Text= (string)(labsampleData["Description"]);
+            samplenotes.Text = (string)(labsampleData["Notes"]);
             // A stored type that matches none of the texts falls back to index 0, "undisturbed".
             int sampletype1 = 0;
-            string sampletype = (string)(bhsampleData["Sampletype"]);
+            string sampletype = (string)(labsampleData["Sampletype"]);
             // This text-to-index mapping must stay the inverse of the one in Ok_Click and match
             // the combo's XAML order.
             if (sampletype == "undisturbed")
@@ -92,32 +92,32 @@ namespace Rallafen.Windows.Lab
                 sampletype = "other";
             double depthfrom1 = (double)depthfrom.Value;
             double depthto1 = (double)depthto.Value;
-            string sampleindex = samlpeindex.Text.ToString();
+            string newindex = sampleindex.Text.ToString();
             // The index must stay unique under this ID, as the add dialog checks; the sample being
             // edited does not count against itself.
-            int myCount = (from row in Dset.LabSamples.AsEnumerable()
-                           where (row.Sampleindex.ToString() == sampleindex && row.ID == projectId && row != bhsampleData.Row)
+            int duplicateCount = (from row in Dset.LabSamples.AsEnumerable()
+                           where (row.Sampleindex.ToString() == newindex && row.ID == projectId && row != labsampleData.Row)
                            select row).Count();
-            if (myCount > 0)
+            if (duplicateCount > 0)
             {
-                MessageBox.Show("This Name: " + sampleindex + " is already used. Please enter a unique name.");
+                MessageBox.Show("This Name: " + newindex + " is already used. Please enter a unique name.");
                 return;
             }
-            string fieldtesttype = samplefieldtest.Text.ToString();
+            string fieldtestname = samplefieldtest.Text.ToString();
             string description = sampledescription.Text.ToString();
             string notes = samplenotes.Text.ToString();
            
 
             // ID is rewritten with the value passed to the constructor. That can move the sample
             // to another borehole if the caller passes a different ID.
-            bhsampleData["ID"] = projectId;
-            bhsampleData["Sampleindex"] = sampleindex;
-            bhsampleData["Fieldtest"] = fieldtesttype;
-            bhsampleData["Depthfrom"] = depthfrom1;
-            bhsampleData["Depthto"] = depthto1;
-            bhsampleData["Sampletype"] = sampletype;
-            bhsampleData["Description"] = description;
-            bhsampleData["Notes"] = notes;
+            labsampleData["ID"] = projectId;
+            labsampleData["Sampleindex"] = newindex;
+            labsampleData["Fieldtest"] = fieldtestname;
+            labsampleData["Depthfrom"] = depthfrom1;
+            labsampleData["Depthto"] = depthto1;
+            labsampleData["Sampletype"] = sampletype;
+            labsampleData["Description"] = description;
+            labsampleData["Notes"] = notes;
 
             Close();
         }
