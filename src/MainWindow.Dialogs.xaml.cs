@@ -16,8 +16,8 @@ namespace Rallafen
     {
         private void addnewproject_Click(object sender, RoutedEventArgs e)
         {
-            Windows.addnewproject x = new Windows.addnewproject(Dset);
-            x.ShowDialog();
+            Windows.addnewproject dialog = new Windows.addnewproject(Dset);
+            dialog.ShowDialog();
         }
 
         private void addcpt_Click(object sender, RoutedEventArgs e)
@@ -99,8 +99,8 @@ namespace Rallafen
             DataRowView selectedproject = projectcombo.SelectedItem as DataRowView;
             int projectid = Convert.ToInt32(selectedproject["ID"]);
             DataRow[] fieldtests = selectedproject.Row.GetChildRows("FK_Projects_FieldTests");
-            Windows.Lab.Addlabsample x = new Windows.Lab.Addlabsample(projectid, fieldtests, Dset);
-            x.ShowDialog();
+            Windows.Lab.Addlabsample dialog = new Windows.Lab.Addlabsample(projectid, fieldtests, Dset);
+            dialog.ShowDialog();
         }
 
         private void editlabsample_Click(object sender, RoutedEventArgs e)

@@ -418,8 +418,8 @@ namespace Rallafen
             //add fieldtests================
             int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
 
-            Windows.addfieldtest x = new Windows.addfieldtest(projectid, Dset);
-            x.ShowDialog();
+            Windows.addfieldtest dialog = new Windows.addfieldtest(projectid, Dset);
+            dialog.ShowDialog();
         }
 
         private void editfieldtest_Click(object sender, RoutedEventArgs e)
@@ -436,8 +436,8 @@ namespace Rallafen
             DataRowView selectedft = fieldteststable.SelectedItem as DataRowView;
             if (selectedft != null)
             {
-                Windows.editfieldtest x = new Windows.editfieldtest(projectid, Dset, selectedft);
-                x.ShowDialog();
+                Windows.editfieldtest dialog = new Windows.editfieldtest(projectid, Dset, selectedft);
+                dialog.ShowDialog();
             }
         }
 
@@ -486,10 +486,10 @@ namespace Rallafen
                 MessageBox.Show("Please enter Name");
                 return;
             }
-            DataRowView selectedprojectid = projectcombo.SelectedItem as DataRowView;
+            DataRowView selectedproject = projectcombo.SelectedItem as DataRowView;
             // Direct cast assumes the project ID column holds an int; other handlers use
             // Convert.ToInt32 instead.
-            int? ProjectID = (int)selectedprojectid["ID"];
+            int? projectid = (int)selectedproject["ID"];
 
             DataRowView rowview = SoilsCardView.SelectedItem as DataRowView;
             if (rowview == null)
@@ -517,7 +517,7 @@ namespace Rallafen
                 data2,
                 data3,
                 data4,
-                ProjectID
+                projectid
 
             });
         }
@@ -579,8 +579,8 @@ namespace Rallafen
             // DataRowView cast yields null and indexing throws.
             int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
             DataTable savedsoilsdt = Dset.SavedSoils;
-            Addbhlayer x = new Addbhlayer(projectid, selectedft, Dset, savedsoilsdt);
-            x.ShowDialog();
+            Addbhlayer dialog = new Addbhlayer(projectid, selectedft, Dset, savedsoilsdt);
+            dialog.ShowDialog();
         }
 
         /// <summary>
@@ -622,10 +622,10 @@ namespace Rallafen
                         // throw.
                         Dset.AcceptChanges();
 
-                        DataRowView selection1 = listBox.SelectedItem as DataRowView;
-                        // If no field test is selected, selection1 is null and the recalculation
+                        DataRowView selectedft = listBox.SelectedItem as DataRowView;
+                        // If no field test is selected, selectedft is null and the recalculation
                         // throws.
-                        DepthcorrectionBHlayer(selection1);
+                        DepthcorrectionBHlayer(selectedft);
                         break;
                     default:
                         break;
@@ -677,8 +677,8 @@ namespace Rallafen
             int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
             DataTable savedsoilsdt = Dset.SavedSoils;
             DataRowView selectedft = listBox.SelectedItem as DataRowView;
-            Editbhlayer x = new Editbhlayer(projectid, selectedrow, Dset, savedsoilsdt, selectedft);
-            x.ShowDialog();
+            Editbhlayer dialog = new Editbhlayer(projectid, selectedrow, Dset, savedsoilsdt, selectedft);
+            dialog.ShowDialog();
         }
 
         /// <summary>
@@ -729,19 +729,19 @@ namespace Rallafen
         /// Sets the field test's Depth to the deepest CPT reading that matches its ID, name and
         /// type, ignoring rows marked deleted.
         /// </summary>
-        public void DepthcorrectionCPT(DataRowView drow)
+        public void DepthcorrectionCPT(DataRowView fieldtest)
         {
-            int id = (int)drow["ID"];
-            string FieldTestName = drow["Name"].ToString();
-            string Type = drow["Type"].ToString();
+            int id = (int)fieldtest["ID"];
+            string name = fieldtest["Name"].ToString();
+            string type = fieldtest["Type"].ToString();
 
-            IEnumerable<double> a1 = from x in Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted && x.ID == id && x.Fieldtestname == FieldTestName && x.Type == Type)
+            IEnumerable<double> depths = from x in Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted && x.ID == id && x.Fieldtestname == name && x.Type == type)
                                      select x.Depth;
             // Max throws InvalidOperationException when no readings match, so this must only run
             // once the test has at least one CPT row.
-            double maxval = a1.Max();
+            double maxval = depths.Max();
 
-            drow["Depth"] = maxval;
+            fieldtest["Depth"] = maxval;
 
         }
 
@@ -749,18 +749,18 @@ namespace Rallafen
         /// Same as the CPT case but over DCP readings; the field test's Depth becomes the largest
         /// matching reading depth.
         /// </summary>
-        public void DepthcorrectionDCP(DataRowView drow)
+        public void DepthcorrectionDCP(DataRowView fieldtest)
         {
-            int id = (int)drow["ID"];
-            string FieldTestName = drow["Name"].ToString();
-            string Type = drow["Type"].ToString();
+            int id = (int)fieldtest["ID"];
+            string name = fieldtest["Name"].ToString();
+            string type = fieldtest["Type"].ToString();
 
-            IEnumerable<double> a1 = from x in Dset.DCPTable.Where(x => x.RowState != DataRowState.Deleted && x.ID == id && x.Fieldtestname == FieldTestName && x.Type == Type)
+            IEnumerable<double> depths = from x in Dset.DCPTable.Where(x => x.RowState != DataRowState.Deleted && x.ID == id && x.Fieldtestname == name && x.Type == type)
                                      select x.Depth;
             // Throws when no DCP reading matches, as Max has no value for an empty sequence.
-            double maxval = a1.Max();
+            double maxval = depths.Max();
 
-            drow["Depth"] = maxval;
+            fieldtest["Depth"] = maxval;
         }
 
         /// <summary>

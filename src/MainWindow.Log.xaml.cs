@@ -19,12 +19,12 @@ namespace Rallafen
     public partial class MainWindow : Window
     {
         /// <summary>
-        /// Redraws the whole borehole log for the field test selected in listBox. acth
+        /// Redraws the whole borehole log for the field test selected in listBox. canvasheight
         /// is the canvas height in pixels and slide widens the layer column and shifts the sample
         /// and groundwater columns right by the same amount. Only Borehole and SPT tests get drawn,
         /// apart from the top "0" tick.
         /// </summary>
-        public void Showlog(Canvas canvas, double acth, double slide, ListBox listBox)
+        public void Showlog(Canvas canvas, double canvasheight, double slide, ListBox listBox)
         {
             // The canvas is cleared before the early return, so having no test selected leaves it
             // empty instead of showing the previous log.
@@ -33,70 +33,70 @@ namespace Rallafen
             {
                 return;
             }
-            TextBlock Textfstk = new TextBlock();
-            Textfstk.Text = "0" + "  -";//顶部层位深度
-            Textfstk.FontSize = 10;
-            Canvas.SetLeft(Textfstk, 5);
-            Canvas.SetTop(Textfstk, 0);
-            canvas.Children.Add(Textfstk);
+            TextBlock toplabel = new TextBlock();
+            toplabel.Text = "0" + "  -";//顶部层位深度
+            toplabel.FontSize = 10;
+            Canvas.SetLeft(toplabel, 5);
+            Canvas.SetTop(toplabel, 0);
+            canvas.Children.Add(toplabel);
             //样式一
-            DataRowView fildH = listBox.SelectedItem as DataRowView;
-            if (fildH["Type"].ToString() == "Borehole" || fildH["Type"].ToString()=="SPT")
+            DataRowView fieldtest = listBox.SelectedItem as DataRowView;
+            if (fieldtest["Type"].ToString() == "Borehole" || fieldtest["Type"].ToString()=="SPT")
             {
-                DataRow fil = fildH.Row;
-                DataRow[] childfrows = fil.GetChildRows("FieldTests_BHLayers");
+                DataRow fieldtestrow = fieldtest.Row;
+                DataRow[] layerrows = fieldtestrow.GetChildRows("FieldTests_BHLayers");
                 // A test with no depth yet has nothing to scale, so only the top label shows.
-                if (Convert.ToDouble(fildH["Depth"]) == 0)
+                if (Convert.ToDouble(fieldtest["Depth"]) == 0)
                 {
                     return;
                 }
                 // Pixels per metre. 20 px is held back so the bottom label still fits. For
-                // example, acth 420 and Depth 10 give (420-20)/10 = 40 px per metre.
-                double scale = (acth - 20) / Convert.ToDouble(fildH["Depth"]);//比例尺
-                DataRow[] childrows = fil.GetChildRows("FK_FieldTests_FieldSamples");
+                // example, canvasheight 420 and Depth 10 give (420-20)/10 = 40 px per metre.
+                double scale = (canvasheight - 20) / Convert.ToDouble(fieldtest["Depth"]);//比例尺
+                DataRow[] samplerows = fieldtestrow.GetChildRows("FK_FieldTests_FieldSamples");
 
                 // The first pass draws a 5 px wide bracket for each sample at x = 65 + slide. It
                 // draws a top tick, a vertical line and a bottom tick when Depthto is set, and
                 // only the top tick otherwise.
-                for (int i = 0; i < childrows.Length; i++)
+                for (int i = 0; i < samplerows.Length; i++)
                 {
-                    string stkline = "";
-                    string stklinedis = "";
-                    string stkline2 = "";
-                    double from = Convert.ToDouble(childrows[i]["Depthfrom"]);
+                    string toptick = "";
+                    string bracketline = "";
+                    string bottomtick = "";
+                    double from = Convert.ToDouble(samplerows[i]["Depthfrom"]);
                     // A point sample with no Depthto uses to = from, so the bracket height falls
                     // to 1 px and the depth check below tests Depthfrom alone.
                     double to = from;
-                    if (childrows[i]["Depthto"] != DBNull.Value)
+                    if (samplerows[i]["Depthto"] != DBNull.Value)
                     {
-                        to = Convert.ToDouble(childrows[i]["Depthto"]);
-                        stkline = "F1 M 0,0L 5,0";
+                        to = Convert.ToDouble(samplerows[i]["Depthto"]);
+                        toptick = "F1 M 0,0L 5,0";
                         double length = (to - from) * scale;
                         // The path strings are built with the invariant culture, the one
                         // Geometry.Parse reads, whatever the user's decimal separator.
-                        stklinedis = "F1 M 5,0L 5," + length.ToString(CultureInfo.InvariantCulture);
-                        stkline2 = "F1 M 0," + length.ToString(CultureInfo.InvariantCulture) + "L 5," + length.ToString(CultureInfo.InvariantCulture);
+                        bracketline = "F1 M 5,0L 5," + length.ToString(CultureInfo.InvariantCulture);
+                        bottomtick = "F1 M 0," + length.ToString(CultureInfo.InvariantCulture) + "L 5," + length.ToString(CultureInfo.InvariantCulture);
                     }
                     else
                     {
-                        stkline = "F1 M 0,0L 5,0";
+                        toptick = "F1 M 0,0L 5,0";
                     }
                     // Samples ending more than 0.1 m below the test depth are skipped, so they
                     // cannot spill past the bottom tick. The 0.1 gives room for rounding at the
                     // bottom. A sample ending above its start has no bracket height and is
                     // skipped too.
-                    if (to >= from && to <= Convert.ToDouble(fildH["Depth"]) + 0.1)
+                    if (to >= from && to <= Convert.ToDouble(fieldtest["Depth"]) + 0.1)
                     {
                         GeometryDrawing gd1 = new GeometryDrawing();
-                        gd1.Geometry = Geometry.Parse(stkline);
+                        gd1.Geometry = Geometry.Parse(toptick);
                         gd1.Brush = new SolidColorBrush(Colors.Transparent);
                         GeometryDrawing gd2 = new GeometryDrawing();
-                        // For a point sample stklinedis and stkline2 stay empty, and an empty path
+                        // For a point sample bracketline and bottomtick stay empty, and an empty path
                         // string parses to an empty geometry, so only the top tick appears.
-                        gd2.Geometry = Geometry.Parse(stklinedis);
+                        gd2.Geometry = Geometry.Parse(bracketline);
                         gd2.Brush = new SolidColorBrush(Colors.Transparent);
                         GeometryDrawing gd3 = new GeometryDrawing();
-                        gd3.Geometry = Geometry.Parse(stkline2);
+                        gd3.Geometry = Geometry.Parse(bottomtick);
                         gd3.Brush = new SolidColorBrush(Colors.Transparent);
                         DrawingGroup dg = new DrawingGroup();
                         dg.Children.Add(gd1);
@@ -141,17 +141,17 @@ namespace Rallafen
                     }
                 }
                 //样品样式
-                for (int i = 0; i < childrows.Length; i++)
+                for (int i = 0; i < samplerows.Length; i++)
                 {
                     string stroke = "";
                     string stroke1 = "";
                     string stroke2 = "";
                     double tick = 0;
-                    double from = Convert.ToDouble(childrows[i]["Depthfrom"]);
+                    double from = Convert.ToDouble(samplerows[i]["Depthfrom"]);
                     double to = from;
-                    if (childrows[i]["Depthto"] != DBNull.Value)
+                    if (samplerows[i]["Depthto"] != DBNull.Value)
                     {
-                        to = Convert.ToDouble(childrows[i]["Depthto"]);
+                        to = Convert.ToDouble(samplerows[i]["Depthto"]);
                         tick = (to + from) / 2;
                     }
                     else
@@ -159,40 +159,40 @@ namespace Rallafen
                         // A point sample puts its symbol and label at Depthfrom.
                         tick = from;
                     }
-                    if (childrows[i]["Sampletype"].ToString() == "disturbed")
+                    if (samplerows[i]["Sampletype"].ToString() == "disturbed")
                     {
                         stroke = "F1 M 0,2.51042L 15,2.51042L 15,12.5104L 0,12.5104L 0,2.51042 Z ";
                         stroke1 = "F1 M 0,12.4271L 15,2.59375";
                     }
-                    else if (childrows[i]["Sampletype"].ToString() == "undisturbed")
+                    else if (samplerows[i]["Sampletype"].ToString() == "undisturbed")
                     {
                         stroke = "F1 M 0,2.51042L 15,2.51042L 15,12.5104L 0,12.5104L 0,2.51042 Z ";
                         stroke1 = "F1 M 0.291667,7.55208L 7.5,2.57292L 15,7.51042L 7.5,12.3229L 0.291667,7.55208 Z ";
                     }
-                    else if (childrows[i]["Sampletype"].ToString() == "technological")
+                    else if (samplerows[i]["Sampletype"].ToString() == "technological")
                     {
                         stroke = "F1 M 0,2.51042L 15,2.51042L 15,12.5104L 0,12.5104L 0,2.51042 Z ";
                         stroke1 = "F1 M 0,12.4271L 15,2.59375";
                         stroke2 = "F1 M 0,2.82292L 15,12.3438";
                     }
-                    else if (childrows[i]["Sampletype"].ToString() == "leachate")
+                    else if (samplerows[i]["Sampletype"].ToString() == "leachate")
                     {
                         stroke = "F1 M 0,2.51042L 15,2.51042L 15,12.5104L 0,12.5104L 0,2.51042 Z ";
                         stroke1 = "F1 M 0.250001,9.11458L 15,9.11458";
                         stroke2 = "F1 M 0,5.67708L 14.6875,5.67708";
                     }
-                    else if (childrows[i]["Sampletype"].ToString() == "sample of water")
+                    else if (samplerows[i]["Sampletype"].ToString() == "sample of water")
                     {
                         stroke = "F1 M 0,2.51042L 15,2.51042L 15,12.5104L 0,12.5104L 0,2.51042 Z ";
                         stroke1 = "F1 M 7.48958,2.96875C 11.3728,2.96875 14.5208,5.00212 14.5208,7.51042C 14.5208,10.0187 11.3728,12.0521 7.48958,12.0521C 3.60633,12.0521 0.458333,10.0187 0.458333,7.51042C 0.458333,5.00212 3.60633,2.96875 7.48958,2.96875 Z ";
                     }
-                    else if (childrows[i]["Sampletype"].ToString() == "rock strength")
+                    else if (samplerows[i]["Sampletype"].ToString() == "rock strength")
                     {
                         stroke = "F1 M 0,2.51042L 15,2.51042L 15,12.5104L 0,12.5104L 0,2.51042 Z ";
                         stroke1 = "F1 M 0.250001,7.51042L 15,7.51042";
                         stroke2 = "F1 M 7.5,2.53125L 7.5,12.4063";
                     }
-                    else if (childrows[i]["Sampletype"].ToString() == "other")
+                    else if (samplerows[i]["Sampletype"].ToString() == "other")
                     {
                         stroke = "F1 M 0,2.51042L 15,2.51042L 15,12.5104L 0,12.5104L 0,2.51042 Z ";
                     }
@@ -200,7 +200,7 @@ namespace Rallafen
                     // The symbol follows the same 0.1 m depth limit as the bracket. The label
                     // below sits outside this check, so it appears even when the symbol is
                     // skipped.
-                    if (to <= Convert.ToDouble(fildH["Depth"]) + 0.1)
+                    if (to <= Convert.ToDouble(fieldtest["Depth"]) + 0.1)
                     {
                         GeometryDrawing gd1 = new GeometryDrawing();
                         gd1.Geometry = Geometry.Parse(stroke);
@@ -249,22 +249,22 @@ namespace Rallafen
                         Canvas.SetTop(rectangle, tick * scale + 2);
                         canvas.Children.Add(rectangle);
                     }
-                    TextBlock textBlock1 = new TextBlock();
+                    TextBlock indexlabel = new TextBlock();
                     // The direct string cast throws when Sampleindex is DBNull.
-                    textBlock1.Text = (string)childrows[i]["Sampleindex"];//名字
-                    textBlock1.Foreground = new SolidColorBrush(Colors.Brown);
+                    indexlabel.Text = (string)samplerows[i]["Sampleindex"];//名字
+                    indexlabel.Foreground = new SolidColorBrush(Colors.Brown);
 
-                    textBlock1.FontSize = 8;
-                    Canvas.SetLeft(textBlock1, 70 + slide);
-                    Canvas.SetTop(textBlock1, tick * scale + 12);
-                    canvas.Children.Add(textBlock1);
+                    indexlabel.FontSize = 8;
+                    Canvas.SetLeft(indexlabel, 70 + slide);
+                    Canvas.SetTop(indexlabel, tick * scale + 12);
+                    canvas.Children.Add(indexlabel);
 
                 }
                 //样式二
-                if (fildH["GWT"] != DBNull.Value)
+                if (fieldtest["GWT"] != DBNull.Value)
                 {
-                    double gwl = Convert.ToDouble(fildH["GWT"]);
-                    if (gwl <= Convert.ToDouble(fildH["Depth"]))
+                    double gwl = Convert.ToDouble(fieldtest["GWT"]);
+                    if (gwl <= Convert.ToDouble(fieldtest["Depth"]))
                     {
                         GeometryDrawing gd1 = new GeometryDrawing();
                         gd1.Geometry = Geometry.Parse("F1 M 0,7.46875L 10.4167,7.46875");
@@ -305,59 +305,59 @@ namespace Rallafen
                 // Labels every whole metre strictly above the total depth. A depth that is a whole
                 // number gets its label from the bottom label instead, so it is not printed twice.
                 // For example, Depth 3.5 gives ticks at 1, 2 and 3, then "3.5" at the bottom.
-                for (int i = 1; i < Convert.ToDouble(fildH["Depth"]); i++)//绘制中间刻度
+                for (int i = 1; i < Convert.ToDouble(fieldtest["Depth"]); i++)//绘制中间刻度
                 {
-                    TextBlock textBlock = new TextBlock();
-                    textBlock.Text = i + "  -";
-                    textBlock.FontSize = 10;
-                    Canvas.SetLeft(textBlock, 5);
-                    Canvas.SetTop(textBlock, i * scale);
-                    canvas.Children.Add(textBlock);
+                    TextBlock ticklabel = new TextBlock();
+                    ticklabel.Text = i + "  -";
+                    ticklabel.FontSize = 10;
+                    Canvas.SetLeft(ticklabel, 5);
+                    Canvas.SetTop(ticklabel, i * scale);
+                    canvas.Children.Add(ticklabel);
                 }
-                TextBlock Textdibu = new TextBlock();
+                TextBlock bottomlabel = new TextBlock();
                 // The label shows the stored Depth value as text, formatted by the current
                 // culture.
-                Textdibu.Text = fildH["Depth"] + "  -";//底部层位深度
-                Textdibu.FontSize = 10;
-                Canvas.SetLeft(Textdibu, 5);
-                Canvas.SetTop(Textdibu, Convert.ToDouble(fildH["Depth"]) * scale);
-                canvas.Children.Add(Textdibu);
+                bottomlabel.Text = fieldtest["Depth"] + "  -";//底部层位深度
+                bottomlabel.FontSize = 10;
+                Canvas.SetLeft(bottomlabel, 5);
+                Canvas.SetTop(bottomlabel, Convert.ToDouble(fieldtest["Depth"]) * scale);
+                canvas.Children.Add(bottomlabel);
                 //柱形图新增
-                for (int i = 0; i < childfrows.Length; i++)
+                for (int i = 0; i < layerrows.Length; i++)
                 {
-                    string bgcolor = childfrows[i]["SFill"].ToString();
-                    double ffrom = Convert.ToDouble(childfrows[i]["Depthfrom"]);
-                    double ffto = Convert.ToDouble(childfrows[i]["Depthto"]);
+                    string bgcolor = layerrows[i]["SFill"].ToString();
+                    double from = Convert.ToDouble(layerrows[i]["Depthfrom"]);
+                    double to = Convert.ToDouble(layerrows[i]["Depthto"]);
 
 
                     Rectangle rectangle = new Rectangle();
                     rectangle.Width = 40+slide;
-                    rectangle.Height = (ffto - ffrom) * scale;
+                    rectangle.Height = (to - from) * scale;
                     // An SFill that BrushConverter cannot read throws. An empty string throws as
                     // well, so every layer needs a colour.
                     rectangle.Fill =new BrushConverter().ConvertFromString(bgcolor) as SolidColorBrush;
                     Canvas.SetLeft(rectangle, 25);
-                    Canvas.SetTop(rectangle, ffrom * scale+9);
+                    Canvas.SetTop(rectangle, from * scale+9);
                     canvas.Children.Add(rectangle);
 
                 }
                 // Draws the layer patterns with a black outline and numbers the layers from 1 in
                 // the order the child rows come back, not by depth.
-                for (int i = 0; i < childfrows.Length; i++)
+                for (int i = 0; i < layerrows.Length; i++)
                 {
-                    string name = childfrows[i]["SName"].ToString();
-                    string bgcolor = childfrows[i]["SFill"].ToString();
-                    string strokecolor = childfrows[i]["SStrokecolor"].ToString();
-                    string line1 = childfrows[i]["SData1"].ToString();
-                    string line2 = childfrows[i]["SData2"].ToString();
-                    string line3 = childfrows[i]["SData3"].ToString();
-                    string line4 = childfrows[i]["SData4"].ToString();
+                    string name = layerrows[i]["SName"].ToString();
+                    string bgcolor = layerrows[i]["SFill"].ToString();
+                    string strokecolor = layerrows[i]["SStrokecolor"].ToString();
+                    string line1 = layerrows[i]["SData1"].ToString();
+                    string line2 = layerrows[i]["SData2"].ToString();
+                    string line3 = layerrows[i]["SData3"].ToString();
+                    string line4 = layerrows[i]["SData4"].ToString();
 
-                    double ffrom = Convert.ToDouble(childfrows[i]["Depthfrom"]);
-                    double ffto = Convert.ToDouble(childfrows[i]["Depthto"]);
+                    double from = Convert.ToDouble(layerrows[i]["Depthfrom"]);
+                    double to = Convert.ToDouble(layerrows[i]["Depthto"]);
                     // The value is read but never used in the drawing. It is still converted, so a
                     // DBNull Thickness throws.
-                    double stkthickdata = Convert.ToDouble(childfrows[i]["Thickness"]);
+                    double thickness = Convert.ToDouble(layerrows[i]["Thickness"]);
 
 
                     GeometryDrawing gd1 = new GeometryDrawing();
@@ -426,33 +426,32 @@ namespace Rallafen
                     db.Drawing = dg;
                     Rectangle rectangle = new Rectangle();
                     rectangle.Width = 40+ slide;
-                    rectangle.Height = (ffto - ffrom) * scale;
+                    rectangle.Height = (to - from) * scale;
                     rectangle.Stroke = new SolidColorBrush(Colors.Black);
                     rectangle.Fill = db;
                     Canvas.SetLeft(rectangle, 25);
-                    Canvas.SetTop(rectangle, ffrom * scale+9);
+                    Canvas.SetTop(rectangle, from * scale+9);
                     canvas.Children.Add(rectangle);
-                    TextBlock textBlock2 = new TextBlock();
-                    textBlock2.Opacity = 0.7;
-                    textBlock2.Width = 55;
-                    textBlock2.VerticalAlignment = VerticalAlignment.Center;
-                    textBlock2.HorizontalAlignment = HorizontalAlignment.Right;
-                    textBlock2.Text = (i + 1).ToString();
-                    textBlock2.FontSize = 14;
-                    textBlock2.FontWeight = FontWeights.Bold;
-                    textBlock2.Foreground = System.Windows.Media.Brushes.Purple;
-                    // Despite the name, this is the vertical position of the number, 1 px below
-                    // the layer top.
-                    double left = ffrom * scale+10;
-                    double width = (ffto - ffrom) * scale;
-                    textBlock2.Height = 20;
-                    Canvas.SetLeft(textBlock2, 30);
-                    Canvas.SetTop(textBlock2, left);
+                    TextBlock numberlabel = new TextBlock();
+                    numberlabel.Opacity = 0.7;
+                    numberlabel.Width = 55;
+                    numberlabel.VerticalAlignment = VerticalAlignment.Center;
+                    numberlabel.HorizontalAlignment = HorizontalAlignment.Right;
+                    numberlabel.Text = (i + 1).ToString();
+                    numberlabel.FontSize = 14;
+                    numberlabel.FontWeight = FontWeights.Bold;
+                    numberlabel.Foreground = System.Windows.Media.Brushes.Purple;
+                    // This is the vertical position of the number, 1 px below the layer top.
+                    double top = from * scale+10;
+                    double height = (to - from) * scale;
+                    numberlabel.Height = 20;
+                    Canvas.SetLeft(numberlabel, 30);
+                    Canvas.SetTop(numberlabel, top);
                     // The number is shown only for layers taller than 20 px, the same as the text
                     // block's height, so it never overflows a thin layer.
-                    if (width > 20)
+                    if (height > 20)
                     {
-                        canvas.Children.Add(textBlock2);
+                        canvas.Children.Add(numberlabel);
                     }
 
                 }
@@ -486,10 +485,10 @@ namespace Rallafen
                 MessageBox.Show("Please select a field test");
                 return;
             }
-            DataRowView Drv = listBox.SelectedItem as DataRowView;
+            DataRowView selectedft = listBox.SelectedItem as DataRowView;
             // The project ID is read only after the caller has checked that a project is selected.
             // The dialog gets the selected test row and the shared dataset.
-            Addsample addsample = new Addsample(Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]), Drv, Dset);
+            Addsample addsample = new Addsample(Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]), selectedft, Dset);
             addsample.ShowDialog();
         }
         //编辑样品
@@ -518,15 +517,15 @@ namespace Rallafen
             }
             // The sample passed in is the grid's current item. It is null when no row is current,
             // and the dialog would then have no sample to load.
-            DataRowView Drv = sfDataGrid.CurrentItem as DataRowView;
-            if (Drv == null)
+            DataRowView selectedsample = sfDataGrid.CurrentItem as DataRowView;
+            if (selectedsample == null)
             {
                 MessageBox.Show("Please select a row");
                 return;
             }
-            int ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            DataRowView Drvcombo = listBox.SelectedItem as DataRowView;
-            Editsample editsample = new Editsample(ID, Drv, Dset, Drvcombo);
+            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+            DataRowView selectedft = listBox.SelectedItem as DataRowView;
+            Editsample editsample = new Editsample(projectid, selectedsample, Dset, selectedft);
             editsample.ShowDialog();
         }
         //删除样品
@@ -568,17 +567,17 @@ namespace Rallafen
                 MessageBox.Show("Please select a field test");
                 return;
             }
-            int ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            DataRowView Drv = listBox.SelectedItem as DataRowView;
-            string Name = Drv["Name"].ToString();
-            string Type = Drv["Type"].ToString();
+            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+            DataRowView selectedft = listBox.SelectedItem as DataRowView;
+            string name = selectedft["Name"].ToString();
+            string type = selectedft["Type"].ToString();
             // The new run starts with zero depths and diameter, for the user to edit in the grid.
             // It is linked to the project by ID and to the test by its Name and Type, not by the
             // test's own key.
             DataRow row = Dset.BHDrill.NewRow();
-            row["ID"] = ID;
-            row["Type"] = Type;
-            row["Fieldtestname"] = Name;
+            row["ID"] = projectid;
+            row["Type"] = type;
+            row["Fieldtestname"] = name;
             row["Depthfrom"] = 0;
             row["Depthto"] = 0;
             row["Diameter"] = 0;

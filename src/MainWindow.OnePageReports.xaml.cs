@@ -38,17 +38,17 @@ namespace Rallafen
                 return;
             }
 
-            int Borehole_ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
             DataRowView Selecteddatarow = listBox.SelectedItem as DataRowView;
 
-            string Selecteditemtext = Selecteddatarow["Name"].ToString();
-            string Selecteditemtype = Selecteddatarow["Type"].ToString();
+            string name = Selecteddatarow["Name"].ToString();
+            string type = Selecteddatarow["Type"].ToString();
 
 
             DataRow row = Dset.BHCasing.NewRow();
-            row["ID"] = Borehole_ID;
-            row["Type"] = Selecteditemtype;
-            row["Fieldtestname"] = Selecteditemtext;
+            row["ID"] = projectid;
+            row["Type"] = type;
+            row["Fieldtestname"] = name;
             row["Depthfrom"] = 0;
             row["Depthto"] = 0;
             row["Diameter"] = 0;
@@ -132,11 +132,11 @@ namespace Rallafen
                 MessageBox.Show("Please select a field test");
                 return;
             }
-            int BoreholeID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+            int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
             DataRowView SelecteddataRow = listBox.SelectedItem as DataRowView;
 
-            Attachbh Attachview = new Attachbh(BoreholeID, SelecteddataRow, Dset);
-            Attachview.ShowDialog();
+            Attachbh dialog = new Attachbh(projectid, SelecteddataRow, Dset);
+            dialog.ShowDialog();
         }
 
         private void delbhattach_Click(object sender, RoutedEventArgs e)
@@ -165,21 +165,21 @@ namespace Rallafen
         /// </summary>
         public void reportaddtext(string txt, double startx, double starty, double width, double height, float angle, float fnt, StiDataBand dataBand)
         {
-            StiText text2 = new StiText();
-            text2.ClientRectangle = new RectangleD(startx, starty, width, height);
-            text2.HorAlignment = Stimulsoft.Base.Drawing.StiTextHorAlignment.Center;
-            text2.WordWrap = true;
+            StiText text = new StiText();
+            text.ClientRectangle = new RectangleD(startx, starty, width, height);
+            text.HorAlignment = Stimulsoft.Base.Drawing.StiTextHorAlignment.Center;
+            text.WordWrap = true;
             // A new GUID is used for each component name, so names stay unique when one report
             // adds many boxes.
-            text2.Name = System.Guid.NewGuid().ToString();
-            text2.Text = txt;
-            text2.Angle = angle;
-            text2.VertAlignment = Stimulsoft.Base.Drawing.StiVertAlignment.Center;
-            text2.Font = new System.Drawing.Font("Times New Roman", fnt);
-            text2.ShrinkFontToFit = true;
-            text2.TextBrush = (StiBrush)(new StiSolidBrush(System.Drawing.Color.Black));
-            text2.Parent = dataBand;
-            dataBand.Components.Add(text2);
+            text.Name = System.Guid.NewGuid().ToString();
+            text.Text = txt;
+            text.Angle = angle;
+            text.VertAlignment = Stimulsoft.Base.Drawing.StiVertAlignment.Center;
+            text.Font = new System.Drawing.Font("Times New Roman", fnt);
+            text.ShrinkFontToFit = true;
+            text.TextBrush = (StiBrush)(new StiSolidBrush(System.Drawing.Color.Black));
+            text.Parent = dataBand;
+            dataBand.Components.Add(text);
         }
 
         /// <summary>
@@ -188,11 +188,11 @@ namespace Rallafen
         /// </summary>
         public void reportaddHLine(double startx, double starty, double width, StiDataBand dataBand)
         {
-            StiHorizontalLinePrimitive hLine1 = new StiHorizontalLinePrimitive();
-            hLine1.ClientRectangle = new RectangleD(startx, starty, width, 0.0254);
-            hLine1.Name = System.Guid.NewGuid().ToString();
-            hLine1.Parent = dataBand;
-            dataBand.Components.Add(hLine1);
+            StiHorizontalLinePrimitive hline = new StiHorizontalLinePrimitive();
+            hline.ClientRectangle = new RectangleD(startx, starty, width, 0.0254);
+            hline.Name = System.Guid.NewGuid().ToString();
+            hline.Parent = dataBand;
+            dataBand.Components.Add(hline);
         }
         private void RepOnePage_Click(object sender, RoutedEventArgs e)
         {
@@ -210,7 +210,7 @@ namespace Rallafen
                     return;
                 }
                 DataRowView SelecteddataRow = boreholetestlist.SelectedItem as DataRowView;
-                int Borehole_ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+                int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
                 string TestType = SelecteddataRow["Type"].ToString();
                 string Fieldtestname = SelecteddataRow["Name"].ToString();
                 // The Borehole and SPT branches both pass 1 here, while CPT passes 2 and DCP
@@ -220,7 +220,7 @@ namespace Rallafen
                 // The SelectedInsituTest table is emptied and then given one row, so it only ever
                 // holds the test currently being reported.
                 Dset.SelectedInsituTest.Clear();
-                Dset.SelectedInsituTest.Rows.Add(Borehole_ID, TestType, Fieldtestname, Fieldtestnameidentify);
+                Dset.SelectedInsituTest.Rows.Add(projectid, TestType, Fieldtestname, Fieldtestnameidentify);
 
                 if (TestType == "Borehole")
                 {
@@ -371,22 +371,22 @@ namespace Rallafen
                         // boundary with the block above.
                         if (i == 0)
                         {
-                            string rqdval = mergedTable.Rows[i]["Stratigraphy"].ToString();
-                            double rqdth = (double)mergedTable.Rows[i]["Thickness"];
+                            string stratigraphy = mergedTable.Rows[i]["Stratigraphy"].ToString();
+                            double thickness = (double)mergedTable.Rows[i]["Thickness"];
                             // Stratigraphy text is rotated 90 degrees so long names fit in the
                             // 0.8-wide column.
-                            reportaddtext(rqdval, 3, 2, 0.8, zfactor * rqdth, 90, 8, DataBand2);
+                            reportaddtext(stratigraphy, 3, 2, 0.8, zfactor * thickness, 90, 8, DataBand2);
 
-                            level = level + rqdth;
+                            level = level + thickness;
                         }
                         else
                         {
-                            string rqdval = mergedTable.Rows[i]["Stratigraphy"].ToString();
-                            double rqdth = (double)mergedTable.Rows[i]["Thickness"];
-                            reportaddtext(rqdval, 3, 2 + level * zfactor, 0.8, zfactor * rqdth, 90, 8, DataBand2);
+                            string stratigraphy = mergedTable.Rows[i]["Stratigraphy"].ToString();
+                            double thickness = (double)mergedTable.Rows[i]["Thickness"];
+                            reportaddtext(stratigraphy, 3, 2 + level * zfactor, 0.8, zfactor * thickness, 90, 8, DataBand2);
                             reportaddHLine(3, 2 + level * zfactor, 0.8, DataBand2);
 
-                            level = level + rqdth;
+                            level = level + thickness;
                         }
                     }
 
@@ -417,20 +417,20 @@ namespace Rallafen
                     {
                         if (i == 0)
                         {
-                            string rqdval = mergedTable2.Rows[i]["Notes"].ToString();
-                            double rqdth = (double)mergedTable2.Rows[i]["Thickness"];
-                            reportaddtext(rqdval, 16.2, 2, 2.4, zfactor * rqdth, 0, 8, DataBand2);
+                            string notes = mergedTable2.Rows[i]["Notes"].ToString();
+                            double thickness = (double)mergedTable2.Rows[i]["Thickness"];
+                            reportaddtext(notes, 16.2, 2, 2.4, zfactor * thickness, 0, 8, DataBand2);
 
-                            level2 = level2 + rqdth;
+                            level2 = level2 + thickness;
                         }
                         else
                         {
-                            string rqdval = mergedTable2.Rows[i]["Notes"].ToString();
-                            double rqdth = (double)mergedTable2.Rows[i]["Thickness"];
-                            reportaddtext(rqdval, 16.2, 2 + level2 * zfactor, 2.4, zfactor * rqdth, 0, 8, DataBand2);
+                            string notes = mergedTable2.Rows[i]["Notes"].ToString();
+                            double thickness = (double)mergedTable2.Rows[i]["Thickness"];
+                            reportaddtext(notes, 16.2, 2 + level2 * zfactor, 2.4, zfactor * thickness, 0, 8, DataBand2);
                             reportaddHLine(16.2, 2 + level2 * zfactor, 2.4, DataBand2);
 
-                            level2 = level2 + rqdth;
+                            level2 = level2 + thickness;
                         }
                     }
 
@@ -490,7 +490,7 @@ namespace Rallafen
                     return;
                 }
                 DataRowView SelecteddataRow = spttestlist.SelectedItem as DataRowView;
-                int Borehole_ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+                int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
                 // TestType is set to SPT here and not read from the row, so the check below is
                 // always true.
                 string TestType = "SPT";
@@ -498,7 +498,7 @@ namespace Rallafen
                 int Fieldtestnameidentify = 1;//SPT
 
                 Dset.SelectedInsituTest.Clear();
-                Dset.SelectedInsituTest.Rows.Add(Borehole_ID, TestType, Fieldtestname, Fieldtestnameidentify);
+                Dset.SelectedInsituTest.Rows.Add(projectid, TestType, Fieldtestname, Fieldtestnameidentify);
 
                 if (TestType == "SPT")
                 {
@@ -635,20 +635,20 @@ namespace Rallafen
                     {
                         if (i == 0)
                         {
-                            string rqdval = mergedTable.Rows[i]["Stratigraphy"].ToString();
-                            double rqdth = (double)mergedTable.Rows[i]["Thickness"];
-                            reportaddtext(rqdval, 6.4, 2, 0.8, zfactor * rqdth, 90, 8, DataBand2);
+                            string stratigraphy = mergedTable.Rows[i]["Stratigraphy"].ToString();
+                            double thickness = (double)mergedTable.Rows[i]["Thickness"];
+                            reportaddtext(stratigraphy, 6.4, 2, 0.8, zfactor * thickness, 90, 8, DataBand2);
 
-                            level = level + rqdth;
+                            level = level + thickness;
                         }
                         else
                         {
-                            string rqdval = mergedTable.Rows[i]["Stratigraphy"].ToString();
-                            double rqdth = (double)mergedTable.Rows[i]["Thickness"];
-                            reportaddtext(rqdval, 6.4, 2 + level * zfactor, 0.8, zfactor * rqdth, 90, 8, DataBand2);
+                            string stratigraphy = mergedTable.Rows[i]["Stratigraphy"].ToString();
+                            double thickness = (double)mergedTable.Rows[i]["Thickness"];
+                            reportaddtext(stratigraphy, 6.4, 2 + level * zfactor, 0.8, zfactor * thickness, 90, 8, DataBand2);
                             reportaddHLine(6.4, 2 + level * zfactor, 0.8, DataBand2);
 
-                            level = level + rqdth;
+                            level = level + thickness;
                         }
                     }
 
@@ -679,20 +679,20 @@ namespace Rallafen
                     {
                         if (i == 0)
                         {
-                            string rqdval = mergedTable2.Rows[i]["Notes"].ToString();
-                            double rqdth = (double)mergedTable2.Rows[i]["Thickness"];
-                            reportaddtext(rqdval, 16.2, 2, 2.4, zfactor * rqdth, 0, 8, DataBand2);
+                            string notes = mergedTable2.Rows[i]["Notes"].ToString();
+                            double thickness = (double)mergedTable2.Rows[i]["Thickness"];
+                            reportaddtext(notes, 16.2, 2, 2.4, zfactor * thickness, 0, 8, DataBand2);
 
-                            level2 = level2 + rqdth;
+                            level2 = level2 + thickness;
                         }
                         else
                         {
-                            string rqdval = mergedTable2.Rows[i]["Notes"].ToString();
-                            double rqdth = (double)mergedTable2.Rows[i]["Thickness"];
-                            reportaddtext(rqdval, 16.2, 2 + level2 * zfactor, 2.4, zfactor * rqdth, 0, 8, DataBand2);
+                            string notes = mergedTable2.Rows[i]["Notes"].ToString();
+                            double thickness = (double)mergedTable2.Rows[i]["Thickness"];
+                            reportaddtext(notes, 16.2, 2 + level2 * zfactor, 2.4, zfactor * thickness, 0, 8, DataBand2);
                             reportaddHLine(16.2, 2 + level2 * zfactor, 2.4, DataBand2);
 
-                            level2 = level2 + rqdth;
+                            level2 = level2 + thickness;
                         }
                     }
 
@@ -742,13 +742,13 @@ namespace Rallafen
                     return;
                 }
                 DataRowView SelecteddataRow = cpttestlist.SelectedItem as DataRowView;
-                int Borehole_ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+                int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
                 string TestType = "CPT";
                 string Fieldtestname = SelecteddataRow["Name"].ToString();
                 int Fieldtestnameidentify = 2;//CPT
 
                 Dset.SelectedInsituTest.Clear();
-                Dset.SelectedInsituTest.Rows.Add(Borehole_ID, TestType, Fieldtestname, Fieldtestnameidentify);
+                Dset.SelectedInsituTest.Rows.Add(projectid, TestType, Fieldtestname, Fieldtestnameidentify);
                 if (TestType == "CPT")
                 {
                     StiReport report = reportviewer("Rallafen.Reports.CPTOnePage.mrt");
@@ -790,13 +790,13 @@ namespace Rallafen
                     return;
                 }
                 DataRowView SelecteddataRow = dcptestlist.SelectedItem as DataRowView;
-                int Borehole_ID = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
+                int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
                 string TestType = "DCP";
                 string Fieldtestname = SelecteddataRow["Name"].ToString();
                 int Fieldtestnameidentify = 3;//DCP
 
                 Dset.SelectedInsituTest.Clear();
-                Dset.SelectedInsituTest.Rows.Add(Borehole_ID, TestType, Fieldtestname, Fieldtestnameidentify);
+                Dset.SelectedInsituTest.Rows.Add(projectid, TestType, Fieldtestname, Fieldtestnameidentify);
                 if (TestType == "DCP")
                 {
                     StiReport report = reportviewer("Rallafen.Reports.DCPOnePage.mrt");

@@ -98,31 +98,31 @@ namespace Rallafen
         {
             var selNode = treeview.SelectedItem as TreeViewNode;
             if (selNode == null) return;
-            string t = selNode.Content?.ToString() ?? "";
+            string nodetext = selNode.Content?.ToString() ?? "";
             ListBox list = null;
-            if (t == "Borehole")
+            if (nodetext == "Borehole")
             {
                 list = boreholetestlist;
             }
-            else if (t == "SPT")
+            else if (nodetext == "SPT")
             {
                 list = spttestlist;
             }
-            else if (t == "CPT")
+            else if (nodetext == "CPT")
             {
                 list = cpttestlist;
             }
-            else if (t == "DCP")
+            else if (nodetext == "DCP")
             {
                 list = dcptestlist;
             }
             if (list != null)
             {
-                TreeSelect = t;
+                TreeSelect = nodetext;
                 DataRowView selectedproject = projectcombo.SelectedItem as DataRowView;
-                list.ItemsSource = selectedproject == null ? null : new DataView(Dset.FieldTests, "ID = " + Convert.ToInt32(selectedproject["ID"]) + " AND Type = '" + t + "'", "", DataViewRowState.CurrentRows);
+                list.ItemsSource = selectedproject == null ? null : new DataView(Dset.FieldTests, "ID = " + Convert.ToInt32(selectedproject["ID"]) + " AND Type = '" + nodetext + "'", "", DataViewRowState.CurrentRows);
             }
-            TabItem page = FindName(t.Replace(" ", "") + "page") as TabItem;
+            TabItem page = FindName(nodetext.Replace(" ", "") + "page") as TabItem;
             if (page != null) maintab.SelectedItem = page;
         }
 
@@ -144,8 +144,8 @@ namespace Rallafen
 
         private void plotcpt_Click(object sender, RoutedEventArgs e)
         {
-            var v = (cpttestlist.SelectedItem as DataRowView)?.CreateChildView("FK_FieldTests_CPTTable");
-            foreach (var c in new[] { qcchart, fschart, u2chart }) c.Series[0].ItemsSource = v;
+            var readings = (cpttestlist.SelectedItem as DataRowView)?.CreateChildView("FK_FieldTests_CPTTable");
+            foreach (var chart in new[] { qcchart, fschart, u2chart }) chart.Series[0].ItemsSource = readings;
         }
         // DCP Combos
 
@@ -285,13 +285,13 @@ namespace Rallafen
         private void generalapply_Click(object sender, RoutedEventArgs e)
         {
             string company = org.Text;
-            string client1 = client.Text;
-            string project1 = project.Text;
-            string projectno1 = projectno.Text;
-            string location1 = location.Text;
+            string clientname = client.Text;
+            string projectname = project.Text;
+            string projectnumber = projectno.Text;
+            string locationname = location.Text;
             DataRow g = Dset.General1.Rows.Count > 0 ? Dset.General1.Rows[0] : Dset.General1.Rows.Add();
-            g["labpartnersorganizations"] = company; g["client"] = client1; g["project"] = project1; g["projectno"] = projectno1; g["location"] = location1;
-            Functions.ProjectInfoWrite(company, client1, project1, projectno1, location1,RecentSave);
+            g["labpartnersorganizations"] = company; g["client"] = clientname; g["project"] = projectname; g["projectno"] = projectnumber; g["location"] = locationname;
+            Functions.ProjectInfoWrite(company, clientname, projectname, projectnumber, locationname,RecentSave);
         }
     }
    
