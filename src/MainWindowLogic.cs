@@ -17,21 +17,15 @@ namespace Rallafen
             Dset.info.AcceptChanges();
             Dset.layers.AcceptChanges();
             List<double> result = new List<double>();
-            double strshallowqt = 0, Sqtlvl = 0, qallow = 0, ScpQ = 0, kowq = 0, ScsQ = 0, NetQu = 0;
-            string NcV = Nccombo.Text;
-            string NqV = Nqcombo.Text;
-            string NgammaV = ngammacombo.Text;
-            string ShapeV = shapecombo.Text;
-            string DepthV = depthcombo.Text;
-            string InclV = Inccombo.Text;
+            double qshear = 0, qsettle = 0, qallow = 0, elasticsettle = 0, primarysettle = 0, secondarysettle = 0, totalsettle = 0;
             // The selections are stored in the info row first. The factor names compared below are
             // then read back from that row.
-            Dset.info.Rows[0]["nc"] = NcV;
-            Dset.info.Rows[0]["nq"] = NqV;
-            Dset.info.Rows[0]["ngamma"] = NgammaV;
-            Dset.info.Rows[0]["shape"] = ShapeV;
-            Dset.info.Rows[0]["depth"] = DepthV;
-            Dset.info.Rows[0]["strinclination"] = InclV;
+            Dset.info.Rows[0]["nc"] = Nccombo.Text;
+            Dset.info.Rows[0]["nq"] = Nqcombo.Text;
+            Dset.info.Rows[0]["ngamma"] = ngammacombo.Text;
+            Dset.info.Rows[0]["shape"] = shapecombo.Text;
+            Dset.info.Rows[0]["depth"] = depthcombo.Text;
+            Dset.info.Rows[0]["strinclination"] = Inccombo.Text;
             string Nc = Dset.info.Rows[0]["nc"].ToString();
             string Nq = Dset.info.Rows[0]["nq"].ToString();
             string Ngamma = Dset.info.Rows[0]["ngamma"].ToString();
@@ -39,14 +33,14 @@ namespace Rallafen
             string Depth = Dset.info.Rows[0]["depth"].ToString();
             string Inc = Dset.info.Rows[0]["strinclination"].ToString();
             // The row value must be a boxed bool. A null or DBNull would throw here.
-            bool plainstrainq = (bool)Dset.info.Rows[0]["plainstrain"];
+            bool plainstrain = (bool)Dset.info.Rows[0]["plainstrain"];
             // IsChecked is a nullable bool, so an indeterminate checkbox would throw on the cast.
             bool autoparam = (bool)autoparamcheckbox.IsChecked;
             bool ignoreelastic = (bool)ignoreelasticcheckbox.IsChecked;
-            bool kowsearchq = (bool)scpthreedimensionbool.IsChecked;
-            bool SecondaryQ = (bool)secondaryconsbool.IsChecked;
-            double df0calc = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
-            double verticalal = Convert.ToDouble(verticalload.Text);
+            bool threedimension = (bool)scpthreedimensionbool.IsChecked;
+            bool secondary = (bool)secondaryconsbool.IsChecked;
+            double Df = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
+            double load = Convert.ToDouble(verticalload.Text);
             // Eccentricity is entered as a percentage of the side. For example, 10 % of B = 2
             // gives 0.2, and the effective width is then 2 - 2 × 0.2 = 1.6.
             double eccb = Convert.ToDouble(eccbgraph.Text) * B / 100;
@@ -54,53 +48,53 @@ namespace Rallafen
             double inc = Convert.ToDouble(incgraph.Text);
             double dw = Convert.ToDouble(Dset.info.Rows[0]["dw"].ToString());
             double fs = Convert.ToDouble(Dset.info.Rows[0]["fs"].ToString());
-            double consaa = Convert.ToDouble(consa.Text);
-            double irr = Convert.ToDouble(Ir.Text);
+            double a = Convert.ToDouble(consa.Text);
+            double ir = Convert.ToDouble(Ir.Text);
             // Index 0 of the rigid/flexible choice forces the factor to 1, whatever is typed in
             // Ir.
             if (rigidorflexiblecombo.SelectedIndex == 0)
             {
-                irr = 1;
+                ir = 1;
             }
-            double allsett = Convert.ToDouble(allS.Text);
+            double allowedsettle = Convert.ToDouble(allS.Text);
             if (autoparamcheckbox.IsChecked == true)
             {
                 double altcalc = Convert.ToDouble(Dset.info.Rows[0]["totallayersthickness"].ToString());
             }
-            // eqn selects the effective-area case: 0 for no positive eccentricity, 1 for width
+            // eccentriccase selects the effective-area case: 0 for no positive eccentricity, 1 for width
             // only, 2 for length only, 3 for both. A zero or negative eccentricity on both sides
             // falls into case 0, which uses the full B and L.
-            int eqn = 0;
+            int eccentriccase = 0;
             if ((eccb > 0) & (eccl == 0))
             {
-                eqn = 1;
+                eccentriccase = 1;
             }
             else if ((eccb == 0) & (eccl > 0))
             {
-                eqn = 2;
+                eccentriccase = 2;
             }
             else if ((eccb > 0) & (eccl > 0))
             {
-                eqn = 3;
+                eccentriccase = 3;
             }
-            double strphiq = 0, strcq = 0, strgammaq = 0;
+            double phi = 0, c = 0, gamma = 0;
             if (autoparamcheckbox.IsChecked == true)
             {
-                if (plainstrainq == true)
+                if (plainstrain == true)
                 {
                     foreach (DataRow soilrow in Dset.layers.Rows)
                     {
-                        double phirowq = (double)soilrow["phi"];
+                        double rowphi = (double)soilrow["phi"];
                         // Plane-strain correction of phi. For B/L = 0.5 the factor is 1.1 - 0.05 =
                         // 1.05, so phi 30 becomes 31.5. When B = L the factor is 1.0.
-                        soilrow["phiplain"] = phirowq * (1.1 - 0.1 * B / L);
+                        soilrow["phiplain"] = rowphi * (1.1 - 0.1 * B / L);
                     }
                     for (int i = 0; i < Dset.layers.Rows.Count; i++)
                     {
                         double ss = Convert.ToDouble(Dset.layers.Rows[i]["phiplain"]);
                         double dd = Convert.ToDouble(Dset.layers.Rows[i]["phi"]);
                     }
-                    if (df0calc > 0)
+                    if (Df > 0)
                     {
                         // Average over the zone from depth df to df + B below the base. It is
                         // taken as the depth-weighted average to df + B, minus the part above df.
@@ -108,134 +102,134 @@ namespace Rallafen
                         // 1, the result is (28 × 3 - 25 × 1) / 2 = 29.5.
                         // The subtraction leaves a residue such as -1.8e-15 for a band wholly in phi = 0
                         // soil, so it is rounded to 9 decimals for the phi = 0 tests below.
-                        strphiq = Math.Round((AverageValue(B + df0calc, "phiplain") * (B + df0calc) - AverageValue(df0calc, "phiplain") * df0calc) / (B), 9);
+                        phi = Math.Round((AverageValue(B + Df, "phiplain") * (B + Df) - AverageValue(Df, "phiplain") * Df) / (B), 9);
                     }
                     else
                     {
                         // With no embedment the zone simply runs from the surface to depth B.
-                        strphiq = AverageValue(B, "phiplain");
+                        phi = AverageValue(B, "phiplain");
                     }
-                    if (df0calc > 0)
+                    if (Df > 0)
                     {
-                        strcq = (AverageValue(B + df0calc, "c") * (B + df0calc) - AverageValue(df0calc, "c") * df0calc) / (B);
-                    }
-                    else
-                    {
-                        strcq = AverageValue(B, "c");
-                    }
-                    if (df0calc > 0)
-                    {
-                        strgammaq = (AverageValue(B + df0calc, "gamma") * (B + df0calc) - AverageValue(df0calc, "gamma") * df0calc) / (B);
+                        c = (AverageValue(B + Df, "c") * (B + Df) - AverageValue(Df, "c") * Df) / (B);
                     }
                     else
                     {
-                        strgammaq = AverageValue(B, "gamma");
+                        c = AverageValue(B, "c");
+                    }
+                    if (Df > 0)
+                    {
+                        gamma = (AverageValue(B + Df, "gamma") * (B + Df) - AverageValue(Df, "gamma") * Df) / (B);
+                    }
+                    else
+                    {
+                        gamma = AverageValue(B, "gamma");
                     }
                 }
                 else
                 {
-                    if (df0calc > 0)
+                    if (Df > 0)
                     {
                         // The subtraction leaves a residue such as -1.8e-15 for a band wholly in phi = 0
                         // soil, so it is rounded to 9 decimals for the phi = 0 tests below.
-                        strphiq = Math.Round((AverageValue(B + df0calc, "phi") * (B + df0calc) - AverageValue(df0calc, "phi") * df0calc) / (B), 9);
+                        phi = Math.Round((AverageValue(B + Df, "phi") * (B + Df) - AverageValue(Df, "phi") * Df) / (B), 9);
                     }
                     else
                     {
-                        strphiq = AverageValue(B, "phi");
+                        phi = AverageValue(B, "phi");
                     }
-                    if (df0calc > 0)
+                    if (Df > 0)
                     {
-                        strcq = (AverageValue(B + df0calc, "c") * (B + df0calc) - AverageValue(df0calc, "c") * df0calc) / (B);
-                    }
-                    else
-                    {
-                        strcq = AverageValue(B, "c");
-                    }
-                    if (df0calc > 0)
-                    {
-                        strgammaq = (AverageValue(B + df0calc, "gamma") * (B + df0calc) - AverageValue(df0calc, "gamma") * df0calc) / (B);
+                        c = (AverageValue(B + Df, "c") * (B + Df) - AverageValue(Df, "c") * Df) / (B);
                     }
                     else
                     {
-                        strgammaq = AverageValue(B, "gamma");
+                        c = AverageValue(B, "c");
+                    }
+                    if (Df > 0)
+                    {
+                        gamma = (AverageValue(B + Df, "gamma") * (B + Df) - AverageValue(Df, "gamma") * Df) / (B);
+                    }
+                    else
+                    {
+                        gamma = AverageValue(B, "gamma");
                     }
                 }
             }
             else
             {
-                if (plainstrainq == true)
+                if (plainstrain == true)
                 {
                     // we decided to not do auto for this
-                    double phirowq = (double)Dset.info.Rows[0]["phi"];
-                    Dset.info.Rows[0]["phiplain"] = phirowq * (1.1 - 0.1 * B / L);
-                    strphiq = (double)Dset.info.Rows[0]["phiplain"];
-                    strgammaq = (double)Dset.info.Rows[0]["gamma"];
-                    strcq = (double)Dset.info.Rows[0]["c"];
+                    double rowphi = (double)Dset.info.Rows[0]["phi"];
+                    Dset.info.Rows[0]["phiplain"] = rowphi * (1.1 - 0.1 * B / L);
+                    phi = (double)Dset.info.Rows[0]["phiplain"];
+                    gamma = (double)Dset.info.Rows[0]["gamma"];
+                    c = (double)Dset.info.Rows[0]["c"];
                 }
                 else
                 {
-                    strphiq = (double)Dset.info.Rows[0]["phi"];
-                    strgammaq = (double)Dset.info.Rows[0]["gamma"];
-                    strcq = (double)Dset.info.Rows[0]["c"];
+                    phi = (double)Dset.info.Rows[0]["phi"];
+                    gamma = (double)Dset.info.Rows[0]["gamma"];
+                    c = (double)Dset.info.Rows[0]["c"];
                 }
             }
             // df could be negative or zero or positive
-            double gammamultidfq, gammamultidfq2, deltadfq, surchargeq;
+            double gammasatabovebase, gammasatbelowbase, submergeddepth, surcharge;
             // Water table at or above the base. Soil above the water uses the dry weight and soil
             // below uses the submerged weight (saturated - 9.8). The weight below the base becomes
             // fully submerged.
-            if ((dw >= 0) & (dw <= df0calc))
+            if ((dw >= 0) & (dw <= Df))
             {
                 if (autoparamcheckbox.IsChecked == false)
                 {
-                    gammamultidfq = (double)Dset.info.Rows[0]["gammasat"];
+                    gammasatabovebase = (double)Dset.info.Rows[0]["gammasat"];
                 }
                 else
                 {
-                    gammamultidfq = strgammaq;
+                    gammasatabovebase = gamma;
                 }
-                deltadfq = df0calc - dw;
+                submergeddepth = Df - dw;
                 // For example, with dw 1, df 2, gamma 18 and gammasat 20, the surcharge is 1 × 18
                 // + 1 × 10.2 = 28.2.
-                surchargeq = dw * strgammaq + deltadfq * (gammamultidfq - 9.8);
+                surcharge = dw * gamma + submergeddepth * (gammasatabovebase - 9.8);
                 // This is overwritten after its use in the surcharge, so the surcharge keeps the
                 // dry weight above the water.
-                strgammaq = gammamultidfq - 9.8;
+                gamma = gammasatabovebase - 9.8;
             }
-            else if ((dw > df0calc) & (dw <= (df0calc + B)))
+            else if ((dw > Df) & (dw <= (Df + B)))
             {
                 if (autoparamcheckbox.IsChecked == false)
                 {
-                    gammamultidfq2 = (double)Dset.info.Rows[0]["gammasat"];
+                    gammasatbelowbase = (double)Dset.info.Rows[0]["gammasat"];
                 }
                 else
                 {
-                    gammamultidfq2 = strgammaq;
+                    gammasatbelowbase = gamma;
                 }
-                surchargeq = strgammaq * df0calc;
+                surcharge = gamma * Df;
                 // For example, with gamma 18, gammasat 20, B 2 and dw 1 below the base: 10.2 + 0.5
                 // × 7.8 = 14.1.
-                strgammaq = gammamultidfq2 - 9.8 + (dw - df0calc) / B * (9.8 + strgammaq - gammamultidfq2);
+                gamma = gammasatbelowbase - 9.8 + (dw - Df) / B * (9.8 + gamma - gammasatbelowbase);
             }
             else
             {
                 // Water deeper than df + B, or with a negative dw, leaves the weights unchanged.
-                surchargeq = strgammaq * df0calc;
+                surcharge = gamma * Df;
             }
 
             double NQ, NC, NGAMMA;
             // KP is Nq = tan²(45 + phi/2) × e^(pi tan phi), with phi in degrees. For phi 30 it is
             // about 18.4, which gives Nc of about 30.1.
-            double KP = Math.Pow(Math.Tan(Math.PI / 4 + (strphiq / 2) * (Math.PI / 180)), 2) * Math.Pow(Math.E, Math.PI * Math.Tan(strphiq * (Math.PI / 180)));
-            if (strphiq == 0)
+            double KP = Math.Pow(Math.Tan(Math.PI / 4 + (phi / 2) * (Math.PI / 180)), 2) * Math.Pow(Math.E, Math.PI * Math.Tan(phi * (Math.PI / 180)));
+            if (phi == 0)
             {
                 // cot(phi) is undefined at phi 0, so the limit pi + 2, about 5.14, is used.
                 NC = Math.PI + 2;
             }
             else
             {
-                NC = (KP - 1) * (1 / Math.Tan(strphiq * (Math.PI / 180)));
+                NC = (KP - 1) * (1 / Math.Tan(phi * (Math.PI / 180)));
             }
             NQ = KP;
             // NY stays 0 for any Ngamma text not listed, which removes the weight term entirely.
@@ -244,35 +238,35 @@ namespace Rallafen
             if (Ngamma == "Meyerhof (1963)")
             {
                 // For example, Meyerhof with phi 30 gives 17.4 × tan 42°, about 15.7.
-                NY = (KP - 1) * Math.Tan(1.4 * strphiq * (Math.PI / 180));
+                NY = (KP - 1) * Math.Tan(1.4 * phi * (Math.PI / 180));
             }
             else if (Ngamma == "Hansen (1970)")
             {
-                NY = 1.5 * (KP - 1) * Math.Tan(strphiq * (Math.PI / 180));
+                NY = 1.5 * (KP - 1) * Math.Tan(phi * (Math.PI / 180));
             }
             else if (Ngamma == "Vesic (1973)")
             {
-                NY = 2 * (KP + 1) * Math.Tan(strphiq * (Math.PI / 180));
+                NY = 2 * (KP + 1) * Math.Tan(phi * (Math.PI / 180));
             }
             else if (Ngamma == "Biarez (1961)")
             {
-                NY = 1.8 * (KP - 1) * Math.Tan(strphiq * (Math.PI / 180));
+                NY = 1.8 * (KP - 1) * Math.Tan(phi * (Math.PI / 180));
             }
             else if (Ngamma == "Booker (1969)")
             {
-                NY = 0.1045 * Math.Pow(Math.E, 9.6 * strphiq * (Math.PI / 180));
+                NY = 0.1045 * Math.Pow(Math.E, 9.6 * phi * (Math.PI / 180));
             }
             else if (Ngamma == "Michalowski (1997)")
             {
-                NY = Math.Tan(strphiq * (Math.PI / 180)) * Math.Pow(Math.E, (0.66 + 5.1 * Math.Tan(strphiq * (Math.PI / 180))));
+                NY = Math.Tan(phi * (Math.PI / 180)) * Math.Pow(Math.E, (0.66 + 5.1 * Math.Tan(phi * (Math.PI / 180))));
             }
             else if (Ngamma == "Hijaj et al. (2005)")
             {
-                NY = Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 0.4 * Math.PI) * Math.Pow(Math.E, (Math.PI / 6 + Math.PI * Math.PI / 2 * Math.Tan(strphiq * (Math.PI / 180))));
+                NY = Math.Pow(Math.Tan(phi * (Math.PI / 180)), 0.4 * Math.PI) * Math.Pow(Math.E, (Math.PI / 6 + Math.PI * Math.PI / 2 * Math.Tan(phi * (Math.PI / 180))));
             }
             else if (Ngamma == "Martin (2005)")
             {
-                NY = (KP - 1) * Math.Tan(1.32 * strphiq * (Math.PI / 180));
+                NY = (KP - 1) * Math.Tan(1.32 * phi * (Math.PI / 180));
             }
             // Depth Factors
             double DC = 0, DQ = 0, DGAMMA = 0;
@@ -280,86 +274,86 @@ namespace Rallafen
             {
                 // Up to df/B = 1 the depth ratio is used directly. Beyond that, atan(df/B) in
                 // radians is used, so the factor grows only slowly with depth.
-                if (df0calc / B <= 1)
+                if (Df / B <= 1)
                 {
-                    if (strphiq == 0)
+                    if (phi == 0)
                     {
-                        DC = 1 + 0.4 * (df0calc / B);
+                        DC = 1 + 0.4 * (Df / B);
                         DQ = 1;
                         DGAMMA = 1;
                     }
                     else
                     {
-                        DQ = 1 + 2 * Math.Tan(strphiq * (Math.PI / 180)) * Math.Pow(1 - Math.Sin(strphiq * (Math.PI / 180)), 2) * (df0calc / B);
+                        DQ = 1 + 2 * Math.Tan(phi * (Math.PI / 180)) * Math.Pow(1 - Math.Sin(phi * (Math.PI / 180)), 2) * (Df / B);
                         // DC is derived from DQ: DC = DQ - (1 - DQ) / (Nc tan phi). It therefore
                         // relies on NC having been computed first.
-                        DC = DQ - (1 - DQ) / (NC * Math.Tan(strphiq * (Math.PI / 180)));
+                        DC = DQ - (1 - DQ) / (NC * Math.Tan(phi * (Math.PI / 180)));
                         DGAMMA = 1;
                     }
                 }
                 else
                 {
-                    if (strphiq == 0)
+                    if (phi == 0)
                     {
-                        DC = 1 + 0.4 * Math.Atan(df0calc / B);
+                        DC = 1 + 0.4 * Math.Atan(Df / B);
                         DQ = 1;
                         DGAMMA = 1;
                     }
                     else
                     {
-                        DQ = 1 + 2 * Math.Tan(strphiq * (Math.PI / 180)) * Math.Pow(1 - Math.Sin(strphiq * (Math.PI / 180)), 2) * (Math.Atan(df0calc / B));
-                        DC = DQ - (1 - DQ) / (NC * Math.Tan(strphiq * (Math.PI / 180)));
+                        DQ = 1 + 2 * Math.Tan(phi * (Math.PI / 180)) * Math.Pow(1 - Math.Sin(phi * (Math.PI / 180)), 2) * (Math.Atan(Df / B));
+                        DC = DQ - (1 - DQ) / (NC * Math.Tan(phi * (Math.PI / 180)));
                         DGAMMA = 1;
                     }
                 }
             }
             else if (Depth == "Vesic (1975)")
             {
-                if (df0calc / B <= 1)
+                if (Df / B <= 1)
                 {
-                    if (strphiq == 0)
+                    if (phi == 0)
                     {
-                        DC = 1 + 0.4 * (df0calc / B);
+                        DC = 1 + 0.4 * (Df / B);
                         DQ = 1;
                         DGAMMA = 1;
                     }
                     else
                     {
-                        DQ = 1 + 2 * Math.Tan(strphiq * (Math.PI / 180)) * Math.Pow(1 - Math.Sin(strphiq * (Math.PI / 180)), 2) * (df0calc / B);
-                        DC = DQ - (1 - DQ) / (NC * Math.Tan(strphiq * (Math.PI / 180)));
+                        DQ = 1 + 2 * Math.Tan(phi * (Math.PI / 180)) * Math.Pow(1 - Math.Sin(phi * (Math.PI / 180)), 2) * (Df / B);
+                        DC = DQ - (1 - DQ) / (NC * Math.Tan(phi * (Math.PI / 180)));
                         DGAMMA = 1;
                     }
                 }
                 else
                 {
-                    if (strphiq == 0)
+                    if (phi == 0)
                     {
-                        DC = 1 + 0.4 * Math.Atan(df0calc / B);
+                        DC = 1 + 0.4 * Math.Atan(Df / B);
                         DQ = 1;
                         DGAMMA = 1;
                     }
                     else
                     {
-                        DQ = 1 + 2 * Math.Tan(strphiq * (Math.PI / 180)) * Math.Pow(1 - Math.Sin(strphiq * (Math.PI / 180)), 2) * (Math.Atan(df0calc / B));
-                        DC = DQ - (1 - DQ) / (NC * Math.Tan(strphiq * (Math.PI / 180)));
+                        DQ = 1 + 2 * Math.Tan(phi * (Math.PI / 180)) * Math.Pow(1 - Math.Sin(phi * (Math.PI / 180)), 2) * (Math.Atan(Df / B));
+                        DC = DQ - (1 - DQ) / (NC * Math.Tan(phi * (Math.PI / 180)));
                         DGAMMA = 1;
                     }
                 }
             }
             else if (Depth == "Meyerhof (1963)")
             {
-                if (strphiq == 0)
+                if (phi == 0)
                 {
-                    DC = 1 + 0.2 * (df0calc / B);
+                    DC = 1 + 0.2 * (Df / B);
                     DQ = 1;
                     DGAMMA = 1;
                 }
                 else
                 {
-                    DQ = 1 + 0.1 * (df0calc / B) * Math.Tan((45 + strphiq / 2) * (Math.PI / 180));
+                    DQ = 1 + 0.1 * (Df / B) * Math.Tan((45 + phi / 2) * (Math.PI / 180));
                     // Meyerhof uses tan(45 + phi/2) without squaring it, and DGAMMA equals DQ when
                     // phi > 0.
-                    DC = 1 + 0.2 * (df0calc / B) * Math.Tan((45 + strphiq / 2) * (Math.PI / 180));
+                    DC = 1 + 0.2 * (Df / B) * Math.Tan((45 + phi / 2) * (Math.PI / 180));
                     DGAMMA = DQ;
                 }
             }
@@ -368,7 +362,7 @@ namespace Rallafen
             // inc is in degrees. For example, 10 gives (1 - 10/90)², about 0.790, for IC and IQ.
             if (inc > 0)
             {
-                if (strphiq == 0)
+                if (phi == 0)
                 {
                     IC = Math.Pow(1 - inc / 90, 2);
                     IQ = IC;
@@ -381,21 +375,21 @@ namespace Rallafen
                     IQ = Math.Pow(1 - inc / 90, 2);
                     // For example, inc 10 with phi 30 gives (1 - 1/3)², about 0.444. An inclination
                     // at or above phi gives 0, not a factor that grows again.
-                    IGAMMA = Math.Pow(Math.Max(0, 1 - inc / strphiq), 2);
+                    IGAMMA = Math.Pow(Math.Max(0, 1 - inc / phi), 2);
                 }
             }
             // Shape Factors
             double SC = 0, SQ = 0, SGAMMA = 0;
-            if (eqn == 0)
+            if (eccentriccase == 0)
             {
                 // With no eccentricity, the full footing dimensions are used.
-                double Bqtt = B;
-                double Lqtt = L;
+                double Beff = B;
+                double Leff = L;
                 if (Shape == "Meyerhof (1963)")
                 {
-                    if (strphiq == 0)
+                    if (phi == 0)
                     {
-                        SC = 1 + 0.2 * (Bqtt / Lqtt);
+                        SC = 1 + 0.2 * (Beff / Leff);
                         SQ = 1;
                         SGAMMA = 1;
                     }
@@ -403,242 +397,242 @@ namespace Rallafen
                     {
                         // For example, with phi 30 and B/L 0.5, SQ = 1 + 0.05 × 3 = 1.15 and SC =
                         // 1.3.
-                        SQ = 1 + 0.1 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
-                        SC = 1 + 0.2 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
+                        SQ = 1 + 0.1 * (Beff / Leff) * Math.Pow(Math.Tan((45 + phi / 2) * (Math.PI / 180)), 2);
+                        SC = 1 + 0.2 * (Beff / Leff) * Math.Pow(Math.Tan((45 + phi / 2) * (Math.PI / 180)), 2);
                         SGAMMA = SQ;
                     }
                 }
                 else if (Shape == "DeBeer (1970)")
                 {
-                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
-                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
+                    SC = 1 + Beff / Leff * (NQ / NC);
+                    SQ = 1 + Beff / Leff * Math.Tan(phi * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (Beff / Leff);
                 }
                 else if (Shape == "Hansen (1970)")
                 {
-                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
-                    SQ = 1 + Bqtt / Lqtt * Math.Sin(strphiq * (Math.PI / 180));
+                    SC = 1 + Beff / Leff * (NQ / NC);
+                    SQ = 1 + Beff / Leff * Math.Sin(phi * (Math.PI / 180));
                     // This term uses the full B/L, not the effective ratio. In case 0 the two are
                     // the same.
                     SGAMMA = 1 - 0.4 * (B / L);
                 }
                 else if (Shape == "Vesic (1975)")
                 {
-                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
-                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
+                    SC = 1 + Beff / Leff * (NQ / NC);
+                    SQ = 1 + Beff / Leff * Math.Tan(phi * (Math.PI / 180));
                     SGAMMA = 1 - 0.4 * (B / L);
                 }
                 else if (Shape == "Michalowski (2005)")
                 {
-                    SC = 1 + (1.8 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) + 0.1) * Math.Pow(Bqtt / Lqtt, 0.5);
-                    SQ = 1 + 1.9 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) * Math.Pow(Bqtt / Lqtt, 0.5);
+                    SC = 1 + (1.8 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) + 0.1) * Math.Pow(Beff / Leff, 0.5);
+                    SQ = 1 + 1.9 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) * Math.Pow(Beff / Leff, 0.5);
                     // Michalowski switches its SGAMMA form at phi 30.
-                    if (strphiq <= 30)
+                    if (phi <= 30)
                     {
-                        SGAMMA = 1 + (0.6 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.25) * (Bqtt / Lqtt);
+                        SGAMMA = 1 + (0.6 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) - 0.25) * (Beff / Leff);
                     }
                     else
                     {
-                        SGAMMA = 1 + (1.3 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.5) * Math.Pow(Lqtt / Bqtt, 1.5) * Math.Pow(Math.E, -(Lqtt / Bqtt));
+                        SGAMMA = 1 + (1.3 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) - 0.5) * Math.Pow(Leff / Beff, 1.5) * Math.Pow(Math.E, -(Leff / Beff));
                     }
                 }
                 // The three-term bearing equation (cohesion, surcharge, weight), divided by the
-                // safety factor fs, so strshallowqt is already an allowable value.
-                strshallowqt = (strcq * NC * SC * DC * IC + surchargeq * NQ * SQ * DQ * IQ + 0.5 * strgammaq * B * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
+                // safety factor fs, so qshear is already an allowable value.
+                qshear = (c * NC * SC * DC * IC + surcharge * NQ * SQ * DQ * IQ + 0.5 * gamma * B * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
             }
-            else if (eqn == 1)
+            else if (eccentriccase == 1)
             {
                 // Width eccentricity shortens the width by twice the eccentricity. The length is
                 // unchanged.
-                double Bqtt = B - 2 * eccb;
-                double Lqtt = L;
+                double Beff = B - 2 * eccb;
+                double Leff = L;
                 if (Shape == "Meyerhof (1963)")
                 {
-                    if (strphiq == 0)
+                    if (phi == 0)
                     {
-                        SC = 1 + 0.2 * (Bqtt / Lqtt);
+                        SC = 1 + 0.2 * (Beff / Leff);
                         SQ = 1;
                         SGAMMA = 1;
                     }
                     else
                     {
-                        SQ = 1 + 0.1 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
-                        SC = 1 + 0.2 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
+                        SQ = 1 + 0.1 * (Beff / Leff) * Math.Pow(Math.Tan((45 + phi / 2) * (Math.PI / 180)), 2);
+                        SC = 1 + 0.2 * (Beff / Leff) * Math.Pow(Math.Tan((45 + phi / 2) * (Math.PI / 180)), 2);
                         SGAMMA = SQ;
                     }
                 }
                 else if (Shape == "DeBeer (1970)")
                 {
-                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
-                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
+                    SC = 1 + Beff / Leff * (NQ / NC);
+                    SQ = 1 + Beff / Leff * Math.Tan(phi * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (Beff / Leff);
                 }
                 else if (Shape == "Hansen (1970)")
                 {
-                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
-                    SQ = 1 + Bqtt / Lqtt * Math.Sin(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
+                    SC = 1 + Beff / Leff * (NQ / NC);
+                    SQ = 1 + Beff / Leff * Math.Sin(phi * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (Beff / Leff);
                 }
                 else if (Shape == "Vesic (1975)")
                 {
-                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
-                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
+                    SC = 1 + Beff / Leff * (NQ / NC);
+                    SQ = 1 + Beff / Leff * Math.Tan(phi * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (Beff / Leff);
                 }
                 else if (Shape == "Michalowski (2005)")
                 {
-                    SC = 1 + (1.8 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) + 0.1) * Math.Pow(Bqtt / Lqtt, 0.5);
-                    SQ = 1 + 1.9 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) * Math.Pow(Bqtt / Lqtt, 0.5);
-                    if (strphiq <= 30)
+                    SC = 1 + (1.8 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) + 0.1) * Math.Pow(Beff / Leff, 0.5);
+                    SQ = 1 + 1.9 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) * Math.Pow(Beff / Leff, 0.5);
+                    if (phi <= 30)
                     {
-                        SGAMMA = 1 + (0.6 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.25) * (Bqtt / Lqtt);
+                        SGAMMA = 1 + (0.6 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) - 0.25) * (Beff / Leff);
                     }
                     else
                     {
-                        SGAMMA = 1 + (1.3 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.5) * Math.Pow(Lqtt / Bqtt, 1.5) * Math.Pow(Math.E, -(Lqtt / Bqtt));
+                        SGAMMA = 1 + (1.3 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) - 0.5) * Math.Pow(Leff / Beff, 1.5) * Math.Pow(Math.E, -(Leff / Beff));
                     }
                 }
                 // The weight term uses the effective width, not B.
-                strshallowqt = (strcq * NC * SC * DC * IC + surchargeq * NQ * SQ * DQ * IQ + 0.5 * strgammaq * Bqtt * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
+                qshear = (c * NC * SC * DC * IC + surcharge * NQ * SQ * DQ * IQ + 0.5 * gamma * Beff * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
                 // That capacity acts on the effective area B'·L'. The settlement search, the choice
                 // of the smaller pressure and the graph's allowable load (pressure × B·L) all take a
                 // pressure on the whole footing, so it is spread over B·L.
-                strshallowqt = strshallowqt * Bqtt * Lqtt / (B * L);
+                qshear = qshear * Beff * Leff / (B * L);
             }
-            else if (eqn == 2)
+            else if (eccentriccase == 2)
             {
-                double Bqtt, Lqtt;
-                // The reduced length may end up shorter than B. The two are swapped so that Bqtt
+                double Beff, Leff;
+                // The reduced length may end up shorter than B. The two are swapped so that Beff
                 // is always the smaller side. For example, with B 2, L 3 and eccl 0.6, the reduced
-                // length is 1.8, so Bqtt is 1.8 and Lqtt is 2.
+                // length is 1.8, so Beff is 1.8 and Leff is 2.
                 if (L - 2 * eccl > B)
                 {
-                    Bqtt = B;
-                    Lqtt = L - 2 * eccl;
+                    Beff = B;
+                    Leff = L - 2 * eccl;
                 }
                 else
                 {
-                    Bqtt = L - 2 * eccl;
-                    Lqtt = B;
+                    Beff = L - 2 * eccl;
+                    Leff = B;
                 }
                 if (Shape == "Meyerhof (1963)")
                 {
-                    if (strphiq == 0)
+                    if (phi == 0)
                     {
-                        SC = 1 + 0.2 * (Bqtt / Lqtt);
+                        SC = 1 + 0.2 * (Beff / Leff);
                         SQ = 1;
                         SGAMMA = 1;
                     }
                     else
                     {
-                        SQ = 1 + 0.1 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
-                        SC = 1 + 0.2 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
+                        SQ = 1 + 0.1 * (Beff / Leff) * Math.Pow(Math.Tan((45 + phi / 2) * (Math.PI / 180)), 2);
+                        SC = 1 + 0.2 * (Beff / Leff) * Math.Pow(Math.Tan((45 + phi / 2) * (Math.PI / 180)), 2);
                         SGAMMA = SQ;
                     }
                 }
                 else if (Shape == "DeBeer (1970)")
                 {
-                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
-                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
+                    SC = 1 + Beff / Leff * (NQ / NC);
+                    SQ = 1 + Beff / Leff * Math.Tan(phi * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (Beff / Leff);
                 }
                 else if (Shape == "Hansen (1970)")
                 {
-                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
-                    SQ = 1 + Bqtt / Lqtt * Math.Sin(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
+                    SC = 1 + Beff / Leff * (NQ / NC);
+                    SQ = 1 + Beff / Leff * Math.Sin(phi * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (Beff / Leff);
                 }
                 else if (Shape == "Vesic (1975)")
                 {
-                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
-                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
+                    SC = 1 + Beff / Leff * (NQ / NC);
+                    SQ = 1 + Beff / Leff * Math.Tan(phi * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (Beff / Leff);
                 }
                 else if (Shape == "Michalowski (2005)")
                 {
-                    SC = 1 + (1.8 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) + 0.1) * Math.Pow(Bqtt / Lqtt, 0.5);
-                    SQ = 1 + 1.9 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) * Math.Pow(Bqtt / Lqtt, 0.5);
-                    if (strphiq <= 30)
+                    SC = 1 + (1.8 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) + 0.1) * Math.Pow(Beff / Leff, 0.5);
+                    SQ = 1 + 1.9 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) * Math.Pow(Beff / Leff, 0.5);
+                    if (phi <= 30)
                     {
-                        SGAMMA = 1 + (0.6 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.25) * (Bqtt / Lqtt);
+                        SGAMMA = 1 + (0.6 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) - 0.25) * (Beff / Leff);
                     }
                     else
                     {
-                        SGAMMA = 1 + (1.3 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.5) * Math.Pow(Lqtt / Bqtt, 1.5) * Math.Pow(Math.E, -(Lqtt / Bqtt));
+                        SGAMMA = 1 + (1.3 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) - 0.5) * Math.Pow(Leff / Beff, 1.5) * Math.Pow(Math.E, -(Leff / Beff));
                     }
                 }
-                strshallowqt = (strcq * NC * SC * DC * IC + surchargeq * NQ * SQ * DQ * IQ + 0.5 * strgammaq * Bqtt * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
+                qshear = (c * NC * SC * DC * IC + surcharge * NQ * SQ * DQ * IQ + 0.5 * gamma * Beff * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
                 // Spread over B·L, as in the width case.
-                strshallowqt = strshallowqt * Bqtt * Lqtt / (B * L);
+                qshear = qshear * Beff * Leff / (B * L);
             }
-            else if (eqn == 3)
+            else if (eccentriccase == 3)
             {
-                double Bqtt, Lqtt;
-                // Both sides are reduced, and the smaller reduced side becomes Bqtt.
+                double Beff, Leff;
+                // Both sides are reduced, and the smaller reduced side becomes Beff.
                 if ((L - 2 * eccl) > (B - 2 * eccb))
                 {
-                    Bqtt = B - 2 * eccb;
-                    Lqtt = L - 2 * eccl;
+                    Beff = B - 2 * eccb;
+                    Leff = L - 2 * eccl;
                 }
                 else
                 {
-                    Bqtt = L - 2 * eccl;
-                    Lqtt = B - 2 * eccb;
+                    Beff = L - 2 * eccl;
+                    Leff = B - 2 * eccb;
                 }
                 if (Shape == "Meyerhof (1963)")
                 {
-                    if (strphiq == 0)
+                    if (phi == 0)
                     {
-                        SC = 1 + 0.2 * (Bqtt / Lqtt);
+                        SC = 1 + 0.2 * (Beff / Leff);
                         SQ = 1;
                         SGAMMA = 1;
                     }
                     else
                     {
-                        SQ = 1 + 0.1 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
-                        SC = 1 + 0.2 * (Bqtt / Lqtt) * Math.Pow(Math.Tan((45 + strphiq / 2) * (Math.PI / 180)), 2);
+                        SQ = 1 + 0.1 * (Beff / Leff) * Math.Pow(Math.Tan((45 + phi / 2) * (Math.PI / 180)), 2);
+                        SC = 1 + 0.2 * (Beff / Leff) * Math.Pow(Math.Tan((45 + phi / 2) * (Math.PI / 180)), 2);
                         SGAMMA = SQ;
                     }
                 }
                 else if (Shape == "DeBeer (1970)")
                 {
-                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
-                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
+                    SC = 1 + Beff / Leff * (NQ / NC);
+                    SQ = 1 + Beff / Leff * Math.Tan(phi * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (Beff / Leff);
                 }
                 else if (Shape == "Hansen (1970)")
                 {
-                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
-                    SQ = 1 + Bqtt / Lqtt * Math.Sin(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
+                    SC = 1 + Beff / Leff * (NQ / NC);
+                    SQ = 1 + Beff / Leff * Math.Sin(phi * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (Beff / Leff);
                 }
                 else if (Shape == "Vesic (1975)")
                 {
-                    SC = 1 + Bqtt / Lqtt * (NQ / NC);
-                    SQ = 1 + Bqtt / Lqtt * Math.Tan(strphiq * (Math.PI / 180));
-                    SGAMMA = 1 - 0.4 * (Bqtt / Lqtt);
+                    SC = 1 + Beff / Leff * (NQ / NC);
+                    SQ = 1 + Beff / Leff * Math.Tan(phi * (Math.PI / 180));
+                    SGAMMA = 1 - 0.4 * (Beff / Leff);
                 }
                 else if (Shape == "Michalowski (2005)")
                 {
-                    SC = 1 + (1.8 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) + 0.1) * Math.Pow(Bqtt / Lqtt, 0.5);
-                    SQ = 1 + 1.9 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) * Math.Pow(Bqtt / Lqtt, 0.5);
-                    if (strphiq <= 30)
+                    SC = 1 + (1.8 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) + 0.1) * Math.Pow(Beff / Leff, 0.5);
+                    SQ = 1 + 1.9 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) * Math.Pow(Beff / Leff, 0.5);
+                    if (phi <= 30)
                     {
-                        SGAMMA = 1 + (0.6 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.25) * (Bqtt / Lqtt);
+                        SGAMMA = 1 + (0.6 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) - 0.25) * (Beff / Leff);
                     }
                     else
                     {
-                        SGAMMA = 1 + (1.3 * Math.Pow(Math.Tan(strphiq * (Math.PI / 180)), 2) - 0.5) * Math.Pow(Lqtt / Bqtt, 1.5) * Math.Pow(Math.E, -(Lqtt / Bqtt));
+                        SGAMMA = 1 + (1.3 * Math.Pow(Math.Tan(phi * (Math.PI / 180)), 2) - 0.5) * Math.Pow(Leff / Beff, 1.5) * Math.Pow(Math.E, -(Leff / Beff));
                     }
                 }
-                strshallowqt = (strcq * NC * SC * DC * IC + surchargeq * NQ * SQ * DQ * IQ + 0.5 * strgammaq * Bqtt * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
+                qshear = (c * NC * SC * DC * IC + surcharge * NQ * SQ * DQ * IQ + 0.5 * gamma * Beff * NY * SGAMMA * DGAMMA * IGAMMA) / fs;
                 // Spread over B·L, as in the width case.
-                strshallowqt = strshallowqt * Bqtt * Lqtt / (B * L);
+                qshear = qshear * Beff * Leff / (B * L);
             }
 
             // This flag is cleared on every call, so it reflects only this run.
             shmerterr = false;
-            double shmergood = 0, shmerbad = 0;
+            double searchhigh = 0, searchlow = 0;
             // Coarse search for the pressure at which total settlement first exceeds the allowed
             // value. It starts at 0.1 and steps by 20, so it tries 0.1, 20.1, 40.1 and so on, up
             // to 100000 kPa, far past any soil's bearing capacity. It ends at the break below, at
@@ -647,7 +641,7 @@ namespace Rallafen
             for (double bc = 0.1; bc <= searchbound; bc += 20)
             {
                 double elastq = 0, secondaryq = 0, primaryq = 0;
-                double netqttt;
+                double trialsettle;
                 if (ignoreelastic == false)
                 {
                     if (elasticmethod.SelectedIndex == 0)
@@ -660,13 +654,13 @@ namespace Rallafen
                     }
                     else if (elasticmethod.SelectedIndex == 2)
                     {
-                        double totc = (double)Dset.info[0]["totallayersthickness"];
-                        double z1c = (double)schmertmann(bc, B, L).Rows[0]["z1"];
-                        if (totc < (z1c + df0calc))
+                        double totalthickness = (double)Dset.info[0]["totallayersthickness"];
+                        double z1 = (double)schmertmann(bc, B, L).Rows[0]["z1"];
+                        if (totalthickness < (z1 + Df))
                         {
                             shmerterr = true;
-                            shmerterrdepth = z1c + df0calc;
-                            result.Add(strshallowqt);
+                            shmerterrdepth = z1 + Df;
+                            result.Add(qshear);
                             result.Add(0);
                             result.Add(0);
                             result.Add(0);
@@ -679,19 +673,17 @@ namespace Rallafen
                     }
                     // Eccentricities are passed back as percentages of B and L, the form in which
                     // they were entered.
-                    DataTable kow1 = Sc(bc, B, L, (eccb / B) * 100, (eccl / L) * 100);
-                    foreach (DataRow row in kow1.Rows)
+                    DataTable sctable = Sc(bc, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                    foreach (DataRow row in sctable.Rows)
                     {
                         // Only layers with nonzero primary consolidation count. Their secondary
                         // part is added only when it is also nonzero.
                         if ((double)row["Scp"] != 0)
                         {
-                            double Scprr = (double)row["Scp"];
-                            primaryq = primaryq + Scprr;
-                            double Scsrr = (double)row["Scs"];
+                            primaryq = primaryq + (double)row["Scp"];
                             if ((double)row["Scs"] != 0)
                             {
-                                secondaryq = secondaryq + Scsrr;
+                                secondaryq = secondaryq + (double)row["Scs"];
                             }
                         }
                     }
@@ -701,16 +693,16 @@ namespace Rallafen
                     // With ignoreelastic set, elastic settlement is used only when no layer is
                     // marked for consolidation. If any layer is marked, only consolidation is
                     // summed and elastq stays 0.
-                    bool Qcheckq = false;
-                    foreach (DataRow row1 in Dset.layers.Rows)
+                    bool anyconsolidation = false;
+                    foreach (DataRow layerrow in Dset.layers.Rows)
                     {
-                        if ((bool)row1["consolidation"] == true)
+                        if ((bool)layerrow["consolidation"] == true)
                         {
-                            Qcheckq = true;
+                            anyconsolidation = true;
                             break;
                         }
                     }
-                    if (Qcheckq == false)
+                    if (anyconsolidation == false)
                     {
                         if (elasticmethod.SelectedIndex == 0)
                         {
@@ -722,13 +714,13 @@ namespace Rallafen
                         }
                         else if (elasticmethod.SelectedIndex == 2)
                         {
-                            double totc = (double)Dset.info[0]["totallayersthickness"];
-                            double z1c = (double)schmertmann(bc, B, L).Rows[0]["z1"];
-                            if (totc < (z1c + df0calc))
+                            double totalthickness = (double)Dset.info[0]["totallayersthickness"];
+                            double z1 = (double)schmertmann(bc, B, L).Rows[0]["z1"];
+                            if (totalthickness < (z1 + Df))
                             {
                                 shmerterr = true;
-                                shmerterrdepth = z1c + df0calc;
-                                result.Add(strshallowqt);
+                                shmerterrdepth = z1 + Df;
+                                result.Add(qshear);
                                 result.Add(0);
                                 result.Add(0);
                                 result.Add(0);
@@ -742,53 +734,51 @@ namespace Rallafen
                     }
                     else
                     {
-                        DataTable kow1 = Sc(bc, B, L, (eccb / B) * 100, (eccl / L) * 100);
-                        foreach (DataRow row in kow1.Rows)
+                        DataTable sctable = Sc(bc, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                        foreach (DataRow row in sctable.Rows)
                         {
                             if ((double)row["Scp"] != 0)
                             {
-                                double Scprr = (double)row["Scp"];
-                                primaryq = primaryq + Scprr;
-                                double Scsrr = (double)row["Scs"];
+                                primaryq = primaryq + (double)row["Scp"];
                                 if ((double)row["Scs"] != 0)
                                 {
-                                    secondaryq = secondaryq + Scsrr;
+                                    secondaryq = secondaryq + (double)row["Scs"];
                                 }
                             }
                         }
                     }
                 }
-                // Total settlement is irr × (elastic + consaa × (primary + secondary)). For
-                // example, with irr 0.8, elastic 10, consaa 0.7 and consolidation 20, the result
+                // Total settlement is ir × (elastic + a × (primary + secondary)). For
+                // example, with ir 0.8, elastic 10, a 0.7 and consolidation 20, the result
                 // is 0.8 × (10 + 14) = 19.2.
-                netqttt = irr * (elastq + consaa * (primaryq + secondaryq));
+                trialsettle = ir * (elastq + a * (primaryq + secondaryq));
                 // The first step at 0.1 is never tested against the limit, so the bracket always
                 // spans a full 20 units. The exact comparison works because bc starts at exactly
                 // 0.1 and is never 0.1 again.
                 if (!(bc == 0.1))
                 {
-                    if (netqttt > allsett)
+                    if (trialsettle > allowedsettle)
                     {
                         // Brackets the crossing. For example, if settlement first exceeds the
                         // limit at 60.1, the fine search runs from 40.1 to 60.1.
-                        shmergood = bc;
-                        shmerbad = bc - 20;
+                        searchhigh = bc;
+                        searchlow = bc - 20;
                         break;
                     }
                 }
             }
             // A settlement that stays within the allowed value up to the bound does not limit the
             // pressure, so the bound is taken as the settlement-limited pressure.
-            if (shmergood == 0)
+            if (searchhigh == 0)
             {
-                Sqtlvl = searchbound;
+                qsettle = searchbound;
             }
             // Fine search inside the bracket in steps of 0.5. If the coarse loop never sets the
-            // bracket, both ends stay 0, the loop tests only 0, and Sqtlvl keeps the bound
+            // bracket, both ends stay 0, the loop tests only 0, and qsettle keeps the bound
             // unless settlement at 0 already exceeds the limit.
-            for (double bc = shmerbad; bc <= shmergood; bc += 0.5)
+            for (double bc = searchlow; bc <= searchhigh; bc += 0.5)
             {
-                double elastqr = 0, secondaryqr = 0, kowqr = 0;
+                double elastqr = 0, secondaryqr = 0, primaryqr = 0;
                 if (ignoreelastic == false)
                 {
                     if (elasticmethod.SelectedIndex == 0)
@@ -801,13 +791,13 @@ namespace Rallafen
                     }
                     else if (elasticmethod.SelectedIndex == 2)
                     {
-                        double totc = (double)Dset.info[0]["totallayersthickness"];
-                        double z1c = (double)schmertmann(bc, B, L).Rows[0]["z1"];
-                        if (totc < (z1c + df0calc))
+                        double totalthickness = (double)Dset.info[0]["totallayersthickness"];
+                        double z1 = (double)schmertmann(bc, B, L).Rows[0]["z1"];
+                        if (totalthickness < (z1 + Df))
                         {
                             shmerterr = true;
-                            shmerterrdepth = z1c + df0calc;
-                            result.Add(strshallowqt);
+                            shmerterrdepth = z1 + Df;
+                            result.Add(qshear);
                             result.Add(0);
                             result.Add(0);
                             result.Add(0);
@@ -818,33 +808,31 @@ namespace Rallafen
                         }
                         elastqr = (double)schmertmann(bc, B, L).Rows[0]["Se"];
                     }
-                    DataTable kow1 = Sc(bc, B, L, (eccb / B) * 100, (eccl / L) * 100);
-                    foreach (DataRow row in kow1.Rows)
+                    DataTable sctable = Sc(bc, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                    foreach (DataRow row in sctable.Rows)
                     {
                         if ((double)row["Scp"] != 0)
                         {
-                            double Scprr = (double)row["Scp"];
-                            kowqr = kowqr + Scprr;
-                            double Scsrr = (double)row["Scs"];
+                            primaryqr = primaryqr + (double)row["Scp"];
                             if ((double)row["Scs"] != 0)
                             {
-                                secondaryqr = secondaryqr + Scsrr;
+                                secondaryqr = secondaryqr + (double)row["Scs"];
                             }
                         }
                     }
                 }
                 else if (ignoreelastic == true)
                 {
-                    bool Qcheckq = false;
-                    foreach (DataRow row1 in Dset.layers.Rows)
+                    bool anyconsolidation = false;
+                    foreach (DataRow layerrow in Dset.layers.Rows)
                     {
-                        if ((bool)row1["consolidation"] == true)
+                        if ((bool)layerrow["consolidation"] == true)
                         {
-                            Qcheckq = true;
+                            anyconsolidation = true;
                             break;
                         }
                     }
-                    if (Qcheckq == false)
+                    if (anyconsolidation == false)
                     {
                         if (elasticmethod.SelectedIndex == 0)
                         {
@@ -856,13 +844,13 @@ namespace Rallafen
                         }
                         else if (elasticmethod.SelectedIndex == 2)
                         {
-                            double totc = (double)Dset.info[0]["totallayersthickness"];
-                            double z1c = (double)schmertmann(bc, B, L).Rows[0]["z1"];
-                            if (totc < (z1c + df0calc))
+                            double totalthickness = (double)Dset.info[0]["totallayersthickness"];
+                            double z1 = (double)schmertmann(bc, B, L).Rows[0]["z1"];
+                            if (totalthickness < (z1 + Df))
                             {
                                 shmerterr = true;
-                                shmerterrdepth = z1c + df0calc;
-                                result.Add(strshallowqt);
+                                shmerterrdepth = z1 + Df;
+                                result.Add(qshear);
                                 result.Add(0);
                                 result.Add(0);
                                 result.Add(0);
@@ -876,17 +864,15 @@ namespace Rallafen
                     }
                     else
                     {
-                        DataTable kow1 = Sc(bc, B, L, (eccb / B) * 100, (eccl / L) * 100);
-                        foreach (DataRow row in kow1.Rows)
+                        DataTable sctable = Sc(bc, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                        foreach (DataRow row in sctable.Rows)
                         {
                             if ((double)row["Scp"] != 0)
                             {
-                                double Scprr = (double)row["Scp"];
-                                kowqr = kowqr + Scprr;
-                                double Scsrr = (double)row["Scs"];
+                                primaryqr = primaryqr + (double)row["Scp"];
                                 if ((double)row["Scs"] != 0)
                                 {
-                                    secondaryqr = secondaryqr + Scsrr;
+                                    secondaryqr = secondaryqr + (double)row["Scs"];
                                 }
                             }
                         }
@@ -896,27 +882,27 @@ namespace Rallafen
                 // pressure is therefore taken as the previous step, bc - 0.5, and its settlement
                 // parts are recomputed at that pressure. For example, with a crossing at 52.1 the
                 // result is 51.6.
-                if ((irr * (elastqr + consaa * (kowqr + secondaryqr))) > allsett)
+                if ((ir * (elastqr + a * (primaryqr + secondaryqr))) > allowedsettle)
                 {
                     if (ignoreelastic == false)
                     {
                         if (elasticmethod.SelectedIndex == 0)
                         {
-                            ScpQ = janbu(bc - 0.5, B, L)[0];
+                            elasticsettle = janbu(bc - 0.5, B, L)[0];
                         }
                         else if (elasticmethod.SelectedIndex == 1)
                         {
-                            ScpQ = theoryelasticity(bc - 0.5, B, L)[0];
+                            elasticsettle = theoryelasticity(bc - 0.5, B, L)[0];
                         }
                         else if (elasticmethod.SelectedIndex == 2)
                         {
-                            double totc = (double)Dset.info[0]["totallayersthickness"];
-                            double z1c = (double)schmertmann(bc - 0.5, B, L).Rows[0]["z1"];
-                            if (totc < (z1c + df0calc))
+                            double totalthickness = (double)Dset.info[0]["totallayersthickness"];
+                            double z1 = (double)schmertmann(bc - 0.5, B, L).Rows[0]["z1"];
+                            if (totalthickness < (z1 + Df))
                             {
                                 shmerterr = true;
-                                shmerterrdepth = z1c + df0calc;
-                                result.Add(strshallowqt);
+                                shmerterrdepth = z1 + Df;
+                                result.Add(qshear);
                                 result.Add(0);
                                 result.Add(0);
                                 result.Add(0);
@@ -925,56 +911,54 @@ namespace Rallafen
                                 result.Add(0);
                                 return result;
                             }
-                            ScpQ = (double)schmertmann(bc - 0.5, B, L).Rows[0]["Se"];
+                            elasticsettle = (double)schmertmann(bc - 0.5, B, L).Rows[0]["Se"];
                         }
-                        DataTable kow1 = Sc(bc - 0.5, B, L, (eccb / B) * 100, (eccl / L) * 100);
-                        foreach (DataRow row in kow1.Rows)
+                        DataTable sctable = Sc(bc - 0.5, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                        foreach (DataRow row in sctable.Rows)
                         {
                             if ((double)row["Scp"] != 0)
                             {
-                                double Scprr = (double)row["Scp"];
-                                // ScpQ, kowq and ScsQ are only zeroed at their declaration. They
+                                // elasticsettle, primarysettle and secondarysettle are only zeroed at their declaration. They
                                 // are filled once here because of the break, so they hold the
                                 // values for bc - 0.5 alone.
-                                kowq = kowq + Scprr;
-                                double Scsrr = (double)row["Scs"];
+                                primarysettle = primarysettle + (double)row["Scp"];
                                 // Unlike in the search loops, Scs is summed here without its own
                                 // zero test. A zero value adds nothing, so the totals are the
                                 // same.
-                                ScsQ = ScsQ + Scsrr;
+                                secondarysettle = secondarysettle + (double)row["Scs"];
                             }
                         }
                     }
                     else if (ignoreelastic == true)
                     {
-                        bool Qcheckq = false;
-                        foreach (DataRow row1 in Dset.layers.Rows)
+                        bool anyconsolidation = false;
+                        foreach (DataRow layerrow in Dset.layers.Rows)
                         {
-                            if ((bool)row1["consolidation"] == true)
+                            if ((bool)layerrow["consolidation"] == true)
                             {
-                                Qcheckq = true;
+                                anyconsolidation = true;
                                 break;
                             }
                         }
-                        if (Qcheckq == false)
+                        if (anyconsolidation == false)
                         {
                             if (elasticmethod.SelectedIndex == 0)
                             {
-                                ScpQ = janbu(bc - 0.5, B, L)[0];
+                                elasticsettle = janbu(bc - 0.5, B, L)[0];
                             }
                             else if (elasticmethod.SelectedIndex == 1)
                             {
-                                ScpQ = theoryelasticity(bc - 0.5, B, L)[0];
+                                elasticsettle = theoryelasticity(bc - 0.5, B, L)[0];
                             }
                             else if (elasticmethod.SelectedIndex == 2)
                             {
-                                double totc = (double)Dset.info[0]["totallayersthickness"];
-                                double z1c = (double)schmertmann(bc - 0.5, B, L).Rows[0]["z1"];
-                                if (totc < (z1c + df0calc))
+                                double totalthickness = (double)Dset.info[0]["totallayersthickness"];
+                                double z1 = (double)schmertmann(bc - 0.5, B, L).Rows[0]["z1"];
+                                if (totalthickness < (z1 + Df))
                                 {
                                     shmerterr = true;
-                                    shmerterrdepth = z1c + df0calc;
-                                    result.Add(strshallowqt);
+                                    shmerterrdepth = z1 + Df;
+                                    result.Add(qshear);
                                     result.Add(0);
                                     result.Add(0);
                                     result.Add(0);
@@ -983,57 +967,55 @@ namespace Rallafen
                                     result.Add(0);
                                     return result;
                                 }
-                                ScpQ = (double)schmertmann(bc - 0.5, B, L).Rows[0]["Se"];
+                                elasticsettle = (double)schmertmann(bc - 0.5, B, L).Rows[0]["Se"];
                             }
                         }
                         else
                         {
-                            DataTable kow1 = Sc(bc - 0.5, B, L, (eccb / B) * 100, (eccl / L) * 100);
-                            foreach (DataRow row in kow1.Rows)
+                            DataTable sctable = Sc(bc - 0.5, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                            foreach (DataRow row in sctable.Rows)
                             {
                                 if ((double)row["Scp"] != 0)
                                 {
-                                    double Scprr = (double)row["Scp"];
-                                    kowq = kowq + Scprr;
-                                    double Scsrr = (double)row["Scs"];
-                                    ScsQ = ScsQ + Scsrr;
+                                    primarysettle = primarysettle + (double)row["Scp"];
+                                    secondarysettle = secondarysettle + (double)row["Scs"];
                                 }
                             }
                         }
                     }
-                    NetQu = irr * (ScpQ + consaa * (kowq + ScsQ));
-                    Sqtlvl = bc - 0.5;
+                    totalsettle = ir * (elasticsettle + a * (primarysettle + secondarysettle));
+                    qsettle = bc - 0.5;
                     break;
                 }
             }
             // Whichever is lower governs, the bearing capacity or the settlement-limited pressure.
             // When bearing capacity is lower, the settlement parts are reset and recomputed at
             // that pressure, so the returned components always match the returned qallow.
-            if (strshallowqt <= Sqtlvl)
+            if (qshear <= qsettle)
             {
-                qallow = strshallowqt;
-                ScpQ = 0;
-                kowq = 0;
-                ScsQ = 0;
+                qallow = qshear;
+                elasticsettle = 0;
+                primarysettle = 0;
+                secondarysettle = 0;
                 if (ignoreelastic == false)
                 {
                     if (elasticmethod.SelectedIndex == 0)
                     {
-                        ScpQ = janbu(qallow, B, L)[0];
+                        elasticsettle = janbu(qallow, B, L)[0];
                     }
                     else if (elasticmethod.SelectedIndex == 1)
                     {
-                        ScpQ = theoryelasticity(qallow, B, L)[0];
+                        elasticsettle = theoryelasticity(qallow, B, L)[0];
                     }
                     else if (elasticmethod.SelectedIndex == 2)
                     {
-                        double totc = (double)Dset.info[0]["totallayersthickness"];
-                        double z1c = (double)schmertmann(qallow, B, L).Rows[0]["z1"];
-                        if (totc < (z1c + df0calc))
+                        double totalthickness = (double)Dset.info[0]["totallayersthickness"];
+                        double z1 = (double)schmertmann(qallow, B, L).Rows[0]["z1"];
+                        if (totalthickness < (z1 + Df))
                         {
                             shmerterr = true;
-                            shmerterrdepth = z1c + df0calc;
-                            result.Add(strshallowqt);
+                            shmerterrdepth = z1 + Df;
+                            result.Add(qshear);
                             result.Add(0);
                             result.Add(0);
                             result.Add(0);
@@ -1042,50 +1024,48 @@ namespace Rallafen
                             result.Add(0);
                             return result;
                         }
-                        ScpQ = (double)schmertmann(qallow, B, L).Rows[0]["Se"];
+                        elasticsettle = (double)schmertmann(qallow, B, L).Rows[0]["Se"];
                     }
-                    DataTable kow1 = Sc(qallow, B, L, (eccb / B) * 100, (eccl / L) * 100);
-                    foreach (DataRow row in kow1.Rows)
+                    DataTable sctable = Sc(qallow, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                    foreach (DataRow row in sctable.Rows)
                     {
                         if ((double)row["Scp"] != 0)
                         {
-                            double Scprr = (double)row["Scp"];
-                            kowq = kowq + Scprr;
-                            double Scsrr = (double)row["Scs"];
-                            ScsQ = ScsQ + Scsrr;
+                            primarysettle = primarysettle + (double)row["Scp"];
+                            secondarysettle = secondarysettle + (double)row["Scs"];
                         }
                     }
                 }
                 else if (ignoreelastic == true)
                 {
-                    bool Qcheckq = false;
-                    foreach (DataRow row1 in Dset.layers.Rows)
+                    bool anyconsolidation = false;
+                    foreach (DataRow layerrow in Dset.layers.Rows)
                     {
-                        if ((bool)row1["consolidation"] == true)
+                        if ((bool)layerrow["consolidation"] == true)
                         {
-                            Qcheckq = true;
+                            anyconsolidation = true;
                             break;
                         }
                     }
-                    if (Qcheckq == false)
+                    if (anyconsolidation == false)
                     {
                         if (elasticmethod.SelectedIndex == 0)
                         {
-                            ScpQ = janbu(qallow, B, L)[0];
+                            elasticsettle = janbu(qallow, B, L)[0];
                         }
                         else if (elasticmethod.SelectedIndex == 1)
                         {
-                            ScpQ = theoryelasticity(qallow, B, L)[0];
+                            elasticsettle = theoryelasticity(qallow, B, L)[0];
                         }
                         else if (elasticmethod.SelectedIndex == 2)
                         {
-                            double totc = (double)Dset.info[0]["totallayersthickness"];
-                            double z1c = (double)schmertmann(qallow, B, L).Rows[0]["z1"];
-                            if (totc < (z1c + df0calc))
+                            double totalthickness = (double)Dset.info[0]["totallayersthickness"];
+                            double z1 = (double)schmertmann(qallow, B, L).Rows[0]["z1"];
+                            if (totalthickness < (z1 + Df))
                             {
                                 shmerterr = true;
-                                shmerterrdepth = z1c + df0calc;
-                                result.Add(strshallowqt);
+                                shmerterrdepth = z1 + Df;
+                                result.Add(qshear);
                                 result.Add(0);
                                 result.Add(0);
                                 result.Add(0);
@@ -1094,43 +1074,41 @@ namespace Rallafen
                                 result.Add(0);
                                 return result;
                             }
-                            ScpQ = (double)schmertmann(qallow, B, L).Rows[0]["Se"];
+                            elasticsettle = (double)schmertmann(qallow, B, L).Rows[0]["Se"];
                         }
                     }
                     else
                     {
-                        DataTable kow1 = Sc(qallow, B, L, (eccb / B) * 100, (eccl / L) * 100);
-                        foreach (DataRow row in kow1.Rows)
+                        DataTable sctable = Sc(qallow, B, L, (eccb / B) * 100, (eccl / L) * 100);
+                        foreach (DataRow row in sctable.Rows)
                         {
                             if ((double)row["Scp"] != 0)
                             {
-                                double Scprr = (double)row["Scp"];
-                                kowq = kowq + Scprr;
-                                double Scsrr = (double)row["Scs"];
-                                ScsQ = ScsQ + Scsrr;
+                                primarysettle = primarysettle + (double)row["Scp"];
+                                secondarysettle = secondarysettle + (double)row["Scs"];
                             }
                         }
                     }
                 }
-                NetQu = irr * (ScpQ + consaa * (kowq + ScsQ));
+                totalsettle = ir * (elasticsettle + a * (primarysettle + secondarysettle));
             }
             else
             {
-                // Settlement governs here. The parts and NetQu already hold the values computed at
-                // Sqtlvl in the fine search.
-                qallow = Sqtlvl;
+                // Settlement governs here. The parts and totalsettle already hold the values computed at
+                // qsettle in the fine search.
+                qallow = qsettle;
             }
             // The result order is fixed: bearing capacity / fs (a pressure on B·L),
             // settlement-limited pressure, governing allowable pressure, elastic settlement, summed
             // primary consolidation, summed secondary consolidation, and total settlement after
-            // applying irr and consaa.
-            result.Add(strshallowqt);
-            result.Add(Sqtlvl);
+            // applying ir and a.
+            result.Add(qshear);
+            result.Add(qsettle);
             result.Add(qallow);
-            result.Add(ScpQ);
-            result.Add(kowq);
-            result.Add(ScsQ);
-            result.Add(NetQu);
+            result.Add(elasticsettle);
+            result.Add(primarysettle);
+            result.Add(secondarysettle);
+            result.Add(totalsettle);
             return result;
         }
     }
