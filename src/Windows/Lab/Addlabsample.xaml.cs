@@ -55,23 +55,23 @@ namespace Rallafen.Windows.Lab
                 sampletype = "other";
             double depthfrom1 = (double)depthfrom.Value;
             double depthto1 = (double)depthto.Value;
-            string newindex = sampleindex.Text.ToString();
+            string newindex = sampleindex.Text;
             // A sample index must be unique within a borehole. The same index may exist under a
             // different ID. The comparison is exact and case-sensitive.
             int duplicateCount = (from row in Dset.LabSamples.AsEnumerable()
-                           where (row.Sampleindex.ToString() == newindex && row.ID == projectId)
+                           where (row.Sampleindex == newindex && row.ID == projectId)
                            select new
                            {
-                               Sampleindex1 = row.Sampleindex.ToString()
+                               Sampleindex1 = row.Sampleindex
                            }).Count();
            if(duplicateCount>0)
             {
                 MessageBox.Show("This Name: "+ newindex+" is already used. Please enter a unique name.");
                 return;
             }
-            string fieldtestname = samplefieldtest.Text.ToString();
-            string description = sampledescription.Text.ToString();
-            string notes = samplenotes.Text.ToString();
+            string fieldtestname = samplefieldtest.Text;
+            string description = sampledescription.Text;
+            string notes = samplenotes.Text;
 
 
             System.Data.DataRow newrow = Dset.LabSamples.NewRow();
@@ -111,8 +111,7 @@ namespace Rallafen.Windows.Lab
             {
                 // Copies the chosen field test's name into the text box. The user can still edit
                 // it afterwards.
-                string aa = fieldtestData[BHCombo.SelectedIndex]["Name"].ToString();
-                samplefieldtest.Text = aa;
+                samplefieldtest.Text = fieldtestData[BHCombo.SelectedIndex]["Name"].ToString();
             }
         }
     }

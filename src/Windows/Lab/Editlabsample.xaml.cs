@@ -92,20 +92,20 @@ namespace Rallafen.Windows.Lab
                 sampletype = "other";
             double depthfrom1 = (double)depthfrom.Value;
             double depthto1 = (double)depthto.Value;
-            string newindex = sampleindex.Text.ToString();
+            string newindex = sampleindex.Text;
             // The index must stay unique under this ID, as the add dialog checks; the sample being
             // edited does not count against itself.
             int duplicateCount = (from row in Dset.LabSamples.AsEnumerable()
-                           where (row.Sampleindex.ToString() == newindex && row.ID == projectId && row != labsampleData.Row)
+                           where (row.Sampleindex == newindex && row.ID == projectId && row != labsampleData.Row)
                            select row).Count();
             if (duplicateCount > 0)
             {
                 MessageBox.Show("This Name: " + newindex + " is already used. Please enter a unique name.");
                 return;
             }
-            string fieldtestname = samplefieldtest.Text.ToString();
-            string description = sampledescription.Text.ToString();
-            string notes = samplenotes.Text.ToString();
+            string fieldtestname = samplefieldtest.Text;
+            string description = sampledescription.Text;
+            string notes = samplenotes.Text;
            
 
             // ID is rewritten with the value passed to the constructor. That can move the sample
