@@ -115,8 +115,7 @@ namespace Rallafen
 
             bhvalue = row["BH"].ToString();
             Sptchart();
-            var ret = bhvalue;
-            analysebutton.Label = "Analyze " + ret;
+            analysebutton.Label = "Analyze " + bhvalue;
 
             var projectrow = projectcombo.SelectedItem as DataRowView;
             // Without a selected project there is nowhere to record the borehole, though the chart
@@ -129,7 +128,7 @@ namespace Rallafen
             {
                 if ((int)Dset.General.Rows[i]["ID"] == projectid)
                 {
-                    Dset.General.Rows[i]["selectedbh"] = ret;
+                    Dset.General.Rows[i]["selectedbh"] = bhvalue;
                     break;
                 }
             }

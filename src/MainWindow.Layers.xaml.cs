@@ -478,7 +478,7 @@ namespace Rallafen
                 return;
             }
 
-            string name = soilnametextbox.Text.ToString();
+            string name = soilnametextbox.Text;
             // Empty names are rejected; whitespace-only names and duplicate names are still
             // accepted.
             if (name == "")
@@ -509,7 +509,7 @@ namespace Rallafen
             // Data4, then project ID.
             Dset.SavedSoils.Rows.Add(new object[]
             {
-          (object) name,
+                name,
                 cat,
                 fill,
                 strokecolor,
@@ -578,8 +578,7 @@ namespace Rallafen
             // Project selection is not checked here; callers must verify it first, or the
             // DataRowView cast yields null and indexing throws.
             int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            DataTable savedsoilsdt = Dset.SavedSoils;
-            Addbhlayer dialog = new Addbhlayer(projectid, selectedft, Dset, savedsoilsdt);
+            Addbhlayer dialog = new Addbhlayer(projectid, selectedft, Dset, Dset.SavedSoils);
             dialog.ShowDialog();
         }
 
@@ -675,9 +674,8 @@ namespace Rallafen
             }
 
             int projectid = Convert.ToInt32((projectcombo.SelectedItem as DataRowView)["ID"]);
-            DataTable savedsoilsdt = Dset.SavedSoils;
             DataRowView selectedft = listBox.SelectedItem as DataRowView;
-            Editbhlayer dialog = new Editbhlayer(projectid, selectedrow, Dset, savedsoilsdt, selectedft);
+            Editbhlayer dialog = new Editbhlayer(projectid, selectedrow, Dset, Dset.SavedSoils, selectedft);
             dialog.ShowDialog();
         }
 

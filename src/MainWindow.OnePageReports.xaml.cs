@@ -177,7 +177,7 @@ namespace Rallafen
             text.VertAlignment = Stimulsoft.Base.Drawing.StiVertAlignment.Center;
             text.Font = new System.Drawing.Font("Times New Roman", fnt);
             text.ShrinkFontToFit = true;
-            text.TextBrush = (StiBrush)(new StiSolidBrush(System.Drawing.Color.Black));
+            text.TextBrush = new StiSolidBrush(System.Drawing.Color.Black);
             text.Parent = dataBand;
             dataBand.Components.Add(text);
         }
@@ -523,7 +523,7 @@ namespace Rallafen
                     image5.HorAlignment = Stimulsoft.Base.Drawing.StiHorAlignment.Right;
                     // The SPT chart is captured into Image5 at the given size, to sit beside the
                     // log image.
-                    addimage(sptchartgrid, (int)150, (int)850, image5, sptchart);
+                    addimage(sptchartgrid, 150, 850, image5, sptchart);
 
                     StiDataBand DataBand2 = report.GetComponents()["DataBand2"] as StiDataBand;
 

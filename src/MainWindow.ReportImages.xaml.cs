@@ -34,10 +34,9 @@ namespace Rallafen
             // before it joins the temporary grid. It is added back afterwards at the end of the
             // host's children, which can change its z-order among overlapping siblings.
             hostgrid.Children.Remove(chart);
-            var c = new SolidColorBrush(Colors.White);
             var tempgrid = new Grid
             {
-                Background = c,
+                Background = new SolidColorBrush(Colors.White),
                 Height = height,
                 Width = width
             };
@@ -91,10 +90,9 @@ namespace Rallafen
                 chart.Series.Remove(s);
                 renderTarget.Series.Add(s);
             }
-            var c = new SolidColorBrush(Colors.White);
             var tempgrid = new Grid
             {
-                Background = c,
+                Background = new SolidColorBrush(Colors.White),
                 Height = height,
                 Width = width
             };
@@ -139,10 +137,9 @@ namespace Rallafen
             double dpi = 300;
             double pixelsPerPoint = dpi / 96.0d;
             hostgrid.Children.Remove(chart);
-            var c = new SolidColorBrush(Colors.White);
             var tempgrid = new Grid
             {
-                Background = c,
+                Background = new SolidColorBrush(Colors.White),
                 Height = height,
                 Width = width
             };
@@ -153,7 +150,7 @@ namespace Rallafen
             Dispatcher.CurrentDispatcher.Invoke(DispatcherPriority.Render,
                             new DispatcherOperationCallback(parameter => { frame.Continue = false; return null; }), null);
             Dispatcher.PushFrame(frame);
-            (chart.Series[0] as ChartSeries).UpdateLayout();
+            chart.Series[0].UpdateLayout();
             tempgrid.UpdateLayout();
             chart.UpdateLayout();
             RenderTargetBitmap rtb = new RenderTargetBitmap((int)(width * pixelsPerPoint), (int)(height * pixelsPerPoint), dpi, dpi, PixelFormats.Pbgra32);
