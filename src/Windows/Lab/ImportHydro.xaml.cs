@@ -132,7 +132,7 @@ namespace Rallafen.Windows.Lab
                         {
                             // Fields are split on plain commas with no quote handling, so a quoted
                             // value containing a comma shifts every later field to the right.
-                            importGrid.Model[rowsize, i + 1].CellValue = line.Split(',').ElementAt(i).ToString();
+                            importGrid.Model[rowsize, i + 1].CellValue = line.Split(',').ElementAt(i);
                         }
                     }
 

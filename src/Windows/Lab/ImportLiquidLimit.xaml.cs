@@ -121,7 +121,7 @@ namespace Rallafen.Windows.Lab
                         {
                             // Fields are split on every comma with no quote handling, and they are
                             // stored as text. Numeric checking happens only in finish_Click.
-                            importGrid.Model[rowCount2, i + 1].CellValue = r2.Split(',').ElementAt(i).ToString();
+                            importGrid.Model[rowCount2, i + 1].CellValue = r2.Split(',').ElementAt(i);
                         }
                     }
                     rowCount2++;

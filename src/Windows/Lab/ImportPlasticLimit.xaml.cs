@@ -110,7 +110,7 @@ namespace Rallafen.Windows.Lab
                     {
                         for (int i = 0; i < ln.Split(',').Length; i++)
                         {
-                            importGrid.Model[r, i + 1].CellValue = ln.Split(',').ElementAt(i).ToString();
+                            importGrid.Model[r, i + 1].CellValue = ln.Split(',').ElementAt(i);
                         }
                     }
                     r = r + 1;

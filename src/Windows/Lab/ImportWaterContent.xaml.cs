@@ -47,13 +47,13 @@ namespace Rallafen.Windows.Lab
 
                     // Counts include header row 0 and column 0, so the largest selectable index is
                     // Count-1.
-                    int i = Int32.Parse(importGrid.Model.ColumnCount.ToString());
-                    int j = Int32.Parse(importGrid.Model.RowCount.ToString());
-                    to.MaxValue = Convert.ToInt64(j-1);
-                    CupNr.MaxValue = Convert.ToInt64(i-1);
-                    CupW.MaxValue=Convert.ToInt64(i-1);
-                    WetsoilCup.MaxValue=Convert.ToInt64(i-1);
-                    DrysoilCup.MaxValue=Convert.ToInt64(i-1);
+                    int i = importGrid.Model.ColumnCount;
+                    int j = importGrid.Model.RowCount;
+                    to.MaxValue = j-1;
+                    CupNr.MaxValue = i-1;
+                    CupW.MaxValue=i-1;
+                    WetsoilCup.MaxValue=i-1;
+                    DrysoilCup.MaxValue=i-1;
 
 
                      // "Row to" is preset to the last data row only when there are at least two
@@ -103,20 +103,20 @@ namespace Rallafen.Windows.Lab
                         {
                             for (int k = 0; k < line.Split(',').Length; k++)
                             {
-                                importGrid.Model[m, k + 1].CellValue = line.Split(',').ElementAt(k).ToString();
+                                importGrid.Model[m, k + 1].CellValue = line.Split(',').ElementAt(k);
                             }
 
                         }
                         m++;
                     }
 
-                    int i = Int32.Parse(importGrid.Model.ColumnCount.ToString());
-                    int j = Int32.Parse(importGrid.Model.RowCount.ToString());
-                    to.MaxValue = Convert.ToInt64(j-1);
-                     CupNr.MaxValue = Convert.ToInt64(i-1);
-                    CupW.MaxValue=Convert.ToInt64(i-1);
-                    WetsoilCup.MaxValue=Convert.ToInt64(i-1);
-                    DrysoilCup.MaxValue=Convert.ToInt64(i-1);
+                    int i = importGrid.Model.ColumnCount;
+                    int j = importGrid.Model.RowCount;
+                    to.MaxValue = j-1;
+                     CupNr.MaxValue = i-1;
+                    CupW.MaxValue=i-1;
+                    WetsoilCup.MaxValue=i-1;
+                    DrysoilCup.MaxValue=i-1;
 
 
 
@@ -157,12 +157,12 @@ namespace Rallafen.Windows.Lab
         /// </summary>
         private void finish_Click(object sender, RoutedEventArgs e)
         {
-            int p = Int32.Parse(from.Value.Value.ToString());
-            int pp = Int32.Parse(to.Value.Value.ToString());
-            int pu = Int32.Parse(CupNr.Value.Value.ToString());
-            int puu = Int32.Parse(CupW.Value.Value.ToString());
-            int puw = Int32.Parse(WetsoilCup.Value.Value.ToString());
-            int puuw = Int32.Parse(DrysoilCup.Value.Value.ToString());
+            int p = Convert.ToInt32(from.Value.Value);
+            int pp = Convert.ToInt32(to.Value.Value);
+            int pu = Convert.ToInt32(CupNr.Value.Value);
+            int puu = Convert.ToInt32(CupW.Value.Value);
+            int puw = Convert.ToInt32(WetsoilCup.Value.Value);
+            int puuw = Convert.ToInt32(DrysoilCup.Value.Value);
 
 
             

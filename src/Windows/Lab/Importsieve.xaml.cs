@@ -49,11 +49,11 @@ namespace Rallafen.Windows.Lab
 
                     // Row 0 and column 0 are header cells drawn in importGrid_QueryCellInfo, so
                     // data runs from 1 to Count-1; the spinner limits below use that range.
-                    int i = Int32.Parse(importGrid.Model.ColumnCount.ToString());
-                    int j = Int32.Parse(importGrid.Model.RowCount.ToString());
-                    to.MaxValue = Convert.ToInt64(j-1);
-                    Sieve.MaxValue = Convert.ToInt64(i-1);
-                    Retained.MaxValue=Convert.ToInt64(i-1);
+                    int i = importGrid.Model.ColumnCount;
+                    int j = importGrid.Model.RowCount;
+                    to.MaxValue = j-1;
+                    Sieve.MaxValue = i-1;
+                    Retained.MaxValue=i-1;
                      // "Row to" is preset to the last data row only when there is more than one
                      // data row; otherwise it keeps its previous value.
                      if (j>2)
@@ -102,18 +102,18 @@ namespace Rallafen.Windows.Lab
                             {
                                 // Values are stored as raw text; conversion to numbers happens
                                 // only in finish_Click.
-                                importGrid.Model[m, k + 1].CellValue = line.Split(',').ElementAt(k).ToString();
+                                importGrid.Model[m, k + 1].CellValue = line.Split(',').ElementAt(k);
                             }
 
                         }
                         m++;
                     }
 
-                    int i = Int32.Parse(importGrid.Model.ColumnCount.ToString());
-                    int j = Int32.Parse(importGrid.Model.RowCount.ToString());
-                    to.MaxValue = Convert.ToInt64(j-1);
-                    Sieve.MaxValue = Convert.ToInt64(i-1);
-                    Retained.MaxValue=Convert.ToInt64(i-1);
+                    int i = importGrid.Model.ColumnCount;
+                    int j = importGrid.Model.RowCount;
+                    to.MaxValue = j-1;
+                    Sieve.MaxValue = i-1;
+                    Retained.MaxValue=i-1;
 
                      if (j>2)
                     {
@@ -152,10 +152,10 @@ namespace Rallafen.Windows.Lab
         /// </summary>
         private void finish_Click(object sender, RoutedEventArgs e)
         {
-            int p = Int32.Parse(from.Value.Value.ToString());
-            int pp = Int32.Parse(to.Value.Value.ToString());
-            int pu = Int32.Parse(Sieve.Value.Value.ToString());
-            int puu = Int32.Parse(Retained.Value.Value.ToString());
+            int p = Convert.ToInt32(from.Value.Value);
+            int pp = Convert.ToInt32(to.Value.Value);
+            int pu = Convert.ToInt32(Sieve.Value.Value);
+            int puu = Convert.ToInt32(Retained.Value.Value);
              // Both bounds are inclusive, so from = to imports a single row.
              if (p>pp)
             { System.Windows.MessageBox.Show("Row to can not be lesser than Row from");

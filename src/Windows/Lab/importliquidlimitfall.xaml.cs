@@ -125,7 +125,7 @@ namespace Rallafen.Windows.Lab
                         {
                             for (int index = 0; index < items; index++)
                             {
-                                importGrid.Model[irow, (index + 1)].CellValue = line.Split(',').ElementAt(index).ToString();
+                                importGrid.Model[irow, (index + 1)].CellValue = line.Split(',').ElementAt(index);
                             }
                         }
                         irow += 1;
