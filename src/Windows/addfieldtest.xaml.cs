@@ -47,7 +47,7 @@ return;
 string type = "";
 // Index order follows the combo items: Borehole, SPT, CPT, DCP. Only Borehole and SPT set log.
 int selectedIndex = fieldtesttypecombo.SelectedIndex;
-Boolean lg = false;
+Boolean log = false;
 if (selectedIndex < 0)
 {
 MessageBox.Show("Please select type");
@@ -56,12 +56,12 @@ return;
 else if (selectedIndex == 0)
 {
 type = "Borehole";
-lg = true;
+log = true;
 }
 else if (selectedIndex == 1)
 {
 type = "SPT";
-lg = true;
+log = true;
 }
 else if (selectedIndex == 2)
 {
@@ -71,64 +71,64 @@ else if (selectedIndex == 3)
 {
 type = "DCP";
 }
-System.Data.DataRow data1 = this.Dset.FieldTests.NewRow();
-data1["ID"] = this.projectId;
-data1["Name"] = name;
-data1["Type"] = type;
-data1["log"] = lg;
+System.Data.DataRow fieldTestRow = this.Dset.FieldTests.NewRow();
+fieldTestRow["ID"] = this.projectId;
+fieldTestRow["Name"] = name;
+fieldTestRow["Type"] = type;
+fieldTestRow["log"] = log;
 // A coordinate that does not parse throws before the row is added, so no table is changed.
-data1["x"] = Convert.ToDouble(fieldtestx.Text.ToString());
-data1["y"] = Convert.ToDouble(fieldtesty.Text.ToString());
-data1["z"] = Convert.ToDouble(fieldtestz.Text.ToString());
+fieldTestRow["x"] = Convert.ToDouble(fieldtestx.Text.ToString());
+fieldTestRow["y"] = Convert.ToDouble(fieldtesty.Text.ToString());
+fieldTestRow["z"] = Convert.ToDouble(fieldtestz.Text.ToString());
 // When unchecked, GWT keeps its column default.
 if (GWTcheckbox.IsChecked.GetValueOrDefault())
 {
-data1["GWT"] = Convert.ToDouble(fieldtestgwt.Text.ToString());
+fieldTestRow["GWT"] = Convert.ToDouble(fieldtestgwt.Text.ToString());
 }
-this.Dset.FieldTests.Rows.Add(data1);
+this.Dset.FieldTests.Rows.Add(fieldTestRow);
 
 // SPT also gets a Boreholes entry and CPT a CPTUnitWeight entry. The dialog stays open after
 // adding.
 if (type == "Borehole")
 {
-DataRow tablerow = this.Dset.BHData.NewRow();
-tablerow["ID"] = this.projectId;
-tablerow["Fieldtestname"] = name;
-tablerow["Type"] = type;
-this.Dset.BHData.Rows.Add(tablerow);
+DataRow dataRow = this.Dset.BHData.NewRow();
+dataRow["ID"] = this.projectId;
+dataRow["Fieldtestname"] = name;
+dataRow["Type"] = type;
+this.Dset.BHData.Rows.Add(dataRow);
 }
 else if (type == "SPT")
 {
-DataRow tablerow = this.Dset.SPTData.NewRow();
-tablerow["ID"] = this.projectId;
-tablerow["Fieldtestname"] = name;
-tablerow["Type"] = type;
-this.Dset.SPTData.Rows.Add(tablerow);
-DataRow tablerow1 = this.Dset.Boreholes.NewRow();
-tablerow1["ID"] = this.projectId;
-tablerow1["BH"] = name;
-this.Dset.Boreholes.Rows.Add(tablerow1);
+DataRow dataRow = this.Dset.SPTData.NewRow();
+dataRow["ID"] = this.projectId;
+dataRow["Fieldtestname"] = name;
+dataRow["Type"] = type;
+this.Dset.SPTData.Rows.Add(dataRow);
+DataRow boreholeRow = this.Dset.Boreholes.NewRow();
+boreholeRow["ID"] = this.projectId;
+boreholeRow["BH"] = name;
+this.Dset.Boreholes.Rows.Add(boreholeRow);
 }
 else if (type == "CPT")
 {
-DataRow tablerow = this.Dset.CPTData.NewRow();
-tablerow["ID"] = this.projectId;
-tablerow["Fieldtestname"] = name;
-tablerow["Type"] = type;
-this.Dset.CPTData.Rows.Add(tablerow);
-DataRow tablerow1 = this.Dset.CPTUnitWeight.NewRow();
-tablerow1["ID"] = this.projectId;
-tablerow1["Fieldtestname"] = name;
-tablerow1["Type"] = type;
-this.Dset.CPTUnitWeight.Rows.Add(tablerow1);
+DataRow dataRow = this.Dset.CPTData.NewRow();
+dataRow["ID"] = this.projectId;
+dataRow["Fieldtestname"] = name;
+dataRow["Type"] = type;
+this.Dset.CPTData.Rows.Add(dataRow);
+DataRow unitWeightRow = this.Dset.CPTUnitWeight.NewRow();
+unitWeightRow["ID"] = this.projectId;
+unitWeightRow["Fieldtestname"] = name;
+unitWeightRow["Type"] = type;
+this.Dset.CPTUnitWeight.Rows.Add(unitWeightRow);
 }
 else if (type == "DCP")
 {
-DataRow tablerow = this.Dset.DCPData.NewRow();
-tablerow["ID"] = this.projectId;
-tablerow["Fieldtestname"] = name;
-tablerow["Type"] = type;
-this.Dset.DCPData.Rows.Add(tablerow);
+DataRow dataRow = this.Dset.DCPData.NewRow();
+dataRow["ID"] = this.projectId;
+dataRow["Fieldtestname"] = name;
+dataRow["Type"] = type;
+this.Dset.DCPData.Rows.Add(dataRow);
 }
 }
 

@@ -41,8 +41,8 @@ this.Dset.General.Rows.Add(general);
 //treeview
 string node = "ID: "+ProjectId + ") " + ((DateTime)newRow["Date"]).Date.ToShortDateString();
 // For ID 7 the node reads "ID: 7) " plus today's short date. The main window must be a MainWindow.
-ObservableCollection<TreeViewNode> observable = ((MainWindow)Application.Current.MainWindow).projectnode.ChildNodes;
-observable.Add(new TreeViewNode
+ObservableCollection<TreeViewNode> projectNodes = ((MainWindow)Application.Current.MainWindow).projectnode.ChildNodes;
+projectNodes.Add(new TreeViewNode
 {
 Content = node
 });

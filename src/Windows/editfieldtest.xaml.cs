@@ -12,7 +12,7 @@ public partial class editfieldtest : Window
 #region Declarations
 private Dset Dset;
 public int projectId;
-public DataRowView data1;
+public DataRowView fieldTest;
 #endregion Declarations
 
 /// <summary>
@@ -23,7 +23,7 @@ public editfieldtest(int id, Dset dset, DataRowView data)
 InitializeComponent();
 this.projectId = id;
 this.Dset = dset;
-this.data1 = data;
+this.fieldTest = data;
 }
 private void SaveFieldTest_Click(object sender, RoutedEventArgs e)
 {
@@ -34,19 +34,19 @@ MessageBox.Show("Please enter Name");
 return;
 }
 int ID = this.projectId;
-int count0 = this.Dset.FieldTests.AsEnumerable().Where(row => row.Name.ToString() == name && row.ID == ID).Select(row => new
+int count = this.Dset.FieldTests.AsEnumerable().Where(row => row.Name.ToString() == name && row.ID == ID).Select(row => new
 {
     Name = row.Name.ToString()
 }).Count();
 // The count includes the edited row itself, so keeping its current name (count 1) still passes.
-if (count0 > 0 && name != this.data1["Name"].ToString())
+if (count > 0 && name != this.fieldTest["Name"].ToString())
 {
 MessageBox.Show("This Name is already used. Please enter a unique name.");
 return;
 }
 string type = "";
 int selectedIndex = fieldtesttypecombo.SelectedIndex;
-Boolean lg = false;
+Boolean log = false;
 if (selectedIndex < 0)
 {
 MessageBox.Show("Please select type");
@@ -55,12 +55,12 @@ return;
 else if (selectedIndex == 0)
 {
 type = "Borehole";
-lg = true;
+log = true;
 }
 else if (selectedIndex == 1)
 {
 type = "SPT";
-lg = true;
+log = true;
 }
 else if (selectedIndex == 2)
 {
@@ -70,35 +70,35 @@ else if (selectedIndex == 3)
 {
 type = "DCP";
 }
-this.data1["ID"] = this.projectId;
-this.data1["Name"] = name;
-this.data1["Type"] = type;
-this.data1["log"] = lg;
-this.data1["x"] = Convert.ToDouble(fieldtestx.Text.ToString());
-this.data1["y"] = Convert.ToDouble(fieldtesty.Text.ToString());
-this.data1["z"] = Convert.ToDouble(fieldtestz.Text.ToString());
+this.fieldTest["ID"] = this.projectId;
+this.fieldTest["Name"] = name;
+this.fieldTest["Type"] = type;
+this.fieldTest["log"] = log;
+this.fieldTest["x"] = Convert.ToDouble(fieldtestx.Text.ToString());
+this.fieldTest["y"] = Convert.ToDouble(fieldtesty.Text.ToString());
+this.fieldTest["z"] = Convert.ToDouble(fieldtestz.Text.ToString());
 // Unlike the add dialog, unchecking clears a stored GWT to DBNull.
 if (GWTcheckbox.IsChecked.GetValueOrDefault())
 {
-this.data1["GWT"] = Convert.ToDouble(fieldtestgwt.Text.ToString());
+this.fieldTest["GWT"] = Convert.ToDouble(fieldtestgwt.Text.ToString());
 }
 else
 {
-this.data1["GWT"] = System.DBNull.Value;
+this.fieldTest["GWT"] = System.DBNull.Value;
 }
 }
 
 private void Window_Loaded(object sender, RoutedEventArgs e)
 {
-string type = this.data1["Type"].ToString();
-string name = this.data1["Name"].ToString();
-double x = Convert.ToDouble(this.data1["x"]);
-double y = Convert.ToDouble(this.data1["y"]);
-double z = Convert.ToDouble(this.data1["z"]);
+string type = this.fieldTest["Type"].ToString();
+string name = this.fieldTest["Name"].ToString();
+double x = Convert.ToDouble(this.fieldTest["x"]);
+double y = Convert.ToDouble(this.fieldTest["y"]);
+double z = Convert.ToDouble(this.fieldTest["z"]);
 
-if (this.data1["GWT"] != System.DBNull.Value)
+if (this.fieldTest["GWT"] != System.DBNull.Value)
 {
-double gwt = Convert.ToDouble(this.data1["GWT"]);
+double gwt = Convert.ToDouble(this.fieldTest["GWT"]);
 fieldtestgwt.Value = gwt;
 }
 else

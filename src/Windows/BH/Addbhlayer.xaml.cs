@@ -30,11 +30,11 @@ namespace Rallafen.Windows.BH
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             // The query is deferred, so the combo reflects savedsoils as it is when enumerated.
-            // Deleted rows are excluded so that the combo indexes line up with soilform below.
-            var myRows = from myRow in savedsoils.AsEnumerable()
-                         where myRow.RowState != DataRowState.Deleted && myRow.Field<int>("ID") == projectId
-                         select myRow;
-            soilnamecombo.ItemsSource = myRows;
+            // Deleted rows are excluded so that the combo indexes line up with soils below.
+            var projectSoils = from soil in savedsoils.AsEnumerable()
+                               where soil.RowState != DataRowState.Deleted && soil.Field<int>("ID") == projectId
+                               select soil;
+            soilnamecombo.ItemsSource = projectSoils;
         }
 
         private void cancel_Click(object sender, RoutedEventArgs e)
@@ -43,9 +43,9 @@ namespace Rallafen.Windows.BH
         }
         private void add_Click(object sender, RoutedEventArgs e)
         {
-            double thickness1 = (double)thickness.Value;
+            double thicknessValue = (double)thickness.Value;
             // A zero or negative thickness is rejected.
-            if (thickness1 <= 0)
+            if (thicknessValue <= 0)
             {
                 MessageBox.Show("Thickness must be greater than 0");
                 return;
@@ -57,8 +57,8 @@ namespace Rallafen.Windows.BH
             }
             string FieldTestName = fieldtestData["Name"].ToString();
             string Type = fieldtestData["Type"].ToString();
-            double depthfrom2 = 0;
-            double depthto2 = 0;
+            double depthFrom = 0;
+            double depthTo = 0;
             // Thickness of all existing layers with this ID, Name and Type. Their sum is the depth
             // where the new layer starts.
             var result = Dset.BHLayers.AsEnumerable()
@@ -72,9 +72,9 @@ namespace Rallafen.Windows.BH
             {
                 // The first layer starts at 0. For example, a thickness of 2.5 gives "0 - 2.5" and
                 // a test depth of 2.5.
-                depth = 0.ToString() + " - " + thickness1.ToString();
-                fieldtestData["Depth"] = (double)thickness1;
-                depthto2 = thickness1;
+                depth = 0.ToString() + " - " + thicknessValue.ToString();
+                fieldtestData["Depth"] = (double)thicknessValue;
+                depthTo = thicknessValue;
             }
             else if (result.Count() > 0)
             {
@@ -85,24 +85,24 @@ namespace Rallafen.Windows.BH
                 }
                 // For example, existing layers of 1.0 and 2.0 with a new layer of 1.5 give "3 -
                 // 4.5" and a test depth of 4.5.
-                depth = sum.ToString() + " - " + (sum + thickness1).ToString();
-                fieldtestData["Depth"] = (double)(sum + thickness1);
-                depthfrom2 = sum;
-                depthto2 = sum + thickness1;
+                depth = sum.ToString() + " - " + (sum + thicknessValue).ToString();
+                fieldtestData["Depth"] = (double)(sum + thicknessValue);
+                depthFrom = sum;
+                depthTo = sum + thicknessValue;
             }
             string layerdecription2 = layerdescription.Text.ToString();
             int selectedindex = soilnamecombo.SelectedIndex;
             // This is rebuilt with the same filter as the combo source, so SelectedIndex addresses
             // the same soil row.
-            var soilform = savedsoils.AsEnumerable().Where(myrow => myrow.RowState != DataRowState.Deleted && myrow.Field<int>("ID") == projectId).CopyToDataTable();
-            string Sname2 = soilform.Rows[selectedindex]["Name"].ToString();
-            string Scat2 = soilform.Rows[selectedindex]["Cat"].ToString();
-            string Sfill2 = soilform.Rows[selectedindex]["Fill"].ToString();
-            string Sstrokecolor2 = soilform.Rows[selectedindex]["Strokecolor"].ToString();
-            string Sdata1_2 = soilform.Rows[selectedindex]["Data1"].ToString();
-            string Sdata2_2 = soilform.Rows[selectedindex]["Data2"].ToString();
-            string Sdata3_2 = soilform.Rows[selectedindex]["Data3"].ToString();
-            string Sdata4_2 = soilform.Rows[selectedindex]["Data4"].ToString();
+            var soils = savedsoils.AsEnumerable().Where(soil => soil.RowState != DataRowState.Deleted && soil.Field<int>("ID") == projectId).CopyToDataTable();
+            string Sname2 = soils.Rows[selectedindex]["Name"].ToString();
+            string Scat2 = soils.Rows[selectedindex]["Cat"].ToString();
+            string Sfill2 = soils.Rows[selectedindex]["Fill"].ToString();
+            string Sstrokecolor2 = soils.Rows[selectedindex]["Strokecolor"].ToString();
+            string Sdata1_2 = soils.Rows[selectedindex]["Data1"].ToString();
+            string Sdata2_2 = soils.Rows[selectedindex]["Data2"].ToString();
+            string Sdata3_2 = soils.Rows[selectedindex]["Data3"].ToString();
+            string Sdata4_2 = soils.Rows[selectedindex]["Data4"].ToString();
             string stratigraphy2 = stratigraphy.Text.ToString();
             string classification2 = classification.Text.ToString();
             string notes2 = notes.Text.ToString();
@@ -111,7 +111,7 @@ namespace Rallafen.Windows.BH
             //Build the new row;
             newrow["Type"] = Type;
             newrow["Name"] = FieldTestName;
-            newrow["Thickness"] = thickness1;
+            newrow["Thickness"] = thicknessValue;
             newrow["Depth"] = depth;
             newrow["LayerDescription"] = layerdecription2;
             newrow["SName"] = Sname2;
@@ -127,8 +127,8 @@ namespace Rallafen.Windows.BH
             newrow["Notes"] = notes2;
             newrow["RQD"] = rqd2;
             newrow["ID"] = projectId;
-            newrow["Depthfrom"] = depthfrom2;
-            newrow["Depthto"] = depthto2;
+            newrow["Depthfrom"] = depthFrom;
+            newrow["Depthto"] = depthTo;
             Dset.BHLayers.Rows.Add(newrow);
             // The handler is static and attached once, so repeated adds and closed dialogs leave
             // no further handlers on the main grid.

@@ -31,38 +31,38 @@ namespace Rallafen.Windows.BH
                 return;
             }
             int selectedindexSampleType = sampletypecombo.SelectedIndex;
-            string sampletype2 = "";
+            string sampleType = "";
             // The index maps to the combo items in XAML order. Reordering the XAML items changes
             // which text is stored.
             if (selectedindexSampleType == 0)
             {
-                sampletype2 = "undisturbed";
+                sampleType = "undisturbed";
             }
             else if (selectedindexSampleType == 1)
             {
-                sampletype2 = "disturbed";
+                sampleType = "disturbed";
             }
             else if (selectedindexSampleType == 2)
             {
-                sampletype2 = "technological";
+                sampleType = "technological";
             }
             else if (selectedindexSampleType == 3)
             {
-                sampletype2 = "rock strength";
+                sampleType = "rock strength";
             }
             else if (selectedindexSampleType == 4)
             {
-                sampletype2 = "leachate";
+                sampleType = "leachate";
             }
             else if (selectedindexSampleType == 5)
             {
-                sampletype2 = "sample of water";
+                sampleType = "sample of water";
             }
             else if (selectedindexSampleType == 6)
             {
-                sampletype2 = "other";
+                sampleType = "other";
             }
-            string Name2 = fieldtestData["Name"].ToString();
+            string fieldTestName = fieldtestData["Name"].ToString();
             string Type = fieldtestData["Type"].ToString();
             double depthfrom2 = (double)depthfrom.Value;
 
@@ -71,7 +71,7 @@ namespace Rallafen.Windows.BH
             //Build the new row;
             newrow["ID"] = projectId;
             newrow["Type"] = Type;
-            newrow["Fieldtestname"] = Name2;
+            newrow["Fieldtestname"] = fieldTestName;
             newrow["Depthfrom"] = depthfrom2;
             // Without the checkbox the end depth is stored as DBNull. Depthtobool records which
             // case applies.
@@ -83,7 +83,7 @@ namespace Rallafen.Windows.BH
             {
                 newrow["Depthto"] = DBNull.Value;
             }
-            newrow["Sampletype"] = sampletype2;
+            newrow["Sampletype"] = sampleType;
             newrow["Sampleindex"] = samlpeindex2;
             newrow["Depthtobool"] = depthtobool.IsChecked;
             Dset.FieldSamples.Rows.Add(newrow);

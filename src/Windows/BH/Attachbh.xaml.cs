@@ -47,14 +47,14 @@ namespace Windows.BH
 
                 // The row is only added to the in-memory BHAttach table, and every attachment
                 // saved here is stored as page 1.
-                System.Data.DataRow dd = Dset.BHAttach.NewRow();
-                dd["ID"] = this.projectId;
-                dd["Type"] = type;
-                dd["Fieldtestname"] = fieldtestname;
-                dd["Name"] = attachedname;
-                dd["Page"] = 1;
-                dd["Image"] = renderedImageBytes;
-                Dset.BHAttach.Rows.Add(dd);
+                System.Data.DataRow attachRow = Dset.BHAttach.NewRow();
+                attachRow["ID"] = this.projectId;
+                attachRow["Type"] = type;
+                attachRow["Fieldtestname"] = fieldtestname;
+                attachRow["Name"] = attachedname;
+                attachRow["Page"] = 1;
+                attachRow["Image"] = renderedImageBytes;
+                Dset.BHAttach.Rows.Add(attachRow);
             }
 
             // The dialog closes after one save, so each opening adds at most one row.
@@ -99,8 +99,8 @@ namespace Windows.BH
                 {
                     Source = bitmapImage
                 };
-                InlineUIContainer para = new InlineUIContainer(image);
-                Paragraph paragraph = new Paragraph(para);
+                InlineUIContainer imageContainer = new InlineUIContainer(image);
+                Paragraph paragraph = new Paragraph(imageContainer);
 
                 flowdoc.Blocks.Add(paragraph);
 

@@ -38,9 +38,9 @@ namespace Rallafen.Windows.BH
         {
             // Soil patterns of this borehole only, with deleted rows skipped because reading a
             // field of a deleted DataRow throws.
-            var myRows = savedsoils.AsEnumerable().Where(myRow => myRow.RowState != DataRowState.Deleted && myRow.Field<int>("ID") == projectId);
+            var projectSoils = savedsoils.AsEnumerable().Where(soil => soil.RowState != DataRowState.Deleted && soil.Field<int>("ID") == projectId);
 
-            this.soilnamecombo.ItemsSource = myRows;
+            this.soilnamecombo.ItemsSource = projectSoils;
             // Throws if Thickness is DBNull, since the unboxing cast has no null check.
             this.thickness.Value = (double)bhlayerData["Thickness"];
             this.layerdescription.Text = bhlayerData["LayerDescription"].ToString();
@@ -62,8 +62,8 @@ namespace Rallafen.Windows.BH
         /// </summary>
         private void edit_Click(object sender, RoutedEventArgs e)
         {
-            double thickvalue = (double)this.thickness.Value;
-            if (thickvalue <= 0)
+            double thicknessValue = (double)this.thickness.Value;
+            if (thicknessValue <= 0)
             {
                 MessageBox.Show("Thickness must be greater than 0");
                 return;
@@ -83,7 +83,7 @@ namespace Rallafen.Windows.BH
                   // skips deleted rows. CopyToDataTable also throws when no rows match.
                   int selectedsoil=this.soilnamecombo.SelectedIndex;
         DataTable soildatatable=savedsoils.AsEnumerable()
-          .Where(myRow => myRow.RowState != DataRowState.Deleted && myRow.Field<int>("ID") == projectId).CopyToDataTable();
+          .Where(soil => soil.RowState != DataRowState.Deleted && soil.Field<int>("ID") == projectId).CopyToDataTable();
 
 
             string Soil_BH = soildatatable.Rows[selectedsoil]["Name"].ToString();
@@ -102,7 +102,7 @@ namespace Rallafen.Windows.BH
             string rqdvalue= this.rqd.Text.ToString();
 
 
-            bhlayerData["Thickness"] = thickvalue;
+            bhlayerData["Thickness"] = thicknessValue;
             bhlayerData["LayerDescription"] = layerdecriptionvalue;
             bhlayerData["SName"] = Soil_BH;
             bhlayerData["SCat"] = SCat_BH;
@@ -120,9 +120,9 @@ namespace Rallafen.Windows.BH
 
 
             //---Update the layers with depthcorrection
-            MainWindow dd = (MainWindow)Application.Current.MainWindow;
+            MainWindow mainWindow = (MainWindow)Application.Current.MainWindow;
             // Depths come from the thicknesses, so this must run after Thickness is written above.
-            dd.DepthcorrectionBHlayer(fieldrow);
+            mainWindow.DepthcorrectionBHlayer(fieldrow);
 
             // The handler is static and attached once, so repeated edits and closed dialogs leave
             // no further handlers on the main grid.

@@ -135,15 +135,15 @@ namespace Rallafen.Windows.BH
             // The field test's name and type are copied onto the sample, so a sample follows its
             // parent test's current values.
             string Fieldtestname = fieldrow["Name"].ToString();
-            string mytype = fieldrow["Type"].ToString();
+            string type = fieldrow["Type"].ToString();
 
-            double depthfrommy = (double)this.depthfrom.Value;
+            double depthFromValue = (double)this.depthfrom.Value;
             string sampleindexmy = this.sampleindex.Text.ToString();
 
             bhsampleData["ID"] = this.projectId;
-            bhsampleData["Type"] = mytype;
+            bhsampleData["Type"] = type;
             bhsampleData["Fieldtestname"] = Fieldtestname;
-            bhsampleData["Depthfrom"] = depthfrommy;
+            bhsampleData["Depthfrom"] = depthFromValue;
             // Depthto is stored only when the checkbox is ticked; otherwise it is cleared to
             // DBNull so no stale depth is kept.
             if(this.depthtobool.IsChecked.GetValueOrDefault())
