@@ -18,44 +18,44 @@ namespace Rallafen.Windows.CPT
         public DataRow[] cptrows;
         // Set once a calculation has bound its results, so a report is built only from them.
         bool calculated;
-        public CPTBearingCap(DataRow[] CPTR, int id, DataRowView data, Dset dset)
+        public CPTBearingCap(DataRow[] cptRows, int id, DataRowView data, Dset dset)
         {
 
             InitializeComponent();
             projectId = id;
             Dset = dset;
             fieldtestData = data;
-            cptrows = CPTR;
+            cptrows = cptRows;
         }
         private void CPTtoolBearingCalc_Click(object sender, RoutedEventArgs e)
         {
-            var type1 = fieldtestData["Type"].ToString();
-            var fieldtestname1 = fieldtestData["Name"].ToString();
-            int select1 = 1;
-            double maxdepth1 = (double)fieldtestData["Depth"];
+            var type = fieldtestData["Type"].ToString();
+            var fieldTestName = fieldtestData["Name"].ToString();
+            int fieldtestnameidentify = 1;
+            double maxDepth = (double)fieldtestData["Depth"];
             calculated = false;
 
             // SelectedInsituTest is cleared first so it holds only the test being calculated.
             Dset.SelectedInsituTest.Clear();
-            Dset.SelectedInsituTest.Rows.Add(projectId, type1, fieldtestname1, select1);
-            if (type1 == "CPT")
+            Dset.SelectedInsituTest.Rows.Add(projectId, type, fieldTestName, fieldtestnameidentify);
+            if (type == "CPT")
             {
-                double talpha = (double)cptbearingstart.Value;
-                double talpha2 = (double)cptbearingend.Value;
-                double alphastep = (double)cptbearingstep.Value;
+                double alphaStart = (double)cptbearingstart.Value;
+                double alphaEnd = (double)cptbearingend.Value;
+                double alphaStep = (double)cptbearingstep.Value;
                 double depth = (double)cptbearingdepth.Value;
-                double depth2 = (double)cptbearingcheckdepth.Value;
+                double checkLength = (double)cptbearingcheckdepth.Value;
                 double rkvalue = (double)cptbearingrk.Value;
-                bool isInclude = cptbearingincludesoil.IsChecked.Value;
+                bool includeSoil = cptbearingincludesoil.IsChecked.Value;
                 // A step that is not positive would make the factor loop below never end.
-                if (alphastep <= 0 && talpha < talpha2)
+                if (alphaStep <= 0 && alphaStart < alphaEnd)
                 {
                     MessageBox.Show("Step must be greater than 0");
                     return;
                 }
                 // The base depth must lie above the sounding's total depth, or there is no tip
                 // resistance below it to average.
-                if (depth >= maxdepth1)
+                if (depth >= maxDepth)
                 {
                     MessageBox.Show("Insufficient Data for calculation");
                     return;
@@ -65,28 +65,28 @@ namespace Rallafen.Windows.CPT
                     // Only this test's earlier results are deleted; other tests keep theirs. Rows
                     // are walked from the end because deleting an added row removes it, which
                     // would shift later indices in a forward loop.
-                    for (int j1 = Dset.CPTBearing.Rows.Count - 1; j1 >= 0; j1--)
+                    for (int i = Dset.CPTBearing.Rows.Count - 1; i >= 0; i--)
                     {
-                        DataRow bearingrow = Dset.CPTBearing.Rows[j1];
-                        if (bearingrow.RowState != DataRowState.Deleted && (int)bearingrow["ID"] == projectId && bearingrow["Type"].ToString() == type1 && bearingrow["Fieldtestname"].ToString() == fieldtestname1)
+                        DataRow bearingrow = Dset.CPTBearing.Rows[i];
+                        if (bearingrow.RowState != DataRowState.Deleted && (int)bearingrow["ID"] == projectId && bearingrow["Type"].ToString() == type && bearingrow["Fieldtestname"].ToString() == fieldTestName)
                         {
                             bearingrow.Delete();
                         }
                     }
 
-                    double i1 = default;
+                    double overburden = default;
                     // The overburden term stays zero when the base is at the surface or the soil
                     // option is unchecked.
-                    if (depth == 0 || isInclude == false)
+                    if (depth == 0 || includeSoil == false)
                     {
-                        i1 = 0;
+                        overburden = 0;
                     }
                     else if (cptrows.Count() > 0)
                     {
                         // Within the first layer, stress is unit weight times depth.
                         if (depth <= (double)cptrows[0]["Depth"]) // if in first layer
                         {
-                            i1 = (double)cptrows[0]["Gamma"] * depth;
+                            overburden = (double)cptrows[0]["Gamma"] * depth;
                         }
                         else
                         {
@@ -101,7 +101,7 @@ namespace Rallafen.Windows.CPT
                                     // Linear interpolation of Sigmav between the bracketing
                                     // layers, e.g. a=2, a1=4, b=30, b1=70, depth=3 gives
                                     // 30+0.5*40=50.
-                                    i1 = b + ((depth - a) / (a1 - a) * (b1 - b));
+                                    overburden = b + ((depth - a) / (a1 - a) * (b1 - b));
                                     break;
                                 }
                             }
@@ -112,28 +112,28 @@ namespace Rallafen.Windows.CPT
                     // end value is always included once. For example, 1 to 2 by 0.5 gives 1, 1.5,
                     // 2. A step that drifts to just below end (0.9999999999999999 for 0 to 1 by
                     // 0.1) counts as end.
-                    for (double h = talpha; h < talpha2 - alphastep * 1e-6; h += alphastep)
+                    for (double h = alphaStart; h < alphaEnd - alphaStep * 1e-6; h += alphaStep)
                     {
                         alphalist.Add(h);
                     }
-                    alphalist.Add(talpha2);
-                    foreach (double talpha1 in alphalist)
+                    alphalist.Add(alphaEnd);
+                    foreach (double alpha in alphalist)
                     {
                         // The check depth grows with the factor, e.g. depth 2, factor 1.5, check
                         // depth 0.8 gives 3.2.
-                        double checkdepth = depth + (talpha1 * depth2);
+                        double checkdepth = depth + (alpha * checkLength);
                         // Only live rows of this test between the base and the check depth
                         // contribute.
-                        var CPTcheckT = Dset.CPTTable.AsEnumerable().Where(row => row.RowState != DataRowState.Deleted &&
+                        var qtReadings = Dset.CPTTable.AsEnumerable().Where(row => row.RowState != DataRowState.Deleted &&
                         row.Field<int>("ID") == projectId &&
-                        row.Field<string>("Type").ToString() == type1 &&
-                        row.Field<string>("Fieldtestname") == fieldtestname1 &&
+                        row.Field<string>("Type").ToString() == type &&
+                        row.Field<string>("Fieldtestname") == fieldTestName &&
                         row.Field<double>("Depth") >= depth
                         && row.Field<double>("Depth") <= checkdepth).Select(row => new
                         {
                             qt = row.Field<double>("qt"),
                         });
-                        if (!CPTcheckT.Any())
+                        if (!qtReadings.Any())
                         {
                             MessageBox.Show("Insufficient Data for calculation");
                             return;
@@ -141,27 +141,27 @@ namespace Rallafen.Windows.CPT
                         else
                         {
                             double bearingstress = 0;
-                            foreach (var u in CPTcheckT)
+                            foreach (var reading in qtReadings)
                             {
-                                bearingstress += u.qt;
+                                bearingstress += reading.qt;
                             }
                             // The mean qt is scaled by 1000, e.g. qt values 4 and 6 give 5000.
-                            bearingstress = bearingstress / CPTcheckT.Count() * 1000;
+                            bearingstress = bearingstress / qtReadings.Count() * 1000;
                             // The resistance factor applies only to the averaged tip stress; the
                             // overburden is added unfactored.
-                            var cal = rkvalue * bearingstress + i1;
+                            var capacity = rkvalue * bearingstress + overburden;
 
-                            Dset.CPTBearing.Rows.Add(projectId, type1, fieldtestname1, talpha1, depth, checkdepth, bearingstress, rkvalue, i1, cal);
+                            Dset.CPTBearing.Rows.Add(projectId, type, fieldTestName, alpha, depth, checkdepth, bearingstress, rkvalue, overburden, capacity);
                         }
                     }
                 }
                 var table = new DataTable();
                 // Deleted rows are excluded so earlier results for this test are not shown.
-                var rowscheck = Dset.CPTBearing.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == projectId).Where(x => x.Type == type1).Where(x => x.Fieldtestname == fieldtestname1);
+                var results = Dset.CPTBearing.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == projectId).Where(x => x.Type == type).Where(x => x.Fieldtestname == fieldTestName);
                 // CopyToDataTable throws on an empty sequence, so an empty table is bound instead.
-                if (rowscheck.Any())
+                if (results.Any())
                 {
-                    table = rowscheck.CopyToDataTable();
+                    table = results.CopyToDataTable();
 
                 }
                 CPTBearingchartserie.ItemsSource = table;
@@ -187,12 +187,12 @@ namespace Rallafen.Windows.CPT
                 // open.
                 if (window.GetType() == typeof(MainWindow))
                 {
-                    StiReport item = (window as MainWindow).reportviewer("Rallafen.Reports.CPTBearing.mrt");
-                    StiImage image1 = item.GetComponents()[$"Image2"] as StiImage;
-                    (window as MainWindow).StiImageprop(image1, StiVertAlignment.Center, StiHorAlignment.Right);
-                    (window as MainWindow).addimage(CPTBearingchartgrid, 600, 400, image1, CPTBearingchart);
-                    item.RenderWithWpf();
-                    item.ShowWithWpf();
+                    StiReport report = (window as MainWindow).reportviewer("Rallafen.Reports.CPTBearing.mrt");
+                    StiImage chartImage = report.GetComponents()[$"Image2"] as StiImage;
+                    (window as MainWindow).StiImageprop(chartImage, StiVertAlignment.Center, StiHorAlignment.Right);
+                    (window as MainWindow).addimage(CPTBearingchartgrid, 600, 400, chartImage, CPTBearingchart);
+                    report.RenderWithWpf();
+                    report.ShowWithWpf();
                 }
             }
         }

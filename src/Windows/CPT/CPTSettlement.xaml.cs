@@ -32,25 +32,25 @@ namespace Rallafen.Windows.CPT
         public DataRow[] cptrows;
 
         /// <summary>
-        /// CPTR must be the readings of one test ordered by depth. Every reading needs Depth,
+        /// cptRows must be the readings of one test ordered by depth. Every reading needs Depth,
         /// Sigmav, M, Sigmaprimev and SBTn filled, because they are unboxed directly.
         /// </summary>
-        public CPTSettlement(DataRow[] CPTR,int id,DataRowView data, Dset dset)
+        public CPTSettlement(DataRow[] cptRows,int id,DataRowView data, Dset dset)
         {
             InitializeComponent();
             projectId = id;
             this.Dset = dset;
             fieldtestData = data;
-            cptrows=CPTR;
+            cptrows=cptRows;
         }
         private void CPTtoolSettleCalc_Click(object sender, RoutedEventArgs e)
         {
             string type = fieldtestData["Type"].ToString();
             string fieldtestname = fieldtestData["Name"].ToString();
-            int isfailed = 1;
+            int fieldtestnameidentify = 1;
             double depth = (double)fieldtestData["Depth"];
             Dset.SelectedInsituTest.Clear();
-            Dset.SelectedInsituTest.Rows.Add(projectId, type, fieldtestname, isfailed);
+            Dset.SelectedInsituTest.Rows.Add(projectId, type, fieldtestname, fieldtestnameidentify);
             if (type == "CPT")
             {
                 // A cleared number box holds 0, so Value is never null here.
@@ -71,9 +71,9 @@ namespace Rallafen.Windows.CPT
                 }
                 // Rows are marked deleted in reverse order so the index stays valid. New rows are
                 // appended after the deleted ones, which stay in the table until AcceptChanges.
-                for (int i2 = this.Dset.CPTSettlement.Rows.Count - 1; i2 >= 0; i2--)
+                for (int i = this.Dset.CPTSettlement.Rows.Count - 1; i >= 0; i--)
                 {
-                    this.Dset.CPTSettlement.Rows[i2].Delete();
+                    this.Dset.CPTSettlement.Rows[i].Delete();
                 }
                 // Walks adjacent reading pairs, so N readings give at most N-1 layers. A layer is
                 // taken only when its top depth is at or below the footing depth. Rows are assumed
@@ -88,7 +88,7 @@ namespace Rallafen.Windows.CPT
                     double endM = (double)cptrows[j + 1]["M"];
                     double startsigvdash = (double)cptrows[j]["Sigmaprimev"];
                     double endsigvdash = (double)cptrows[j + 1]["Sigmaprimev"];
-                    int SBTn1 = (int)cptrows[j]["SBTn"];
+                    int startSBTn = (int)cptrows[j]["SBTn"];
                     if (footdepth <= startdepth)
                     {
                         double upperbound = startdepth;
@@ -120,7 +120,7 @@ namespace Rallafen.Windows.CPT
                         {
                             // Creep is added only for layers whose SBTn at the upper reading is 1,
                             // 2, 3, 4 or 9. Other layers keep a creep value of 0.
-                            if(SBTn1 == 1 || SBTn1 == 2 || SBTn1 == 3 || SBTn1 == 4 || SBTn1 == 9)
+                            if(startSBTn == 1 || startSBTn == 2 || startSBTn == 3 || startSBTn == 4 || startSBTn == 9)
                             {
                                 if (isrigid)
                                 {
@@ -174,34 +174,34 @@ namespace Rallafen.Windows.CPT
                         Dset.CPTSettlement[k]["TotalSetOvearall"] = totalsetoverall;
                     }
                 }
-                DataTable dt12 = new DataTable();
-                var dt13 = Dset.CPTSettlement.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == projectId).Where(x => x.Type == type).Where(x => x.Fieldtestname == fieldtestname);
+                DataTable settlementTable = new DataTable();
+                var settlementRows = Dset.CPTSettlement.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == projectId).Where(x => x.Type == type).Where(x => x.Fieldtestname == fieldtestname);
                 // CopyToDataTable throws on an empty sequence, so an empty table is bound instead.
-                if (dt13.Any())
+                if (settlementRows.Any())
                 {
-                    dt12 = dt13.CopyToDataTable();
+                    settlementTable = settlementRows.CopyToDataTable();
                 }
 
-                CPTsettlementtable.ItemsSource = dt12;
+                CPTsettlementtable.ItemsSource = settlementTable;
                 // The creep series shows this run's creep when creep is on, and nothing when it is
                 // off, so no earlier run's creep stays on the chart or in the report.
                 if (creepcheck)
                 {
-                    settlementserie.ItemsSource = dt12;
+                    settlementserie.ItemsSource = settlementTable;
                 }
                 else
                 {
                     settlementserie.ItemsSource = null;
                 }
-                settlementserieoverall.ItemsSource = dt12;
-                DataTable dtcpt = new DataTable();
-                var dtcpt1 = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == projectId).Where(x => x.Type == type).Where(x => x.Fieldtestname == fieldtestname);
-                if (dtcpt1.Any())
+                settlementserieoverall.ItemsSource = settlementTable;
+                DataTable readingTable = new DataTable();
+                var readingRows = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted).Where(x => x.ID == projectId).Where(x => x.Type == type).Where(x => x.Fieldtestname == fieldtestname);
+                if (readingRows.Any())
                 {
-                    dtcpt = dtcpt1.CopyToDataTable();
+                    readingTable = readingRows.CopyToDataTable();
                 }
-                qtserie.ItemsSource = dtcpt;
-                Mserie.ItemsSource = dtcpt;
+                qtserie.ItemsSource = readingTable;
+                Mserie.ItemsSource = readingTable;
             }
         }
 

@@ -46,10 +46,10 @@ namespace Rallafen.Windows.CPT
                 // The whole file is read into memory and the stream is closed before import, so
                 // the grid never keeps the file open.
                 FileStream fileStream = new(dlg.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                byte[] bFile = new byte[fileStream.Length];
-                fileStream.Read(bFile, 0, (int)fileStream.Length);
+                byte[] fileBytes = new byte[fileStream.Length];
+                fileStream.Read(fileBytes, 0, (int)fileStream.Length);
                 fileStream.Close();
-                importGrid.Model.ImportFromExcel(new MemoryStream(bFile));
+                importGrid.Model.ImportFromExcel(new MemoryStream(fileBytes));
                 int colcount = importGrid.Model.ColumnCount;
                 int rowcount = importGrid.Model.RowCount;
                 // Row 0 and column 0 of the grid are headers, so the last data index is count - 1.
@@ -157,15 +157,15 @@ namespace Rallafen.Windows.CPT
         }
         private void finish_Click(object sender, RoutedEventArgs e)
         {
-            int from1 = (int)from.Value;
-            int to1 = (int)to.Value;
-            int depth1 = (int)depth.Value;
-            int qc1 = (int)qc.Value;
-            int fs1 = (int)fs.Value;
-            int u1 = (int)u2.Value;
+            int rowfrom = (int)from.Value;
+            int rowto = (int)to.Value;
+            int depthcolumn = (int)depth.Value;
+            int qccolumn = (int)qc.Value;
+            int fscolumn = (int)fs.Value;
+            int u2column = (int)u2.Value;
             // Only the order of the two rows is checked. Both bounds are already limited by
             // MinValue and MaxValue on the spinners.
-            if (from1 > to1)
+            if (rowfrom > rowto)
             {
                 MessageBox.Show("Row to can not be lesser than Row from");
                 return;
@@ -173,51 +173,51 @@ namespace Rallafen.Windows.CPT
 
             // The whole range is validated before any row is added. A bad cell then leaves
             // CPTTable untouched instead of half imported.
-            for (int i = from1; i <= to1; i++)
+            for (int i = rowfrom; i <= rowto; i++)
             {
-                if (!double.TryParse(importGrid.Model[i, depth1].CellValue?.ToString(), out double d))
+                if (!double.TryParse(importGrid.Model[i, depthcolumn].CellValue?.ToString(), out double d))
                 {
-                    MessageBox.Show("Cell (" + i.ToString() + "," + depth1.ToString() + ") is not in valid format");
+                    MessageBox.Show("Cell (" + i.ToString() + "," + depthcolumn.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse(importGrid.Model[i, qc1].CellValue?.ToString(), out double q))
+                if (!double.TryParse(importGrid.Model[i, qccolumn].CellValue?.ToString(), out double q))
                 {
-                    MessageBox.Show("Cell (" + i.ToString() + "," + qc1.ToString() + ") is not in valid format");
+                    MessageBox.Show("Cell (" + i.ToString() + "," + qccolumn.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse(importGrid.Model[i, fs1].CellValue?.ToString(), out double fs))
+                if (!double.TryParse(importGrid.Model[i, fscolumn].CellValue?.ToString(), out double fs))
                 {
-                    MessageBox.Show("Cell (" + i.ToString() + "," + fs1.ToString() + ") is not in valid format");
+                    MessageBox.Show("Cell (" + i.ToString() + "," + fscolumn.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse(importGrid.Model[i, u1].CellValue?.ToString(), out double u))
+                if (!double.TryParse(importGrid.Model[i, u2column].CellValue?.ToString(), out double u))
                 {
-                    MessageBox.Show("Cell (" + i.ToString() + "," + u1.ToString() + ") is not in valid format");
+                    MessageBox.Show("Cell (" + i.ToString() + "," + u2column.ToString() + ") is not in valid format");
                     return;
                 }
             }
 
-            for (int i = from1; i <= to1; i++)
+            for (int i = rowfrom; i <= rowto; i++)
             {
-                string depth2 = importGrid.Model[i, depth1].CellValue.ToString();
-                string qc2 = importGrid.Model[i, qc1].CellValue.ToString();
-                string fs2 = importGrid.Model[i, fs1].CellValue.ToString();
-                string u2 = importGrid.Model[i, u1].CellValue.ToString();
+                string depth2 = importGrid.Model[i, depthcolumn].CellValue.ToString();
+                string qc2 = importGrid.Model[i, qccolumn].CellValue.ToString();
+                string fs2 = importGrid.Model[i, fscolumn].CellValue.ToString();
+                string u2 = importGrid.Model[i, u2column].CellValue.ToString();
                 double depth3 = Convert.ToDouble(depth2);
                 double qc3 = Convert.ToDouble(qc2);
                 double fs3 = Convert.ToDouble(fs2);
                 double u3 = Convert.ToDouble(u2);
                 string FieldTestName = fieldtestData["Name"].ToString();
                 string Type = fieldtestData["Type"].ToString();
-                DataRow newrowZL = Dset.CPTTable.NewRow();
-                newrowZL["ID"] = projectId;
-                newrowZL["Type"] = Type;
-                newrowZL["Fieldtestname"] = FieldTestName;
-                newrowZL["Depth"] = depth3;
-                newrowZL["qc"] = qc3;
-                newrowZL["fs"] = fs3;
-                newrowZL["u2"] = u3;
-                Dset.CPTTable.Rows.Add(newrowZL);
+                DataRow newrow = Dset.CPTTable.NewRow();
+                newrow["ID"] = projectId;
+                newrow["Type"] = Type;
+                newrow["Fieldtestname"] = FieldTestName;
+                newrow["Depth"] = depth3;
+                newrow["qc"] = qc3;
+                newrow["fs"] = fs3;
+                newrow["u2"] = u3;
+                Dset.CPTTable.Rows.Add(newrow);
                 // The maximum is recomputed over all live rows of this test after each insert.
                 // Depth therefore covers readings imported earlier, not just this batch.
                 double maxdepth = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted && x.ID == projectId & x.Fieldtestname == FieldTestName & x.Type == Type).Max(x => x.Depth);

@@ -36,7 +36,7 @@ namespace Rallafen.Windows.CPT
             string FieldTestName = fieldtestData["Name"].ToString();
             string Type = fieldtestData["Type"].ToString();
             // The value casts throw if a box has no value.
-            double Depth = (double)this.Depth.Value;
+            double depth = (double)this.Depth.Value;
             double qc = (double)this.qc.Value;
             double fs = (double)this.fs.Value;
             double u2 = (double)this.u2.Value;
@@ -45,7 +45,7 @@ namespace Rallafen.Windows.CPT
             toAdd["ID"] = projectId;
             toAdd["Type"] = Type;
             toAdd["Fieldtestname"] = FieldTestName;
-            toAdd["Depth"] = Depth;
+            toAdd["Depth"] = depth;
             toAdd["qc"] = qc;
             toAdd["fs"] = fs;
             toAdd["u2"] = u2;
@@ -53,10 +53,10 @@ namespace Rallafen.Windows.CPT
             // row.
             Dset.CPTTable.Rows.Add(toAdd);
 
-            var Dsetselect = from x in Dset.CPTTable
-                             where x.RowState != DataRowState.Deleted && x.ID == projectId && x.Fieldtestname == FieldTestName && x.Type == Type
-                             select x;
-            double max = Dsetselect.Max(x => x.Depth);
+            var testReadings = from x in Dset.CPTTable
+                               where x.RowState != DataRowState.Deleted && x.ID == projectId && x.Fieldtestname == FieldTestName && x.Type == Type
+                               select x;
+            double max = testReadings.Max(x => x.Depth);
 
             // Stores the deepest reading as the field test's depth.
             fieldtestData["Depth"] = max;
