@@ -36,17 +36,17 @@ namespace Rallafen.Windows.DCP
             {      
                
                 
-                System.Data.DataRow r = this.Dset.DCPTable.NewRow();
+                System.Data.DataRow newrow = this.Dset.DCPTable.NewRow();
                 {
-                    r["ID"] = projectId;
-                    r["Type"] = Type;
+                    newrow["ID"] = projectId;
+                    newrow["Type"] = Type;
 
-                    r["Fieldtestname"] = FieldTestName;
-                    r["Depth"] = Depth1;
-                    r["N"] = n1;
-                    r["M"] = m1;
+                    newrow["Fieldtestname"] = FieldTestName;
+                    newrow["Depth"] = Depth1;
+                    newrow["N"] = n1;
+                    newrow["M"] = m1;
                 }
-                this.Dset.DCPTable.Rows.Add(r);
+                this.Dset.DCPTable.Rows.Add(newrow);
                
                // Deleted rows are skipped because reading their fields throws; the maximum depth
                // over this test's readings, including the new one, becomes the test's depth.

@@ -51,12 +51,12 @@ namespace Rallafen.Windows.DCP
             string Type = fieldrow["Type"].ToString();
 
             // Deleted rows are skipped because reading a column of a deleted DataRow throws.
-            var Dsetselect = from x in Dset.DCPTable
-                             where x.RowState != DataRowState.Deleted && x.ID == projectId && x.Fieldtestname == FieldTestName && x.Type == Type                        
-                             select x;
+            var testReadings = from x in Dset.DCPTable
+                               where x.RowState != DataRowState.Deleted && x.ID == projectId && x.Fieldtestname == FieldTestName && x.Type == Type                        
+                               select x;
             // Max throws on an empty sequence, but the row just edited keeps it non-empty as long
             // as it matches projectId, name and type.
-            double Depth = Dsetselect.Max(x => x.Depth);
+            double Depth = testReadings.Max(x => x.Depth);
 
             fieldrow["Depth"] = Depth;
 

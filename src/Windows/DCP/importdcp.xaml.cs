@@ -53,13 +53,13 @@ namespace Rallafen.Windows.DCP
                 importGrid.Model.Data.Clear();
                 importGrid.InvalidateCells();
 
-                FileStream impfile = new FileStream(openFileDialog.FileName, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                FileStream fileStream = new FileStream(openFileDialog.FileName, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 // The whole file is copied into memory and the stream closed before import.
-                byte[] data = new byte[impfile.Length];
-                impfile.Read(data, 0, (int)impfile.Length);
-                impfile.Close();
+                byte[] fileBytes = new byte[fileStream.Length];
+                fileStream.Read(fileBytes, 0, (int)fileStream.Length);
+                fileStream.Close();
 
-                Syncfusion.Windows.Controls.Grid.Converter.GridModelImportExtensions.ImportFromExcel(importGrid.Model, new MemoryStream(data));
+                Syncfusion.Windows.Controls.Grid.Converter.GridModelImportExtensions.ImportFromExcel(importGrid.Model, new MemoryStream(fileBytes));
                 int colcount = importGrid.Model.ColumnCount;
                 int rowcount = importGrid.Model.RowCount;
                 // Row 0 and column 0 are header cells, so the last usable index is count - 1; e.g.
@@ -105,16 +105,16 @@ namespace Rallafen.Windows.DCP
 
                 int row = 1;
 
-                foreach (string t in Functions.ReadLinesShared(openFileDialog.FileName))
+                foreach (string line in Functions.ReadLinesShared(openFileDialog.FileName))
                 {
                     // Split always returns at least one element, so every line is written.
-                    if (t.Split(',').Length != 0)
+                    if (line.Split(',').Length != 0)
                     {
-                        for (int i = 0; i < t.Split(',').Length; ++i)
+                        for (int i = 0; i < line.Split(',').Length; ++i)
                         {
                             // CSV line n goes to grid row n and field i to column i + 1, past the
                             // header column.
-                            importGrid.Model[row, (i + 1)].CellValue = (t.Split(',').ElementAt(i)).ToString();
+                            importGrid.Model[row, (i + 1)].CellValue = (line.Split(',').ElementAt(i)).ToString();
                         }
                     }
                     row = row + 1;
@@ -174,14 +174,14 @@ namespace Rallafen.Windows.DCP
         private void finish_Click(object sender, RoutedEventArgs e)
         {
             // From, to and the three column numbers are grid indexes as shown in the header cells.
-            int From = (int)from.Value; 
-            int To = (int)to.Value; 
-            int Depth = (int)depth.Value; 
-            int N1 = (int)N.Value; 
-            int M1 = (int)M.Value;
+            int rowfrom = (int)from.Value; 
+            int rowto = (int)to.Value; 
+            int depthcolumn = (int)depth.Value; 
+            int ncolumn = (int)N.Value; 
+            int mcolumn = (int)M.Value;
 
 
-            if (From > To)
+            if (rowfrom > rowto)
             {
                 System.Windows.MessageBox.Show("Row to can not be lesser than Row from");
                 return;
@@ -190,32 +190,32 @@ namespace Rallafen.Windows.DCP
 
             // All cells are checked before any row is added, so a bad cell leaves the table
             // unchanged.
-            for (int row = From; row <= To; ++row)
+            for (int row = rowfrom; row <= rowto; ++row)
             {
                 // An empty cell fails here because its text does not parse as a number.
-                if (!double.TryParse((importGrid.Model[row, Depth].CellValue)?.ToString(), out _))
+                if (!double.TryParse((importGrid.Model[row, depthcolumn].CellValue)?.ToString(), out _))
                 {
-                    System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + Depth.ToString() + ") is not in valid format");
+                    System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + depthcolumn.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse((importGrid.Model[row, N1].CellValue)?.ToString(), out _))
+                if (!double.TryParse((importGrid.Model[row, ncolumn].CellValue)?.ToString(), out _))
                 {
-                    System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + N1.ToString() + ") is not in valid format");
+                    System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + ncolumn.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse((importGrid.Model[row, M1].CellValue)?.ToString(), out _))
+                if (!double.TryParse((importGrid.Model[row, mcolumn].CellValue)?.ToString(), out _))
                 {
-                    System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + M1.ToString() + ") is not in valid format");
+                    System.Windows.MessageBox.Show("Cell (" + row.ToString() + "," + mcolumn.ToString() + ") is not in valid format");
                     return;
                 }
             }
 
 
-            for (int row = From; row <= To; ++row)
+            for (int row = rowfrom; row <= rowto; ++row)
             {
-                string depth = (importGrid.Model[row, Depth].CellValue).ToString();
-                string n = (importGrid.Model[row, N1].CellValue).ToString();
-                string m = (importGrid.Model[row, M1].CellValue).ToString();
+                string depth = (importGrid.Model[row, depthcolumn].CellValue).ToString();
+                string n = (importGrid.Model[row, ncolumn].CellValue).ToString();
+                string m = (importGrid.Model[row, mcolumn].CellValue).ToString();
 
                 // Parsing uses the current culture, the same as the TryParse check above.
                 double Depth2 = Convert.ToDouble(depth);
@@ -235,10 +235,10 @@ namespace Rallafen.Windows.DCP
                 Dset.DCPTable.Rows.Add(toAdd);
 
                 // The maximum is recalculated after each added row; only the final value remains.
-                var Dsetselect = from x in Dset.DCPTable
-                                 where x.RowState != DataRowState.Deleted && x.ID == projectId && x.Fieldtestname == FieldTestName && x.Type == Type                      
-                                 select x;
-                double max = Dsetselect.Max(x => x.Depth);
+                var testReadings = from x in Dset.DCPTable
+                                   where x.RowState != DataRowState.Deleted && x.ID == projectId && x.Fieldtestname == FieldTestName && x.Type == Type                      
+                                   select x;
+                double max = testReadings.Max(x => x.Depth);
 
                 fieldtestData["Depth"] = max;
 

@@ -52,36 +52,36 @@ namespace Rallafen.Windows.SPT
                 // The whole file is copied into memory and the file is closed before the grid
                 // reads it. The grid then parses from a MemoryStream and does not hold the file
                 // open.
-                FileStream f = new FileStream(opf.FileName, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                byte[] b = new byte[f.Length];
-                f.Read(b, 0, (int)f.Length);
-                f.Close();
-                importGrid.Model.ImportFromExcel(new MemoryStream(b));
+                FileStream fileStream = new FileStream(opf.FileName, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                byte[] fileBytes = new byte[fileStream.Length];
+                fileStream.Read(fileBytes, 0, (int)fileStream.Length);
+                fileStream.Close();
+                importGrid.Model.ImportFromExcel(new MemoryStream(fileBytes));
 
 
 
 
-                int c = importGrid.Model.ColumnCount;
-                int r = importGrid.Model.RowCount;
+                int colcount = importGrid.Model.ColumnCount;
+                int rowcount = importGrid.Model.RowCount;
                 // Row 0 is the header row, so the last data row is RowCount - 1. The column boxes
                 // are capped the same way.
-                to.MaxValue = r - 1;
-                depth.MaxValue = c - 1;
-                N1.MaxValue = c - 1;
-                N2.MaxValue = c - 1;
-                N3.MaxValue = c - 1;
+                to.MaxValue = rowcount - 1;
+                depth.MaxValue = colcount - 1;
+                N1.MaxValue = colcount - 1;
+                N2.MaxValue = colcount - 1;
+                N3.MaxValue = colcount - 1;
                 // "Row to" is only preset when there are at least two data rows. Otherwise it
                 // keeps its current value.
-                if (r > 2)
+                if (rowcount > 2)
                 {
-                    textto.Text = (r - 1).ToString();
-                    to.Value = r - 1;
+                    textto.Text = (rowcount - 1).ToString();
+                    to.Value = rowcount - 1;
                 }
 
                 importGrid.Model.ColumnWidths[0] = 30;
 
-                importGrid.Model.RowHeights.SetRange(0, r - 1, 25);
-                importGrid.Model.ColumnWidths.SetRange(1, c - 1, 80);
+                importGrid.Model.RowHeights.SetRange(0, rowcount - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, colcount - 1, 80);
                 return;
             }
             else if (result == true && opf.FilterIndex == 4)
@@ -89,20 +89,20 @@ namespace Rallafen.Windows.SPT
                 importGrid.Model.VolatileCellStyles.Clear();
                 importGrid.Model.Data.Clear();
                 importGrid.InvalidateCells();
-                // First pass sizes the grid. ii1 starts at 1 for the header row, so 3 lines give
-                // RowCount 4. jj ends as the field count of the widest line, and one column is
+                // First pass sizes the grid. rows starts at 1 for the header row, so 3 lines give
+                // RowCount 4. columns ends as the field count of the widest line, and one column is
                 // added for the row header: "a,b,c" gives ColumnCount 4.
-                int ii1 = 1;
-                int jj = 1;
+                int rows = 1;
+                int columns = 1;
 
                 foreach (string line in Functions.ReadLinesShared(opf.FileName))
                 {
-                    ii1 = ii1 + 1;
-                    jj = Math.Max(jj, line.Split(',').Length);
+                    rows = rows + 1;
+                    columns = Math.Max(columns, line.Split(',').Length);
                 }
-                importGrid.Model.RowCount = ii1;
-                importGrid.Model.ColumnCount = jj + 1;
-                int r = 1;
+                importGrid.Model.RowCount = rows;
+                importGrid.Model.ColumnCount = columns + 1;
+                int row = 1;
                 // Second pass fills the cells. Line n goes to grid row n.
                 foreach (string line in Functions.ReadLinesShared(opf.FileName))
                 {
@@ -114,30 +114,30 @@ namespace Rallafen.Windows.SPT
                             
                             // Fields are shifted by one column because column 0 holds the row
                             // numbers.
-                            importGrid.Model[r, i+1].CellValue = line.Split(',').ElementAt(i).ToString();
+                            importGrid.Model[row, i+1].CellValue = line.Split(',').ElementAt(i).ToString();
                         }
                     }
 
-                    r = r + 1;
+                    row = row + 1;
                 }
 
 
-                int c = importGrid.Model.ColumnCount;
-                int ro = importGrid.Model.RowCount;
-                to.MaxValue = ro - 1;
-                depth.MaxValue = c - 1;
-                N1.MaxValue = c - 1;
-                N2.MaxValue = c - 1;
-                N3.MaxValue = c - 1;
-                if (ro > 2)
+                int colcount = importGrid.Model.ColumnCount;
+                int rowcount = importGrid.Model.RowCount;
+                to.MaxValue = rowcount - 1;
+                depth.MaxValue = colcount - 1;
+                N1.MaxValue = colcount - 1;
+                N2.MaxValue = colcount - 1;
+                N3.MaxValue = colcount - 1;
+                if (rowcount > 2)
                 {
-                    textto.Text = (ro - 1).ToString();
-                    to.Value = ro - 1;
+                    textto.Text = (rowcount - 1).ToString();
+                    to.Value = rowcount - 1;
                 }
                 importGrid.Model.ColumnWidths[0] = 30;
 
-                importGrid.Model.RowHeights.SetRange(0, ro - 1, 25);
-                importGrid.Model.ColumnWidths.SetRange(1, c - 1, 80);
+                importGrid.Model.RowHeights.SetRange(0, rowcount - 1, 25);
+                importGrid.Model.ColumnWidths.SetRange(1, colcount - 1, 80);
             }
 
         }
@@ -196,33 +196,33 @@ namespace Rallafen.Windows.SPT
             {
                 for (int i = rowfrom; i <= rowto; i++)
                 {
-                    double result3;
+                    double depthValue;
                     // The ?. turns an empty cell into a null string, which TryParse rejects
                     // instead of throwing. Depth may be fractional, but N1 to N3 must parse as
                     // integers.
-                    bool b1 = double.TryParse(importGrid.Model[i, depthcolumn].CellValue?.ToString(), out result3);
-                    if (b1 == false)
+                    bool depthValid = double.TryParse(importGrid.Model[i, depthcolumn].CellValue?.ToString(), out depthValue);
+                    if (depthValid == false)
                     {
                         MessageBox.Show("Cell (" + i.ToString() + "," + depthcolumn.ToString() + ") is not in valid format");
                         return;
                     }
-                    int result5;
-                    bool b3 = int.TryParse(importGrid.Model[i, n1column].CellValue?.ToString(), out result5);
-                    if (b3 == false)
+                    int n1Value;
+                    bool n1Valid = int.TryParse(importGrid.Model[i, n1column].CellValue?.ToString(), out n1Value);
+                    if (n1Valid == false)
                     {
                         MessageBox.Show("Cell (" + i.ToString() + "," + n1column.ToString() + ") is not in valid format");
                         return;
                     }
-                    int result6;
-                    bool b4 = int.TryParse(importGrid.Model[i, n2column].CellValue?.ToString(), out result6);
-                    if (b4 == false)
+                    int n2Value;
+                    bool n2Valid = int.TryParse(importGrid.Model[i, n2column].CellValue?.ToString(), out n2Value);
+                    if (n2Valid == false)
                     {
                         MessageBox.Show("Cell (" + i.ToString() + "," + n2column.ToString() + ") is not in valid format");
                         return;
                     }
-                    int result7;
-                    bool b5 = int.TryParse(importGrid.Model[i, n3column].CellValue?.ToString(), out result7);
-                    if (b5 == false)
+                    int n3Value;
+                    bool n3Valid = int.TryParse(importGrid.Model[i, n3column].CellValue?.ToString(), out n3Value);
+                    if (n3Valid == false)
                     {
                         MessageBox.Show("Cell (" + i.ToString() + "," + n3column.ToString() + ") is not in valid format");
                         return;

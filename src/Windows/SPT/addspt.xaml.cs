@@ -32,7 +32,7 @@ namespace Rallafen.Windows.SPT
         private void add_Click(object sender, RoutedEventArgs e)
         {
             var fieldtestname = fieldtestData["Name"].ToString();
-            string atype = fieldtestData["Type"].ToString();
+            string type = fieldtestData["Type"].ToString();
             // A cleared number box holds 0, so every Value here is set.
             double depth = (double)Depth.Value;
             int n1 = (int)N1.Value;
@@ -43,7 +43,7 @@ namespace Rallafen.Windows.SPT
             // NewRow only takes the table's schema; the row joins SPTTable at Rows.Add.
             DataRow row = Dset.SPTTable.NewRow();
             row["ID"] = projectId;
-            row["Type"] = atype;
+            row["Type"] = type;
             row["Fieldtestname"] = fieldtestname;
             row["Depth"] = depth;
             row["N1"] = n1;
