@@ -26,19 +26,15 @@ this.Dset = dset;
 }
 private void AddFieldTest_Click(object sender, RoutedEventArgs e)
 {
-string name = fieldtestname.Text.ToString();
+string name = fieldtestname.Text;
 if (name == "")
 {
 MessageBox.Show("Please enter Name");
 return;
 }
-int ID = this.projectId;
 // Names only need to be unique among rows with the same ID. The comparison is exact, so "BH1" and
 // "bh1" both pass.
-int count = this.Dset.FieldTests.AsEnumerable().Where(row => row.Name.ToString() == name && row.ID == ID).Select(row => new
-{
-    Name = row.Name.ToString()
-}).Count();
+int count = this.Dset.FieldTests.AsEnumerable().Where(row => row.Name == name && row.ID == this.projectId).Count();
 if (count > 0)
 {
 MessageBox.Show("This Name is already used. Please enter a unique name.");
@@ -77,13 +73,13 @@ fieldTestRow["Name"] = name;
 fieldTestRow["Type"] = type;
 fieldTestRow["log"] = log;
 // A coordinate that does not parse throws before the row is added, so no table is changed.
-fieldTestRow["x"] = Convert.ToDouble(fieldtestx.Text.ToString());
-fieldTestRow["y"] = Convert.ToDouble(fieldtesty.Text.ToString());
-fieldTestRow["z"] = Convert.ToDouble(fieldtestz.Text.ToString());
+fieldTestRow["x"] = Convert.ToDouble(fieldtestx.Text);
+fieldTestRow["y"] = Convert.ToDouble(fieldtesty.Text);
+fieldTestRow["z"] = Convert.ToDouble(fieldtestz.Text);
 // When unchecked, GWT keeps its column default.
 if (GWTcheckbox.IsChecked.GetValueOrDefault())
 {
-fieldTestRow["GWT"] = Convert.ToDouble(fieldtestgwt.Text.ToString());
+fieldTestRow["GWT"] = Convert.ToDouble(fieldtestgwt.Text);
 }
 this.Dset.FieldTests.Rows.Add(fieldTestRow);
 

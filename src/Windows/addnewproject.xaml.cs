@@ -19,11 +19,11 @@ private void addproject_Click(object sender, RoutedEventArgs e)
 {
 DataRow newRow = this.Dset.Projects.NewRow();
 newRow["Date"] = DateTime.Today;
-newRow["Company"] = Company.Text.ToString();
-newRow["Client"] = Client.Text.ToString();
-newRow["Name"] = ProjectName.Text.ToString();
-newRow["Number"] = Number.Text.ToString();
-newRow["Location"] = Location.Text.ToString();
+newRow["Company"] = Company.Text;
+newRow["Client"] = Client.Text;
+newRow["Name"] = ProjectName.Text;
+newRow["Number"] = Number.Text;
+newRow["Location"] = Location.Text;
 this.Dset.Projects.Rows.Add(newRow);
 // The table must supply ID; General and the tree node reuse it to point at this project.
 int ProjectId = (int)newRow["ID"];
@@ -31,10 +31,10 @@ int ProjectId = (int)newRow["ID"];
 // Company and Date stay only in Projects.
 DataRow general = this.Dset.General.NewRow();
 general["ID"] = ProjectId;
-general["jobno"] = Number.Text.ToString();
-general["project"] = ProjectName.Text.ToString();
-general["location"] = Location.Text.ToString();
-general["client"] = Client.Text.ToString();
+general["jobno"] = Number.Text;
+general["project"] = ProjectName.Text;
+general["location"] = Location.Text;
+general["client"] = Client.Text;
 
 this.Dset.General.Rows.Add(general);
 

@@ -27,17 +27,13 @@ this.fieldTest = data;
 }
 private void SaveFieldTest_Click(object sender, RoutedEventArgs e)
 {
-string name = fieldtestname.Text.ToString();
+string name = fieldtestname.Text;
 if (name == "")
 {
 MessageBox.Show("Please enter Name");
 return;
 }
-int ID = this.projectId;
-int count = this.Dset.FieldTests.AsEnumerable().Where(row => row.Name.ToString() == name && row.ID == ID).Select(row => new
-{
-    Name = row.Name.ToString()
-}).Count();
+int count = this.Dset.FieldTests.AsEnumerable().Where(row => row.Name == name && row.ID == this.projectId).Count();
 // The count includes the edited row itself, so keeping its current name (count 1) still passes.
 if (count > 0 && name != this.fieldTest["Name"].ToString())
 {
@@ -74,13 +70,13 @@ this.fieldTest["ID"] = this.projectId;
 this.fieldTest["Name"] = name;
 this.fieldTest["Type"] = type;
 this.fieldTest["log"] = log;
-this.fieldTest["x"] = Convert.ToDouble(fieldtestx.Text.ToString());
-this.fieldTest["y"] = Convert.ToDouble(fieldtesty.Text.ToString());
-this.fieldTest["z"] = Convert.ToDouble(fieldtestz.Text.ToString());
+this.fieldTest["x"] = Convert.ToDouble(fieldtestx.Text);
+this.fieldTest["y"] = Convert.ToDouble(fieldtesty.Text);
+this.fieldTest["z"] = Convert.ToDouble(fieldtestz.Text);
 // Unlike the add dialog, unchecking clears a stored GWT to DBNull.
 if (GWTcheckbox.IsChecked.GetValueOrDefault())
 {
-this.fieldTest["GWT"] = Convert.ToDouble(fieldtestgwt.Text.ToString());
+this.fieldTest["GWT"] = Convert.ToDouble(fieldtestgwt.Text);
 }
 else
 {
@@ -98,8 +94,7 @@ double z = Convert.ToDouble(this.fieldTest["z"]);
 
 if (this.fieldTest["GWT"] != System.DBNull.Value)
 {
-double gwt = Convert.ToDouble(this.fieldTest["GWT"]);
-fieldtestgwt.Value = gwt;
+fieldtestgwt.Value = Convert.ToDouble(this.fieldTest["GWT"]);
 }
 else
 {
