@@ -73,7 +73,7 @@ namespace Rallafen.Windows.BH
                 // The first layer starts at 0. For example, a thickness of 2.5 gives "0 - 2.5" and
                 // a test depth of 2.5.
                 depth = 0.ToString() + " - " + thicknessValue.ToString();
-                fieldtestData["Depth"] = (double)thicknessValue;
+                fieldtestData["Depth"] = thicknessValue;
                 depthTo = thicknessValue;
             }
             else if (result.Count() > 0)
@@ -86,46 +86,33 @@ namespace Rallafen.Windows.BH
                 // For example, existing layers of 1.0 and 2.0 with a new layer of 1.5 give "3 -
                 // 4.5" and a test depth of 4.5.
                 depth = sum.ToString() + " - " + (sum + thicknessValue).ToString();
-                fieldtestData["Depth"] = (double)(sum + thicknessValue);
+                fieldtestData["Depth"] = sum + thicknessValue;
                 depthFrom = sum;
                 depthTo = sum + thicknessValue;
             }
-            string layerdecription2 = layerdescription.Text.ToString();
             int selectedindex = soilnamecombo.SelectedIndex;
             // This is rebuilt with the same filter as the combo source, so SelectedIndex addresses
             // the same soil row.
             var soils = savedsoils.AsEnumerable().Where(soil => soil.RowState != DataRowState.Deleted && soil.Field<int>("ID") == projectId).CopyToDataTable();
-            string Sname2 = soils.Rows[selectedindex]["Name"].ToString();
-            string Scat2 = soils.Rows[selectedindex]["Cat"].ToString();
-            string Sfill2 = soils.Rows[selectedindex]["Fill"].ToString();
-            string Sstrokecolor2 = soils.Rows[selectedindex]["Strokecolor"].ToString();
-            string Sdata1_2 = soils.Rows[selectedindex]["Data1"].ToString();
-            string Sdata2_2 = soils.Rows[selectedindex]["Data2"].ToString();
-            string Sdata3_2 = soils.Rows[selectedindex]["Data3"].ToString();
-            string Sdata4_2 = soils.Rows[selectedindex]["Data4"].ToString();
-            string stratigraphy2 = stratigraphy.Text.ToString();
-            string classification2 = classification.Text.ToString();
-            string notes2 = notes.Text.ToString();
-            string rqd2 = rqd.Text.ToString();
             DataRow newrow = Dset.BHLayers.NewRow();
             //Build the new row;
             newrow["Type"] = Type;
             newrow["Name"] = FieldTestName;
             newrow["Thickness"] = thicknessValue;
             newrow["Depth"] = depth;
-            newrow["LayerDescription"] = layerdecription2;
-            newrow["SName"] = Sname2;
-            newrow["SCat"] = Scat2;
-            newrow["SFill"] = Sfill2;
-            newrow["SStrokecolor"] = Sstrokecolor2;
-            newrow["SData1"] = Sdata1_2;
-            newrow["SData2"] = Sdata2_2;
-            newrow["SData3"] = Sdata3_2;
-            newrow["SData4"] = Sdata4_2;
-            newrow["Stratigraphy"] = stratigraphy2;
-            newrow["ClassASTM"] = classification2;
-            newrow["Notes"] = notes2;
-            newrow["RQD"] = rqd2;
+            newrow["LayerDescription"] = layerdescription.Text;
+            newrow["SName"] = soils.Rows[selectedindex]["Name"].ToString();
+            newrow["SCat"] = soils.Rows[selectedindex]["Cat"].ToString();
+            newrow["SFill"] = soils.Rows[selectedindex]["Fill"].ToString();
+            newrow["SStrokecolor"] = soils.Rows[selectedindex]["Strokecolor"].ToString();
+            newrow["SData1"] = soils.Rows[selectedindex]["Data1"].ToString();
+            newrow["SData2"] = soils.Rows[selectedindex]["Data2"].ToString();
+            newrow["SData3"] = soils.Rows[selectedindex]["Data3"].ToString();
+            newrow["SData4"] = soils.Rows[selectedindex]["Data4"].ToString();
+            newrow["Stratigraphy"] = stratigraphy.Text;
+            newrow["ClassASTM"] = classification.Text;
+            newrow["Notes"] = notes.Text;
+            newrow["RQD"] = rqd.Text;
             newrow["ID"] = projectId;
             newrow["Depthfrom"] = depthFrom;
             newrow["Depthto"] = depthTo;

@@ -64,15 +64,12 @@ namespace Rallafen.Windows.BH
             }
             string fieldTestName = fieldtestData["Name"].ToString();
             string Type = fieldtestData["Type"].ToString();
-            double depthfrom2 = (double)depthfrom.Value;
-
-            string samlpeindex2 = sampleindex.Text.ToString();
             DataRow newrow = Dset.FieldSamples.NewRow();
             //Build the new row;
             newrow["ID"] = projectId;
             newrow["Type"] = Type;
             newrow["Fieldtestname"] = fieldTestName;
-            newrow["Depthfrom"] = depthfrom2;
+            newrow["Depthfrom"] = (double)depthfrom.Value;
             // Without the checkbox the end depth is stored as DBNull. Depthtobool records which
             // case applies.
             if (depthtobool.IsChecked == true) // Use depth to
@@ -84,7 +81,7 @@ namespace Rallafen.Windows.BH
                 newrow["Depthto"] = DBNull.Value;
             }
             newrow["Sampletype"] = sampleType;
-            newrow["Sampleindex"] = samlpeindex2;
+            newrow["Sampleindex"] = sampleindex.Text;
             newrow["Depthtobool"] = depthtobool.IsChecked;
             Dset.FieldSamples.Rows.Add(newrow);
         }

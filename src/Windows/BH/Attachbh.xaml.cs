@@ -32,11 +32,10 @@ namespace Windows.BH
             // A DBNull field turns into an empty string through ToString.
             string fieldtestname = fieldtestData["Name"].ToString();
             string type = fieldtestData["Type"].ToString();
-            string attachedname = Attachnametext.Text.ToString();
+            string attachedname = Attachnametext.Text;
 
 
-            var document = flowdoc;
-            var renderedImage = FlowDocumentToBitmap(document, new Size(768, 1024));
+            var renderedImage = FlowDocumentToBitmap(flowdoc, new Size(768, 1024));
             var encoder = new PngBitmapEncoder();
             encoder.Frames.Add(BitmapFrame.Create(renderedImage));
 
@@ -78,7 +77,7 @@ namespace Windows.BH
 
         private void Addtext_Click(object sender, RoutedEventArgs e)
         {
-            Run txt = new Run(textadded.Text.ToString());
+            Run txt = new Run(textadded.Text);
             txt.FontSize = 14;
             Paragraph para = new Paragraph(txt);
             flowdoc.Blocks.Add(para);

@@ -76,8 +76,6 @@ namespace Rallafen.Windows.BH
                 return;
             }
 
-            string layerdecriptionvalue = this.layerdescription.Text.ToString();
-
                   // The combo index is used as a row position in this copied table, so both lists
                   // must hold the same rows in the same order: like the combo source, this copy
                   // skips deleted rows. CopyToDataTable also throws when no rows match.
@@ -96,14 +94,8 @@ namespace Rallafen.Windows.BH
             string SData4_BH = soildatatable.Rows[selectedsoil]["Data4"].ToString();
 
 
-            string stratigraphyvalue = this.stratigraphy.Text.ToString();
-            string classificationvalue = this.classification.Text.ToString();
-            string notesvalue = this.notes.Text.ToString();
-            string rqdvalue= this.rqd.Text.ToString();
-
-
             bhlayerData["Thickness"] = thicknessValue;
-            bhlayerData["LayerDescription"] = layerdecriptionvalue;
+            bhlayerData["LayerDescription"] = this.layerdescription.Text;
             bhlayerData["SName"] = Soil_BH;
             bhlayerData["SCat"] = SCat_BH;
             bhlayerData["SFill"] = SFill_BH;
@@ -112,10 +104,10 @@ namespace Rallafen.Windows.BH
             bhlayerData["SData2"] = SData2_BH;
             bhlayerData["SData3"] = SData3_BH;
             bhlayerData["SData4"] = SData4_BH;
-            bhlayerData["Stratigraphy"] = stratigraphyvalue;
-            bhlayerData["ClassASTM"] = classificationvalue;
-            bhlayerData["Notes"] = notesvalue;
-            bhlayerData["RQD"] = rqdvalue;
+            bhlayerData["Stratigraphy"] = this.stratigraphy.Text;
+            bhlayerData["ClassASTM"] = this.classification.Text;
+            bhlayerData["Notes"] = this.notes.Text;
+            bhlayerData["RQD"] = this.rqd.Text;
             bhlayerData["ID"]=projectId;
 
 
@@ -163,7 +155,7 @@ namespace Rallafen.Windows.BH
             if (((MainWindow)Application.Current.MainWindow).BHlayersdatagrid.GridColumnSizer.GetAutoRowHeight(e.RowIndex, gridRowSizingOptions, out height))
             {
                 // Check whether the required height is greater than the default row height.
-                if (height > Convert.ToDouble(35))
+                if (height > 35)
                 {
                     // Assign the required height to the Height of the QueryRowHeightEventArgs.
                     e.Height = height;

@@ -138,7 +138,6 @@ namespace Rallafen.Windows.BH
             string type = fieldrow["Type"].ToString();
 
             double depthFromValue = (double)this.depthfrom.Value;
-            string sampleindexmy = this.sampleindex.Text.ToString();
 
             bhsampleData["ID"] = this.projectId;
             bhsampleData["Type"] = type;
@@ -155,7 +154,7 @@ namespace Rallafen.Windows.BH
                 bhsampleData["Depthto"] = DBNull.Value;
             }
             bhsampleData["Sampletype"] = sampletypevalue;
-            bhsampleData["Sampleindex"] = sampleindexmy;
+            bhsampleData["Sampleindex"] = this.sampleindex.Text;
             bhsampleData["Depthtobool"] = this.depthtobool.IsChecked;
 
             Close();
