@@ -188,7 +188,7 @@ namespace Rallafen.Windows.CPT
                 if (window.GetType() == typeof(MainWindow))
                 {
                     StiReport report = (window as MainWindow).reportviewer("Rallafen.Reports.CPTBearing.mrt");
-                    StiImage chartImage = report.GetComponents()[$"Image2"] as StiImage;
+                    StiImage chartImage = report.GetComponents()["Image2"] as StiImage;
                     (window as MainWindow).StiImageprop(chartImage, StiVertAlignment.Center, StiHorAlignment.Right);
                     (window as MainWindow).addimage(CPTBearingchartgrid, 600, 400, chartImage, CPTBearingchart);
                     report.RenderWithWpf();

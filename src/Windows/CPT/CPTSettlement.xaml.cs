@@ -54,12 +54,12 @@ namespace Rallafen.Windows.CPT
             if (type == "CPT")
             {
                 // A cleared number box holds 0, so Value is never null here.
-                double footwidth = (double)footingWidth.Value.Value;
-                double footlength = (double)footingLength.Value.Value;
-                double footpress = (double)footingPressure.Value.Value;
-                double footdepth = (double)footingDepth.Value.Value;
-                double footTp = (double)footingtp.Value.Value;
-                double foottime = (double)footingtime.Value.Value;
+                double footwidth = footingWidth.Value.Value;
+                double footlength = footingLength.Value.Value;
+                double footpress = footingPressure.Value.Value;
+                double footdepth = footingDepth.Value.Value;
+                double footTp = footingtp.Value.Value;
+                double foottime = footingtime.Value.Value;
                 bool isrigid = (bool)footingisrigid.IsChecked;
                 bool creepcheck = (bool)footingcreepcalc.IsChecked;
                 // Needs the test to reach below the footing base. Otherwise no layer would
@@ -91,12 +91,10 @@ namespace Rallafen.Windows.CPT
                     int startSBTn = (int)cptrows[j]["SBTn"];
                     if (footdepth <= startdepth)
                     {
-                        double upperbound = startdepth;
-                        double Lowerbound = enddepth;
-                        double thickness=Lowerbound-upperbound;
+                        double thickness=enddepth-startdepth;
                         // Depth from the footing base to the layer midpoint. Example: a layer from
                         // 2 to 3 with the footing at 1 gives 1.5.
-                        double relativedepth = (upperbound + Lowerbound) / 2 - footdepth;
+                        double relativedepth = (startdepth + enddepth) / 2 - footdepth;
                         double meanM = (startM + endM) / 2;
                         // Stress influence factor B*L/((B+z)(L+z)). At z=0 it is 1, and it falls
                         // as the layer lies deeper. Example: B=L=2 and z=2 give 4/16 = 0.25.
@@ -139,8 +137,8 @@ namespace Rallafen.Windows.CPT
                         dataRow["ID"] = projectId;
                         dataRow["Type"] = type;
                         dataRow["Fieldtestname"] = fieldtestname;
-                        dataRow["Startdepth"] = upperbound;
-                        dataRow["Enddepth"] = Lowerbound;
+                        dataRow["Startdepth"] = startdepth;
+                        dataRow["Enddepth"] = enddepth;
                         dataRow["Thickness"] = thickness;
                         dataRow["Relativedepth"] = relativedepth;
                         dataRow["DeltaP"] =deltap;
@@ -210,12 +208,12 @@ namespace Rallafen.Windows.CPT
             // Reruns the calculation so the tables and charts match the current inputs before they
             // are copied into the report.
             CPTtoolSettleCalc_Click(CPTtoolSettleCalc, new RoutedEventArgs());
-            double footwidth = (double)footingWidth.Value.Value;
-            double footlength = (double)footingLength.Value.Value;
-            double footpress = (double)footingPressure.Value.Value;
-            double footdepth = (double)footingDepth.Value.Value;
-            double footTp = (double)footingtp.Value.Value;
-            double foottime = (double)footingtime.Value.Value;
+            double footwidth = footingWidth.Value.Value;
+            double footlength = footingLength.Value.Value;
+            double footpress = footingPressure.Value.Value;
+            double footdepth = footingDepth.Value.Value;
+            double footTp = footingtp.Value.Value;
+            double foottime = footingtime.Value.Value;
             bool isrigid = (bool)footingisrigid.IsChecked;
             bool creepcheck = (bool)footingcreepcalc.IsChecked;
             // The calculation stops early for a test that is not a CPT or a footing at or below

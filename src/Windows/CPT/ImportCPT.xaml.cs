@@ -100,7 +100,7 @@ namespace Rallafen.Windows.CPT
                     {
                         for (int j = 0; j < line.Split(',').Length; j++)
                         {
-                            importGrid.Model[i, j + 1].CellValue = line.Split(',').ElementAt(j).ToString();
+                            importGrid.Model[i, j + 1].CellValue = line.Split(',').ElementAt(j);
                         }
                     }
                     i++;
@@ -175,22 +175,22 @@ namespace Rallafen.Windows.CPT
             // CPTTable untouched instead of half imported.
             for (int i = rowfrom; i <= rowto; i++)
             {
-                if (!double.TryParse(importGrid.Model[i, depthcolumn].CellValue?.ToString(), out double d))
+                if (!double.TryParse(importGrid.Model[i, depthcolumn].CellValue?.ToString(), out _))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + depthcolumn.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse(importGrid.Model[i, qccolumn].CellValue?.ToString(), out double q))
+                if (!double.TryParse(importGrid.Model[i, qccolumn].CellValue?.ToString(), out _))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + qccolumn.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse(importGrid.Model[i, fscolumn].CellValue?.ToString(), out double fs))
+                if (!double.TryParse(importGrid.Model[i, fscolumn].CellValue?.ToString(), out _))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + fscolumn.ToString() + ") is not in valid format");
                     return;
                 }
-                if (!double.TryParse(importGrid.Model[i, u2column].CellValue?.ToString(), out double u))
+                if (!double.TryParse(importGrid.Model[i, u2column].CellValue?.ToString(), out _))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + u2column.ToString() + ") is not in valid format");
                     return;
@@ -199,29 +199,24 @@ namespace Rallafen.Windows.CPT
 
             for (int i = rowfrom; i <= rowto; i++)
             {
-                string depth2 = importGrid.Model[i, depthcolumn].CellValue.ToString();
-                string qc2 = importGrid.Model[i, qccolumn].CellValue.ToString();
-                string fs2 = importGrid.Model[i, fscolumn].CellValue.ToString();
-                string u2 = importGrid.Model[i, u2column].CellValue.ToString();
-                double depth3 = Convert.ToDouble(depth2);
-                double qc3 = Convert.ToDouble(qc2);
-                double fs3 = Convert.ToDouble(fs2);
-                double u3 = Convert.ToDouble(u2);
+                double depthValue = Convert.ToDouble(importGrid.Model[i, depthcolumn].CellValue.ToString());
+                double qcValue = Convert.ToDouble(importGrid.Model[i, qccolumn].CellValue.ToString());
+                double fsValue = Convert.ToDouble(importGrid.Model[i, fscolumn].CellValue.ToString());
+                double u2Value = Convert.ToDouble(importGrid.Model[i, u2column].CellValue.ToString());
                 string FieldTestName = fieldtestData["Name"].ToString();
                 string Type = fieldtestData["Type"].ToString();
                 DataRow newrow = Dset.CPTTable.NewRow();
                 newrow["ID"] = projectId;
                 newrow["Type"] = Type;
                 newrow["Fieldtestname"] = FieldTestName;
-                newrow["Depth"] = depth3;
-                newrow["qc"] = qc3;
-                newrow["fs"] = fs3;
-                newrow["u2"] = u3;
+                newrow["Depth"] = depthValue;
+                newrow["qc"] = qcValue;
+                newrow["fs"] = fsValue;
+                newrow["u2"] = u2Value;
                 Dset.CPTTable.Rows.Add(newrow);
                 // The maximum is recomputed over all live rows of this test after each insert.
                 // Depth therefore covers readings imported earlier, not just this batch.
-                double maxdepth = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted && x.ID == projectId & x.Fieldtestname == FieldTestName & x.Type == Type).Max(x => x.Depth);
-                fieldtestData["Depth"] = maxdepth;
+                fieldtestData["Depth"] = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted && x.ID == projectId & x.Fieldtestname == FieldTestName & x.Type == Type).Max(x => x.Depth);
                 // Clearing the selection and then setting it again forces the main window's combo
                 // to raise a change, so it reloads the test with the new depth.
                 foreach (Window window in Application.Current.Windows)

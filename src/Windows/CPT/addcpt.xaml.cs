@@ -56,10 +56,8 @@ namespace Rallafen.Windows.CPT
             var testReadings = from x in Dset.CPTTable
                                where x.RowState != DataRowState.Deleted && x.ID == projectId && x.Fieldtestname == FieldTestName && x.Type == Type
                                select x;
-            double max = testReadings.Max(x => x.Depth);
-
             // Stores the deepest reading as the field test's depth.
-            fieldtestData["Depth"] = max;
+            fieldtestData["Depth"] = testReadings.Max(x => x.Depth);
 
             // Clearing then setting the selection makes the main window reload the readings; this
             // window stays open for further entries.

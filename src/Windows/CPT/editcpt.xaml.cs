@@ -38,13 +38,11 @@ namespace Rallafen.Windows.CPT
             cptData["qc"] = qc.Value;
             cptData["fs"]=fs.Value;
             cptData["u2"]=u2.Value;
-            int fieldtestID1 = (int)fieldrow["ID"];
             string FieldTestName = fieldrow["Name"].ToString();
             string Type = fieldrow["Type"].ToString();
             // The test's Depth becomes the deepest non-deleted reading of this test, so an edited
             // reading may extend or shorten it. Max throws if no reading matches.
-            var depth = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted && x.ID == projectId & x.Fieldtestname ==FieldTestName & x.Type ==Type).Max(x => x.Depth);
-            fieldrow["Depth"] = depth;
+            fieldrow["Depth"] = Dset.CPTTable.Where(x => x.RowState != DataRowState.Deleted && x.ID == projectId & x.Fieldtestname ==FieldTestName & x.Type ==Type).Max(x => x.Depth);
             foreach (Window window in System.Windows.Application.Current.Windows)
             {
                 if (window.GetType() == typeof(MainWindow))

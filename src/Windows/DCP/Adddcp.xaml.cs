@@ -30,9 +30,9 @@ namespace Rallafen.Windows.DCP
             
             string FieldTestName = fieldtestData["Name"].ToString();
             string Type = fieldtestData["Type"].ToString();
-            double Depth1 = (double)Depth.Value.Value;
-            double n1 = (double)N.Value.Value;
-            double m1 = (double)M.Value.Value;
+            double depthValue = Depth.Value.Value;
+            double nValue = N.Value.Value;
+            double mValue = M.Value.Value;
             {      
                
                 
@@ -42,16 +42,15 @@ namespace Rallafen.Windows.DCP
                     newrow["Type"] = Type;
 
                     newrow["Fieldtestname"] = FieldTestName;
-                    newrow["Depth"] = Depth1;
-                    newrow["N"] = n1;
-                    newrow["M"] = m1;
+                    newrow["Depth"] = depthValue;
+                    newrow["N"] = nValue;
+                    newrow["M"] = mValue;
                 }
                 this.Dset.DCPTable.Rows.Add(newrow);
                
                // Deleted rows are skipped because reading their fields throws; the maximum depth
                // over this test's readings, including the new one, becomes the test's depth.
-               double? Depth11 = Dset.DCPTable.Where(x => x.RowState != System.Data.DataRowState.Deleted && x.ID == projectId & x.Fieldtestname == FieldTestName & x.Type == Type).Max(x => x.Depth);
-               fieldtestData["Depth"] = Depth11;
+               fieldtestData["Depth"] = Dset.DCPTable.Where(x => x.RowState != System.Data.DataRowState.Deleted && x.ID == projectId & x.Fieldtestname == FieldTestName & x.Type == Type).Max(x => x.Depth);
 
                    foreach (Window window in System.Windows.Application.Current.Windows)
 

@@ -46,7 +46,6 @@ namespace Rallafen.Windows.DCP
             dcpData["N"] = N.Value;
             dcpData["M"] = M.Value;
 
-            int ID = (int)fieldrow["ID"];
             string FieldTestName = fieldrow["Name"].ToString();
             string Type = fieldrow["Type"].ToString();
 
@@ -56,9 +55,7 @@ namespace Rallafen.Windows.DCP
                                select x;
             // Max throws on an empty sequence, but the row just edited keeps it non-empty as long
             // as it matches projectId, name and type.
-            double Depth = testReadings.Max(x => x.Depth);
-
-            fieldrow["Depth"] = Depth;
+            fieldrow["Depth"] = testReadings.Max(x => x.Depth);
 
             // Clearing the selection first makes reselecting the same row raise a change, so the
             // main window reloads the readings.

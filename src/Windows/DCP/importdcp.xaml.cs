@@ -114,7 +114,7 @@ namespace Rallafen.Windows.DCP
                         {
                             // CSV line n goes to grid row n and field i to column i + 1, past the
                             // header column.
-                            importGrid.Model[row, (i + 1)].CellValue = (line.Split(',').ElementAt(i)).ToString();
+                            importGrid.Model[row, (i + 1)].CellValue = line.Split(',').ElementAt(i);
                         }
                     }
                     row = row + 1;
@@ -213,14 +213,10 @@ namespace Rallafen.Windows.DCP
 
             for (int row = rowfrom; row <= rowto; ++row)
             {
-                string depth = (importGrid.Model[row, depthcolumn].CellValue).ToString();
-                string n = (importGrid.Model[row, ncolumn].CellValue).ToString();
-                string m = (importGrid.Model[row, mcolumn].CellValue).ToString();
-
                 // Parsing uses the current culture, the same as the TryParse check above.
-                double Depth2 = Convert.ToDouble(depth);
-                double N2 = Convert.ToDouble(n);
-                double M2 = Convert.ToDouble(m);
+                double depthValue = Convert.ToDouble((importGrid.Model[row, depthcolumn].CellValue).ToString());
+                double nValue = Convert.ToDouble((importGrid.Model[row, ncolumn].CellValue).ToString());
+                double mValue = Convert.ToDouble((importGrid.Model[row, mcolumn].CellValue).ToString());
 
                 string FieldTestName = fieldtestData["Name"].ToString();
                 string Type = fieldtestData["Type"].ToString();
@@ -229,18 +225,16 @@ namespace Rallafen.Windows.DCP
                 toAdd["ID"] = projectId;
                 toAdd["Type"] = Type;
                 toAdd["Fieldtestname"] = FieldTestName;
-                toAdd["Depth"] = Depth2;
-                toAdd["N"] = N2;
-                toAdd["M"] = M2;
+                toAdd["Depth"] = depthValue;
+                toAdd["N"] = nValue;
+                toAdd["M"] = mValue;
                 Dset.DCPTable.Rows.Add(toAdd);
 
                 // The maximum is recalculated after each added row; only the final value remains.
                 var testReadings = from x in Dset.DCPTable
                                    where x.RowState != DataRowState.Deleted && x.ID == projectId && x.Fieldtestname == FieldTestName && x.Type == Type                      
                                    select x;
-                double max = testReadings.Max(x => x.Depth);
-
-                fieldtestData["Depth"] = max;
+                fieldtestData["Depth"] = testReadings.Max(x => x.Depth);
 
                 // Clearing then setting the selection makes the main window reload the readings.
                 foreach (Window window in Application.Current.Windows)

@@ -114,7 +114,7 @@ namespace Rallafen.Windows.SPT
                             
                             // Fields are shifted by one column because column 0 holds the row
                             // numbers.
-                            importGrid.Model[row, i+1].CellValue = line.Split(',').ElementAt(i).ToString();
+                            importGrid.Model[row, i+1].CellValue = line.Split(',').ElementAt(i);
                         }
                     }
 
@@ -234,29 +234,23 @@ namespace Rallafen.Windows.SPT
                 {
                     // Safe to convert directly because the loop above has already proved every
                     // cell parses.
-                    string stringdepth = importGrid.Model[i, depthcolumn].CellValue.ToString();
-                    string stringN1 = importGrid.Model[i, n1column].CellValue.ToString();
-                    string stringN2 = importGrid.Model[i, n2column].CellValue.ToString();
-                    string stringN3 = importGrid.Model[i, n3column].CellValue.ToString();
-
-                    double result3 = Convert.ToDouble(stringdepth);
-                    int result5 = Convert.ToInt32(stringN1);
-                    int result6 = Convert.ToInt32(stringN2);
-                    int result7 = Convert.ToInt32(stringN3);
+                    double depthValue = Convert.ToDouble(importGrid.Model[i, depthcolumn].CellValue.ToString());
+                    int n1Value = Convert.ToInt32(importGrid.Model[i, n1column].CellValue.ToString());
+                    int n2Value = Convert.ToInt32(importGrid.Model[i, n2column].CellValue.ToString());
+                    int n3Value = Convert.ToInt32(importGrid.Model[i, n3column].CellValue.ToString());
                     string fieldtestname = fieldtestData["Name"].ToString();
                     string type = fieldtestData["Type"].ToString();
-                    // Imported rows have no lab sample attached yet, so Sampleindex is stored as
-                    // an empty string.
-                    string s1 = "";
                     System.Data.DataRow newrow = Dset.SPTTable.NewRow();
                     newrow["ID"] = projectId;
                     newrow["Type"] = type;
                     newrow["Fieldtestname"] = fieldtestname;
-                    newrow["Depth"] = result3;
-                    newrow["N1"] = result5;
-                    newrow["N2"] = result6;
-                    newrow["N3"] = result7;
-                    newrow["Sampleindex"] = s1;
+                    newrow["Depth"] = depthValue;
+                    newrow["N1"] = n1Value;
+                    newrow["N2"] = n2Value;
+                    newrow["N3"] = n3Value;
+                    // Imported rows have no lab sample attached yet, so Sampleindex is stored as
+                    // an empty string.
+                    newrow["Sampleindex"] = "";
 
                     Dset.SPTTable.Rows.Add(newrow);
 

@@ -38,7 +38,6 @@ namespace Rallafen.Windows.SPT
             int n1 = (int)N1.Value;
             int n2 = (int)N2.Value;
             int n3 = (int)N3.Value;
-            var sampleindex1 = sampleindex.Text.ToString();
 
             // NewRow only takes the table's schema; the row joins SPTTable at Rows.Add.
             DataRow row = Dset.SPTTable.NewRow();
@@ -49,7 +48,7 @@ namespace Rallafen.Windows.SPT
             row["N1"] = n1;
             row["N2"] = n2;
             row["N3"] = n3;
-            row["Sampleindex"] = sampleindex1;
+            row["Sampleindex"] = sampleindex.Text;
            
             Dset.SPTTable.Rows.Add(row);
 

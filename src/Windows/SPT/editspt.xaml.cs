@@ -48,7 +48,7 @@ namespace Rallafen.Windows.SPT
             sptData["N1"] = N1.Value;
             sptData["N2"] = N2.Value;
             sptData["N3"] = N3.Value;
-            sptData["Sampleindex"] = sampleindex.Text.ToString();
+            sptData["Sampleindex"] = sampleindex.Text;
             // Reset to -1 first so that reselecting the same field test still refreshes the main
             // window.
             foreach (var w in Application.Current.Windows)
