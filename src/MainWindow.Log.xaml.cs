@@ -39,7 +39,7 @@ namespace Rallafen
             Canvas.SetLeft(toplabel, 5);
             Canvas.SetTop(toplabel, 0);
             canvas.Children.Add(toplabel);
-            //样式一
+            // Borehole and SPT logs
             DataRowView fieldtest = listBox.SelectedItem as DataRowView;
             if (fieldtest["Type"].ToString() == "Borehole" || fieldtest["Type"].ToString()=="SPT")
             {
@@ -260,7 +260,7 @@ namespace Rallafen
                     canvas.Children.Add(indexlabel);
 
                 }
-                //样式二
+                // Groundwater mark
                 if (fieldtest["GWT"] != DBNull.Value)
                 {
                     double gwl = Convert.ToDouble(fieldtest["GWT"]);
@@ -322,7 +322,7 @@ namespace Rallafen
                 Canvas.SetLeft(bottomlabel, 5);
                 Canvas.SetTop(bottomlabel, Convert.ToDouble(fieldtest["Depth"]) * scale);
                 canvas.Children.Add(bottomlabel);
-                //柱形图新增
+                // Layer column
                 for (int i = 0; i < layerrows.Length; i++)
                 {
                     string bgcolor = layerrows[i]["SFill"].ToString();
@@ -458,7 +458,7 @@ namespace Rallafen
             }
         }
 
-        #region 基坑-地层-------------------------------------------------
+        #region Samples
         //增加样品
         private void addbhsample_Click(object sender, RoutedEventArgs e)
         {
@@ -542,7 +542,7 @@ namespace Rallafen
             }
         }
         #endregion
-        #region 基坑-钻孔-------------------------------------------------
+        #region Drill runs
         //增加钻孔
         private void addbhdrill_Click(object sender, RoutedEventArgs e)
         {
@@ -597,7 +597,7 @@ namespace Rallafen
             }
         }
         #endregion
-        #region 基坑-套管-------------------------------------------------
+        #region Casing
         //增加套管
         private void addbhcasing_Click(object sender, RoutedEventArgs e)
         {

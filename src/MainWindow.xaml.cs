@@ -131,7 +131,7 @@ namespace Rallafen
         {
             treeview_ItemSelected(sender, null);
         }
-        //Fileteststables
+        // Field tests
         private void delfieldtest_Click(object sender, RoutedEventArgs e)
         {
             TablerowDel(fieldteststable);
@@ -147,7 +147,7 @@ namespace Rallafen
             var readings = (cpttestlist.SelectedItem as DataRowView)?.CreateChildView("FK_FieldTests_CPTTable");
             foreach (var chart in new[] { qcchart, fschart, u2chart }) chart.Series[0].ItemsSource = readings;
         }
-        // DCP Combos
+        // DCP export and the charts' "Save image" menu items
 
         private void dcptoexcel_Click(object sender, RoutedEventArgs e)
         {
