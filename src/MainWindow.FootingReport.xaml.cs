@@ -72,7 +72,7 @@ namespace Rallafen
 
 
             string ncmethod = Nccombo.Text;
-            string nqq = Nqcombo.Text;
+            string nqmethod = Nqcombo.Text;
             string ngammamethod = ngammacombo.Text;
             string shape = shapecombo.Text;
             string depth = depthcombo.Text;
@@ -83,7 +83,7 @@ namespace Rallafen
                 MessageBox.Show("Please select Nc method");
                 return;
             }
-            if (nqq == "")
+            if (nqmethod == "")
             {
                 MessageBox.Show("Please select Nq method");
                 return;
@@ -111,7 +111,7 @@ namespace Rallafen
             // The selected method names are stored on the info row, and the report reads them back
             // from there.
             Dset.info.Rows[0]["nc"] = ncmethod;
-            Dset.info.Rows[0]["nq"] = nqq;
+            Dset.info.Rows[0]["nq"] = nqmethod;
             Dset.info.Rows[0]["ngamma"] = ngammamethod;
             Dset.info.Rows[0]["shape"] = shape;
             Dset.info.Rows[0]["depth"] = depth;
@@ -167,12 +167,12 @@ namespace Rallafen
             bool secondaryconsbool = (bool)this.secondaryconsbool.IsChecked;
             double L = Convert.ToDouble(finecL.Text);
             double B = Convert.ToDouble(finecB.Text);
-            double thewaterdepth = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
-            double qsmax = Convert.ToDouble(verticalload.Text);
+            double Df = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
+            double load = Convert.ToDouble(verticalload.Text);
             double ecc_b = Convert.ToDouble(eccb.Text);
             double ecc_l = Convert.ToDouble(eccl.Text);
             double inc = Convert.ToDouble(this.inc.Text);
-            double thewateraboveground = Convert.ToDouble(Dset.info.Rows[0]["dw"].ToString());
+            double dw = Convert.ToDouble(Dset.info.Rows[0]["dw"].ToString());
             double fs = Convert.ToDouble(Dset.info.Rows[0]["fs"].ToString());
             double a = Convert.ToDouble(consa.Text);
             double ir = double.Parse(Ir.Text);
@@ -186,9 +186,9 @@ namespace Rallafen
             double janbuEs = double.Parse(this.janbuEs.Text);
             double poissonratio = double.Parse(elastictheorynou.Text);
             double time = double.Parse(schmerttime.Text);
-            double cacons = double.Parse(sconsCa.Text);
-            double tt1 = double.Parse(sconst1.Text);
-            double tt2 = double.Parse(sconst2.Text);
+            double Ca = double.Parse(sconsCa.Text);
+            double t1 = double.Parse(sconst1.Text);
+            double t2 = double.Parse(sconst2.Text);
             string effectivedepthmethod = "";
 
             // The stratum rule is stored only as display text for the report table. The depth
@@ -225,22 +225,22 @@ namespace Rallafen
                 H = Double.PositiveInfinity;
             }
 
-            int beforeAfter = 0;
-            // beforeAfter codes the eccentricity case: 0 means none, 1 means B only, 2 means L
+            int eccentriccase = 0;
+            // eccentriccase codes the eccentricity case: 0 means none, 1 means B only, 2 means L
             // only, 3 means both. Only strictly positive values count, so negative eccentricities
             // fall into case 0 and are treated as a centred load.
             if (ecc_b > 0 & ecc_l == 0)
             {
-                beforeAfter = 1;
+                eccentriccase = 1;
             }
             else if (ecc_b == 0 & ecc_l > 0)
             {
-                beforeAfter = 2;
+                eccentriccase = 2;
             }
             else if (ecc_b > 0 & ecc_l > 0)
             {
 
-                beforeAfter = 3;
+                eccentriccase = 3;
             }
 
             System.Data.DataTable layerstable = Dset.layers;
@@ -254,22 +254,22 @@ namespace Rallafen
             section.PageSetup.Orientation = PageOrientation.Landscape;
 
             int row = Dset.layers.Rows.Count;
-            System.Data.DataTable dt0 = new System.Data.DataTable();
-            dt0.Columns.Add("Company");
-            dt0.Columns.Add("Client");
-            dt0.Columns.Add("Project Name");
-            dt0.Columns.Add("Project No.");
-            dt0.Columns.Add("Location");
+            System.Data.DataTable projecttable = new System.Data.DataTable();
+            projecttable.Columns.Add("Company");
+            projecttable.Columns.Add("Client");
+            projecttable.Columns.Add("Project Name");
+            projecttable.Columns.Add("Project No.");
+            projecttable.Columns.Add("Location");
 
 
-            dt0.Rows.Add(Dset.General1.Rows[0]["labpartnersorganizations"],
+            projecttable.Rows.Add(Dset.General1.Rows[0]["labpartnersorganizations"],
                         Dset.General1.Rows[0]["client"],
                         Dset.General1.Rows[0]["project"],
                         Dset.General1.Rows[0]["projectno"],
                         Dset.General1.Rows[0]["location"]
                        );
 
-            doctable(dt0, section, Color.Gray);
+            doctable(projecttable, section, Color.Gray);
 
             simplepar(5, 0, 11, false, "Soil Layers", section, document);
             Spire.Doc.Table tablesoil = section.AddTable(true);
@@ -354,31 +354,31 @@ namespace Rallafen
 
             simplepar(5, 0, 11, false, "Parameters", section, document);
 
-            System.Data.DataTable dt1 = new System.Data.DataTable();
+            System.Data.DataTable parameterstable = new System.Data.DataTable();
 
-            dt1.Columns.Add("Gw(m)");
-            dt1.Columns.Add("Fs");
-            dt1.Columns.Add("Df(m)");
+            parameterstable.Columns.Add("Gw(m)");
+            parameterstable.Columns.Add("Fs");
+            parameterstable.Columns.Add("Df(m)");
 
 
             // Gw, Fs and Df are listed in the column order declared above.
-            dt1.Rows.Add(thewateraboveground, fs, thewaterdepth);
+            parameterstable.Rows.Add(dw, fs, Df);
 
-            doctable(dt1, section, Color.Gray);
+            doctable(parameterstable, section, Color.Gray);
 
 
             simplepar(5, 0, 11, false, "Eccentricity and Inclination", section, document);
 
-            System.Data.DataTable dt2 = new System.Data.DataTable();
+            System.Data.DataTable eccentricitytable = new System.Data.DataTable();
 
-            dt2.Columns.Add("Ecc. (B Direction)(m)");
-            dt2.Columns.Add("Ecc. (L Direction)(m)");
-            dt2.Columns.Add("Inclination (deg.)");
+            eccentricitytable.Columns.Add("Ecc. (B Direction)(m)");
+            eccentricitytable.Columns.Add("Ecc. (L Direction)(m)");
+            eccentricitytable.Columns.Add("Inclination (deg.)");
 
 
-            dt2.Rows.Add(ecc_b, ecc_l, inc);
+            eccentricitytable.Rows.Add(ecc_b, ecc_l, inc);
 
-            doctable(dt2, section, Color.Gray);
+            doctable(eccentricitytable, section, Color.Gray);
 
             simplepar(5, 0, 11, false, "Qu", section, document);
 
@@ -421,29 +421,29 @@ namespace Rallafen
             simplepar(5, 0, 11, false, "Settlement Basic Parameters", section, document);
 
 
-            System.Data.DataTable dt3 = new System.Data.DataTable();
+            System.Data.DataTable settlementtable = new System.Data.DataTable();
 
-            dt3.Columns.Add("Allowable Settlement (mm)");
-            dt3.Columns.Add("Effective Stratum Depth");
-            dt3.Columns.Add("Rigidity");
-            dt3.Columns.Add("a");
+            settlementtable.Columns.Add("Allowable Settlement (mm)");
+            settlementtable.Columns.Add("Effective Stratum Depth");
+            settlementtable.Columns.Add("Rigidity");
+            settlementtable.Columns.Add("a");
 
-            dt3.Rows.Add(totalallowedsettle.ToString(), effectivedepthmethod, rigidOrflexible, a.ToString());
+            settlementtable.Rows.Add(totalallowedsettle.ToString(), effectivedepthmethod, rigidOrflexible, a.ToString());
 
-            doctable(dt3, section, Color.Gray);
+            doctable(settlementtable, section, Color.Gray);
             simplepar(5, 0, 11, false, "", section, document);
 
-            System.Data.DataTable dt4 = new System.Data.DataTable();
+            System.Data.DataTable optionstable = new System.Data.DataTable();
 
-            dt4.Columns.Add("Auto calculate c, γ, ϕ");
-            dt4.Columns.Add("Plane-Strain Correction of Friction Angle");
-            dt4.Columns.Add("Ignore elastic settlement when consolidation settlement is calculated");
-            dt4.Columns.Add("Three-dimensional Effect for consolidation settlement");
-            dt4.Columns.Add("Secondary Consolidation Sc(s)");
+            optionstable.Columns.Add("Auto calculate c, γ, ϕ");
+            optionstable.Columns.Add("Plane-Strain Correction of Friction Angle");
+            optionstable.Columns.Add("Ignore elastic settlement when consolidation settlement is calculated");
+            optionstable.Columns.Add("Three-dimensional Effect for consolidation settlement");
+            optionstable.Columns.Add("Secondary Consolidation Sc(s)");
 
-            dt4.Rows.Add(autoparam.ToString(), planestrain.ToString(), ignoreelastic.ToString(), threedimension.ToString(), secondaryconsbool.ToString());
+            optionstable.Rows.Add(autoparam.ToString(), planestrain.ToString(), ignoreelastic.ToString(), threedimension.ToString(), secondaryconsbool.ToString());
 
-            doctable(dt4, section, Color.Gray);
+            doctable(optionstable, section, Color.Gray);
 
             if (elasticmethod.SelectedIndex == 0)
             {
@@ -468,7 +468,7 @@ namespace Rallafen
             }
 
             // This is the same q0 value computed later for the settlement check.
-            simplepar(5, 0, 11, false, "B(m)= " + B.ToString() + ", L(m)= " + L.ToString() + ", q0(kPa)= " + (qsmax / (B * L)).ToString("0.00"), section, document);
+            simplepar(5, 0, 11, false, "B(m)= " + B.ToString() + ", L(m)= " + L.ToString() + ", q0(kPa)= " + (load / (B * L)).ToString("0.00"), section, document);
 
             #endregion base
 
@@ -504,7 +504,7 @@ namespace Rallafen
             {
                 // With automatic parameters, H is the total layer thickness. The stack must reach
                 // at least Df so that the averages below can start at the footing base.
-                if (H < thewaterdepth)
+                if (H < Df)
                 {
                     MessageBox.Show("Please insert layers so that total depth is greater than Df");
                     return;
@@ -537,16 +537,16 @@ namespace Rallafen
 
                     for (int layer = 0; layer < Dset.layers.Rows.Count; layer++)
                     {
-                        double thick = Convert.ToDouble(Dset.layers.Rows[layer]["phiplain"]);
-                        double gam = Convert.ToDouble(Dset.layers.Rows[layer]["phi"]);
+                        double phiplain = Convert.ToDouble(Dset.layers.Rows[layer]["phiplain"]);
+                        double phi = Convert.ToDouble(Dset.layers.Rows[layer]["phi"]);
                         ((Body)table1.Rows[layer + 1].Cells[0]).AddParagraph().AppendText((layer + 1).ToString("0"));
-                        ((Body)table1.Rows[layer + 1].Cells[1]).AddParagraph().AppendText(gam.ToString("0.00"));
-                        ((Body)table1.Rows[layer + 1].Cells[2]).AddParagraph().AppendText(thick.ToString("0.00"));
+                        ((Body)table1.Rows[layer + 1].Cells[1]).AddParagraph().AppendText(phi.ToString("0.00"));
+                        ((Body)table1.Rows[layer + 1].Cells[2]).AddParagraph().AppendText(phiplain.ToString("0.00"));
                         table1.Rows[layer + 1].Cells[2].CellFormat.BackColor = Color.Green;
                     }
 
                     simplepar(15, 15, 11, false, "weighted average values based on the relative thicknesses of each stratum in the zone between the bottom of the footing and a depth B below the bottom is calculated:", section1, document);
-                    if (thewaterdepth > 0)
+                    if (Df > 0)
                     {
                         // This turns two averages taken from the surface into an average over the
                         // band from Df to Df + B, the zone the report text describes. Example: Df
@@ -556,7 +556,7 @@ namespace Rallafen
                         // division by B needs B > 0, which the check on finecB guarantees.
                         // The subtraction leaves a residue such as -1.8e-15 for a band wholly in
                         // ϕ = 0 soil, so it is rounded to 9 decimals for the ϕ = 0 tests below.
-                        phiall = Math.Round((AverageValue(B + thewaterdepth, "phiplain") * (B + thewaterdepth) - AverageValue(thewaterdepth, "phiplain") * thewaterdepth) / B, 9);
+                        phiall = Math.Round((AverageValue(B + Df, "phiplain") * (B + Df) - AverageValue(Df, "phiplain") * Df) / B, 9);
                     }
                     else
                     {
@@ -566,18 +566,18 @@ namespace Rallafen
                         phiall = AverageValue(B, "phiplain");
                     }
 
-                    if (thewaterdepth > 0)
+                    if (Df > 0)
                     {
-                        call = (AverageValue(B + thewaterdepth, "c") * (B + thewaterdepth) - AverageValue(thewaterdepth, "c") * thewaterdepth) / B;
+                        call = (AverageValue(B + Df, "c") * (B + Df) - AverageValue(Df, "c") * Df) / B;
                     }
                     else
                     {
                         call = AverageValue(B, "c");
                     }
 
-                    if (thewaterdepth > 0)
+                    if (Df > 0)
                     {
-                        gammaball = (AverageValue(B + thewaterdepth, "gamma") * (B + thewaterdepth) - AverageValue(thewaterdepth, "gamma") * thewaterdepth) / B;
+                        gammaball = (AverageValue(B + Df, "gamma") * (B + Df) - AverageValue(Df, "gamma") * Df) / B;
                     }
                     else
                     {
@@ -592,29 +592,29 @@ namespace Rallafen
                 else
                 {
                     simplepar(15, 15, 11, false, "weighted average values based on the relative thicknesses of each stratum in the zone between the bottom of the footing and a depth B below the bottom is calculated:", section1, document);
-                    if (thewaterdepth > 0)
+                    if (Df > 0)
                     {
                         // The subtraction leaves a residue such as -1.8e-15 for a band wholly in
                         // ϕ = 0 soil, so it is rounded to 9 decimals for the ϕ = 0 tests below.
-                        phiall = Math.Round((AverageValue(B + thewaterdepth, "phi") * (B + thewaterdepth) - AverageValue(thewaterdepth, "phi") * thewaterdepth) / B, 9);
+                        phiall = Math.Round((AverageValue(B + Df, "phi") * (B + Df) - AverageValue(Df, "phi") * Df) / B, 9);
                     }
                     else
                     {
                         phiall = AverageValue(B, "phi");
                     }
 
-                    if (thewaterdepth > 0)
+                    if (Df > 0)
                     {
-                        call = (AverageValue(B + thewaterdepth, "c") * (B + thewaterdepth) - AverageValue(thewaterdepth, "c") * thewaterdepth) / B;
+                        call = (AverageValue(B + Df, "c") * (B + Df) - AverageValue(Df, "c") * Df) / B;
                     }
                     else
                     {
                         call = AverageValue(B, "c");
                     }
 
-                    if (thewaterdepth > 0)
+                    if (Df > 0)
                     {
-                        gammaball = (AverageValue(B + thewaterdepth, "gamma") * (B + thewaterdepth) - AverageValue(thewaterdepth, "gamma") * thewaterdepth) / B;
+                        gammaball = (AverageValue(B + Df, "gamma") * (B + Df) - AverageValue(Df, "gamma") * Df) / B;
                     }
                     else
                     {
@@ -686,7 +686,7 @@ namespace Rallafen
             paragraph1.Format.BeforeSpacing = 10;
 
 
-            if (thewateraboveground >= 0 & thewateraboveground <= thewaterdepth)
+            if (dw >= 0 & dw <= Df)
             {
                 double gammaall_wt = 0;
 
@@ -702,11 +702,11 @@ namespace Rallafen
                     gammaall_wt = gammaball;
                 }
 
-                double D2 = thewaterdepth - thewateraboveground;
+                double D2 = Df - dw;
                 // Case I, water between the surface and the footing base. Example: D1 = 0.5 m, Df
                 // = 1.5 m, γ = 18, γsat = 20 gives D2 = 1.0 and q = 0.5·18 + 1.0·(20 − 9.8) = 19.2
                 // kPa. 9.8 is used for γw throughout this method.
-                qlocal = thewateraboveground * gammaball + D2 * (gammaall_wt - 9.8);
+                qlocal = dw * gammaball + D2 * (gammaall_wt - 9.8);
 
                 // gammaball is overwritten with the submerged unit weight after qlocal has used
                 // the dry value. The assignment must stay below line 654; moving it above would
@@ -717,7 +717,7 @@ namespace Rallafen
 
 
             }
-            else if (thewateraboveground > thewaterdepth & thewateraboveground <= thewaterdepth + B)
+            else if (dw > Df & dw <= Df + B)
             {
                 double gammaall_wt = 0;
 
@@ -732,13 +732,13 @@ namespace Rallafen
 
                 // The water table is below the base here, so the surcharge uses the dry unit
                 // weight over the full Df.
-                qlocal = gammaball * thewaterdepth;
+                qlocal = gammaball * Df;
 
                 // Case II linearly blends the buoyant and dry unit weights by d/B, where d = Gw −
                 // Df. Example: Df = 1, Gw = 2, B = 2, γ = 18, γsat = 20 gives d/B = 0.5 and γ' =
                 // 10.2 + 0.5·(9.8 + 18 − 20) = 14.1. gammaball must still hold the dry value on
                 // this line, so qlocal is computed first.
-                gammaball = gammaall_wt - 9.8 + (thewateraboveground - thewaterdepth) / B * (9.8 + gammaball - gammaall_wt);
+                gammaball = gammaall_wt - 9.8 + (dw - Df) / B * (9.8 + gammaball - gammaall_wt);
 
                 paragraph1.AppendText("Case II. the water table is located so that 0 <= d <= B, the factor q in the bearing capacity equations takes the form: \n q = γ*Df = " + qlocal.ToString("0.00") + " kN/m^2\nalso γ used in bearing capacity equation is:\n(γsat - γw) + d/B * (γ - γsat + γw) = " + gammaball.ToString("0.00")).CharacterFormat.FontSize = 11;
                 section1.Paragraphs.Add(paragraph1);
@@ -748,7 +748,7 @@ namespace Rallafen
             {
                 // Case III covers a water table deeper than Df + B, and also any negative Gw,
                 // because those values fall through the first two tests. γ is left unchanged.
-                qlocal = gammaball * thewaterdepth;
+                qlocal = gammaball * Df;
 
                 paragraph1.AppendText("Case III. the water table is located so that d >= B, the water will have no effect on the ultimate bearing capacity").CharacterFormat.FontSize = 11;
                 section1.Paragraphs.Add(paragraph1);
@@ -830,9 +830,9 @@ namespace Rallafen
             }
 
 
-            double fcc = 0;
-            double fqq = 0;
-            double fgammaa = 0;
+            double Fcd = 0;
+            double Fqd = 0;
+            double Fgammad = 0;
 
 
             if (DEPTH == "Hansen (1970)")
@@ -841,33 +841,33 @@ namespace Rallafen
                 // Both the Hansen and Vesic branches use Df/B directly up to 1 and arctan(Df/B) in
                 // radians beyond it. Example: Df/B = 2 gives arctan 2 = 1.107, so Fcd = 1 +
                 // 0.4·1.107 = 1.44 when ϕ = 0.
-                if (thewaterdepth / B <= 1)
+                if (Df / B <= 1)
                 {
 
                     if (phiall == 0)
                     {
-                        fcc = 1 + 0.4 * (thewaterdepth / B);
-                        fqq = 1;
-                        fgammaa = 1;
+                        Fcd = 1 + 0.4 * (Df / B);
+                        Fqd = 1;
+                        Fgammad = 1;
 
                         simplepar(10, 5, 11, false, "(Df / B) <= 1 & ϕ = 0:", section1, document);
-                        latexpar(5, 5, "F_{cd}=1+0.4\\left ( \\frac{D_{f}}{B} \\right )= ", fcc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qd} = ", fqq.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{\\gamma d} = ", fgammaa.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{cd}=1+0.4\\left ( \\frac{D_{f}}{B} \\right )= ", Fcd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qd} = ", Fqd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{\\gamma d} = ", Fgammad.ToString("0.00"), "", section1, document);
                     }
                     else
                     {
 
                         // Example: ϕ = 30 and Df/B = 0.5 give 1 + 2·0.5774·(0.5)²·0.5 = 1.144.
-                        fqq = 1 + 2 * Math.Tan(phiall * Math.PI / 180) * Math.Pow((1 - Math.Sin(phiall * Math.PI / 180)), 2) * (thewaterdepth / B);
+                        Fqd = 1 + 2 * Math.Tan(phiall * Math.PI / 180) * Math.Pow((1 - Math.Sin(phiall * Math.PI / 180)), 2) * (Df / B);
                         // Fcd is derived from Fqd, so Fqd must be computed first. Nc·tan ϕ is
                         // non-zero here because ϕ = 0 is handled in the other branch.
-                        fcc = fqq - ((1 - fqq) / (nc * Math.Tan(phiall * Math.PI / 180)));
-                        fgammaa = 1;
+                        Fcd = Fqd - ((1 - Fqd) / (nc * Math.Tan(phiall * Math.PI / 180)));
+                        Fgammad = 1;
                         simplepar(10, 5, 11, false, "(Df / B) <= 1 & ϕ > 0:", section1, document);
-                        latexpar(5, 5, "F_{cd}= F_{qd}-\\frac{1-F_{qd}}{N_{c}\\tan \\phi ^{'} }= ", fcc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qd}= 1+ 2\\tan \\phi ^{'} (1-\\sin \\phi ^{'} )^{2}\\left ( \\frac{D_{f}}{B} \\right )=", fqq.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{\\gamma d} = ", fgammaa.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{cd}= F_{qd}-\\frac{1-F_{qd}}{N_{c}\\tan \\phi ^{'} }= ", Fcd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qd}= 1+ 2\\tan \\phi ^{'} (1-\\sin \\phi ^{'} )^{2}\\left ( \\frac{D_{f}}{B} \\right )=", Fqd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{\\gamma d} = ", Fgammad.ToString("0.00"), "", section1, document);
                     }
                 }
                 else
@@ -875,83 +875,83 @@ namespace Rallafen
 
                     if (phiall == 0)
                     {
-                        fcc = 1 + 0.4 * (Math.Atan(thewaterdepth / B));
-                        fqq = 1;
-                        fgammaa = 1;
+                        Fcd = 1 + 0.4 * (Math.Atan(Df / B));
+                        Fqd = 1;
+                        Fgammad = 1;
 
                         simplepar(10, 5, 11, false, "(Df / B) > 1 & ϕ = 0:", section1, document);
-                        latexpar(5, 5, "F_{cd}= 1+0.4\\tan ^{-1}\\left ( \\frac{D_{f}}{B} \\right )= ", fcc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qd} = ", fqq.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{\\gamma d} = ", fgammaa.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{cd}= 1+0.4\\tan ^{-1}\\left ( \\frac{D_{f}}{B} \\right )= ", Fcd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qd} = ", Fqd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{\\gamma d} = ", Fgammad.ToString("0.00"), "", section1, document);
                     }
                     else
                     {
 
-                        fqq = 1 + 2 * Math.Tan(phiall * Math.PI / 180) * Math.Pow((1 - Math.Sin(phiall * Math.PI / 180)), 2) * (Math.Atan(thewaterdepth / B));
-                        fcc = fqq - ((1 - fqq) / (nc * Math.Tan(phiall * Math.PI / 180)));
-                        fgammaa = 1;
+                        Fqd = 1 + 2 * Math.Tan(phiall * Math.PI / 180) * Math.Pow((1 - Math.Sin(phiall * Math.PI / 180)), 2) * (Math.Atan(Df / B));
+                        Fcd = Fqd - ((1 - Fqd) / (nc * Math.Tan(phiall * Math.PI / 180)));
+                        Fgammad = 1;
                         simplepar(10, 5, 11, false, "(Df / B) > 1 & ϕ > 0:", section1, document);
-                        latexpar(5, 5, "F_{cd}= F_{qd}-\\frac{1-F_{qd}}{N_{c}\\tan \\phi ^{'} }= ", fcc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qd}= 1+ 2\\tan \\phi ^{'} (1-\\sin \\phi ^{'} )^{2} \\tan ^{-1} \\left ( \\frac{D_{f}}{B} \\right )=", fqq.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{\\gamma d} = ", fgammaa.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{cd}= F_{qd}-\\frac{1-F_{qd}}{N_{c}\\tan \\phi ^{'} }= ", Fcd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qd}= 1+ 2\\tan \\phi ^{'} (1-\\sin \\phi ^{'} )^{2} \\tan ^{-1} \\left ( \\frac{D_{f}}{B} \\right )=", Fqd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{\\gamma d} = ", Fgammad.ToString("0.00"), "", section1, document);
                     }
                 }
             }
             else if (DEPTH == "Vesic (1975)")
             {
 
-                if (thewaterdepth / B <= 1)
+                if (Df / B <= 1)
                 {
                     if (phiall == 0)
                     {
-                        fcc = 1 + 0.4 * (thewaterdepth / B);
-                        fqq = 1;
-                        fgammaa = 1;
+                        Fcd = 1 + 0.4 * (Df / B);
+                        Fqd = 1;
+                        Fgammad = 1;
 
                         simplepar(10, 5, 11, false, "(Df / B) <= 1 & ϕ = 0:", section1, document);
-                        latexpar(5, 5, "F_{cd}=1+0.4\\left ( \\frac{D_{f}}{B} \\right )= ", fcc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qd} = ", fqq.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{\\gamma d} = ", fgammaa.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{cd}=1+0.4\\left ( \\frac{D_{f}}{B} \\right )= ", Fcd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qd} = ", Fqd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{\\gamma d} = ", Fgammad.ToString("0.00"), "", section1, document);
                     }
                     else
                     {
 
 
 
-                        fqq = 1 + 2 * Math.Tan(phiall * Math.PI / 180) * Math.Pow((1 - Math.Sin(phiall * Math.PI / 180)), 2) * (thewaterdepth / B);
-                        fcc = fqq - ((1 - fqq) / (nc * Math.Tan(phiall * Math.PI / 180)));
-                        fgammaa = 1;
+                        Fqd = 1 + 2 * Math.Tan(phiall * Math.PI / 180) * Math.Pow((1 - Math.Sin(phiall * Math.PI / 180)), 2) * (Df / B);
+                        Fcd = Fqd - ((1 - Fqd) / (nc * Math.Tan(phiall * Math.PI / 180)));
+                        Fgammad = 1;
                         simplepar(10, 5, 11, false, "(Df / B) <= 1 & ϕ > 0:", section1, document);
-                        latexpar(5, 5, "F_{cd}= F_{qd}-\\frac{1-F_{qd}}{N_{c}\\tan \\phi ^{'} }= ", fcc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qd}= 1+ 2\\tan \\phi ^{'} (1-\\sin \\phi ^{'} )^{2}\\left ( \\frac{D_{f}}{B} \\right )=", fqq.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{\\gamma d} = ", fgammaa.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{cd}= F_{qd}-\\frac{1-F_{qd}}{N_{c}\\tan \\phi ^{'} }= ", Fcd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qd}= 1+ 2\\tan \\phi ^{'} (1-\\sin \\phi ^{'} )^{2}\\left ( \\frac{D_{f}}{B} \\right )=", Fqd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{\\gamma d} = ", Fgammad.ToString("0.00"), "", section1, document);
                     }
                 }
                 else
                 {
                     if (phiall == 0)
                     {
-                        fcc = 1 + 0.4 * (Math.Atan(thewaterdepth / B));
-                        fqq = 1;
-                        fgammaa = 1;
+                        Fcd = 1 + 0.4 * (Math.Atan(Df / B));
+                        Fqd = 1;
+                        Fgammad = 1;
 
                         simplepar(10, 5, 11, false, "(Df / B) > 1 & ϕ = 0:", section1, document);
-                        latexpar(5, 5, "F_{cd}= 1+0.4\\tan ^{-1}\\left ( \\frac{D_{f}}{B} \\right )= ", fcc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qd} = ", fqq.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{\\gamma d} = ", fgammaa.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{cd}= 1+0.4\\tan ^{-1}\\left ( \\frac{D_{f}}{B} \\right )= ", Fcd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qd} = ", Fqd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{\\gamma d} = ", Fgammad.ToString("0.00"), "", section1, document);
                     }
                     else
                     {
 
 
 
-                        fqq = 1 + 2 * Math.Tan(phiall * Math.PI / 180) * Math.Pow((1 - Math.Sin(phiall * Math.PI / 180)), 2) * (Math.Atan(thewaterdepth / B));
-                        fcc = fqq - ((1 - fqq) / (nc * Math.Tan(phiall * Math.PI / 180)));
-                        fgammaa = 1;
+                        Fqd = 1 + 2 * Math.Tan(phiall * Math.PI / 180) * Math.Pow((1 - Math.Sin(phiall * Math.PI / 180)), 2) * (Math.Atan(Df / B));
+                        Fcd = Fqd - ((1 - Fqd) / (nc * Math.Tan(phiall * Math.PI / 180)));
+                        Fgammad = 1;
                         simplepar(10, 5, 11, false, "(Df / B) > 1 & ϕ > 0:", section1, document);
-                        latexpar(5, 5, "F_{cd}= F_{qd}-\\frac{1-F_{qd}}{N_{c}\\tan \\phi ^{'} }= ", fcc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qd}= 1+ 2\\tan \\phi ^{'} (1-\\sin \\phi ^{'} )^{2} \\tan ^{-1} \\left ( \\frac{D_{f}}{B} \\right )=", fqq.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{\\gamma d} = ", fgammaa.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{cd}= F_{qd}-\\frac{1-F_{qd}}{N_{c}\\tan \\phi ^{'} }= ", Fcd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qd}= 1+ 2\\tan \\phi ^{'} (1-\\sin \\phi ^{'} )^{2} \\tan ^{-1} \\left ( \\frac{D_{f}}{B} \\right )=", Fqd.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{\\gamma d} = ", Fgammad.ToString("0.00"), "", section1, document);
                     }
                 }
 
@@ -960,15 +960,15 @@ namespace Rallafen
             {
                 if (phiall == 0)
                 {
-                    fcc = 1 + 0.2 * (thewaterdepth / B);
+                    Fcd = 1 + 0.2 * (Df / B);
 
-                    fqq = 1;
-                    fgammaa = 1;
+                    Fqd = 1;
+                    Fgammad = 1;
 
                     simplepar(10, 5, 11, false, "ϕ = 0:", section1, document);
-                    latexpar(5, 5, "F_{cd}=1+0.2\\left ( \\frac{D_{f}}{B} \\right )= ", fcc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qd} = ", fqq.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma d} = ", fgammaa.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{cd}=1+0.2\\left ( \\frac{D_{f}}{B} \\right )= ", Fcd.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qd} = ", Fqd.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma d} = ", Fgammad.ToString("0.00"), "", section1, document);
                 }
                 else
                 {
@@ -977,19 +977,19 @@ namespace Rallafen
 
                     // The Meyerhof depth factors use tan(45 + ϕ/2) without squaring. The Meyerhof
                     // shape factors below use the square. In this method Fγd equals Fqd, not 1.
-                    fqq = 1 + 0.1 * (thewaterdepth / B) * Math.Tan((45 + phiall / 2) * Math.PI / 180);
-                    fcc = 1 + 0.2 * (thewaterdepth / B) * Math.Tan((45 + phiall / 2) * Math.PI / 180);
-                    fgammaa = fqq;
+                    Fqd = 1 + 0.1 * (Df / B) * Math.Tan((45 + phiall / 2) * Math.PI / 180);
+                    Fcd = 1 + 0.2 * (Df / B) * Math.Tan((45 + phiall / 2) * Math.PI / 180);
+                    Fgammad = Fqd;
                     simplepar(10, 5, 11, false, "ϕ > 0:", section1, document);
-                    latexpar(5, 5, "F_{cd}=1+0.2\\left ( \\frac{D_{f}}{B} \\right )\\tan (45+\\phi ^{'}/2)= ", fcc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qd}=F_{\\gamma d}=1+0.1\\left ( \\frac{D_{f}}{B} \\right )\\tan (45+\\phi ^{'}/2)=", fqq.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{cd}=1+0.2\\left ( \\frac{D_{f}}{B} \\right )\\tan (45+\\phi ^{'}/2)= ", Fcd.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qd}=F_{\\gamma d}=1+0.1\\left ( \\frac{D_{f}}{B} \\right )\\tan (45+\\phi ^{'}/2)=", Fqd.ToString("0.00"), "", section1, document);
                 }
 
             }
 
-            double ffcc = 1;
-            double ffqq = 1;
-            double ffrr = 1;
+            double Fci = 1;
+            double Fqi = 1;
+            double Fgammai = 1;
 
             // The inclination factors default to 1 and are only replaced for β > 0. A negative β
             // matches neither branch, so the factors stay 1.
@@ -1001,23 +1001,23 @@ namespace Rallafen
                     // Example: β = 10 gives (1 − 10/90)² = 0.790. At ϕ = 0, Fγi is set to 0
                     // because the γ term has no friction to mobilise. Nγ is also 0 there for the
                     // Nq − 1 forms.
-                    ffcc = Math.Pow((1 - inc / 90), 2);
-                    ffqq = ffcc;
-                    ffrr = 0;
+                    Fci = Math.Pow((1 - inc / 90), 2);
+                    Fqi = Fci;
+                    Fgammai = 0;
                     simplepar(10, 5, 11, false, "Inclination (deg.) > 0 & ϕ = 0:", section1, document);
-                    latexpar(5, 5, "F_{ci}=F_{qi}=(1-\\frac{\\beta^{o}}{90^{o}})^{2}= ", ffcc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma i} = ", ffrr.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{ci}=F_{qi}=(1-\\frac{\\beta^{o}}{90^{o}})^{2}= ", Fci.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma i} = ", Fgammai.ToString("0.00"), "", section1, document);
                 }
                 else
                 {
-                    ffcc = Math.Pow((1 - inc / 90), 2);
-                    ffqq = ffcc;
+                    Fci = Math.Pow((1 - inc / 90), 2);
+                    Fqi = Fci;
                     // This divides by the averaged ϕ. Example: β = 10, ϕ = 30 gives (1 − 1/3)² =
                     // 0.444; β at or above ϕ gives 0.
-                    ffrr = Math.Pow(Math.Max(0, 1 - inc / phiall), 2);
+                    Fgammai = Math.Pow(Math.Max(0, 1 - inc / phiall), 2);
                     simplepar(10, 5, 11, false, "Inclination (deg.) > 0 & ϕ > 0:", section1, document);
-                    latexpar(5, 5, "F_{ci}=F_{qi}=(1-\\frac{\\beta^{o}}{90^{o}})^{2}= ", ffcc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma i}=(1-\\frac{\\beta^{o}}{\\phi^{'}})^{2}= ", ffrr.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{ci}=F_{qi}=(1-\\frac{\\beta^{o}}{90^{o}})^{2}= ", Fci.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma i}=(1-\\frac{\\beta^{o}}{\\phi^{'}})^{2}= ", Fgammai.ToString("0.00"), "", section1, document);
                 }
             }
             else if (inc == 0)
@@ -1027,25 +1027,25 @@ namespace Rallafen
 
 
 
-            double fc = 0;
-            double fq = 0;
-            double fg = 0;
+            double Fcs = 0;
+            double Fqs = 0;
+            double Fgammas = 0;
 
-            if (beforeAfter == 0)
+            if (eccentriccase == 0)
             {
 
-                // When the shape text matches no label, fc, fq and fg stay 0 and qult becomes 0.
+                // When the shape text matches no label, Fcs, Fqs and Fgammas stay 0 and qult becomes 0.
                 if (SHAPE == "Meyerhof (1963)")
                 {
                     if (phiall == 0)
                     {
-                        fc = 1 + 0.2 * (B / L);
+                        Fcs = 1 + 0.2 * (B / L);
 
-                        fq = 1;
-                        fg = 1;
-                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qs} = ", fq.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{\\gamma s} = ", fg.ToString("0.00"), "", section1, document);
+                        Fqs = 1;
+                        Fgammas = 1;
+                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qs} = ", Fqs.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{\\gamma s} = ", Fgammas.ToString("0.00"), "", section1, document);
                     }
                     else
                     {
@@ -1054,82 +1054,82 @@ namespace Rallafen
 
                         // Example: ϕ = 30 and B/L = 1 give tan²60 = 3, so Fqs = Fγs = 1.3 and Fcs
                         // = 1.6.
-                        fq = 1 + 0.1 * (B / L) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
-                        fc = 1 + 0.2 * (B / L) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
-                        fg = fq;
-                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )\\tan^{2}(45+\\phi ^{'}/2)= ", fc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qs}=F_{\\gamma s} s=1+0.1\\left ( \\frac{B}{L} \\right )\\tan^{2} (45+\\phi ^{'}/2)=", fq.ToString("0.00"), "", section1, document);
+                        Fqs = 1 + 0.1 * (B / L) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
+                        Fcs = 1 + 0.2 * (B / L) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
+                        Fgammas = Fqs;
+                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )\\tan^{2}(45+\\phi ^{'}/2)= ", Fcs.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qs}=F_{\\gamma s} s=1+0.1\\left ( \\frac{B}{L} \\right )\\tan^{2} (45+\\phi ^{'}/2)=", Fqs.ToString("0.00"), "", section1, document);
                     }
                 }
                 else if (SHAPE == "DeBeer (1970)")
                 {
                     // This divides by Nc, which is at least 5.14, so it is never zero.
-                    fc = 1 + (B / L) * (nq / nc);
-                    fq = 1 + (B / L) * Math.Tan(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (B / L);
-                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (B / L) * (nq / nc);
+                    Fqs = 1 + (B / L) * Math.Tan(phiall * Math.PI / 180);
+                    Fgammas = 1 - 0.4 * (B / L);
+                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", Fqs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                 }
                 else if (SHAPE == "Hansen (1970)")
                 {
-                    fc = 1 + (B / L) * (nq / nc);
-                    fq = 1 + (B / L) * Math.Sin(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (B / L);
-                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\sin \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (B / L) * (nq / nc);
+                    Fqs = 1 + (B / L) * Math.Sin(phiall * Math.PI / 180);
+                    Fgammas = 1 - 0.4 * (B / L);
+                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\sin \\phi ^{'}= ", Fqs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                 }
                 else if (SHAPE == "Vesic (1975)")
                 {
-                    fc = 1 + (B / L) * (nq / nc);
-                    fq = 1 + (B / L) * Math.Tan(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (B / L);
-                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (B / L) * (nq / nc);
+                    Fqs = 1 + (B / L) * Math.Tan(phiall * Math.PI / 180);
+                    Fgammas = 1 - 0.4 * (B / L);
+                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", Fqs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                 }
                 else if (SHAPE == "Michalowski (2005)")
                 {
-                    fc = 1 + (1.8 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) + 0.1) * Math.Pow(B / L, 0.5);
-                    fq = 1 + (1.9 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2)) * Math.Pow(B / L, 0.5);
-                    latexpar(5, 5, "F_{cs}=1+(1.8\\tan ^{2}\\phi ^{'}+0.1)\\left ( \\frac{B}{L} \\right )^{0.5}= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+1.9\\tan ^{2}\\phi ^{'}\\left ( \\frac{B}{L} \\right )^{0.5}= ", fq.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (1.8 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) + 0.1) * Math.Pow(B / L, 0.5);
+                    Fqs = 1 + (1.9 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2)) * Math.Pow(B / L, 0.5);
+                    latexpar(5, 5, "F_{cs}=1+(1.8\\tan ^{2}\\phi ^{'}+0.1)\\left ( \\frac{B}{L} \\right )^{0.5}= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+1.9\\tan ^{2}\\phi ^{'}\\left ( \\frac{B}{L} \\right )^{0.5}= ", Fqs.ToString("0.00"), "", section1, document);
                     // The Michalowski Fγs switches form at ϕ = 30°. At 30° or below it is linear
                     // in B/L. Above 30° it depends on L/B through (L/B)^1.5 · e^(−L/B).
                     if (phiall <= 30)
                     {
-                        fg = 1 + ((0.6 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.25)) * (B / L);
-                        latexpar(5, 5, "F_{\\gamma s}=1+(0.6\\tan ^{2}\\phi ^{'}-0.25)\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                        Fgammas = 1 + ((0.6 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.25)) * (B / L);
+                        latexpar(5, 5, "F_{\\gamma s}=1+(0.6\\tan ^{2}\\phi ^{'}-0.25)\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                     }
                     else
                     {
-                        fg = 1 + ((1.3 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.5)) * Math.Pow(L / B, 1.5) * Math.Pow(Math.E, -(L / B));
-                        latexpar(5, 5, "F_{\\gamma s}=1+(1.3\\tan ^{2}\\phi ^{'}-0.5)\\left ( \\frac{L}{B} \\right )^{1.5}e^{-\\left ( \\frac{L}{B} \\right )}= ", fg.ToString("0.00"), "", section1, document);
+                        Fgammas = 1 + ((1.3 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.5)) * Math.Pow(L / B, 1.5) * Math.Pow(Math.E, -(L / B));
+                        latexpar(5, 5, "F_{\\gamma s}=1+(1.3\\tan ^{2}\\phi ^{'}-0.5)\\left ( \\frac{L}{B} \\right )^{1.5}e^{-\\left ( \\frac{L}{B} \\right )}= ", Fgammas.ToString("0.00"), "", section1, document);
                     }
                 }
 
                 // qult = cNcFcsFcdFci + qNqFqsFqdFqi + 0.5γBNγFγsFγdFγi. It uses the
                 // water-modified q and γ from the case block above, so that block must run first.
                 // qall is qult divided by Fs, and Fs = 0 gives infinity.
-                qultShwaterTable = call * nc * fc * fcc * ffcc + qlocal * nq * fq * fqq * ffqq + 0.5 * gammaball * B * ngamma * fg * fgammaa * ffrr;
+                qultShwaterTable = call * nc * Fcs * Fcd * Fci + qlocal * nq * Fqs * Fqd * Fqi + 0.5 * gammaball * B * ngamma * Fgammas * Fgammad * Fgammai;
                 qallShwater = qultShwaterTable / fs;
                 simplepar(10, 5, 11, false, "qult_sh = c*Nc*Fcs*Fcd*Fci + q*Nq*Fqs*Fqd*Fqi + 0.5*γ*B*Nγ*Fγs*Fγd*Fγi", section1, document);
-                simplepar(5, 5, 11, false, "qult_sh = " + call.ToString("0.00") + "*" + nc.ToString("0.00") + "*" + fc.ToString("0.00") + "*" + fcc.ToString("0.00") + "*" + ffcc.ToString("0.00") + "+" + qlocal.ToString("0.00") + "*" + nq.ToString("0.00") + "*" + fq.ToString("0.00") + "*" + fqq.ToString("0.00") + "*" + ffqq.ToString("0.00") + "+ 0.5*" + gammaball.ToString("0.00") + "*" + B.ToString("0.00") + "*" + ngamma.ToString("0.00") + "*" + fg.ToString("0.00") + "*" + fgammaa.ToString("0.00") + "*" + ffrr.ToString("0.00") + " = \n(" + (call * nc * fc * fcc * ffcc).ToString("0.00") + ") + (" + (qlocal * nq * fq * fqq * ffqq).ToString("0.00") + ") + (" + (0.5 * gammaball * B * ngamma * fg * fgammaa * ffrr).ToString("0.00") + ") = " + qultShwaterTable.ToString("0.00") + " (kPa)", section1, document);
+                simplepar(5, 5, 11, false, "qult_sh = " + call.ToString("0.00") + "*" + nc.ToString("0.00") + "*" + Fcs.ToString("0.00") + "*" + Fcd.ToString("0.00") + "*" + Fci.ToString("0.00") + "+" + qlocal.ToString("0.00") + "*" + nq.ToString("0.00") + "*" + Fqs.ToString("0.00") + "*" + Fqd.ToString("0.00") + "*" + Fqi.ToString("0.00") + "+ 0.5*" + gammaball.ToString("0.00") + "*" + B.ToString("0.00") + "*" + ngamma.ToString("0.00") + "*" + Fgammas.ToString("0.00") + "*" + Fgammad.ToString("0.00") + "*" + Fgammai.ToString("0.00") + " = \n(" + (call * nc * Fcs * Fcd * Fci).ToString("0.00") + ") + (" + (qlocal * nq * Fqs * Fqd * Fqi).ToString("0.00") + ") + (" + (0.5 * gammaball * B * ngamma * Fgammas * Fgammad * Fgammai).ToString("0.00") + ") = " + qultShwaterTable.ToString("0.00") + " (kPa)", section1, document);
                 simplepar(10, 5, 11, false, "qall_sh = (qult_sh / FS)= (" + qultShwaterTable.ToString("0.00") + " / " + fs.ToString("0.00") + ") = " + qallShwater.ToString("0.00") + " (kPa)", section1, document);
 
 
                 // Centred case check. Example: a load of 600 kN on a 2 × 3 m footing gives q0 =
                 // 100 kPa, and qall_sh must be at least that.
-                if (qallShwater >= qsmax / (B * L))
+                if (qallShwater >= load / (B * L))
                 {
                     var paragraph5 = new Spire.Doc.Documents.Paragraph(document);
                     paragraph5.Format.BeforeSpacing = 10;
                     paragraph5.Format.AfterSpacing = 10;
                     paragraph5.Format.BackColor = Color.Green;
-                    var RunKey = paragraph5.AppendText("qll_sh = " + qallShwater.ToString("0.00") + " (kPa) >= q0 = " + (qsmax / (B * L)).ToString("0.00") + " (kPa)");
-                    RunKey.CharacterFormat.FontSize = 11;
-                    RunKey.CharacterFormat.Bold = true;
+                    var checktext = paragraph5.AppendText("qll_sh = " + qallShwater.ToString("0.00") + " (kPa) >= q0 = " + (load / (B * L)).ToString("0.00") + " (kPa)");
+                    checktext.CharacterFormat.FontSize = 11;
+                    checktext.CharacterFormat.Bold = true;
                     section1.Paragraphs.Add(paragraph5);
                     paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
@@ -1139,111 +1139,111 @@ namespace Rallafen
                     paragraph5.Format.BeforeSpacing = 10;
                     paragraph5.Format.AfterSpacing = 10;
                     paragraph5.Format.BackColor = Color.Red;
-                    var RunKey = paragraph5.AppendText("qll_sh = " + qallShwater.ToString("0.00") + " (kPa) < q0 = " + (qsmax / (B * L)).ToString("0.00") + " (kPa)");
-                    RunKey.CharacterFormat.FontSize = 11;
-                    RunKey.CharacterFormat.Bold = true;
+                    var checktext = paragraph5.AppendText("qll_sh = " + qallShwater.ToString("0.00") + " (kPa) < q0 = " + (load / (B * L)).ToString("0.00") + " (kPa)");
+                    checktext.CharacterFormat.FontSize = 11;
+                    checktext.CharacterFormat.Bold = true;
                     section1.Paragraphs.Add(paragraph5);
                     paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
             }
-            else if (beforeAfter == 1)
+            else if (eccentriccase == 1)
             {
                 // Effective area method. Example: B = 2 m, e = 0.2 m gives B' = 1.6 m, and L'
                 // stays equal to L.
-                double b2 = B - 2 * ecc_b;
-                double l2 = L;
-                simplepar(10, 5, 11, false, "Using the effective area method, (Meyerhoff, 1953): \nB' = B - 2e = " + b2.ToString("0.00") + " (m) & L' = L= " + l2.ToString("0.00") + " (m) shape factors and qall_sh are calculated:", section1, document);
+                double Beff = B - 2 * ecc_b;
+                double Leff = L;
+                simplepar(10, 5, 11, false, "Using the effective area method, (Meyerhoff, 1953): \nB' = B - 2e = " + Beff.ToString("0.00") + " (m) & L' = L= " + Leff.ToString("0.00") + " (m) shape factors and qall_sh are calculated:", section1, document);
 
                 if (SHAPE == "Meyerhof (1963)")
                 {
                     if (phiall == 0)
                     {
-                        fc = 1 + 0.2 * (b2 / l2);
+                        Fcs = 1 + 0.2 * (Beff / Leff);
 
-                        fq = 1;
-                        fg = 1;
-                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qs} = ", fq.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{\\gamma s} = ", fg.ToString("0.00"), "", section1, document);
+                        Fqs = 1;
+                        Fgammas = 1;
+                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qs} = ", Fqs.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{\\gamma s} = ", Fgammas.ToString("0.00"), "", section1, document);
                     }
                     else
                     {
 
 
 
-                        fq = 1 + 0.1 * (b2 / l2) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
-                        fc = 1 + 0.2 * (b2 / l2) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
-                        fg = fq;
-                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )\\tan^{2}(45+\\phi ^{'}/2)= ", fc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qs}=F_{\\gamma s} s=1+0.1\\left ( \\frac{B}{L} \\right )\\tan^{2} (45+\\phi ^{'}/2)=", fq.ToString("0.00"), "", section1, document);
+                        Fqs = 1 + 0.1 * (Beff / Leff) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
+                        Fcs = 1 + 0.2 * (Beff / Leff) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
+                        Fgammas = Fqs;
+                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )\\tan^{2}(45+\\phi ^{'}/2)= ", Fcs.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qs}=F_{\\gamma s} s=1+0.1\\left ( \\frac{B}{L} \\right )\\tan^{2} (45+\\phi ^{'}/2)=", Fqs.ToString("0.00"), "", section1, document);
                     }
                 }
                 else if (SHAPE == "DeBeer (1970)")
                 {
-                    fc = 1 + (b2 / l2) * (nq / nc);
-                    fq = 1 + (b2 / l2) * Math.Tan(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (b2 / l2);
-                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (Beff / Leff) * (nq / nc);
+                    Fqs = 1 + (Beff / Leff) * Math.Tan(phiall * Math.PI / 180);
+                    Fgammas = 1 - 0.4 * (Beff / Leff);
+                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", Fqs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                 }
                 else if (SHAPE == "Hansen (1970)")
                 {
-                    fc = 1 + (b2 / l2) * (nq / nc);
-                    fq = 1 + (b2 / l2) * Math.Sin(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (b2 / l2);
-                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\sin \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (Beff / Leff) * (nq / nc);
+                    Fqs = 1 + (Beff / Leff) * Math.Sin(phiall * Math.PI / 180);
+                    Fgammas = 1 - 0.4 * (Beff / Leff);
+                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\sin \\phi ^{'}= ", Fqs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                 }
                 else if (SHAPE == "Vesic (1975)")
                 {
-                    fc = 1 + (b2 / l2) * (nq / nc);
-                    fq = 1 + (b2 / l2) * Math.Tan(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (b2 / l2);
-                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (Beff / Leff) * (nq / nc);
+                    Fqs = 1 + (Beff / Leff) * Math.Tan(phiall * Math.PI / 180);
+                    Fgammas = 1 - 0.4 * (Beff / Leff);
+                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", Fqs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                 }
                 else if (SHAPE == "Michalowski (2005)")
                 {
-                    fc = 1 + (1.8 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) + 0.1) * Math.Pow((b2 / l2), 0.5);
-                    fq = 1 + (1.9 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2)) * Math.Pow((b2 / l2), 0.5);
-                    latexpar(5, 5, "F_{cs}=1+(1.8\\tan ^{2}\\phi ^{'}+0.1)\\left ( \\frac{B}{L} \\right )^{0.5}= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+1.9\\tan ^{2}\\phi ^{'}\\left ( \\frac{B}{L} \\right )^{0.5}= ", fq.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (1.8 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) + 0.1) * Math.Pow((Beff / Leff), 0.5);
+                    Fqs = 1 + (1.9 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2)) * Math.Pow((Beff / Leff), 0.5);
+                    latexpar(5, 5, "F_{cs}=1+(1.8\\tan ^{2}\\phi ^{'}+0.1)\\left ( \\frac{B}{L} \\right )^{0.5}= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+1.9\\tan ^{2}\\phi ^{'}\\left ( \\frac{B}{L} \\right )^{0.5}= ", Fqs.ToString("0.00"), "", section1, document);
                     if (phiall <= 30)
                     {
-                        fg = 1 + ((0.6 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.25)) * ((b2 / l2));
-                        latexpar(5, 5, "F_{\\gamma s}=1+(0.6\\tan ^{2}\\phi ^{'}-0.25)\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                        Fgammas = 1 + ((0.6 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.25)) * ((Beff / Leff));
+                        latexpar(5, 5, "F_{\\gamma s}=1+(0.6\\tan ^{2}\\phi ^{'}-0.25)\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                     }
                     else
                     {
-                        fg = 1 + ((1.3 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.5)) * Math.Pow(l2 / (b2), 1.5) * Math.Pow(Math.E, -(l2 / (b2)));
-                        latexpar(5, 5, "F_{\\gamma s}=1+(1.3\\tan ^{2}\\phi ^{'}-0.5)\\left ( \\frac{L}{B} \\right )^{1.5}e^{-\\left ( \\frac{L}{B} \\right )}= ", fg.ToString("0.00"), "", section1, document);
+                        Fgammas = 1 + ((1.3 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.5)) * Math.Pow(Leff / (Beff), 1.5) * Math.Pow(Math.E, -(Leff / (Beff)));
+                        latexpar(5, 5, "F_{\\gamma s}=1+(1.3\\tan ^{2}\\phi ^{'}-0.5)\\left ( \\frac{L}{B} \\right )^{1.5}e^{-\\left ( \\frac{L}{B} \\right )}= ", Fgammas.ToString("0.00"), "", section1, document);
                     }
                 }
 
-                // Same equation, but the γ term uses the effective width b2 instead of B.
-                qultShwaterTable = call * nc * fc * fcc * ffcc + qlocal * nq * fq * fqq * ffqq + 0.5 * gammaball * b2 * ngamma * fg * fgammaa * ffrr;
+                // Same equation, but the γ term uses the effective width Beff instead of B.
+                qultShwaterTable = call * nc * Fcs * Fcd * Fci + qlocal * nq * Fqs * Fqd * Fqi + 0.5 * gammaball * Beff * ngamma * Fgammas * Fgammad * Fgammai;
                 qallShwater = qultShwaterTable / fs;
                 // In the eccentric cases the check is made on force. The allowable pressure times
                 // the effective area B'·L' is compared with the total load in kN. The centred case
                 // instead compares pressures against q0 = load/(B·L).
-                double qshwaterlast = qultShwaterTable / fs * (b2 * l2);
+                double qshwaterlast = qultShwaterTable / fs * (Beff * Leff);
                 simplepar(10, 5, 11, false, "qult_sh = c*Nc*Fcs*Fcd*Fci + q*Nq*Fqs*Fqd*Fqi + 0.5*γ*B'*Nγ*Fγs*Fγd*Fγi", section1, document);
-                simplepar(5, 5, 11, false, "qult_sh = " + call.ToString("0.00") + "*" + nc.ToString("0.00") + "*" + fc.ToString("0.00") + "*" + fcc.ToString("0.00") + "*" + ffcc.ToString("0.00") + "+" + qlocal.ToString("0.00") + "*" + nq.ToString("0.00") + "*" + fq.ToString("0.00") + "*" + fqq.ToString("0.00") + "*" + ffqq.ToString("0.00") + "+ 0.5*" + gammaball.ToString("0.00") + "*" + b2.ToString("0.00") + "*" + ngamma.ToString("0.00") + "*" + fg.ToString("0.00") + "*" + fgammaa.ToString("0.00") + "*" + ffrr.ToString("0.00") + " = \n(" + (call * nc * fc * fcc * ffcc).ToString("0.00") + ") + (" + (qlocal * nq * fq * fqq * ffqq).ToString("0.00") + ") + (" + (0.5 * gammaball * b2 * ngamma * fg * fgammaa * ffrr).ToString("0.00") + ") = " + qultShwaterTable.ToString("0.00") + " (kPa)", section1, document);
+                simplepar(5, 5, 11, false, "qult_sh = " + call.ToString("0.00") + "*" + nc.ToString("0.00") + "*" + Fcs.ToString("0.00") + "*" + Fcd.ToString("0.00") + "*" + Fci.ToString("0.00") + "+" + qlocal.ToString("0.00") + "*" + nq.ToString("0.00") + "*" + Fqs.ToString("0.00") + "*" + Fqd.ToString("0.00") + "*" + Fqi.ToString("0.00") + "+ 0.5*" + gammaball.ToString("0.00") + "*" + Beff.ToString("0.00") + "*" + ngamma.ToString("0.00") + "*" + Fgammas.ToString("0.00") + "*" + Fgammad.ToString("0.00") + "*" + Fgammai.ToString("0.00") + " = \n(" + (call * nc * Fcs * Fcd * Fci).ToString("0.00") + ") + (" + (qlocal * nq * Fqs * Fqd * Fqi).ToString("0.00") + ") + (" + (0.5 * gammaball * Beff * ngamma * Fgammas * Fgammad * Fgammai).ToString("0.00") + ") = " + qultShwaterTable.ToString("0.00") + " (kPa)", section1, document);
                 simplepar(10, 5, 11, false, "Qall_sh = (qult_sh / FS) * (B' * L')= " + qshwaterlast.ToString("0.00") + " (kN)", section1, document);
 
 
-                if (qshwaterlast >= qsmax)
+                if (qshwaterlast >= load)
                 {
                     var paragraph5 = new Spire.Doc.Documents.Paragraph(document);
                     paragraph5.Format.BeforeSpacing = 10;
                     paragraph5.Format.AfterSpacing = 10;
                     paragraph5.Format.BackColor = Color.Green;
-                    var RunKey = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) >= q0 = " + qsmax.ToString("0.00") + " (kN)");
-                    RunKey.CharacterFormat.FontSize = 11;
-                    RunKey.CharacterFormat.Bold = true;
+                    var checktext = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) >= q0 = " + load.ToString("0.00") + " (kN)");
+                    checktext.CharacterFormat.FontSize = 11;
+                    checktext.CharacterFormat.Bold = true;
                     section1.Paragraphs.Add(paragraph5);
                     paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
@@ -1253,121 +1253,121 @@ namespace Rallafen
                     paragraph5.Format.BeforeSpacing = 10;
                     paragraph5.Format.AfterSpacing = 10;
                     paragraph5.Format.BackColor = Color.Red;
-                    var RunKey = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) < q0 = " + qsmax.ToString("0.00") + " (kN)");
-                    RunKey.CharacterFormat.FontSize = 11;
-                    RunKey.CharacterFormat.Bold = true;
+                    var checktext = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) < q0 = " + load.ToString("0.00") + " (kN)");
+                    checktext.CharacterFormat.FontSize = 11;
+                    checktext.CharacterFormat.Bold = true;
                     section1.Paragraphs.Add(paragraph5);
                     paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
             }
-            else if (beforeAfter == 2)
+            else if (eccentriccase == 2)
             {
-                double b2 = 0;
-                double l2 = 0;
+                double Beff = 0;
+                double Leff = 0;
 
 
-                // L − 2e may end up shorter than B, so the sides are swapped to keep b2 as the
+                // L − 2e may end up shorter than B, so the sides are swapped to keep Beff as the
                 // smaller effective dimension. Example: B = 2, L = 2.4, e = 0.3 gives L − 2e = 1.8
-                // < 2, so b2 = 1.8 and l2 = 2.
+                // < 2, so Beff = 1.8 and Leff = 2.
                 if (L - 2 * ecc_l > B)
                 {
-                    b2 = B;
-                    l2 = L - 2 * ecc_l;
+                    Beff = B;
+                    Leff = L - 2 * ecc_l;
                 }
                 else
                 {
-                    b2 = L - 2 * ecc_l;
-                    l2 = B;
+                    Beff = L - 2 * ecc_l;
+                    Leff = B;
                 }
-                simplepar(10, 5, 11, false, "Using the effective area method, (Meyerhoff, 1953): \nB' = min(L - 2e , B) = " + b2.ToString("0.00") + " (m) & L' = " + l2.ToString("0.00") + " (m) shape factors and qall_sh are calculated:", section1, document);
+                simplepar(10, 5, 11, false, "Using the effective area method, (Meyerhoff, 1953): \nB' = min(L - 2e , B) = " + Beff.ToString("0.00") + " (m) & L' = " + Leff.ToString("0.00") + " (m) shape factors and qall_sh are calculated:", section1, document);
 
 
                 if (SHAPE == "Meyerhof (1963)")
                 {
                     if (phiall == 0)
                     {
-                        fc = 1 + 0.2 * (b2 / l2);
+                        Fcs = 1 + 0.2 * (Beff / Leff);
 
-                        fq = 1;
-                        fg = 1;
-                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qs} = ", fq.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{\\gamma s} = ", fg.ToString("0.00"), "", section1, document);
+                        Fqs = 1;
+                        Fgammas = 1;
+                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qs} = ", Fqs.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{\\gamma s} = ", Fgammas.ToString("0.00"), "", section1, document);
                     }
                     else
                     {
 
 
 
-                        fq = 1 + 0.1 * (b2 / l2) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
-                        fc = 1 + 0.2 * (b2 / l2) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
-                        fg = fq;
-                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )\\tan^{2}(45+\\phi ^{'}/2)= ", fc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qs}=F_{\\gamma s} s=1+0.1\\left ( \\frac{B}{L} \\right )\\tan^{2} (45+\\phi ^{'}/2)=", fq.ToString("0.00"), "", section1, document);
+                        Fqs = 1 + 0.1 * (Beff / Leff) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
+                        Fcs = 1 + 0.2 * (Beff / Leff) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
+                        Fgammas = Fqs;
+                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )\\tan^{2}(45+\\phi ^{'}/2)= ", Fcs.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qs}=F_{\\gamma s} s=1+0.1\\left ( \\frac{B}{L} \\right )\\tan^{2} (45+\\phi ^{'}/2)=", Fqs.ToString("0.00"), "", section1, document);
                     }
                 }
                 else if (SHAPE == "DeBeer (1970)")
                 {
-                    fc = 1 + (b2 / l2) * (nq / nc);
-                    fq = 1 + (b2 / l2) * Math.Tan(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (b2 / l2);
-                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (Beff / Leff) * (nq / nc);
+                    Fqs = 1 + (Beff / Leff) * Math.Tan(phiall * Math.PI / 180);
+                    Fgammas = 1 - 0.4 * (Beff / Leff);
+                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", Fqs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                 }
                 else if (SHAPE == "Hansen (1970)")
                 {
-                    fc = 1 + (b2 / l2) * (nq / nc);
-                    fq = 1 + (b2 / l2) * Math.Sin(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (b2 / l2);
-                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\sin \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (Beff / Leff) * (nq / nc);
+                    Fqs = 1 + (Beff / Leff) * Math.Sin(phiall * Math.PI / 180);
+                    Fgammas = 1 - 0.4 * (Beff / Leff);
+                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\sin \\phi ^{'}= ", Fqs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                 }
                 else if (SHAPE == "Vesic (1975)")
                 {
-                    fc = 1 + (b2 / l2) * (nq / nc);
-                    fq = 1 + (b2 / l2) * Math.Tan(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (b2 / l2);
-                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (Beff / Leff) * (nq / nc);
+                    Fqs = 1 + (Beff / Leff) * Math.Tan(phiall * Math.PI / 180);
+                    Fgammas = 1 - 0.4 * (Beff / Leff);
+                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", Fqs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                 }
                 else if (SHAPE == "Michalowski (2005)")
                 {
-                    fc = 1 + (1.8 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) + 0.1) * Math.Pow((b2 / l2), 0.5);
-                    fq = 1 + (1.9 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2)) * Math.Pow((b2 / l2), 0.5);
-                    latexpar(5, 5, "F_{cs}=1+(1.8\\tan ^{2}\\phi ^{'}+0.1)\\left ( \\frac{B}{L} \\right )^{0.5}= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+1.9\\tan ^{2}\\phi ^{'}\\left ( \\frac{B}{L} \\right )^{0.5}= ", fq.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (1.8 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) + 0.1) * Math.Pow((Beff / Leff), 0.5);
+                    Fqs = 1 + (1.9 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2)) * Math.Pow((Beff / Leff), 0.5);
+                    latexpar(5, 5, "F_{cs}=1+(1.8\\tan ^{2}\\phi ^{'}+0.1)\\left ( \\frac{B}{L} \\right )^{0.5}= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+1.9\\tan ^{2}\\phi ^{'}\\left ( \\frac{B}{L} \\right )^{0.5}= ", Fqs.ToString("0.00"), "", section1, document);
                     if (phiall <= 30)
                     {
-                        fg = 1 + ((0.6 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.25)) * ((b2 / l2));
-                        latexpar(5, 5, "F_{\\gamma s}=1+(0.6\\tan ^{2}\\phi ^{'}-0.25)\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                        Fgammas = 1 + ((0.6 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.25)) * ((Beff / Leff));
+                        latexpar(5, 5, "F_{\\gamma s}=1+(0.6\\tan ^{2}\\phi ^{'}-0.25)\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                     }
                     else
                     {
-                        fg = 1 + ((1.3 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.5)) * Math.Pow(l2 / (b2), 1.5) * Math.Pow(Math.E, -(l2 / (b2)));
-                        latexpar(5, 5, "F_{\\gamma s}=1+(1.3\\tan ^{2}\\phi ^{'}-0.5)\\left ( \\frac{L}{B} \\right )^{1.5}e^{-\\left ( \\frac{L}{B} \\right )}= ", fg.ToString("0.00"), "", section1, document);
+                        Fgammas = 1 + ((1.3 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.5)) * Math.Pow(Leff / (Beff), 1.5) * Math.Pow(Math.E, -(Leff / (Beff)));
+                        latexpar(5, 5, "F_{\\gamma s}=1+(1.3\\tan ^{2}\\phi ^{'}-0.5)\\left ( \\frac{L}{B} \\right )^{1.5}e^{-\\left ( \\frac{L}{B} \\right )}= ", Fgammas.ToString("0.00"), "", section1, document);
                     }
                 }
 
-                qultShwaterTable = call * nc * fc * fcc * ffcc + qlocal * nq * fq * fqq * ffqq + 0.5 * gammaball * b2 * ngamma * fg * fgammaa * ffrr;
+                qultShwaterTable = call * nc * Fcs * Fcd * Fci + qlocal * nq * Fqs * Fqd * Fqi + 0.5 * gammaball * Beff * ngamma * Fgammas * Fgammad * Fgammai;
                 qallShwater = qultShwaterTable / fs;
-                double qshwaterlast = qultShwaterTable / fs * (b2 * l2);
+                double qshwaterlast = qultShwaterTable / fs * (Beff * Leff);
                 simplepar(10, 5, 11, false, "qult_sh = c*Nc*Fcs*Fcd*Fci + q*Nq*Fqs*Fqd*Fqi + 0.5*γ*B'*Nγ*Fγs*Fγd*Fγi", section1, document);
-                simplepar(5, 5, 11, false, "qult_sh = " + call.ToString("0.00") + "*" + nc.ToString("0.00") + "*" + fc.ToString("0.00") + "*" + fcc.ToString("0.00") + "*" + ffcc.ToString("0.00") + "+" + qlocal.ToString("0.00") + "*" + nq.ToString("0.00") + "*" + fq.ToString("0.00") + "*" + fqq.ToString("0.00") + "*" + ffqq.ToString("0.00") + "+ 0.5*" + gammaball.ToString("0.00") + "*" + b2.ToString("0.00") + "*" + ngamma.ToString("0.00") + "*" + fg.ToString("0.00") + "*" + fgammaa.ToString("0.00") + "*" + ffrr.ToString("0.00") + " = \n(" + (call * nc * fc * fcc * ffcc).ToString("0.00") + ") + (" + (qlocal * nq * fq * fqq * ffqq).ToString("0.00") + ") + (" + (0.5 * gammaball * b2 * ngamma * fg * fgammaa * ffrr).ToString("0.00") + ") = " + qultShwaterTable.ToString("0.00") + " (kPa)", section1, document);
+                simplepar(5, 5, 11, false, "qult_sh = " + call.ToString("0.00") + "*" + nc.ToString("0.00") + "*" + Fcs.ToString("0.00") + "*" + Fcd.ToString("0.00") + "*" + Fci.ToString("0.00") + "+" + qlocal.ToString("0.00") + "*" + nq.ToString("0.00") + "*" + Fqs.ToString("0.00") + "*" + Fqd.ToString("0.00") + "*" + Fqi.ToString("0.00") + "+ 0.5*" + gammaball.ToString("0.00") + "*" + Beff.ToString("0.00") + "*" + ngamma.ToString("0.00") + "*" + Fgammas.ToString("0.00") + "*" + Fgammad.ToString("0.00") + "*" + Fgammai.ToString("0.00") + " = \n(" + (call * nc * Fcs * Fcd * Fci).ToString("0.00") + ") + (" + (qlocal * nq * Fqs * Fqd * Fqi).ToString("0.00") + ") + (" + (0.5 * gammaball * Beff * ngamma * Fgammas * Fgammad * Fgammai).ToString("0.00") + ") = " + qultShwaterTable.ToString("0.00") + " (kPa)", section1, document);
                 simplepar(10, 5, 11, false, "Qall_sh = (qult_sh / FS) * (B' * L')= " + qshwaterlast.ToString("0.00") + " (kN)", section1, document);
 
 
-                if (qshwaterlast >= qsmax)
+                if (qshwaterlast >= load)
                 {
                     var paragraph5 = new Spire.Doc.Documents.Paragraph(document);
                     paragraph5.Format.BeforeSpacing = 10;
                     paragraph5.Format.AfterSpacing = 10;
                     paragraph5.Format.BackColor = Color.Green;
-                    var RunKey = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) >= q0 = " + qsmax.ToString("0.00") + " (kN)");
-                    RunKey.CharacterFormat.FontSize = 11;
-                    RunKey.CharacterFormat.Bold = true;
+                    var checktext = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) >= q0 = " + load.ToString("0.00") + " (kN)");
+                    checktext.CharacterFormat.FontSize = 11;
+                    checktext.CharacterFormat.Bold = true;
                     section1.Paragraphs.Add(paragraph5);
                     paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
@@ -1377,121 +1377,121 @@ namespace Rallafen
                     paragraph5.Format.BeforeSpacing = 10;
                     paragraph5.Format.AfterSpacing = 10;
                     paragraph5.Format.BackColor = Color.Red;
-                    var RunKey = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) < q0 = " + qsmax.ToString("0.00") + " (kN)");
-                    RunKey.CharacterFormat.FontSize = 11;
-                    RunKey.CharacterFormat.Bold = true;
+                    var checktext = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) < q0 = " + load.ToString("0.00") + " (kN)");
+                    checktext.CharacterFormat.FontSize = 11;
+                    checktext.CharacterFormat.Bold = true;
                     section1.Paragraphs.Add(paragraph5);
                     paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
             }
-            else if (beforeAfter == 3)
+            else if (eccentriccase == 3)
             {
-                double b2 = 0;
-                double l2 = 0;
+                double Beff = 0;
+                double Leff = 0;
 
 
-                // Both sides are reduced, and the smaller one becomes b2. Example: B = 2, L = 3,
-                // eB = 0.2, eL = 0.3 gives 1.6 against 2.4, so b2 = 1.6 and l2 = 2.4.
+                // Both sides are reduced, and the smaller one becomes Beff. Example: B = 2, L = 3,
+                // eB = 0.2, eL = 0.3 gives 1.6 against 2.4, so Beff = 1.6 and Leff = 2.4.
                 if (L - 2 * ecc_l > B - 2 * ecc_b)
                 {
-                    b2 = B - 2 * ecc_b;
-                    l2 = L - 2 * ecc_l;
+                    Beff = B - 2 * ecc_b;
+                    Leff = L - 2 * ecc_l;
                 }
                 else
                 {
-                    b2 = L - 2 * ecc_l;
-                    l2 = B - 2 * ecc_b;
+                    Beff = L - 2 * ecc_l;
+                    Leff = B - 2 * ecc_b;
                 }
 
-                simplepar(10, 5, 11, false, "Using the effective area method, (Meyerhoff, 1953): \nB' = min(L - 2e , B - 2e) = " + b2.ToString("0.00") + " (m) & L' = max (L - 2e , B - 2e) = " + l2.ToString("0.00") + " (m) shape factors and qall_sh are calculated:", section1, document);
+                simplepar(10, 5, 11, false, "Using the effective area method, (Meyerhoff, 1953): \nB' = min(L - 2e , B - 2e) = " + Beff.ToString("0.00") + " (m) & L' = max (L - 2e , B - 2e) = " + Leff.ToString("0.00") + " (m) shape factors and qall_sh are calculated:", section1, document);
 
                 if (SHAPE == "Meyerhof (1963)")
                 {
                     if (phiall == 0)
                     {
-                        fc = 1 + 0.2 * (b2 / l2);
+                        Fcs = 1 + 0.2 * (Beff / Leff);
 
-                        fq = 1;
-                        fg = 1;
-                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qs} = ", fq.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{\\gamma s} = ", fg.ToString("0.00"), "", section1, document);
+                        Fqs = 1;
+                        Fgammas = 1;
+                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qs} = ", Fqs.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{\\gamma s} = ", Fgammas.ToString("0.00"), "", section1, document);
                     }
                     else
                     {
 
 
 
-                        fq = 1 + 0.1 * (b2 / l2) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
-                        fc = 1 + 0.2 * (b2 / l2) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
-                        fg = fq;
-                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )\\tan^{2}(45+\\phi ^{'}/2)= ", fc.ToString("0.00"), "", section1, document);
-                        latexpar(5, 5, "F_{qs}=F_{\\gamma s} s=1+0.1\\left ( \\frac{B}{L} \\right )\\tan^{2} (45+\\phi ^{'}/2)=", fq.ToString("0.00"), "", section1, document);
+                        Fqs = 1 + 0.1 * (Beff / Leff) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
+                        Fcs = 1 + 0.2 * (Beff / Leff) * Math.Pow(Math.Tan((45 + phiall / 2) * Math.PI / 180), 2);
+                        Fgammas = Fqs;
+                        latexpar(5, 5, "F_{cs}=1+0.2\\left ( \\frac{B}{L} \\right )\\tan^{2}(45+\\phi ^{'}/2)= ", Fcs.ToString("0.00"), "", section1, document);
+                        latexpar(5, 5, "F_{qs}=F_{\\gamma s} s=1+0.1\\left ( \\frac{B}{L} \\right )\\tan^{2} (45+\\phi ^{'}/2)=", Fqs.ToString("0.00"), "", section1, document);
                     }
                 }
                 else if (SHAPE == "DeBeer (1970)")
                 {
-                    fc = 1 + (b2 / l2) * (nq / nc);
-                    fq = 1 + (b2 / l2) * Math.Tan(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (b2 / l2);
-                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (Beff / Leff) * (nq / nc);
+                    Fqs = 1 + (Beff / Leff) * Math.Tan(phiall * Math.PI / 180);
+                    Fgammas = 1 - 0.4 * (Beff / Leff);
+                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", Fqs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                 }
                 else if (SHAPE == "Hansen (1970)")
                 {
-                    fc = 1 + (b2 / l2) * (nq / nc);
-                    fq = 1 + (b2 / l2) * Math.Sin(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (b2 / l2);
-                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\sin \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (Beff / Leff) * (nq / nc);
+                    Fqs = 1 + (Beff / Leff) * Math.Sin(phiall * Math.PI / 180);
+                    Fgammas = 1 - 0.4 * (Beff / Leff);
+                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\sin \\phi ^{'}= ", Fqs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                 }
                 else if (SHAPE == "Vesic (1975)")
                 {
-                    fc = 1 + (b2 / l2) * (nq / nc);
-                    fq = 1 + (b2 / l2) * Math.Tan(phiall * Math.PI / 180);
-                    fg = 1 - 0.4 * (b2 / l2);
-                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", fq.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (Beff / Leff) * (nq / nc);
+                    Fqs = 1 + (Beff / Leff) * Math.Tan(phiall * Math.PI / 180);
+                    Fgammas = 1 - 0.4 * (Beff / Leff);
+                    latexpar(5, 5, "F_{cs} = 1+\\left ( \\frac{B}{L} \\right )\\left ( \\frac{N_{q}}{N_{c}} \\right )= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+\\left ( \\frac{B}{L} \\right )\\tan \\phi ^{'}= ", Fqs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{\\gamma s} = 1-0.4\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                 }
                 else if (SHAPE == "Michalowski (2005)")
                 {
-                    fc = 1 + (1.8 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) + 0.1) * Math.Pow((b2 / l2), 0.5);
-                    fq = 1 + (1.9 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2)) * Math.Pow((b2 / l2), 0.5);
-                    latexpar(5, 5, "F_{cs}=1+(1.8\\tan ^{2}\\phi ^{'}+0.1)\\left ( \\frac{B}{L} \\right )^{0.5}= ", fc.ToString("0.00"), "", section1, document);
-                    latexpar(5, 5, "F_{qs}=1+1.9\\tan ^{2}\\phi ^{'}\\left ( \\frac{B}{L} \\right )^{0.5}= ", fq.ToString("0.00"), "", section1, document);
+                    Fcs = 1 + (1.8 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) + 0.1) * Math.Pow((Beff / Leff), 0.5);
+                    Fqs = 1 + (1.9 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2)) * Math.Pow((Beff / Leff), 0.5);
+                    latexpar(5, 5, "F_{cs}=1+(1.8\\tan ^{2}\\phi ^{'}+0.1)\\left ( \\frac{B}{L} \\right )^{0.5}= ", Fcs.ToString("0.00"), "", section1, document);
+                    latexpar(5, 5, "F_{qs}=1+1.9\\tan ^{2}\\phi ^{'}\\left ( \\frac{B}{L} \\right )^{0.5}= ", Fqs.ToString("0.00"), "", section1, document);
                     if (phiall <= 30)
                     {
-                        fg = 1 + ((0.6 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.25)) * ((b2 / l2));
-                        latexpar(5, 5, "F_{\\gamma s}=1+(0.6\\tan ^{2}\\phi ^{'}-0.25)\\left ( \\frac{B}{L} \\right )= ", fg.ToString("0.00"), "", section1, document);
+                        Fgammas = 1 + ((0.6 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.25)) * ((Beff / Leff));
+                        latexpar(5, 5, "F_{\\gamma s}=1+(0.6\\tan ^{2}\\phi ^{'}-0.25)\\left ( \\frac{B}{L} \\right )= ", Fgammas.ToString("0.00"), "", section1, document);
                     }
                     else
                     {
-                        fg = 1 + ((1.3 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.5)) * Math.Pow(l2 / (b2), 1.5) * Math.Pow(Math.E, -(l2 / (b2)));
-                        latexpar(5, 5, "F_{\\gamma s}=1+(1.3\\tan ^{2}\\phi ^{'}-0.5)\\left ( \\frac{L}{B} \\right )^{1.5}e^{-\\left ( \\frac{L}{B} \\right )}= ", fg.ToString("0.00"), "", section1, document);
+                        Fgammas = 1 + ((1.3 * Math.Pow(Math.Tan(phiall * Math.PI / 180), 2) - 0.5)) * Math.Pow(Leff / (Beff), 1.5) * Math.Pow(Math.E, -(Leff / (Beff)));
+                        latexpar(5, 5, "F_{\\gamma s}=1+(1.3\\tan ^{2}\\phi ^{'}-0.5)\\left ( \\frac{L}{B} \\right )^{1.5}e^{-\\left ( \\frac{L}{B} \\right )}= ", Fgammas.ToString("0.00"), "", section1, document);
                     }
                 }
 
 
 
-                qultShwaterTable = call * nc * fc * fcc * ffcc + qlocal * nq * fq * fqq * ffqq + 0.5 * gammaball * b2 * ngamma * fg * fgammaa * ffrr;
+                qultShwaterTable = call * nc * Fcs * Fcd * Fci + qlocal * nq * Fqs * Fqd * Fqi + 0.5 * gammaball * Beff * ngamma * Fgammas * Fgammad * Fgammai;
                 qallShwater = qultShwaterTable / fs;
-                double qshwaterlast = qultShwaterTable / fs * (b2 * l2);
+                double qshwaterlast = qultShwaterTable / fs * (Beff * Leff);
                 simplepar(10, 5, 11, false, "qult_sh = c*Nc*Fcs*Fcd*Fci + q*Nq*Fqs*Fqd*Fqi + 0.5*γ*B'*Nγ*Fγs*Fγd*Fγi", section1, document);
-                simplepar(5, 5, 11, false, "qult_sh = " + call.ToString("0.00") + "*" + nc.ToString("0.00") + "*" + fc.ToString("0.00") + "*" + fcc.ToString("0.00") + "*" + ffcc.ToString("0.00") + "+" + qlocal.ToString("0.00") + "*" + nq.ToString("0.00") + "*" + fq.ToString("0.00") + "*" + fqq.ToString("0.00") + "*" + ffqq.ToString("0.00") + "+ 0.5*" + gammaball.ToString("0.00") + "*" + b2.ToString("0.00") + "*" + ngamma.ToString("0.00") + "*" + fg.ToString("0.00") + "*" + fgammaa.ToString("0.00") + "*" + ffrr.ToString("0.00") + " = \n(" + (call * nc * fc * fcc * ffcc).ToString("0.00") + ") + (" + (qlocal * nq * fq * fqq * ffqq).ToString("0.00") + ") + (" + (0.5 * gammaball * b2 * ngamma * fg * fgammaa * ffrr).ToString("0.00") + ") = " + qultShwaterTable.ToString("0.00") + " (kPa)", section1, document);
+                simplepar(5, 5, 11, false, "qult_sh = " + call.ToString("0.00") + "*" + nc.ToString("0.00") + "*" + Fcs.ToString("0.00") + "*" + Fcd.ToString("0.00") + "*" + Fci.ToString("0.00") + "+" + qlocal.ToString("0.00") + "*" + nq.ToString("0.00") + "*" + Fqs.ToString("0.00") + "*" + Fqd.ToString("0.00") + "*" + Fqi.ToString("0.00") + "+ 0.5*" + gammaball.ToString("0.00") + "*" + Beff.ToString("0.00") + "*" + ngamma.ToString("0.00") + "*" + Fgammas.ToString("0.00") + "*" + Fgammad.ToString("0.00") + "*" + Fgammai.ToString("0.00") + " = \n(" + (call * nc * Fcs * Fcd * Fci).ToString("0.00") + ") + (" + (qlocal * nq * Fqs * Fqd * Fqi).ToString("0.00") + ") + (" + (0.5 * gammaball * Beff * ngamma * Fgammas * Fgammad * Fgammai).ToString("0.00") + ") = " + qultShwaterTable.ToString("0.00") + " (kPa)", section1, document);
                 simplepar(10, 5, 11, false, "Qall_sh = (qult_sh / FS) * (B' * L')= " + qshwaterlast.ToString("0.00") + " (kN)", section1, document);
 
-                if (qshwaterlast >= qsmax)
+                if (qshwaterlast >= load)
                 {
                     var paragraph5 = new Spire.Doc.Documents.Paragraph(document);
                     paragraph5.Format.BeforeSpacing = 10;
                     paragraph5.Format.AfterSpacing = 10;
                     paragraph5.Format.BackColor = Color.Green;
-                    var RunKey = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) >= q0 = " + qsmax.ToString("0.00") + " (kN)");
-                    RunKey.CharacterFormat.FontSize = 11;
-                    RunKey.CharacterFormat.Bold = true;
+                    var checktext = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) >= q0 = " + load.ToString("0.00") + " (kN)");
+                    checktext.CharacterFormat.FontSize = 11;
+                    checktext.CharacterFormat.Bold = true;
                     section1.Paragraphs.Add(paragraph5);
                     paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
@@ -1501,9 +1501,9 @@ namespace Rallafen
                     paragraph5.Format.BeforeSpacing = 10;
                     paragraph5.Format.AfterSpacing = 10;
                     paragraph5.Format.BackColor = Color.Red;
-                    var RunKey = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) < q0 = " + qsmax.ToString("0.00") + " (kN)");
-                    RunKey.CharacterFormat.FontSize = 11;
-                    RunKey.CharacterFormat.Bold = true;
+                    var checktext = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) < q0 = " + load.ToString("0.00") + " (kN)");
+                    checktext.CharacterFormat.FontSize = 11;
+                    checktext.CharacterFormat.Bold = true;
                     section1.Paragraphs.Add(paragraph5);
                     paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
@@ -1525,7 +1525,7 @@ namespace Rallafen
             double SmaxSecondary = 0;
             // q0 is the load spread over the full footing B·L, not the effective area. All the
             // settlement methods use this value.
-            double q0 = qsmax / (B * L);
+            double q0 = load / (B * L);
             simplepar(0, 15, 14, true, "2_ Settlement criterion (S_total)", section2, document);
 
 
@@ -1547,7 +1547,7 @@ namespace Rallafen
                     simplepar(5, 5, 11, true, "Elastic Settlement of Shallow Foundation on Saturated Clay using Janbu et al. (1956) equation:", section2, document);
                     simplepar(5, 5, 11, false, "Effective stratum depth = " + stratumdepth.ToString() + " m", section2, document);
                     latexpar(5, 5, "\\frac{L}{B} = ", (L / B).ToString("0.00"), "", section2, document);
-                    latexpar(5, 5, "\\frac{Df}{B} = ", (thewaterdepth / B).ToString("0.00"), "", section2, document);
+                    latexpar(5, 5, "\\frac{Df}{B} = ", (Df / B).ToString("0.00"), "", section2, document);
                     latexpar(5, 5, "\\frac{H}{B} = ", (stratumdepth / B).ToString("0.00"), "", section2, document);
                     simplepar(5, 5, 11, false, "Christian and Carrier (1978) modified the values of A1 and A2 to some extent, and these are presented in Figure below:", section2, document);
                     imagepar("resources/janbucharts.JPG", 320, 200, section2, document);
@@ -1563,12 +1563,12 @@ namespace Rallafen
                     double theorysmax = theoryelasticity(q0, B, L)[0];
                     SmaxElastic = theorysmax;
                     double Es = 0;
-                    if (thewaterdepth > 0)
+                    if (Df > 0)
                     {
                         // The elastic modulus is averaged over the band from Df to Df + stratum
                         // depth using the same subtraction as the strength averages. This divides
                         // by stratumdepth, so that depth must be greater than 0.
-                        Es = (AverageEs(stratumdepth + thewaterdepth) * (stratumdepth + thewaterdepth) - AverageEs(thewaterdepth) * thewaterdepth) / stratumdepth;
+                        Es = (AverageEs(stratumdepth + Df) * (stratumdepth + Df) - AverageEs(Df) * Df) / stratumdepth;
                     }
                     else
                     {
@@ -1577,12 +1577,12 @@ namespace Rallafen
                     simplepar(5, 5, 11, true, "Elastic Settlement of Shallow Foundation using Theory of Elasticity:", section2, document);
                     simplepar(5, 5, 11, false, "Effective stratum depth = " + stratumdepth.ToString("0.00") + " m", section2, document);
                     latexpar(5, 5, "E_{s} = \\sum\\frac{E_{s(i)}\\Delta_{z}}{\\overline{z}}= ", Es.ToString("0.00"), " kN/m^2", section2, document);
-                    simplepar(5, 5, 11, false, "For one of the four quarters of the foundation, B(m)= " + (B / 2).ToString() + " , L(m)= " + (L / 2).ToString() + " , H(m)= " + (stratumdepth + thewaterdepth).ToString(), section2, document);
+                    simplepar(5, 5, 11, false, "For one of the four quarters of the foundation, B(m)= " + (B / 2).ToString() + " , L(m)= " + (L / 2).ToString() + " , H(m)= " + (stratumdepth + Df).ToString(), section2, document);
                     simplepar(5, 5, 11, false, "Note: The Steinbrenner factors are for surface foundations with Df = 0", section2, document);
                     latexpar(5, 5, "\\frac{L}{B} = ", (L / B).ToString("0.00"), "", section2, document);
                     // H/B is based on the full depth from the surface, doubled for the quarter
                     // footing. Example: stratum depth 4, Df = 1, B = 2 gives 2·5/2 = 5.
-                    latexpar(5, 5, "\\frac{H}{B} = ", (2 * (stratumdepth + thewaterdepth) / B).ToString("0.00"), "", section2, document);
+                    latexpar(5, 5, "\\frac{H}{B} = ", (2 * (stratumdepth + Df) / B).ToString("0.00"), "", section2, document);
                     simplepar(5, 5, 11, false, "Poisson Ratio = " + poissonratio.ToString(), section2, document);
                     simplepar(5, 5, 11, false, "F1 = " + (theoryelasticity(q0, B, L)[3]).ToString("0.000"), section2, document);
                     simplepar(5, 5, 11, false, "F2 = " + (theoryelasticity(q0, B, L)[4]).ToString("0.000"), section2, document);
@@ -1618,24 +1618,24 @@ namespace Rallafen
                     simplepar(5, 5, 11, false, "effective stress at the base of the foundation (q)= " + q1.ToString("0.00") + " kN/m^2", section2, document);
                     simplepar(5, 5, 11, false, "effective stress at a depth of z1 before construction of the foundation (qz(1))= " + qz1.ToString("0.00") + " kN/m^2", section2, document);
                     latexpar(5, 5, "I_{z(m)} = 0.5+0.1\\sqrt{\\frac{q_{0}-q}{q^{'}_{z(1)}}}=", izm.ToString("0.000"), "", section2, document);
-                    System.Data.DataTable izzz = new System.Data.DataTable();
-                    izzz.Columns.Add("Layer no.");
-                    izzz.Columns.Add("Δz (m)");
-                    izzz.Columns.Add("Es (kN/m^2)");
-                    izzz.Columns.Add("Iz at middle of layer");
-                    izzz.Columns.Add("(Iz/Es)*Δz (m^3/kN)");
-                    int layerrrrrr = 0;
-                    foreach (System.Data.DataRow dddr in schmertmanntable(q0, B, L).Rows)
+                    System.Data.DataTable iztable = new System.Data.DataTable();
+                    iztable.Columns.Add("Layer no.");
+                    iztable.Columns.Add("Δz (m)");
+                    iztable.Columns.Add("Es (kN/m^2)");
+                    iztable.Columns.Add("Iz at middle of layer");
+                    iztable.Columns.Add("(Iz/Es)*Δz (m^3/kN)");
+                    int sublayerno = 0;
+                    foreach (System.Data.DataRow sublayer in schmertmanntable(q0, B, L).Rows)
                     {
                         // Rows with a non-empty Error are left out of the printed table, and the
                         // numbering counts only the rows that are shown.
-                        if (dddr["Error"].ToString() == "")
+                        if (sublayer["Error"].ToString() == "")
                         {
-                            layerrrrrr += 1;
-                            izzz.Rows.Add(layerrrrrr.ToString(), dddr["deltaz"], dddr["es"], dddr["iz"], dddr["izesdeltaz"]);
+                            sublayerno += 1;
+                            iztable.Rows.Add(sublayerno.ToString(), sublayer["deltaz"], sublayer["es"], sublayer["iz"], sublayer["izesdeltaz"]);
                         }
                     }
-                    doctable(izzz, section2, Color.Gray);
+                    doctable(iztable, section2, Color.Gray);
                     latexpar(5, 5, "C_{1}=1-0.5\\left( \\frac{q}{q0-q} \\right)= ", c1.ToString("0.000"), "", section2, document);
                     simplepar(5, 5, 11, false, "time for creep (t)= " + time.ToString() + " years", section2, document);
                     latexpar(5, 5, "C_{2}=1+0.2\\left( \\frac{t}{0.1} \\right)= ", c2.ToString("0.000"), "", section2, document);
@@ -1645,52 +1645,52 @@ namespace Rallafen
                 // on B = 2 m gives 10.
                 System.Data.DataTable scptable = Sc(q0, B, L, ecc_b / B * 100, ecc_l / L * 100);
 
-                int li = 0;
+                int clayno = 0;
                 foreach (System.Data.DataRow dr in scptable.Rows)
                 {
-                    // Rows with zero primary settlement are skipped entirely, so li numbers only
+                    // Rows with zero primary settlement are skipped entirely, so clayno numbers only
                     // the clay layers that are shown. Their secondary settlement is not added
                     // either.
                     if ((double)dr["Scp"] != 0)
                     {
-                        li += 1;
-                        double scp1 = (double)dr["Scp"];
-                        SmaxPrimary = SmaxPrimary + scp1;
-                        double depthk = (double)dr["depth"];
-                        double hc1 = (double)dr["hc"];
-                        double beq1 = (double)dr["beq"];
-                        double kcir1 = (double)dr["Kcir"];
-                        double ocr1 = (double)dr["ocr"];
+                        clayno += 1;
+                        double scp = (double)dr["Scp"];
+                        SmaxPrimary = SmaxPrimary + scp;
+                        double layerdepth = (double)dr["depth"];
+                        double hc = (double)dr["hc"];
+                        double beq = (double)dr["beq"];
+                        double kcir = (double)dr["Kcir"];
+                        double ocr = (double)dr["ocr"];
                         double avgstress = (double)dr["avgstress"];
                         string calcmethod = dr["calcmethod"].ToString();
-                        double pc2 = (double)dr["pc"];
-                        double cc11 = (double)dr["cc"];
-                        double cs1 = (double)dr["cs"];
+                        double pc = (double)dr["pc"];
+                        double cc = (double)dr["cc"];
+                        double cs = (double)dr["cs"];
                         double stress = (double)dr["stress"];
                         double e0 = (double)dr["e0"];
-                        simplepar(5, 5, 11, true, "primary Consolidation Settlement in clay layer no. " + li.ToString(), section2, document);
-                        simplepar(5, 5, 11, false, "at depth (m): " + depthk.ToString("0.00") + " , stress (kPa) = " + stress.ToString("0.00"), section2, document);
+                        simplepar(5, 5, 11, true, "primary Consolidation Settlement in clay layer no. " + clayno.ToString(), section2, document);
+                        simplepar(5, 5, 11, false, "at depth (m): " + layerdepth.ToString("0.00") + " , stress (kPa) = " + stress.ToString("0.00"), section2, document);
                         if (scpstressmethod.SelectedIndex == 0)
                         {
-                            System.Data.DataTable 重 = new System.Data.DataTable();
-                            重.Columns.Add("Location");
-                            重.Columns.Add("z (m)");
-                            重.Columns.Add("I1");
-                            重.Columns.Add("I2");
-                            重.Columns.Add("I3");
-                            重.Columns.Add("I4");
-                            重.Columns.Add("q0(I1+I2+I3+I4)");
+                            System.Data.DataTable stresstable = new System.Data.DataTable();
+                            stresstable.Columns.Add("Location");
+                            stresstable.Columns.Add("z (m)");
+                            stresstable.Columns.Add("I1");
+                            stresstable.Columns.Add("I2");
+                            stresstable.Columns.Add("I3");
+                            stresstable.Columns.Add("I4");
+                            stresstable.Columns.Add("q0(I1+I2+I3+I4)");
                             // Depths are measured from the footing base, so Df is subtracted. Top
                             // and bottom are half the clay thickness above and below the layer
                             // centre.
-                            System.Collections.Generic.List<double> r1 = boussinesqdsigma(q0, B, L, depthk - hc1 / 2 - thewaterdepth, ecc_b / B * 100, ecc_l / L * 100);
-                            System.Collections.Generic.List<double> r2 = boussinesqdsigma(q0, B, L, depthk - thewaterdepth, ecc_b / B * 100, ecc_l / L * 100);
-                            System.Collections.Generic.List<double> r3 = boussinesqdsigma(q0, B, L, depthk + hc1 / 2 - thewaterdepth, ecc_b / B * 100, ecc_l / L * 100);
+                            System.Collections.Generic.List<double> dsigmatop = boussinesqdsigma(q0, B, L, layerdepth - hc / 2 - Df, ecc_b / B * 100, ecc_l / L * 100);
+                            System.Collections.Generic.List<double> dsigmamid = boussinesqdsigma(q0, B, L, layerdepth - Df, ecc_b / B * 100, ecc_l / L * 100);
+                            System.Collections.Generic.List<double> dsigmabot = boussinesqdsigma(q0, B, L, layerdepth + hc / 2 - Df, ecc_b / B * 100, ecc_l / L * 100);
 
-                            重.Rows.Add("Top", (depthk - hc1 / 2 - thewaterdepth).ToString("0.00"), r1[1].ToString("0.00000"), r1[2].ToString("0.00000"), r1[3].ToString("0.00000"), r1[4].ToString("0.00000"), r1[0].ToString("0.00"));
-                            重.Rows.Add("Middle", (depthk - thewaterdepth).ToString("0.00"), r2[1].ToString("0.00000"), r2[2].ToString("0.00000"), r2[3].ToString("0.00000"), r2[4].ToString("0.00000"), r2[0].ToString("0.00"));
-                            重.Rows.Add("bottom", (depthk + hc1 / 2 - thewaterdepth).ToString("0.00"), r3[1].ToString("0.00000"), r3[2].ToString("0.00000"), r3[3].ToString("0.00000"), r3[4].ToString("0.00000"), r3[0].ToString("0.00"));
-                            doctable(重, section2, Color.Gray);
+                            stresstable.Rows.Add("Top", (layerdepth - hc / 2 - Df).ToString("0.00"), dsigmatop[1].ToString("0.00000"), dsigmatop[2].ToString("0.00000"), dsigmatop[3].ToString("0.00000"), dsigmatop[4].ToString("0.00000"), dsigmatop[0].ToString("0.00"));
+                            stresstable.Rows.Add("Middle", (layerdepth - Df).ToString("0.00"), dsigmamid[1].ToString("0.00000"), dsigmamid[2].ToString("0.00000"), dsigmamid[3].ToString("0.00000"), dsigmamid[4].ToString("0.00000"), dsigmamid[0].ToString("0.00"));
+                            stresstable.Rows.Add("bottom", (layerdepth + hc / 2 - Df).ToString("0.00"), dsigmabot[1].ToString("0.00000"), dsigmabot[2].ToString("0.00000"), dsigmabot[3].ToString("0.00000"), dsigmabot[4].ToString("0.00000"), dsigmabot[0].ToString("0.00"));
+                            doctable(stresstable, section2, Color.Gray);
                             // This is Simpson's weighting of the three stresses. Example: 40, 30
                             // and 22 kPa give (40 + 120 + 22)/6 = 30.3 kPa.
                             latexpar(5, 5, "\\Delta\\sigma_{avg} = \\frac{1}{6}(\\Delta\\sigma_{top} + 4\\Delta\\sigma_{mid}+\\Delta\\sigma_{bot}) = ", avgstress.ToString("0.00"), " kN/m^2", section2, document);
@@ -1701,33 +1701,33 @@ namespace Rallafen
                             latexpar(5, 5, "\\Delta\\sigma_{avg} = \\frac{1}{6}(\\Delta\\sigma_{top} + 4\\Delta\\sigma_{mid}+\\Delta\\sigma_{bot}) = ", avgstress.ToString("0.00"), " kN/m^2", section2, document);
                         }
 
-                        simplepar(5, 5, 11, false, "preconsolidation pressure = " + pc2.ToString("0.00"), section2, document);
+                        simplepar(5, 5, 11, false, "preconsolidation pressure = " + pc.ToString("0.00"), section2, document);
                         // The Kcir lines are shown only when the three-dimensional option is set
                         // and the row has no error. When it has an error, the text states that 1
                         // is used.
                         if ((bool)dr["threedimension"] & dr["Errors"].ToString() == "")
                         {
-                            simplepar(5, 5, 11, false, "OCR = " + ocr1.ToString("0.00"), section2, document);
+                            simplepar(5, 5, 11, false, "OCR = " + ocr.ToString("0.00"), section2, document);
                             simplepar(5, 5, 11, false, "assuming that the 2:1 method of stress increase holds, the area of distribution of stress at the top of the clay layer will have B' and L' dimensions:", section2, document);
-                            latexpar(5, 5, "B_{eq}=\\sqrt{\\frac{4B'L'}{\\pi}}=", beq1.ToString("0.00"), " m", section2, document);
-                            simplepar(5, 5, 11, false, "Beq/Hc = " + (beq1 / hc1).ToString("0.00"), section2, document);
-                            simplepar(5, 5, 11, false, "Based on Leonards (1976), Kcir = " + kcir1.ToString("0.00"), section2, document);
+                            latexpar(5, 5, "B_{eq}=\\sqrt{\\frac{4B'L'}{\\pi}}=", beq.ToString("0.00"), " m", section2, document);
+                            simplepar(5, 5, 11, false, "Beq/Hc = " + (beq / hc).ToString("0.00"), section2, document);
+                            simplepar(5, 5, 11, false, "Based on Leonards (1976), Kcir = " + kcir.ToString("0.00"), section2, document);
                         }
                         else if ((bool)dr["threedimension"] & dr["Errors"].ToString() != "")
                         {
                             simplepar(5, 5, 11, false, "Kcir can't be calculated for this layer and is considered 1.", section2, document);
                         }
 
-                        System.Data.DataTable df = new System.Data.DataTable();
-                        df.Columns.Add("Cc");
-                        df.Columns.Add("Cs");
-                        df.Columns.Add("e0");
-                        df.Columns.Add("σ0 (kN/m^2)");
-                        df.Columns.Add("Δσav (kN/m^2)");
-                        df.Columns.Add("Pc (kN/m^2)");
-                        df.Rows.Add(cc11, cs1, e0, stress, avgstress, pc2);
+                        System.Data.DataTable consolidationtable = new System.Data.DataTable();
+                        consolidationtable.Columns.Add("Cc");
+                        consolidationtable.Columns.Add("Cs");
+                        consolidationtable.Columns.Add("e0");
+                        consolidationtable.Columns.Add("σ0 (kN/m^2)");
+                        consolidationtable.Columns.Add("Δσav (kN/m^2)");
+                        consolidationtable.Columns.Add("Pc (kN/m^2)");
+                        consolidationtable.Rows.Add(cc, cs, e0, stress, avgstress, pc);
 
-                        doctable(df, section2, Color.Gray);
+                        doctable(consolidationtable, section2, Color.Gray);
 
                         simplepar(5, 5, 11, false, calcmethod + ":", section2, document);
                         // calcmethod must match one of these three exact strings. Any other value
@@ -1736,33 +1736,33 @@ namespace Rallafen
                         {
                             if ((bool)dr["threedimension"] & dr["Errors"].ToString() == "")
                             {
-                                latexpar(5, 5, "S_{c(p)}=Kcir(\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}})=", scp1.ToString("0.00"), " mm", section2, document);
+                                latexpar(5, 5, "S_{c(p)}=Kcir(\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}})=", scp.ToString("0.00"), " mm", section2, document);
                             }
                             else
                             {
-                                latexpar(5, 5, "S_{c(p)}=\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}}=", scp1.ToString("0.00"), " mm", section2, document);
+                                latexpar(5, 5, "S_{c(p)}=\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}}=", scp.ToString("0.00"), " mm", section2, document);
                             }
                         }
                         else if (calcmethod == "σ0 + Δσ < Pc")
                         {
                             if ((bool)dr["threedimension"] & dr["Errors"].ToString() == "")
                             {
-                                latexpar(5, 5, "S_{c(p)}=Kcir(\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}})=", scp1.ToString("0.00"), " mm", section2, document);
+                                latexpar(5, 5, "S_{c(p)}=Kcir(\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}})=", scp.ToString("0.00"), " mm", section2, document);
                             }
                             else
                             {
-                                latexpar(5, 5, "S_{c(p)}=\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}}=", scp1.ToString("0.00"), " mm", section2, document);
+                                latexpar(5, 5, "S_{c(p)}=\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}}=", scp.ToString("0.00"), " mm", section2, document);
                             }
                         }
                         else if (calcmethod == "σ0 < Pc < σ0 + Δσ")
                         {
                             if ((bool)dr["threedimension"] & dr["Errors"].ToString() == "")
                             {
-                                latexpar(5, 5, "S_{c(p)}=Kcir(\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{P_{c}}{\\sigma_{0}}+\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{P_{c}})=", scp1.ToString("0.00"), " mm", section2, document);
+                                latexpar(5, 5, "S_{c(p)}=Kcir(\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{P_{c}}{\\sigma_{0}}+\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{P_{c}})=", scp.ToString("0.00"), " mm", section2, document);
                             }
                             else
                             {
-                                latexpar(5, 5, "S_{c(p)}=\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{P_{c}}{\\sigma_{0}}+\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{P_{c}}=", scp1.ToString("0.00"), " mm", section2, document);
+                                latexpar(5, 5, "S_{c(p)}=\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{P_{c}}{\\sigma_{0}}+\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{P_{c}}=", scp.ToString("0.00"), " mm", section2, document);
                             }
                         }
                         double Scs = (double)dr["Scs"];
@@ -1771,40 +1771,40 @@ namespace Rallafen
                         if ((double)dr["Scs"] != 0)
                         {
                             SmaxSecondary = SmaxSecondary + Scs;
-                            double epp = (double)dr["ep"];
-                            double deltaee = (double)dr["deltae"];
-                            double capri = (double)dr["caprime"];
+                            double ep = (double)dr["ep"];
+                            double deltae = (double)dr["deltae"];
+                            double caprime = (double)dr["caprime"];
                             simplepar(5, 5, 11, true, "Secondary Consolidation Settlement in the clay layer:", section2, document);
-                            simplepar(5, 5, 11, false, "Ca = " + cacons.ToString("0.00") + " , t1(years) = " + tt1.ToString() + " , t2(years) = " + tt2.ToString(), section2, document);
-                            latexpar(5, 5, "\\Delta e=C_{c}log\\left( \\frac{\\sigma_{0}+\\Delta\\sigma}{\\sigma_{0}} \\right)=", deltaee.ToString("0.00"), "", section2, document);
-                            latexpar(5, 5, "e_{p}=e_{0}-\\Delta e=", epp.ToString("0.00"), "", section2, document);
-                            latexpar(5, 5, "C^{'}_{a} = \\frac{C_{a}}{1+e_{p}}=", capri.ToString("0.00"), "", section2, document);
+                            simplepar(5, 5, 11, false, "Ca = " + Ca.ToString("0.00") + " , t1(years) = " + t1.ToString() + " , t2(years) = " + t2.ToString(), section2, document);
+                            latexpar(5, 5, "\\Delta e=C_{c}log\\left( \\frac{\\sigma_{0}+\\Delta\\sigma}{\\sigma_{0}} \\right)=", deltae.ToString("0.00"), "", section2, document);
+                            latexpar(5, 5, "e_{p}=e_{0}-\\Delta e=", ep.ToString("0.00"), "", section2, document);
+                            latexpar(5, 5, "C^{'}_{a} = \\frac{C_{a}}{1+e_{p}}=", caprime.ToString("0.00"), "", section2, document);
                             latexpar(5, 5, "S_{c(s)} = C^{'}_{a}H_{c}log\\left( \\frac{t2}{t1} \\right) = ", Scs.ToString("0.00"), " mm", section2, document);
                         }
-                        simplepar(5, 5, 11, true, "Total consolidation settlement of the layer is " + (scp1 + Scs).ToString("0.00") + " mm", section2, document);
+                        simplepar(5, 5, 11, true, "Total consolidation settlement of the layer is " + (scp + Scs).ToString("0.00") + " mm", section2, document);
                     }
                 }
             }
             else if ((bool)ignoreelastic)
             {
-                // The flag is set when any layer has consolidation enabled, whatever its name
-                // says. With the ignore-elastic option, that flag decides the path. If any layer
+                // The flag is set when any layer has consolidation enabled.
+                // With the ignore-elastic option, that flag decides the path. If any layer
                 // consolidates, only consolidation settlement is computed and SmaxElastic stays 0.
                 // If none does, only elastic settlement is computed and both consolidation sums
                 // stay 0.
-                bool secondaryc = false;
+                bool anyconsolidation = false;
 
                 foreach (DataRow layer in Dset.layers.Rows)
                 {
                     if ((bool)layer["consolidation"])
                     {
-                        secondaryc = true;
+                        anyconsolidation = true;
                         break;
                     }
 
 
                 }
-                if (!secondaryc)
+                if (!anyconsolidation)
                 {
                     // Same elastic report as the first path. Both copies must be kept in sync when
                     // changed.
@@ -1816,7 +1816,7 @@ namespace Rallafen
                         simplepar(5, 5, 11, true, "Elastic Settlement of Shallow Foundation on Saturated Clay using Janbu et al. (1956) equation:", section2, document);
                         simplepar(5, 5, 11, false, "Effective stratum depth = " + stratumdepth.ToString() + " m", section2, document);
                         latexpar(5, 5, "\\frac{L}{B} = ", (L / B).ToString("0.00"), "", section2, document);
-                        latexpar(5, 5, "\\frac{Df}{B} = ", (thewaterdepth / B).ToString("0.00"), "", section2, document);
+                        latexpar(5, 5, "\\frac{Df}{B} = ", (Df / B).ToString("0.00"), "", section2, document);
                         latexpar(5, 5, "\\frac{H}{B} = ", (stratumdepth / B).ToString("0.00"), "", section2, document);
                         simplepar(5, 5, 11, false, "Christian and Carrier (1978) modified the values of A1 and A2 to some extent, and these are presented in Figure below:", section2, document);
                         imagepar("resources/janbucharts.JPG", 320, 200, section2, document);
@@ -1832,9 +1832,9 @@ namespace Rallafen
                         double theorysmax = theoryelasticity(q0, B, L)[0];
                         SmaxElastic = theorysmax;
                         double Es = 0;
-                        if (thewaterdepth > 0)
+                        if (Df > 0)
                         {
-                            Es = (AverageEs(stratumdepth + thewaterdepth) * (stratumdepth + thewaterdepth) - AverageEs(thewaterdepth) * thewaterdepth) / stratumdepth;
+                            Es = (AverageEs(stratumdepth + Df) * (stratumdepth + Df) - AverageEs(Df) * Df) / stratumdepth;
                         }
                         else
                         {
@@ -1843,10 +1843,10 @@ namespace Rallafen
                         simplepar(5, 5, 11, true, "Elastic Settlement of Shallow Foundation using Theory of Elasticity:", section2, document);
                         simplepar(5, 5, 11, false, "Effective stratum depth = " + stratumdepth.ToString("0.00") + " m", section2, document);
                         latexpar(5, 5, "E_{s} = \\sum\\frac{E_{s(i)}\\Delta_{z}}{\\overline{z}}= ", Es.ToString("0.00"), " kN/m^2", section2, document);
-                        simplepar(5, 5, 11, false, "For one of the four quarters of the foundation, B(m)= " + (B / 2).ToString() + " , L(m)= " + (L / 2).ToString() + " , H(m)= " + (stratumdepth + thewaterdepth).ToString(), section2, document);
+                        simplepar(5, 5, 11, false, "For one of the four quarters of the foundation, B(m)= " + (B / 2).ToString() + " , L(m)= " + (L / 2).ToString() + " , H(m)= " + (stratumdepth + Df).ToString(), section2, document);
                         simplepar(5, 5, 11, false, "Note: The Steinbrenner factors are for surface foundations with Df = 0", section2, document);
                         latexpar(5, 5, "\\frac{L}{B} = ", (L / B).ToString("0.00"), "", section2, document);
-                        latexpar(5, 5, "\\frac{H}{B} = ", (2 * (stratumdepth + thewaterdepth) / B).ToString("0.00"), "", section2, document);
+                        latexpar(5, 5, "\\frac{H}{B} = ", (2 * (stratumdepth + Df) / B).ToString("0.00"), "", section2, document);
                         simplepar(5, 5, 11, false, "Poisson Ratio = " + poissonratio.ToString(), section2, document);
                         simplepar(5, 5, 11, false, "F1 = " + (theoryelasticity(q0, B, L)[3]).ToString("0.000"), section2, document);
                         simplepar(5, 5, 11, false, "F2 = " + (theoryelasticity(q0, B, L)[4]).ToString("0.000"), section2, document);
@@ -1879,22 +1879,22 @@ namespace Rallafen
                         simplepar(5, 5, 11, false, "effective stress at the base of the foundation (q)= " + q1.ToString("0.00") + " kN/m^2", section2, document);
                         simplepar(5, 5, 11, false, "effective stress at a depth of z1 before construction of the foundation (qz(1))= " + qz1.ToString("0.00") + " kN/m^2", section2, document);
                         latexpar(5, 5, "I_{z(m)} = 0.5+0.1\\sqrt{\\frac{q_{0}-q}{q^{'}_{z(1)}}}=", izm.ToString("0.000"), "", section2, document);
-                        System.Data.DataTable izzz = new System.Data.DataTable();
-                        izzz.Columns.Add("Layer no.");
-                        izzz.Columns.Add("Δz (m)");
-                        izzz.Columns.Add("Es (kN/m^2)");
-                        izzz.Columns.Add("Iz at middle of layer");
-                        izzz.Columns.Add("(Iz/Es)*Δz (m^3/kN)");
-                        int layerrrrrr = 0;
-                        foreach (System.Data.DataRow dddr in schmertmanntable(q0, B, L).Rows)
+                        System.Data.DataTable iztable = new System.Data.DataTable();
+                        iztable.Columns.Add("Layer no.");
+                        iztable.Columns.Add("Δz (m)");
+                        iztable.Columns.Add("Es (kN/m^2)");
+                        iztable.Columns.Add("Iz at middle of layer");
+                        iztable.Columns.Add("(Iz/Es)*Δz (m^3/kN)");
+                        int sublayerno = 0;
+                        foreach (System.Data.DataRow sublayer in schmertmanntable(q0, B, L).Rows)
                         {
-                            if (dddr["Error"].ToString() == "")
+                            if (sublayer["Error"].ToString() == "")
                             {
-                                layerrrrrr += 1;
-                                izzz.Rows.Add(layerrrrrr.ToString(), dddr["deltaz"], dddr["es"], dddr["iz"], dddr["izesdeltaz"]);
+                                sublayerno += 1;
+                                iztable.Rows.Add(sublayerno.ToString(), sublayer["deltaz"], sublayer["es"], sublayer["iz"], sublayer["izesdeltaz"]);
                             }
                         }
-                        doctable(izzz, section2, Color.Gray);
+                        doctable(iztable, section2, Color.Gray);
                         latexpar(5, 5, "C_{1}=1-0.5\\left( \\frac{q}{q0-q} \\right)= ", c1.ToString("0.000"), "", section2, document);
                         simplepar(5, 5, 11, false, "time for creep (t)= " + time.ToString() + " years", section2, document);
                         latexpar(5, 5, "C_{2}=1+0.2\\left( \\frac{t}{0.1} \\right)= ", c2.ToString("0.000"), "", section2, document);
@@ -1907,46 +1907,46 @@ namespace Rallafen
                     // sync when changed.
                     System.Data.DataTable scptable = Sc(q0, B, L, ecc_b / B * 100, ecc_l / L * 100);
 
-                    int li = 0;
+                    int clayno = 0;
                     foreach (System.Data.DataRow dr in scptable.Rows)
                     {
                         if ((double)dr["Scp"] != 0)
                         {
-                            li += 1;
-                            double scp1 = (double)dr["Scp"];
-                            SmaxPrimary = SmaxPrimary + scp1;
-                            double depthk = (double)dr["depth"];
-                            double hc1 = (double)dr["hc"];
-                            double beq1 = (double)dr["beq"];
-                            double kcir1 = (double)dr["Kcir"];
-                            double ocr1 = (double)dr["ocr"];
+                            clayno += 1;
+                            double scp = (double)dr["Scp"];
+                            SmaxPrimary = SmaxPrimary + scp;
+                            double layerdepth = (double)dr["depth"];
+                            double hc = (double)dr["hc"];
+                            double beq = (double)dr["beq"];
+                            double kcir = (double)dr["Kcir"];
+                            double ocr = (double)dr["ocr"];
                             double avgstress = (double)dr["avgstress"];
                             string calcmethod = dr["calcmethod"].ToString();
-                            double pc2 = (double)dr["pc"];
-                            double cc11 = (double)dr["cc"];
-                            double cs1 = (double)dr["cs"];
+                            double pc = (double)dr["pc"];
+                            double cc = (double)dr["cc"];
+                            double cs = (double)dr["cs"];
                             double stress = (double)dr["stress"];
                             double e0 = (double)dr["e0"];
-                            simplepar(5, 5, 11, true, "primary Consolidation Settlement in clay layer no. " + li.ToString(), section2, document);
-                            simplepar(5, 5, 11, false, "at depth (m): " + depthk.ToString("0.00") + " , stress (kPa) = " + stress.ToString("0.00"), section2, document);
+                            simplepar(5, 5, 11, true, "primary Consolidation Settlement in clay layer no. " + clayno.ToString(), section2, document);
+                            simplepar(5, 5, 11, false, "at depth (m): " + layerdepth.ToString("0.00") + " , stress (kPa) = " + stress.ToString("0.00"), section2, document);
                             if (scpstressmethod.SelectedIndex == 0)
                             {
-                                System.Data.DataTable 重 = new System.Data.DataTable();
-                                重.Columns.Add("Location");
-                                重.Columns.Add("z (m)");
-                                重.Columns.Add("I1");
-                                重.Columns.Add("I2");
-                                重.Columns.Add("I3");
-                                重.Columns.Add("I4");
-                                重.Columns.Add("q0(I1+I2+I3+I4)");
-                                System.Collections.Generic.List<double> r1 = boussinesqdsigma(q0, B, L, depthk - hc1 / 2 - thewaterdepth, ecc_b / B * 100, ecc_l / L * 100);
-                                System.Collections.Generic.List<double> r2 = boussinesqdsigma(q0, B, L, depthk - thewaterdepth, ecc_b / B * 100, ecc_l / L * 100);
-                                System.Collections.Generic.List<double> r3 = boussinesqdsigma(q0, B, L, depthk + hc1 / 2 - thewaterdepth, ecc_b / B * 100, ecc_l / L * 100);
+                                System.Data.DataTable stresstable = new System.Data.DataTable();
+                                stresstable.Columns.Add("Location");
+                                stresstable.Columns.Add("z (m)");
+                                stresstable.Columns.Add("I1");
+                                stresstable.Columns.Add("I2");
+                                stresstable.Columns.Add("I3");
+                                stresstable.Columns.Add("I4");
+                                stresstable.Columns.Add("q0(I1+I2+I3+I4)");
+                                System.Collections.Generic.List<double> dsigmatop = boussinesqdsigma(q0, B, L, layerdepth - hc / 2 - Df, ecc_b / B * 100, ecc_l / L * 100);
+                                System.Collections.Generic.List<double> dsigmamid = boussinesqdsigma(q0, B, L, layerdepth - Df, ecc_b / B * 100, ecc_l / L * 100);
+                                System.Collections.Generic.List<double> dsigmabot = boussinesqdsigma(q0, B, L, layerdepth + hc / 2 - Df, ecc_b / B * 100, ecc_l / L * 100);
 
-                                重.Rows.Add("Top", (depthk - hc1 / 2 - thewaterdepth).ToString("0.00"), r1[1].ToString("0.00000"), r1[2].ToString("0.00000"), r1[3].ToString("0.00000"), r1[4].ToString("0.00000"), r1[0].ToString("0.00"));
-                                重.Rows.Add("Middle", (depthk - thewaterdepth).ToString("0.00"), r2[1].ToString("0.00000"), r2[2].ToString("0.00000"), r2[3].ToString("0.00000"), r2[4].ToString("0.00000"), r2[0].ToString("0.00"));
-                                重.Rows.Add("bottom", (depthk + hc1 / 2 - thewaterdepth).ToString("0.00"), r3[1].ToString("0.00000"), r3[2].ToString("0.00000"), r3[3].ToString("0.00000"), r3[4].ToString("0.00000"), r3[0].ToString("0.00"));
-                                doctable(重, section2, Color.Gray);
+                                stresstable.Rows.Add("Top", (layerdepth - hc / 2 - Df).ToString("0.00"), dsigmatop[1].ToString("0.00000"), dsigmatop[2].ToString("0.00000"), dsigmatop[3].ToString("0.00000"), dsigmatop[4].ToString("0.00000"), dsigmatop[0].ToString("0.00"));
+                                stresstable.Rows.Add("Middle", (layerdepth - Df).ToString("0.00"), dsigmamid[1].ToString("0.00000"), dsigmamid[2].ToString("0.00000"), dsigmamid[3].ToString("0.00000"), dsigmamid[4].ToString("0.00000"), dsigmamid[0].ToString("0.00"));
+                                stresstable.Rows.Add("bottom", (layerdepth + hc / 2 - Df).ToString("0.00"), dsigmabot[1].ToString("0.00000"), dsigmabot[2].ToString("0.00000"), dsigmabot[3].ToString("0.00000"), dsigmabot[4].ToString("0.00000"), dsigmabot[0].ToString("0.00"));
+                                doctable(stresstable, section2, Color.Gray);
                                 latexpar(5, 5, "\\Delta\\sigma_{avg} = \\frac{1}{6}(\\Delta\\sigma_{top} + 4\\Delta\\sigma_{mid}+\\Delta\\sigma_{bot}) = ", avgstress.ToString("0.00"), " kN/m^2", section2, document);
                             }
                             else if (scpstressmethod.SelectedIndex == 1)
@@ -1955,80 +1955,80 @@ namespace Rallafen
                                 latexpar(5, 5, "\\Delta\\sigma_{avg} = \\frac{1}{6}(\\Delta\\sigma_{top} + 4\\Delta\\sigma_{mid}+\\Delta\\sigma_{bot}) = ", avgstress.ToString("0.00"), " kN/m^2", section2, document);
                             }
 
-                            simplepar(5, 5, 11, false, "preconsolidation pressure = " + pc2.ToString("0.00"), section2, document);
+                            simplepar(5, 5, 11, false, "preconsolidation pressure = " + pc.ToString("0.00"), section2, document);
                             if ((bool)dr["threedimension"] & dr["Errors"].ToString() == "")
                             {
-                                simplepar(5, 5, 11, false, "OCR = " + ocr1.ToString("0.00"), section2, document);
+                                simplepar(5, 5, 11, false, "OCR = " + ocr.ToString("0.00"), section2, document);
                                 simplepar(5, 5, 11, false, "assuming that the 2:1 method of stress increase holds, the area of distribution of stress at the top of the clay layer will have B' and L' dimensions:", section2, document);
-                                latexpar(5, 5, "B_{eq}=\\sqrt{\\frac{4B'L'}{\\pi}}=", beq1.ToString("0.00"), " m", section2, document);
-                                simplepar(5, 5, 11, false, "Beq/Hc = " + (beq1 / hc1).ToString("0.00"), section2, document);
-                                simplepar(5, 5, 11, false, "Based on Leonards (1976), Kcir = " + kcir1.ToString("0.00"), section2, document);
+                                latexpar(5, 5, "B_{eq}=\\sqrt{\\frac{4B'L'}{\\pi}}=", beq.ToString("0.00"), " m", section2, document);
+                                simplepar(5, 5, 11, false, "Beq/Hc = " + (beq / hc).ToString("0.00"), section2, document);
+                                simplepar(5, 5, 11, false, "Based on Leonards (1976), Kcir = " + kcir.ToString("0.00"), section2, document);
                             }
                             else if ((bool)dr["threedimension"] & dr["Errors"].ToString() != "")
                             {
                                 simplepar(5, 5, 11, false, "Kcir can't be calculated for this layer and is considered 1.", section2, document);
                             }
 
-                            System.Data.DataTable df = new System.Data.DataTable();
-                            df.Columns.Add("Cc");
-                            df.Columns.Add("Cs");
-                            df.Columns.Add("e0");
-                            df.Columns.Add("σ0 (kN/m^2)");
-                            df.Columns.Add("Δσav (kN/m^2)");
-                            df.Columns.Add("Pc (kN/m^2)");
-                            df.Rows.Add(cc11, cs1, e0, stress, avgstress, pc2);
+                            System.Data.DataTable consolidationtable = new System.Data.DataTable();
+                            consolidationtable.Columns.Add("Cc");
+                            consolidationtable.Columns.Add("Cs");
+                            consolidationtable.Columns.Add("e0");
+                            consolidationtable.Columns.Add("σ0 (kN/m^2)");
+                            consolidationtable.Columns.Add("Δσav (kN/m^2)");
+                            consolidationtable.Columns.Add("Pc (kN/m^2)");
+                            consolidationtable.Rows.Add(cc, cs, e0, stress, avgstress, pc);
 
-                            doctable(df, section2, Color.Gray);
+                            doctable(consolidationtable, section2, Color.Gray);
 
                             simplepar(5, 5, 11, false, calcmethod + ":", section2, document);
                             if (calcmethod == "σ0 = Pc")
                             {
                                 if ((bool)dr["threedimension"] & dr["Errors"].ToString() == "")
                                 {
-                                    latexpar(5, 5, "S_{c(p)}=Kcir(\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}})=", scp1.ToString("0.00"), " mm", section2, document);
+                                    latexpar(5, 5, "S_{c(p)}=Kcir(\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}})=", scp.ToString("0.00"), " mm", section2, document);
                                 }
                                 else
                                 {
-                                    latexpar(5, 5, "S_{c(p)}=\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}}=", scp1.ToString("0.00"), " mm", section2, document);
+                                    latexpar(5, 5, "S_{c(p)}=\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}}=", scp.ToString("0.00"), " mm", section2, document);
                                 }
                             }
                             else if (calcmethod == "σ0 + Δσ < Pc")
                             {
                                 if ((bool)dr["threedimension"] & dr["Errors"].ToString() == "")
                                 {
-                                    latexpar(5, 5, "S_{c(p)}=Kcir(\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}})=", scp1.ToString("0.00"), " mm", section2, document);
+                                    latexpar(5, 5, "S_{c(p)}=Kcir(\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}})=", scp.ToString("0.00"), " mm", section2, document);
                                 }
                                 else
                                 {
-                                    latexpar(5, 5, "S_{c(p)}=\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}}=", scp1.ToString("0.00"), " mm", section2, document);
+                                    latexpar(5, 5, "S_{c(p)}=\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{\\sigma_{0}}=", scp.ToString("0.00"), " mm", section2, document);
                                 }
                             }
                             else if (calcmethod == "σ0 < Pc < σ0 + Δσ")
                             {
                                 if ((bool)dr["threedimension"] & dr["Errors"].ToString() == "")
                                 {
-                                    latexpar(5, 5, "S_{c(p)}=Kcir(\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{P_{c}}{\\sigma_{0}}+\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{P_{c}})=", scp1.ToString("0.00"), " mm", section2, document);
+                                    latexpar(5, 5, "S_{c(p)}=Kcir(\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{P_{c}}{\\sigma_{0}}+\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{P_{c}})=", scp.ToString("0.00"), " mm", section2, document);
                                 }
                                 else
                                 {
-                                    latexpar(5, 5, "S_{c(p)}=\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{P_{c}}{\\sigma_{0}}+\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{P_{c}}=", scp1.ToString("0.00"), " mm", section2, document);
+                                    latexpar(5, 5, "S_{c(p)}=\\frac{C_{s}H_{c}}{1+e_{0}}log\\frac{P_{c}}{\\sigma_{0}}+\\frac{C_{c}H_{c}}{1+e_{0}}log\\frac{\\sigma_{0}+\\Delta\\sigma_{av}}{P_{c}}=", scp.ToString("0.00"), " mm", section2, document);
                                 }
                             }
                             double Scs = (double)dr["Scs"];
                             if ((double)dr["Scs"] != 0)
                             {
                                 SmaxSecondary = SmaxSecondary + Scs;
-                                double epp = (double)dr["ep"];
-                                double deltaee = (double)dr["deltae"];
-                                double capri = (double)dr["caprime"];
+                                double ep = (double)dr["ep"];
+                                double deltae = (double)dr["deltae"];
+                                double caprime = (double)dr["caprime"];
                                 simplepar(5, 5, 11, true, "Secondary Consolidation Settlement in the clay layer:", section2, document);
-                                simplepar(5, 5, 11, false, "Ca = " + cacons.ToString("0.00") + " , t1(years) = " + tt1.ToString() + " , t2(years) = " + tt2.ToString(), section2, document);
-                                latexpar(5, 5, "\\Delta e=C_{c}log\\left( \\frac{\\sigma_{0}+\\Delta\\sigma}{\\sigma_{0}} \\right)=", deltaee.ToString("0.00"), "", section2, document);
-                                latexpar(5, 5, "e_{p}=e_{0}-\\Delta e=", epp.ToString("0.00"), "", section2, document);
-                                latexpar(5, 5, "C^{'}_{a} = \\frac{C_{a}}{1+e_{p}}=", capri.ToString("0.00"), "", section2, document);
+                                simplepar(5, 5, 11, false, "Ca = " + Ca.ToString("0.00") + " , t1(years) = " + t1.ToString() + " , t2(years) = " + t2.ToString(), section2, document);
+                                latexpar(5, 5, "\\Delta e=C_{c}log\\left( \\frac{\\sigma_{0}+\\Delta\\sigma}{\\sigma_{0}} \\right)=", deltae.ToString("0.00"), "", section2, document);
+                                latexpar(5, 5, "e_{p}=e_{0}-\\Delta e=", ep.ToString("0.00"), "", section2, document);
+                                latexpar(5, 5, "C^{'}_{a} = \\frac{C_{a}}{1+e_{p}}=", caprime.ToString("0.00"), "", section2, document);
                                 latexpar(5, 5, "S_{c(s)} = C^{'}_{a}H_{c}log\\left( \\frac{t2}{t1} \\right) = ", Scs.ToString("0.00"), " mm", section2, document);
                             }
-                            simplepar(5, 5, 11, true, "Total consolidation settlement of the layer is " + (scp1 + Scs).ToString("0.00") + " mm", section2, document);
+                            simplepar(5, 5, 11, true, "Total consolidation settlement of the layer is " + (scp + Scs).ToString("0.00") + " mm", section2, document);
                         }
                     }
 
@@ -2049,9 +2049,9 @@ namespace Rallafen
                 paragraph5.Format.BeforeSpacing = 10;
                 paragraph5.Format.AfterSpacing = 10;
                 paragraph5.Format.BackColor = Color.Green;
-                var RunKey = paragraph5.AppendText("S allowed = " + totalallowedsettle.ToString("0.00") + " mm >= S total = " + totalsettlement.ToString("0.00") + " mm");
-                RunKey.CharacterFormat.FontSize = 11;
-                RunKey.CharacterFormat.Bold = true;
+                var checktext = paragraph5.AppendText("S allowed = " + totalallowedsettle.ToString("0.00") + " mm >= S total = " + totalsettlement.ToString("0.00") + " mm");
+                checktext.CharacterFormat.FontSize = 11;
+                checktext.CharacterFormat.Bold = true;
                 section2.Paragraphs.Add(paragraph5);
                 paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
             }
@@ -2061,9 +2061,9 @@ namespace Rallafen
                 paragraph5.Format.BeforeSpacing = 10;
                 paragraph5.Format.AfterSpacing = 10;
                 paragraph5.Format.BackColor = Color.Red;
-                var RunKey = paragraph5.AppendText("S allowed = " + totalallowedsettle.ToString("0.00") + " mm < S total = " + totalsettlement.ToString("0.00") + " mm");
-                RunKey.CharacterFormat.FontSize = 11;
-                RunKey.CharacterFormat.Bold = true;
+                var checktext = paragraph5.AppendText("S allowed = " + totalallowedsettle.ToString("0.00") + " mm < S total = " + totalsettlement.ToString("0.00") + " mm");
+                checktext.CharacterFormat.FontSize = 11;
+                checktext.CharacterFormat.Bold = true;
                 section2.Paragraphs.Add(paragraph5);
                 paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
             }
