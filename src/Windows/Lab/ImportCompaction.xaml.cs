@@ -76,7 +76,7 @@ namespace Rallafen.Windows.Lab
                 // Grid row and column 0 are the header band, so the last usable index is count
                 // minus one; the spinners are capped there to keep picks inside the grid.
                 to.MaxValue = Counter_rows - 1;
-                CupNr.MaxValue = Counter_cols - 1;
+                MoldSoilW.MaxValue = Counter_cols - 1;
                 CupW.MaxValue = Counter_cols - 1;
                 WetsoilCup.MaxValue = Counter_cols - 1;
                 DrysoilCup.MaxValue = Counter_cols - 1;
@@ -123,7 +123,7 @@ namespace Rallafen.Windows.Lab
 
                 // Data starts at grid row 1 because row 0 is the header band filled in
                 // QueryCellInfo.
-                int rowsize = 1;
+                int gridrow = 1;
                 foreach (var line in Functions.ReadLinesShared(dialog.FileName))
                 {
                     if (line.Split(',').Length != 0)
@@ -132,18 +132,18 @@ namespace Rallafen.Windows.Lab
                         {
                             // Fields are split on plain commas with no quote handling, so a quoted
                             // value containing a comma shifts every later field to the right.
-                            importGrid.Model[rowsize, i + 1].CellValue = line.Split(',').ElementAt(i);
+                            importGrid.Model[gridrow, i + 1].CellValue = line.Split(',').ElementAt(i);
                         }
                     }
 
-                    rowsize = rowsize + 1;
+                    gridrow = gridrow + 1;
                 }
 
                 int Counter_cols = importGrid.Model.ColumnCount;
                 int Counter_rows = importGrid.Model.RowCount;
 
                 to.MaxValue = Counter_rows - 1;
-                CupNr.MaxValue = Counter_cols - 1;
+                MoldSoilW.MaxValue = Counter_cols - 1;
                 CupW.MaxValue = Counter_cols - 1;
                 WetsoilCup.MaxValue = Counter_cols - 1;
                 DrysoilCup.MaxValue = Counter_cols - 1;
@@ -207,7 +207,7 @@ namespace Rallafen.Windows.Lab
             int from_get = (int)from.Value.Value;
             int to_get = (int)to.Value.Value;
 
-            int CupNrCol = (int)CupNr.Value.Value;
+            int MoldSoilWCol = (int)MoldSoilW.Value.Value;
             int CupWCol = (int)CupW.Value.Value;
             int WetsoilCupCol = (int)WetsoilCup.Value.Value;
             int DrysoilCupCol = (int)DrysoilCup.Value.Value;
@@ -227,9 +227,9 @@ namespace Rallafen.Windows.Lab
             {
                 // Checks stop at the first bad cell in row order, then column order, and report it
                 // with the grid coordinates shown in the header band.
-                if (double.TryParse(importGrid.Model[y, CupNrCol].CellValue?.ToString(), out _) != true)
+                if (double.TryParse(importGrid.Model[y, MoldSoilWCol].CellValue?.ToString(), out _) != true)
                 {
-                    MessageBox.Show("Cell (" + y + "," + CupNrCol + ") is not in valid format");
+                    MessageBox.Show("Cell (" + y + "," + MoldSoilWCol + ") is not in valid format");
                     return;
                 }
 
@@ -257,7 +257,7 @@ namespace Rallafen.Windows.Lab
             //wenn die validy format korrekt helfen
             for (int i = from_get; i <= to_get; i++)
             {             
-                string CupNrT = importGrid.Model[i, CupNrCol].CellValue.ToString();
+                string MoldSoilWT = importGrid.Model[i, MoldSoilWCol].CellValue.ToString();
                 string CupWT = importGrid.Model[i,CupWCol].CellValue.ToString();
                 string WetsoilCupT = importGrid.Model[i, WetsoilCupCol].CellValue.ToString();
                 string DrysoilCupT = importGrid.Model[i, DrysoilCupCol].CellValue.ToString();
@@ -266,7 +266,7 @@ namespace Rallafen.Windows.Lab
 
                 // Uses the current culture like double.TryParse above, so the same strings that
                 // passed validation convert here.
-                double CupNrTconv = Convert.ToDouble(CupNrT);
+                double MoldSoilWTconv = Convert.ToDouble(MoldSoilWT);
                 double CupWTconv = Convert.ToDouble(CupWT);
                 double WetsoilCupTconv = Convert.ToDouble(WetsoilCupT);
                 double DrysoilCupTconv = Convert.ToDouble(DrysoilCupT);
@@ -275,19 +275,19 @@ namespace Rallafen.Windows.Lab
                 string sampleindex = comptestData["Sampleindex"].ToString();
                 int Testidindex = (int)comptestData["TestID"];
                 //tables
-                DataRow CompactiontestsDataRow = Dset.CompactionMeasure.NewRow();
+                DataRow CompactionMeasureDataRow = Dset.CompactionMeasure.NewRow();
                 // All rows from one import share the same ID, TestID and Sampleindex and differ
                 // only in the measured values.
-                CompactiontestsDataRow["ID"] = projectId;
-                CompactiontestsDataRow["TestID"] = Testidindex;
-                CompactiontestsDataRow["Sampleindex"] = sampleindex;
-                CompactiontestsDataRow["MoldSoilW"] = CupNrTconv;
-                CompactiontestsDataRow["CupW"] = CupWTconv;
-                CompactiontestsDataRow["CupWetSoil"] = WetsoilCupTconv;
-                CompactiontestsDataRow["CupDrySoil"] = DrysoilCupTconv;
+                CompactionMeasureDataRow["ID"] = projectId;
+                CompactionMeasureDataRow["TestID"] = Testidindex;
+                CompactionMeasureDataRow["Sampleindex"] = sampleindex;
+                CompactionMeasureDataRow["MoldSoilW"] = MoldSoilWTconv;
+                CompactionMeasureDataRow["CupW"] = CupWTconv;
+                CompactionMeasureDataRow["CupWetSoil"] = WetsoilCupTconv;
+                CompactionMeasureDataRow["CupDrySoil"] = DrysoilCupTconv;
 
 
-                Dset.CompactionMeasure.Rows.Add(CompactiontestsDataRow);
+                Dset.CompactionMeasure.Rows.Add(CompactionMeasureDataRow);
 
                 //reset, weil immer zurpuck gesetzt wird
                 foreach (Window window in Application.Current.Windows)

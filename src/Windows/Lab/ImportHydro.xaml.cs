@@ -123,7 +123,7 @@ namespace Rallafen.Windows.Lab
 
                 // Data starts at grid row 1 because row 0 is the header band filled in
                 // QueryCellInfo.
-                int rowsize = 1;
+                int gridrow = 1;
                 foreach (var line in Functions.ReadLinesShared(dialog.FileName))
                 {
                     if (line.Split(',').Length != 0)
@@ -132,11 +132,11 @@ namespace Rallafen.Windows.Lab
                         {
                             // Fields are split on plain commas with no quote handling, so a quoted
                             // value containing a comma shifts every later field to the right.
-                            importGrid.Model[rowsize, i + 1].CellValue = line.Split(',').ElementAt(i);
+                            importGrid.Model[gridrow, i + 1].CellValue = line.Split(',').ElementAt(i);
                         }
                     }
 
-                    rowsize = rowsize + 1;
+                    gridrow = gridrow + 1;
                 }
 
                 int Counter_cols = importGrid.Model.ColumnCount;

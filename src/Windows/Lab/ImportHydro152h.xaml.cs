@@ -55,14 +55,14 @@ namespace Rallafen.Windows.Lab
                 importGrid.Model.Data.Clear();
                 importGrid.InvalidateCells();
 
-                FileStream bs = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                FileStream filestream = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 // The whole file is copied into memory first, and the grid imports from that copy
                 // rather than from the file stream.
-                byte[] netbyte = new byte[bs.Length];
-                bs.Read(netbyte, 0, (int)bs.Length);
-                bs.Close();
-                importGrid.Model.ImportFromExcel(new MemoryStream(netbyte));
+                byte[] filebytes = new byte[filestream.Length];
+                filestream.Read(filebytes, 0, (int)filestream.Length);
+                filestream.Close();
+                importGrid.Model.ImportFromExcel(new MemoryStream(filebytes));
 
                 int ColumnsCount = importGrid.Model.ColumnCount;
                 int RowsCount = importGrid.Model.RowCount;
@@ -186,14 +186,14 @@ namespace Rallafen.Windows.Lab
         private void finish_Click(object sender, RoutedEventArgs e)
         {
 
-            int ColumnFrom = (int)from.Value.Value;
-            int ColumnTo = (int)to.Value.Value;
+            int RowFrom = (int)from.Value.Value;
+            int RowTo = (int)to.Value.Value;
             int ColumnTime = (int)Time.Value.Value;
             int ColumnR = (int)R.Value.Value;
             int ColumnTempAir = (int)Temp.Value.Value;
             int Columnft = (int)Ft.Value.Value;
 
-            if (ColumnFrom > ColumnTo)
+            if (RowFrom > RowTo)
             {
                 MessageBox.Show("Row to can not be lesser than Row from");
                 return;
@@ -201,7 +201,7 @@ namespace Rallafen.Windows.Lab
 
             // Every cell is checked before any row is added, so one bad cell stops the import with
             // nothing written.
-            for (int i = ColumnFrom; i <= ColumnTo; i++)
+            for (int i = RowFrom; i <= RowTo; i++)
             {
                 double n;
 
@@ -234,17 +234,17 @@ namespace Rallafen.Windows.Lab
                 }
 
             }
-            for (int i = ColumnFrom; i <= ColumnTo; i++)
+            for (int i = RowFrom; i <= RowTo; i++)
             {
-                string Time0 = importGrid.Model[i, ColumnTime].CellValue.ToString();
-                string R0 = importGrid.Model[i, ColumnR].CellValue.ToString();
-                string T0 = importGrid.Model[i, ColumnTempAir].CellValue.ToString();
-                string ft0 = importGrid.Model[i, Columnft].CellValue.ToString();
+                string TimeText = importGrid.Model[i, ColumnTime].CellValue.ToString();
+                string RText = importGrid.Model[i, ColumnR].CellValue.ToString();
+                string TText = importGrid.Model[i, ColumnTempAir].CellValue.ToString();
+                string FtText = importGrid.Model[i, Columnft].CellValue.ToString();
 
-                double Timetop = Convert.ToDouble(Time0);
-                double Rtop = Convert.ToDouble(R0);
-                double Ttop = Convert.ToDouble(T0);
-                double fttop = Convert.ToDouble(ft0);
+                double TimeValue = Convert.ToDouble(TimeText);
+                double RValue = Convert.ToDouble(RText);
+                double TValue = Convert.ToDouble(TText);
+                double FtValue = Convert.ToDouble(FtText);
 
                 string IndexSample = hydrotestData["Sampleindex"].ToString();
 
@@ -256,10 +256,10 @@ namespace Rallafen.Windows.Lab
                 row["ID"] = projectId;
                 row["TestID"] = testid1;
                 row["Sampleindex"] = IndexSample;
-                row["Time"] = Timetop;
-                row["R"] = Rtop;
-                row["T"] = Ttop;
-                row["Ft"] = fttop;
+                row["Time"] = TimeValue;
+                row["R"] = RValue;
+                row["T"] = TValue;
+                row["Ft"] = FtValue;
 
                 Dset.LabParticleHydro152h.Rows.Add(row);
 

@@ -54,14 +54,14 @@ namespace Rallafen.Windows.Lab
                 importGrid.Model.Data.Clear();
                 importGrid.InvalidateCells();
 
-                FileStream bs = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                FileStream filestream = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 // The whole file is copied into memory first, and the grid imports from that copy
                 // rather than from the file stream.
-                byte[] netbyte = new byte[bs.Length];
-                bs.Read(netbyte, 0, (int)bs.Length);
-                bs.Close();
-                importGrid.Model.ImportFromExcel(new MemoryStream(netbyte));
+                byte[] filebytes = new byte[filestream.Length];
+                filestream.Read(filebytes, 0, (int)filestream.Length);
+                filestream.Close();
+                importGrid.Model.ImportFromExcel(new MemoryStream(filebytes));
 
                 int ColumnsCount = importGrid.Model.ColumnCount;
                 int RowsCount = importGrid.Model.RowCount;
@@ -186,8 +186,8 @@ namespace Rallafen.Windows.Lab
         /// </summary>
         private void finish_Click(object sender, RoutedEventArgs e)
         {
-            int ColumnFrom = (int)from.Value.Value;
-            int ColumnTo = (int)to.Value.Value;
+            int RowFrom = (int)from.Value.Value;
+            int RowTo = (int)to.Value.Value;
             int ColumnBlow = (int)Blow.Value.Value;
             int ColumnCupNr = (int)CupNr.Value.Value;
             int ColumnCupW = (int)CupW.Value.Value;
@@ -195,7 +195,7 @@ namespace Rallafen.Windows.Lab
             int ColumnDrysoilCup = (int)DrysoilCup.Value.Value;
 
 
-            if (ColumnFrom > ColumnTo)
+            if (RowFrom > RowTo)
             {
                 MessageBox.Show("Row to can not be lesser than Row from");
                 return;
@@ -203,7 +203,7 @@ namespace Rallafen.Windows.Lab
 
             // All five cells of every row are checked before any row is added, so one bad cell
             // stops the import with nothing written. The cup number must be numeric as well.
-            for (int i = ColumnFrom; i <= ColumnTo; i++)
+            for (int i = RowFrom; i <= RowTo; i++)
             {
                 double n;
 
@@ -242,20 +242,20 @@ namespace Rallafen.Windows.Lab
                     return;
                 }
             }
-            for (int i = ColumnFrom; i <= ColumnTo; i++)
+            for (int i = RowFrom; i <= RowTo; i++)
             {
-                string Blow1 = importGrid.Model[i, ColumnBlow].CellValue.ToString();
-                string CupNr1 = importGrid.Model[i, ColumnCupNr].CellValue.ToString();
-                string CupW1 = importGrid.Model[i, ColumnCupW].CellValue.ToString();
-                string WetsoilCup1 = importGrid.Model[i, ColumnWetsoilCup].CellValue.ToString();
-                string DrysoilCup1 = importGrid.Model[i, ColumnDrysoilCup].CellValue.ToString();
+                string BlowText = importGrid.Model[i, ColumnBlow].CellValue.ToString();
+                string CupNrText = importGrid.Model[i, ColumnCupNr].CellValue.ToString();
+                string CupWText = importGrid.Model[i, ColumnCupW].CellValue.ToString();
+                string WetsoilCupText = importGrid.Model[i, ColumnWetsoilCup].CellValue.ToString();
+                string DrysoilCupText = importGrid.Model[i, ColumnDrysoilCup].CellValue.ToString();
 
 
-                double Blowtop = Convert.ToDouble(Blow1);
-                double CupNrtop = Convert.ToDouble(CupNr1);
-                double CupWtop = Convert.ToDouble(CupW1);
-                double WetsoilCuptop = Convert.ToDouble(WetsoilCup1);
-                double DrysoilCuptop = Convert.ToDouble(DrysoilCup1);
+                double BlowValue = Convert.ToDouble(BlowText);
+                double CupNrValue = Convert.ToDouble(CupNrText);
+                double CupWValue = Convert.ToDouble(CupWText);
+                double WetsoilCupValue = Convert.ToDouble(WetsoilCupText);
+                double DrysoilCupValue = Convert.ToDouble(DrysoilCupText);
 
                 string IndexSample = lltestData["Sampleindex"].ToString();
 
@@ -268,11 +268,11 @@ namespace Rallafen.Windows.Lab
                 row["ID"] = projectId;
                 row["TestID"] = testid1;
                 row["Sampleindex"] = IndexSample;
-                row["CupNr"] = CupNrtop;
-                row["CupW"] = CupWtop;
-                row["CupWetSoil"] = WetsoilCuptop;
-                row["CupDrySoil"] = DrysoilCuptop;
-                row["BlowOrPene"] = Blowtop;
+                row["CupNr"] = CupNrValue;
+                row["CupW"] = CupWValue;
+                row["CupWetSoil"] = WetsoilCupValue;
+                row["CupDrySoil"] = DrysoilCupValue;
+                row["BlowOrPene"] = BlowValue;
 
                 Dset.ConsistencyLL.Rows.Add(row);
 

@@ -19,7 +19,7 @@ namespace Rallafen.Windows.Lab
         /// </summary>
         public Dset Dset;
         public int projectId;
-        public DataRowView permchtestData;
+        public DataRowView permfhtestData;
 
         /// <summary>
         /// id is written to the ID column of every imported row, and data supplies the Sampleindex
@@ -31,7 +31,7 @@ namespace Rallafen.Windows.Lab
 
             projectId = id;
             Dset = dset;
-            permchtestData = data;
+            permfhtestData = data;
         }
 
         private void openfile_Click(object sender, RoutedEventArgs e)
@@ -60,12 +60,12 @@ namespace Rallafen.Windows.Lab
                 // Open document
                 using (var fileStream = new FileStream(dlg.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
-                    var inputStream = new byte[fileStream.Length];
+                    var filebytes = new byte[fileStream.Length];
                     // The whole file is copied into memory and the stream is closed before importing,
                     // so the file is not held open while the grid is built.
-                    fileStream.Read(inputStream, 0, (int)fileStream.Length);
+                    fileStream.Read(filebytes, 0, (int)fileStream.Length);
                     fileStream.Close();
-                    importGrid.Model.ImportFromExcel(new MemoryStream(inputStream));
+                    importGrid.Model.ImportFromExcel(new MemoryStream(filebytes));
                 }
 
                 int columnnr = importGrid.Model.ColumnCount;
@@ -99,20 +99,20 @@ namespace Rallafen.Windows.Lab
 
                 // Starting at 1 reserves grid row 0 for the header, so a 10-line file gives
                 // RowCount 11.
-                int countlong = 1;
-                int countrow = 1;
+                int rowcount = 1;
+                int columncount = 1;
                 foreach (string ln in Functions.ReadLinesShared(dlg.FileName))
                 {
-                    countlong++;
+                    rowcount++;
                     // The column count comes from the widest line, so a file whose lines have
                     // different field counts is sized by its longest line.
-                    countrow = Math.Max(countrow, ln.Split(',').Length);
+                    columncount = Math.Max(columncount, ln.Split(',').Length);
                 }
 
-                importGrid.Model.RowCount = countlong;
+                importGrid.Model.RowCount = rowcount;
                 // One extra column is added for the header column 0, which shifts the fields so
                 // that field i lands in grid column i + 1.
-                importGrid.Model.ColumnCount = countrow + 1;
+                importGrid.Model.ColumnCount = columncount + 1;
 
                 int r = 1;
                 foreach (string ln in Functions.ReadLinesShared(dlg.FileName))
@@ -188,15 +188,15 @@ namespace Rallafen.Windows.Lab
         {
             // The values here are grid indices, and because of the header row and column they
             // match the numbers shown in the headers.
-            int a = (int)from.Value;
-            int b = (int)to.Value;
+            int rowfrom = (int)from.Value;
+            int rowto = (int)to.Value;
             int h1t = (int)h1.Value;
             int h2t = (int)h2.Value;
             int vt = (int)v.Value;
             int timet = (int)time.Value;
             int tempt = (int)temp.Value;
 
-            if (a > b)
+            if (rowfrom > rowto)
             {
                 MessageBox.Show("Row to can not be lesser than Row from");
                 return;
@@ -204,7 +204,7 @@ namespace Rallafen.Windows.Lab
 
             // Every cell in the range is checked before any row is added, so a bad value anywhere
             // adds nothing.
-            for (int i = a; i <= b; i++)
+            for (int i = rowfrom; i <= rowto; i++)
             {
                 if (double.TryParse(importGrid.Model[i, h1t].CellValue?.ToString(), out double h1Value) == false)
                 {
@@ -248,7 +248,7 @@ namespace Rallafen.Windows.Lab
 
             }
 
-            for (int i = a; i <= b; i++)
+            for (int i = rowfrom; i <= rowto; i++)
             {
                 string h1Value = importGrid.Model[i, h1t].CellValue.ToString();
                 string h2Value = importGrid.Model[i, h2t].CellValue.ToString();
@@ -265,13 +265,13 @@ namespace Rallafen.Windows.Lab
                 // 30.5 becomes 30 under banker's rounding and is also accepted.
                 double tempd = Math.Round(Convert.ToDouble(tempValue));
 
-                string Sampleindexn = permchtestData["Sampleindex"].ToString();
-                int testid = (int)permchtestData["TestID"];
+                string sampleindex = permfhtestData["Sampleindex"].ToString();
+                int testid = (int)permfhtestData["TestID"];
 
                 DataRow row = Dset.PermeabilityFH.NewRow();
                 row["ID"] = projectId;
                 row["TestID"] = testid;
-                row["Sampleindex"] = Sampleindexn;
+                row["Sampleindex"] = sampleindex;
                 row["h1"] = h1d;
                 row["h2"] = h2d;
                 row["Vw"] = vd;
@@ -286,7 +286,7 @@ namespace Rallafen.Windows.Lab
                     if (currentWindow.GetType() == typeof(MainWindow))
                     {
                         ((currentWindow as MainWindow).PermeabilitytestsListbox).SelectedIndex = -1;
-                        ((currentWindow as MainWindow).PermeabilitytestsListbox).SelectedItem = permchtestData;
+                        ((currentWindow as MainWindow).PermeabilitytestsListbox).SelectedItem = permfhtestData;
                     }
                 }
             }

@@ -55,12 +55,12 @@ namespace Rallafen.Windows.Lab
 
                 // Open document
                 var fileStream = new FileStream(dlg.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                var inputStream = new byte[fileStream.Length];
-                fileStream.Read(inputStream, 0, (int)fileStream.Length);
+                var filebytes = new byte[fileStream.Length];
+                fileStream.Read(filebytes, 0, (int)fileStream.Length);
                 fileStream.Close();
                 // The file bytes are handed to the grid's Excel importer from memory, so the file
                 // itself is already closed at this point.
-                importGrid.Model.ImportFromExcel(new MemoryStream(inputStream));
+                importGrid.Model.ImportFromExcel(new MemoryStream(filebytes));
 
                 int columnnr = importGrid.Model.ColumnCount;
                 int rownr = importGrid.Model.RowCount;
@@ -89,19 +89,19 @@ namespace Rallafen.Windows.Lab
                 importGrid.InvalidateCells();
 
                 // Starting at 1 reserves grid row 0 for the header.
-                int countlong = 1;
-                int countrow = 1;
+                int rowcount = 1;
+                int columncount = 1;
                 foreach (string ln in Functions.ReadLinesShared(dlg.FileName))
                 {
-                    countlong++;
+                    rowcount++;
                     // The column count is taken from the widest line.
-                    countrow = Math.Max(countrow, ln.Split(',').Length);
+                    columncount = Math.Max(columncount, ln.Split(',').Length);
                 }
 
-                importGrid.Model.RowCount = countlong;
+                importGrid.Model.RowCount = rowcount;
                 // One extra column is added for header column 0, and fields are written from grid
                 // column 1 onward.
-                importGrid.Model.ColumnCount = countrow + 1;
+                importGrid.Model.ColumnCount = columncount + 1;
 
                 int r = 1;
                 foreach (string ln in Functions.ReadLinesShared(dlg.FileName))
@@ -173,14 +173,14 @@ namespace Rallafen.Windows.Lab
 
         private void finish_Click(object sender, RoutedEventArgs e)
         {
-            int a = (int)from.Value;
-            int b = (int)to.Value;
+            int rowfrom = (int)from.Value;
+            int rowto = (int)to.Value;
             int CupNrt = (int)CupNr.Value;
             int CupWt = (int)CupW.Value;
             int WetsoilCupt = (int)WetsoilCup.Value;
             int DrysoilCupt = (int)DrysoilCup.Value;
 
-            if (a > b)
+            if (rowfrom > rowto)
             {
                 MessageBox.Show("Row to can not be lesser than Row from");
                 return;
@@ -188,7 +188,7 @@ namespace Rallafen.Windows.Lab
 
             // Every selected cell must parse as a number before any row is added, so a single bad
             // cell aborts the whole import.
-            for (int i = a; i <= b; i++)
+            for (int i = rowfrom; i <= rowto; i++)
             {
                 // The cup number must also be numeric because it is stored as a double.
                 if (double.TryParse(importGrid.Model[i, CupNrt].CellValue?.ToString(), out double CupNrValue) == false)
@@ -220,7 +220,7 @@ namespace Rallafen.Windows.Lab
 
             // These conversions repeat the TryParse checks and rely on the same culture, so they
             // do not throw for cells that passed.
-            for (int i = a; i <= b; i++)
+            for (int i = rowfrom; i <= rowto; i++)
             {
                 string CupNrValue = importGrid.Model[i, CupNrt].CellValue.ToString();
                 string CupWValue = importGrid.Model[i, CupWt].CellValue.ToString();
@@ -232,7 +232,7 @@ namespace Rallafen.Windows.Lab
                 double WetsoilCupd = Convert.ToDouble(WetsoilCupValue);
                 double DrysoilCupd = Convert.ToDouble(DrysoilCupValue);
 
-                string Sampleindexn = pltestData["Sampleindex"].ToString();
+                string sampleindex = pltestData["Sampleindex"].ToString();
                 int testid = (int)pltestData["TestID"];
 
                 // There is no duplicate check, so importing the same range twice adds the rows
@@ -240,7 +240,7 @@ namespace Rallafen.Windows.Lab
                 DataRow row = Dset.ConsistencyPL.NewRow();
                 row["ID"] = projectId;
                 row["TestID"] = testid;
-                row["Sampleindex"] = Sampleindexn;
+                row["Sampleindex"] = sampleindex;
                 row["CupNr"] = CupNrd;
                 row["CupW"] = CupWd;
                 row["CupWetSoil"] = WetsoilCupd;

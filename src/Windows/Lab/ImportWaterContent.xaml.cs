@@ -47,27 +47,27 @@ namespace Rallafen.Windows.Lab
 
                     // Counts include header row 0 and column 0, so the largest selectable index is
                     // Count-1.
-                    int i = importGrid.Model.ColumnCount;
-                    int j = importGrid.Model.RowCount;
-                    to.MaxValue = j-1;
-                    CupNr.MaxValue = i-1;
-                    CupW.MaxValue=i-1;
-                    WetsoilCup.MaxValue=i-1;
-                    DrysoilCup.MaxValue=i-1;
+                    int columncount = importGrid.Model.ColumnCount;
+                    int rowcount = importGrid.Model.RowCount;
+                    to.MaxValue = rowcount-1;
+                    CupNr.MaxValue = columncount-1;
+                    CupW.MaxValue=columncount-1;
+                    WetsoilCup.MaxValue=columncount-1;
+                    DrysoilCup.MaxValue=columncount-1;
 
 
                      // "Row to" is preset to the last data row only when there are at least two
                      // data rows.
-                     if (j>2)
+                     if (rowcount>2)
                     {
-                        textto.Text = (j-1).ToString();
-                      to.Value = (j-1);
+                        textto.Text = (rowcount-1).ToString();
+                      to.Value = (rowcount-1);
                     }
                     
                    
                     importGrid.Model.ColumnWidths[0] = 30;
-                    importGrid.Model.RowHeights.SetRange(0, j-1, 25);
-                    importGrid.Model.ColumnWidths.SetRange(1, i-1, 80);
+                    importGrid.Model.RowHeights.SetRange(0, rowcount-1, 25);
+                    importGrid.Model.ColumnWidths.SetRange(1, columncount-1, 80);
                 }
                 else if (opendialog.FilterIndex == 4)
                 {
@@ -93,9 +93,9 @@ namespace Rallafen.Windows.Lab
                     importGrid.Model.RowCount = itemrow;
                     importGrid.Model.ColumnCount = itemcol + 1;
 
-                    int m;
-                    m = 1;
-                    // Second pass over the file, after sizing; m starts at 1 so line n lands in
+                    int gridrow;
+                    gridrow = 1;
+                    // Second pass over the file, after sizing; gridrow starts at 1 so line n lands in
                     // grid row n.
                     foreach (string line in Functions.ReadLinesShared(opendialog.FileName))
                     {
@@ -103,32 +103,32 @@ namespace Rallafen.Windows.Lab
                         {
                             for (int k = 0; k < line.Split(',').Length; k++)
                             {
-                                importGrid.Model[m, k + 1].CellValue = line.Split(',').ElementAt(k);
+                                importGrid.Model[gridrow, k + 1].CellValue = line.Split(',').ElementAt(k);
                             }
 
                         }
-                        m++;
+                        gridrow++;
                     }
 
-                    int i = importGrid.Model.ColumnCount;
-                    int j = importGrid.Model.RowCount;
-                    to.MaxValue = j-1;
-                     CupNr.MaxValue = i-1;
-                    CupW.MaxValue=i-1;
-                    WetsoilCup.MaxValue=i-1;
-                    DrysoilCup.MaxValue=i-1;
+                    int columncount = importGrid.Model.ColumnCount;
+                    int rowcount = importGrid.Model.RowCount;
+                    to.MaxValue = rowcount-1;
+                     CupNr.MaxValue = columncount-1;
+                    CupW.MaxValue=columncount-1;
+                    WetsoilCup.MaxValue=columncount-1;
+                    DrysoilCup.MaxValue=columncount-1;
 
 
 
-                     if (j>2)
+                     if (rowcount>2)
                     {
-                        textto.Text = (j-1).ToString();
-                      to.Value = (j-1);
+                        textto.Text = (rowcount-1).ToString();
+                      to.Value = (rowcount-1);
                     }
 
                     importGrid.Model.ColumnWidths[0] = 30;
-                    importGrid.Model.RowHeights.SetRange(0, j-1, 25);
-                    importGrid.Model.ColumnWidths.SetRange(1, i-1, 80);
+                    importGrid.Model.RowHeights.SetRange(0, rowcount-1, 25);
+                    importGrid.Model.ColumnWidths.SetRange(1, columncount-1, 80);
 
                 }
             }
@@ -152,69 +152,69 @@ namespace Rallafen.Windows.Lab
         }
 
         /// <summary>
-        /// Copies rows p..pp of four chosen columns into ConsistencyWaterC, with this window's ID
+        /// Copies rows rowfrom..rowto of four chosen columns into ConsistencyWaterC, with this window's ID
         /// and the test's TestID and Sampleindex.
         /// </summary>
         private void finish_Click(object sender, RoutedEventArgs e)
         {
-            int p = Convert.ToInt32(from.Value.Value);
-            int pp = Convert.ToInt32(to.Value.Value);
-            int pu = Convert.ToInt32(CupNr.Value.Value);
-            int puu = Convert.ToInt32(CupW.Value.Value);
-            int puw = Convert.ToInt32(WetsoilCup.Value.Value);
-            int puuw = Convert.ToInt32(DrysoilCup.Value.Value);
+            int rowfrom = Convert.ToInt32(from.Value.Value);
+            int rowto = Convert.ToInt32(to.Value.Value);
+            int cupnrcolumn = Convert.ToInt32(CupNr.Value.Value);
+            int cupwcolumn = Convert.ToInt32(CupW.Value.Value);
+            int wetsoilcolumn = Convert.ToInt32(WetsoilCup.Value.Value);
+            int drysoilcolumn = Convert.ToInt32(DrysoilCup.Value.Value);
 
 
             
              // The range is inclusive at both ends; from = to imports one row.
-             if (p>pp)
+             if (rowfrom>rowto)
             { System.Windows.MessageBox.Show("Row to can not be lesser than Row from");
                 return;}
             
             // All four cells of every row are validated before any row is added, so a failure adds
             // nothing.
-            for (int i=p;i<=pp;i++)
+            for (int i=rowfrom;i<=rowto;i++)
             {
                 double check1;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[i, pu].CellValue), out check1))
-                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+pu.ToString()+") is not in valid format"); return;}
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, cupnrcolumn].CellValue), out check1))
+                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+cupnrcolumn.ToString()+") is not in valid format"); return;}
                 double check;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[i, puu].CellValue), out check))
-                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+puu.ToString()+") is not in valid format"); return;}
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, cupwcolumn].CellValue), out check))
+                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+cupwcolumn.ToString()+") is not in valid format"); return;}
                 double check2;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[i, puw].CellValue), out check2))
-                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+puw.ToString()+") is not in valid format"); return;}
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, wetsoilcolumn].CellValue), out check2))
+                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+wetsoilcolumn.ToString()+") is not in valid format"); return;}
                 double check3;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[i, puuw].CellValue), out check3))
-                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+puuw.ToString()+") is not in valid format"); return;}
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, drysoilcolumn].CellValue), out check3))
+                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+drysoilcolumn.ToString()+") is not in valid format"); return;}
                
             }
 
-            for (int i = p; i <= pp; i++)
+            for (int i = rowfrom; i <= rowto; i++)
             {
-                string value= importGrid.Model[i, pu].CellValue.ToString();
-                string value2 = importGrid.Model[i, puu].CellValue.ToString();
-                 string value3 = importGrid.Model[i, puw].CellValue.ToString();
-                string value4 = importGrid.Model[i, puuw].CellValue.ToString();
+                string cupnrtext= importGrid.Model[i, cupnrcolumn].CellValue.ToString();
+                string cupwtext = importGrid.Model[i, cupwcolumn].CellValue.ToString();
+                 string wetsoiltext = importGrid.Model[i, wetsoilcolumn].CellValue.ToString();
+                string drysoiltext = importGrid.Model[i, drysoilcolumn].CellValue.ToString();
                 // These conversions follow the TryParse checks above on the same text and culture,
                 // so they do not throw.
-                double df = Convert.ToDouble(value);
-                double df2 = Convert.ToDouble(value2);
-                double df3 = Convert.ToDouble(value3);
-                double df4 = Convert.ToDouble(value4);
-                 string samplename = wctestData["Sampleindex"].ToString();
+                double cupnrvalue = Convert.ToDouble(cupnrtext);
+                double cupwvalue = Convert.ToDouble(cupwtext);
+                double wetsoilvalue = Convert.ToDouble(wetsoiltext);
+                double drysoilvalue = Convert.ToDouble(drysoiltext);
+                 string sampleindex = wctestData["Sampleindex"].ToString();
                 int testid = (int)wctestData["TestID"];
-                System.Data.DataRow t1 = this.Dset.ConsistencyWaterC.NewRow();
+                System.Data.DataRow row = this.Dset.ConsistencyWaterC.NewRow();
                 {
-                    t1["ID"] = projectId;
-                    t1["TestID"] = testid;
-                    t1["Sampleindex"] = samplename; ;
-                    t1["CupNr"] = df;
-                    t1["CupW"] = df2;
-                    t1["CupWetSoil"] = df3;
-                    t1["CupDrySoil"] = df4;
+                    row["ID"] = projectId;
+                    row["TestID"] = testid;
+                    row["Sampleindex"] = sampleindex;
+                    row["CupNr"] = cupnrvalue;
+                    row["CupW"] = cupwvalue;
+                    row["CupWetSoil"] = wetsoilvalue;
+                    row["CupDrySoil"] = drysoilvalue;
                 }
-                this.Dset.ConsistencyWaterC.Rows.Add(t1);
+                this.Dset.ConsistencyWaterC.Rows.Add(row);
 
                 foreach (Window window in System.Windows.Application.Current.Windows)
 

@@ -49,23 +49,23 @@ namespace Rallafen.Windows.Lab
 
                     // Row 0 and column 0 are header cells drawn in importGrid_QueryCellInfo, so
                     // data runs from 1 to Count-1; the spinner limits below use that range.
-                    int i = importGrid.Model.ColumnCount;
-                    int j = importGrid.Model.RowCount;
-                    to.MaxValue = j-1;
-                    Sieve.MaxValue = i-1;
-                    Retained.MaxValue=i-1;
+                    int columncount = importGrid.Model.ColumnCount;
+                    int rowcount = importGrid.Model.RowCount;
+                    to.MaxValue = rowcount-1;
+                    Sieve.MaxValue = columncount-1;
+                    Retained.MaxValue=columncount-1;
                      // "Row to" is preset to the last data row only when there is more than one
                      // data row; otherwise it keeps its previous value.
-                     if (j>2)
+                     if (rowcount>2)
                     {
-                        textto.Text = (j-1).ToString();
-                      to.Value = (j-1);
+                        textto.Text = (rowcount-1).ToString();
+                      to.Value = (rowcount-1);
                     }
                     
                    
                     importGrid.Model.ColumnWidths[0] = 30;
-                    importGrid.Model.RowHeights.SetRange(0, j-1, 25);
-                    importGrid.Model.ColumnWidths.SetRange(1, i-1, 80);
+                    importGrid.Model.RowHeights.SetRange(0, rowcount-1, 25);
+                    importGrid.Model.ColumnWidths.SetRange(1, columncount-1, 80);
                 }
                 else if (opendialog.FilterIndex == 4)
                 {
@@ -90,10 +90,10 @@ namespace Rallafen.Windows.Lab
                     importGrid.Model.RowCount = itemrow;
                     importGrid.Model.ColumnCount = itemcol + 1;
 
-                    int m;
-                    m = 1;
+                    int gridrow;
+                    gridrow = 1;
                     // The file is read a second time because the grid must be sized before cells
-                    // are written; m starts at 1 to skip the header row.
+                    // are written; gridrow starts at 1 to skip the header row.
                     foreach (string line in Functions.ReadLinesShared(opendialog.FileName))
                     {
                         if (line.Split(',').Length != 0)
@@ -102,28 +102,28 @@ namespace Rallafen.Windows.Lab
                             {
                                 // Values are stored as raw text; conversion to numbers happens
                                 // only in finish_Click.
-                                importGrid.Model[m, k + 1].CellValue = line.Split(',').ElementAt(k);
+                                importGrid.Model[gridrow, k + 1].CellValue = line.Split(',').ElementAt(k);
                             }
 
                         }
-                        m++;
+                        gridrow++;
                     }
 
-                    int i = importGrid.Model.ColumnCount;
-                    int j = importGrid.Model.RowCount;
-                    to.MaxValue = j-1;
-                    Sieve.MaxValue = i-1;
-                    Retained.MaxValue=i-1;
+                    int columncount = importGrid.Model.ColumnCount;
+                    int rowcount = importGrid.Model.RowCount;
+                    to.MaxValue = rowcount-1;
+                    Sieve.MaxValue = columncount-1;
+                    Retained.MaxValue=columncount-1;
 
-                     if (j>2)
+                     if (rowcount>2)
                     {
-                        textto.Text = (j-1).ToString();
-                      to.Value = (j-1);
+                        textto.Text = (rowcount-1).ToString();
+                      to.Value = (rowcount-1);
                     }
 
                     importGrid.Model.ColumnWidths[0] = 30;
-                    importGrid.Model.RowHeights.SetRange(0, j-1, 25);
-                    importGrid.Model.ColumnWidths.SetRange(1, i-1, 80);
+                    importGrid.Model.RowHeights.SetRange(0, rowcount-1, 25);
+                    importGrid.Model.ColumnWidths.SetRange(1, columncount-1, 80);
 
                 }
             }
@@ -147,52 +147,52 @@ namespace Rallafen.Windows.Lab
         }
 
         /// <summary>
-        /// Copies rows p..pp of the chosen sieve and retained columns into LabParticleSieves,
+        /// Copies rows rowfrom..rowto of the chosen sieve and retained columns into LabParticleSieves,
         /// tagged with this window's ID and the test's TestID and Sampleindex.
         /// </summary>
         private void finish_Click(object sender, RoutedEventArgs e)
         {
-            int p = Convert.ToInt32(from.Value.Value);
-            int pp = Convert.ToInt32(to.Value.Value);
-            int pu = Convert.ToInt32(Sieve.Value.Value);
-            int puu = Convert.ToInt32(Retained.Value.Value);
+            int rowfrom = Convert.ToInt32(from.Value.Value);
+            int rowto = Convert.ToInt32(to.Value.Value);
+            int sievecolumn = Convert.ToInt32(Sieve.Value.Value);
+            int retainedcolumn = Convert.ToInt32(Retained.Value.Value);
              // Both bounds are inclusive, so from = to imports a single row.
-             if (p>pp)
+             if (rowfrom>rowto)
             { System.Windows.MessageBox.Show("Row to can not be lesser than Row from");
                 return;}
             
             // Every cell in the range is checked before any row is added, so one bad cell leaves
             // the table unchanged.
-            for (int i=p;i<=pp;i++)
+            for (int i=rowfrom;i<=rowto;i++)
             {
                 double check1;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[i, pu].CellValue), out check1))
-                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+pu.ToString()+") is not in valid format"); return;}
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, sievecolumn].CellValue), out check1))
+                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+sievecolumn.ToString()+") is not in valid format"); return;}
                 double check;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[i, puu].CellValue), out check))
-                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+puu.ToString()+") is not in valid format"); return;}
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, retainedcolumn].CellValue), out check))
+                { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+retainedcolumn.ToString()+") is not in valid format"); return;}
             }
 
-            for (int i = p; i <= pp; i++)
+            for (int i = rowfrom; i <= rowto; i++)
             {
-                string value= importGrid.Model[i, pu].CellValue.ToString();
-                string value2 = importGrid.Model[i, puu].CellValue.ToString();
+                string sievetext= importGrid.Model[i, sievecolumn].CellValue.ToString();
+                string retainedtext = importGrid.Model[i, retainedcolumn].CellValue.ToString();
                 // Cannot fail here: the same text passed double.TryParse above, and both use the
                 // current culture.
-                double df = Convert.ToDouble(value);
-                double df2 = Convert.ToDouble(value2);
-                string samplename = sievetestData["Sampleindex"].ToString();
+                double sievevalue = Convert.ToDouble(sievetext);
+                double retainedvalue = Convert.ToDouble(retainedtext);
+                string sampleindex = sievetestData["Sampleindex"].ToString();
                 int testid = (int)sievetestData["TestID"];
-                System.Data.DataRow t1 = this.Dset.LabParticleSieves.NewRow();
+                System.Data.DataRow row = this.Dset.LabParticleSieves.NewRow();
                 {
-                    t1["ID"] = projectId;
-                    t1["TestID"] = testid;
-                    t1["Sampleindex"] = samplename; ;
-                    t1["SieveO"] = df;
-                    t1["RetainedW"] = df2;
+                    row["ID"] = projectId;
+                    row["TestID"] = testid;
+                    row["Sampleindex"] = sampleindex;
+                    row["SieveO"] = sievevalue;
+                    row["RetainedW"] = retainedvalue;
 
                 }
-                this.Dset.LabParticleSieves.Rows.Add(t1);
+                this.Dset.LabParticleSieves.Rows.Add(row);
 
 
                 foreach (Window window in System.Windows.Application.Current.Windows)

@@ -191,73 +191,73 @@ namespace Rallafen.Windows.Lab
         /// </summary>
         private void finish_Click(object sender, RoutedEventArgs e)
         {
-            int fromm = (int)from.Value;
-            int too = (int)to.Value;
-            int blow = (int)Blow.Value;
-            int cupnr = (int)CupNr.Value;
-            int cupW = (int)CupW.Value;
-            int wet = (int)WetsoilCup.Value;
-            int dry = (int)DrysoilCup.Value;
-            if (fromm > too)
+            int rowfrom = (int)from.Value;
+            int rowto = (int)to.Value;
+            int blowcolumn = (int)Blow.Value;
+            int cupnrcolumn = (int)CupNr.Value;
+            int cupwcolumn = (int)CupW.Value;
+            int wetcolumn = (int)WetsoilCup.Value;
+            int drycolumn = (int)DrysoilCup.Value;
+            if (rowfrom > rowto)
             {
                 MessageBox.Show("Row to can not be lesser than Row from");
                 return;
             }
 
-            for (int rr = fromm; rr <= too; rr++)
+            for (int row = rowfrom; row <= rowto; row++)
             {
 
                 double numb1Count;
                 // Convert.ToString turns a null cell into an empty string, which fails TryParse,
                 // so an empty cell is reported here instead of throwing later.
-                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, blow].CellValue), out numb1Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, blowcolumn].CellValue), out numb1Count))
                 {
-                    MessageBox.Show("Cell (" + rr.ToString() + "," + blow.ToString() + ") is not in valid format");
+                    MessageBox.Show("Cell (" + row.ToString() + "," + blowcolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
                 double numb2Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, cupnr].CellValue), out numb2Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, cupnrcolumn].CellValue), out numb2Count))
                 {
-                    MessageBox.Show("Cell (" + rr.ToString() + "," + cupnr.ToString() + ") is not in valid format");
+                    MessageBox.Show("Cell (" + row.ToString() + "," + cupnrcolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
                 double numb3Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, cupW].CellValue), out numb3Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, cupwcolumn].CellValue), out numb3Count))
                 {
-                    MessageBox.Show("Cell (" + rr.ToString() + "," + cupW.ToString() + ") is not in valid format");
+                    MessageBox.Show("Cell (" + row.ToString() + "," + cupwcolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
                 double numb4Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, wet].CellValue), out numb4Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, wetcolumn].CellValue), out numb4Count))
                 {
-                    MessageBox.Show("Cell (" + rr.ToString() + "," + wet.ToString() + ") is not in valid format");
+                    MessageBox.Show("Cell (" + row.ToString() + "," + wetcolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
                 double numb5Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, dry].CellValue), out numb5Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, drycolumn].CellValue), out numb5Count))
                 {
-                    MessageBox.Show("Cell (" + rr.ToString() + "," + dry.ToString() + ") is not in valid format");
+                    MessageBox.Show("Cell (" + row.ToString() + "," + drycolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
             }
-            for (int rows = fromm; rows <= too; rows++)
+            for (int row = rowfrom; row <= rowto; row++)
             {
-                string BNp = importGrid.Model[rows, blow].CellValue.ToString();
-                string CNr = importGrid.Model[rows, cupnr].CellValue.ToString();
-                string CW = importGrid.Model[rows, cupW].CellValue.ToString();
-                string wetsoil = importGrid.Model[rows, wet].CellValue.ToString();
-                string drysoil = importGrid.Model[rows, dry].CellValue.ToString();
+                string blowtext = importGrid.Model[row, blowcolumn].CellValue.ToString();
+                string cupnrtext = importGrid.Model[row, cupnrcolumn].CellValue.ToString();
+                string cupwtext = importGrid.Model[row, cupwcolumn].CellValue.ToString();
+                string wettext = importGrid.Model[row, wetcolumn].CellValue.ToString();
+                string drytext = importGrid.Model[row, drycolumn].CellValue.ToString();
 
-                double blow1=Convert.ToDouble(BNp);
-                double cupnr1= Convert.ToDouble(CNr);
-                double cupW1 = Convert.ToDouble(CW);
-                double wet1 = Convert.ToDouble(wetsoil);
-                double dry1 = Convert.ToDouble(drysoil);
+                double blowvalue=Convert.ToDouble(blowtext);
+                double cupnrvalue= Convert.ToDouble(cupnrtext);
+                double cupwvalue = Convert.ToDouble(cupwtext);
+                double wetvalue = Convert.ToDouble(wettext);
+                double dryvalue = Convert.ToDouble(drytext);
 
                 // Sampleindex and TestID are read from the same test row on every pass, so all
                 // imported rows share them.
@@ -269,11 +269,11 @@ namespace Rallafen.Windows.Lab
                 dr["ID"] = projectId;
                 dr["TestID"] = TestID;
                 dr["Sampleindex"] = sampleindex;
-                dr["CupNr"] = cupnr1;
-                dr["CupW"] = cupW1;
-                dr["CupWetSoil"] = wet1;
-                dr["CupDrySoil"] = dry1;
-                dr["BlowOrPene"] = blow1;
+                dr["CupNr"] = cupnrvalue;
+                dr["CupW"] = cupwvalue;
+                dr["CupWetSoil"] = wetvalue;
+                dr["CupDrySoil"] = dryvalue;
+                dr["BlowOrPene"] = blowvalue;
 
                 Dset.ConsistencyLLFall.Rows.Add(dr);
 

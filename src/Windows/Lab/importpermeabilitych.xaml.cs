@@ -69,7 +69,7 @@ namespace Rallafen.Windows.Lab
                     // count - 1.
                     to.MaxValue = rowcount - 1;
                     h.MaxValue = columncount - 1;
-                    v.MaxValue = columncount - 1;
+                    q.MaxValue = columncount - 1;
                     time.MaxValue = columncount - 1;
                     temp.MaxValue = columncount - 1;
                     if (rowcount > 2)
@@ -119,7 +119,7 @@ namespace Rallafen.Windows.Lab
                     int rowcount1 = importGrid.Model.RowCount;
                     to.MaxValue = rowcount1 - 1;
                     h.MaxValue = columncount1 - 1;
-                    v.MaxValue = columncount1 - 1;
+                    q.MaxValue = columncount1 - 1;
                     time.MaxValue = columncount1 - 1;
                     temp.MaxValue = columncount1 - 1;
                     if (rowcount1 > 2)
@@ -171,13 +171,13 @@ namespace Rallafen.Windows.Lab
 
         private void finish_Click(object sender, RoutedEventArgs e)
         {
-            int fromm = (int)from.Value;
-            int too = (int)to.Value;
-            int Hh = (int)h.Value;
-            int vv = (int)v.Value;
-            int timet = (int)time.Value;
-            int tempt = (int)temp.Value;
-            if (fromm > too)
+            int rowfrom = (int)from.Value;
+            int rowto = (int)to.Value;
+            int hcolumn = (int)h.Value;
+            int qcolumn = (int)q.Value;
+            int timecolumn = (int)time.Value;
+            int tempcolumn = (int)temp.Value;
+            if (rowfrom > rowto)
             {
                 MessageBox.Show("Row to can not be lesser than Row from");
                 return;
@@ -185,60 +185,60 @@ namespace Rallafen.Windows.Lab
 
             // This pass checks that every selected cell is numeric, and every temperature in
             // range, before any row is added; a failure aborts with nothing imported.
-            for (int rr = fromm; rr <= too; rr++)
+            for (int row = rowfrom; row <= rowto; row++)
             {
 
                 double numb1Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, Hh].CellValue), out numb1Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, hcolumn].CellValue), out numb1Count))
                 {
-                    MessageBox.Show("Cell (" + rr.ToString() + "," + Hh.ToString() + ") is not in valid format");
+                    MessageBox.Show("Cell (" + row.ToString() + "," + hcolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
                 double numb2Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, vv].CellValue), out numb2Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, qcolumn].CellValue), out numb2Count))
                 {
-                    MessageBox.Show("Cell (" + rr.ToString() + "," + vv.ToString() + ") is not in valid format");
+                    MessageBox.Show("Cell (" + row.ToString() + "," + qcolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
                 double numb3Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, timet].CellValue), out numb3Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, timecolumn].CellValue), out numb3Count))
                 {
-                    MessageBox.Show("Cell (" + rr.ToString() + "," + timet.ToString() + ") is not in valid format");
+                    MessageBox.Show("Cell (" + row.ToString() + "," + timecolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
-                double numb4Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[rr, tempt].CellValue), out numb4Count))
+                double temperature;
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, tempcolumn].CellValue), out temperature))
                 {
-                    MessageBox.Show("Cell (" + rr.ToString() + "," + tempt.ToString() + ") is not in valid format");
+                    MessageBox.Show("Cell (" + row.ToString() + "," + tempcolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
                 // The temperature is checked rounded, as the adding loop stores it.
-                if (Math.Round(numb4Count) < 15 || Math.Round(numb4Count) > 30)
+                if (Math.Round(temperature) < 15 || Math.Round(temperature) > 30)
                 {
-                    MessageBox.Show("Temperature at Cell (" + rr.ToString() + "," + tempt.ToString() + ") should be between 15 and 30");
+                    MessageBox.Show("Temperature at Cell (" + row.ToString() + "," + tempcolumn.ToString() + ") should be between 15 and 30");
                     return;
                 }
 
 
             }
-            for (int rows = fromm; rows <= too; rows++)
+            for (int row = rowfrom; row <= rowto; row++)
             {
-                string H = importGrid.Model[rows, Hh].CellValue.ToString();
-                string V = importGrid.Model[rows, vv].CellValue.ToString();
-                string TT = importGrid.Model[rows, timet].CellValue.ToString();
-                string Tempt = importGrid.Model[rows, tempt].CellValue.ToString();
+                string htext = importGrid.Model[row, hcolumn].CellValue.ToString();
+                string qtext = importGrid.Model[row, qcolumn].CellValue.ToString();
+                string timetext = importGrid.Model[row, timecolumn].CellValue.ToString();
+                string temptext = importGrid.Model[row, tempcolumn].CellValue.ToString();
 
-                double H1 = Convert.ToDouble(H);
-                double V1 = Convert.ToDouble(V);
-                double TT1 = Convert.ToDouble(TT);
+                double hvalue = Convert.ToDouble(htext);
+                double qvalue = Convert.ToDouble(qtext);
+                double timevalue = Convert.ToDouble(timetext);
                 // The temperature is stored rounded, as the range check in the validation loop
                 // rounds it. For example, 14.6 becomes 15 and passes, while 30.5 becomes 30 under
                 // banker's rounding.
-                double Tempt1 = Math.Round(Convert.ToDouble(Tempt));
+                double tempvalue = Math.Round(Convert.ToDouble(temptext));
 
                 // Every imported row gets the ID, TestID and Sampleindex of the test passed in.
                 string sampleindex = permchtestData["Sampleindex"].ToString();
@@ -249,10 +249,10 @@ namespace Rallafen.Windows.Lab
                 dr["ID"] = projectId;
                 dr["TestID"] = TestID;
                 dr["Sampleindex"] = sampleindex;
-                dr["h"] = H1;
-                dr["Q"] = V1;
-                dr["Time"] = TT1;
-                dr["Temp"] = Tempt1;
+                dr["h"] = hvalue;
+                dr["Q"] = qvalue;
+                dr["Time"] = timevalue;
+                dr["Temp"] = tempvalue;
 
                 Dset.PermeabilityCH.Rows.Add(dr);
 
