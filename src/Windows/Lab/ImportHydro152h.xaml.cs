@@ -203,31 +203,22 @@ namespace Rallafen.Windows.Lab
             // nothing written.
             for (int i = RowFrom; i <= RowTo; i++)
             {
-                double n;
-
-                bool isNumeric1 = double.TryParse(importGrid.Model[i, ColumnTime].CellValue?.ToString(), out n);
-                if (!isNumeric1)
+                if (!double.TryParse(importGrid.Model[i, ColumnTime].CellValue?.ToString(), out _))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnTime.ToString() + ") is not in valid format");
                     return;
                 }
-                double p;
-                bool isNumeric2 = double.TryParse(importGrid.Model[i, ColumnR].CellValue?.ToString(), out p);
-                if (!isNumeric2)
+                if (!double.TryParse(importGrid.Model[i, ColumnR].CellValue?.ToString(), out _))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnR.ToString() + ") is not in valid format");
                     return;
                 }
-                double v;
-                bool isNumeric3 = double.TryParse(importGrid.Model[i, ColumnTempAir].CellValue?.ToString(), out v);
-                if (!isNumeric3)
+                if (!double.TryParse(importGrid.Model[i, ColumnTempAir].CellValue?.ToString(), out _))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnTempAir.ToString() + ") is not in valid format");
                     return;
                 }
-                double w;
-                bool isNumeric4 = double.TryParse(importGrid.Model[i, Columnft].CellValue?.ToString(), out w);
-                if (!isNumeric4)
+                if (!double.TryParse(importGrid.Model[i, Columnft].CellValue?.ToString(), out _))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + Columnft.ToString() + ") is not in valid format");
                     return;

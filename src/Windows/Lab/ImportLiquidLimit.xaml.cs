@@ -205,38 +205,27 @@ namespace Rallafen.Windows.Lab
             // stops the import with nothing written. The cup number must be numeric as well.
             for (int i = RowFrom; i <= RowTo; i++)
             {
-                double n;
-
-                bool isNumeric1 = double.TryParse(importGrid.Model[i, ColumnBlow].CellValue?.ToString(), out n);
-                if (!isNumeric1)
+                if (!double.TryParse(importGrid.Model[i, ColumnBlow].CellValue?.ToString(), out _))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnBlow.ToString() + ") is not in valid format");
                     return;
                 }
-                double p;
-                bool isNumeric2 = double.TryParse(importGrid.Model[i, ColumnCupNr].CellValue?.ToString(), out p);
-                if (!isNumeric2)
+                if (!double.TryParse(importGrid.Model[i, ColumnCupNr].CellValue?.ToString(), out _))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnCupNr.ToString() + ") is not in valid format");
                     return;
                 }
-                double v;
-                bool isNumeric3 = double.TryParse(importGrid.Model[i, ColumnCupW].CellValue?.ToString(), out v);
-                if (!isNumeric3)
+                if (!double.TryParse(importGrid.Model[i, ColumnCupW].CellValue?.ToString(), out _))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnCupW.ToString() + ") is not in valid format");
                     return;
                 }
-                double w;
-                bool isNumeric4 = double.TryParse(importGrid.Model[i, ColumnWetsoilCup].CellValue?.ToString(), out w);
-                if (!isNumeric4)
+                if (!double.TryParse(importGrid.Model[i, ColumnWetsoilCup].CellValue?.ToString(), out _))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnWetsoilCup.ToString() + ") is not in valid format");
                     return;
                 }
-                double x1;
-                bool isNumeric5 = double.TryParse(importGrid.Model[i, ColumnDrysoilCup].CellValue?.ToString(), out x1);
-                if (!isNumeric5)
+                if (!double.TryParse(importGrid.Model[i, ColumnDrysoilCup].CellValue?.ToString(), out _))
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + ColumnDrysoilCup.ToString() + ") is not in valid format");
                     return;

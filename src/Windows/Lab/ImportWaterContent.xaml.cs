@@ -175,17 +175,13 @@ namespace Rallafen.Windows.Lab
             // nothing.
             for (int i=rowfrom;i<=rowto;i++)
             {
-                double check1;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[i, cupnrcolumn].CellValue), out check1))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, cupnrcolumn].CellValue), out _))
                 { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+cupnrcolumn.ToString()+") is not in valid format"); return;}
-                double check;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[i, cupwcolumn].CellValue), out check))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, cupwcolumn].CellValue), out _))
                 { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+cupwcolumn.ToString()+") is not in valid format"); return;}
-                double check2;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[i, wetsoilcolumn].CellValue), out check2))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, wetsoilcolumn].CellValue), out _))
                 { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+wetsoilcolumn.ToString()+") is not in valid format"); return;}
-                double check3;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[i, drysoilcolumn].CellValue), out check3))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, drysoilcolumn].CellValue), out _))
                 { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+drysoilcolumn.ToString()+") is not in valid format"); return;}
                
             }

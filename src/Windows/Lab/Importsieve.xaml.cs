@@ -165,11 +165,9 @@ namespace Rallafen.Windows.Lab
             // the table unchanged.
             for (int i=rowfrom;i<=rowto;i++)
             {
-                double check1;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[i, sievecolumn].CellValue), out check1))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, sievecolumn].CellValue), out _))
                 { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+sievecolumn.ToString()+") is not in valid format"); return;}
-                double check;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[i, retainedcolumn].CellValue), out check))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[i, retainedcolumn].CellValue), out _))
                 { System.Windows.MessageBox.Show("Cell ("+i.ToString()+","+retainedcolumn.ToString()+") is not in valid format"); return;}
             }
 

@@ -207,38 +207,33 @@ namespace Rallafen.Windows.Lab
             for (int row = rowfrom; row <= rowto; row++)
             {
 
-                double numb1Count;
                 // Convert.ToString turns a null cell into an empty string, which fails TryParse,
                 // so an empty cell is reported here instead of throwing later.
-                if (!double.TryParse(Convert.ToString(importGrid.Model[row, blowcolumn].CellValue), out numb1Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, blowcolumn].CellValue), out _))
                 {
                     MessageBox.Show("Cell (" + row.ToString() + "," + blowcolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
-                double numb2Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[row, cupnrcolumn].CellValue), out numb2Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, cupnrcolumn].CellValue), out _))
                 {
                     MessageBox.Show("Cell (" + row.ToString() + "," + cupnrcolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
-                double numb3Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[row, cupwcolumn].CellValue), out numb3Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, cupwcolumn].CellValue), out _))
                 {
                     MessageBox.Show("Cell (" + row.ToString() + "," + cupwcolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
-                double numb4Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[row, wetcolumn].CellValue), out numb4Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, wetcolumn].CellValue), out _))
                 {
                     MessageBox.Show("Cell (" + row.ToString() + "," + wetcolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
-                double numb5Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[row, drycolumn].CellValue), out numb5Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, drycolumn].CellValue), out _))
                 {
                     MessageBox.Show("Cell (" + row.ToString() + "," + drycolumn.ToString() + ") is not in valid format");
                     return;

@@ -188,22 +188,19 @@ namespace Rallafen.Windows.Lab
             for (int row = rowfrom; row <= rowto; row++)
             {
 
-                double numb1Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[row, hcolumn].CellValue), out numb1Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, hcolumn].CellValue), out _))
                 {
                     MessageBox.Show("Cell (" + row.ToString() + "," + hcolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
-                double numb2Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[row, qcolumn].CellValue), out numb2Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, qcolumn].CellValue), out _))
                 {
                     MessageBox.Show("Cell (" + row.ToString() + "," + qcolumn.ToString() + ") is not in valid format");
                     return;
                 }
 
-                double numb3Count;
-                if (!double.TryParse(Convert.ToString(importGrid.Model[row, timecolumn].CellValue), out numb3Count))
+                if (!double.TryParse(Convert.ToString(importGrid.Model[row, timecolumn].CellValue), out _))
                 {
                     MessageBox.Show("Cell (" + row.ToString() + "," + timecolumn.ToString() + ") is not in valid format");
                     return;
