@@ -184,19 +184,19 @@ namespace Rallafen
             Assembly _assembly = Assembly.GetExecutingAssembly();
             // GetManifestResourceStream returns null for an unknown resource name, and ReadFully
             // would then fail on it.
-            byte[] arr = ReadFully(_assembly.GetManifestResourceStream(reportname));
+            byte[] template = ReadFully(_assembly.GetManifestResourceStream(reportname));
             StiReport report = new StiReport();
-            report.Load(arr);
+            report.Load(template);
             // The template's own connections are dropped, so only the data registered below feeds
             // the report.
             report.Dictionary.Databases.Clear();
-            DataSet dset = new DataSet();
-            using (Stream str1 = _assembly.GetManifestResourceStream("Rallafen.Dset.xsd"))
+            DataSet reportdata = new DataSet();
+            using (Stream schema = _assembly.GetManifestResourceStream("Rallafen.Dset.xsd"))
             {
-                dset.ReadXmlSchema(str1);
+                reportdata.ReadXmlSchema(schema);
             }
-            dset.ReadXml(filename);
-            report.RegData("Rallafen", dset);
+            reportdata.ReadXml(filename);
+            report.RegData("Rallafen", reportdata);
 
             if (istrial)
             {
