@@ -338,18 +338,18 @@ namespace Rallafen
                     E0 = "_";
                 }
 
-                ((Body)tablesoil.Rows[layer + 1].Cells[0]).AddParagraph().AppendText((layer + 1).ToString("0"));
-                ((Body)tablesoil.Rows[layer + 1].Cells[1]).AddParagraph().AppendText(des);
-                ((Body)tablesoil.Rows[layer + 1].Cells[2]).AddParagraph().AppendText(thick.ToString());
-                ((Body)tablesoil.Rows[layer + 1].Cells[3]).AddParagraph().AppendText(gam.ToString());
-                ((Body)tablesoil.Rows[layer + 1].Cells[4]).AddParagraph().AppendText(phi.ToString());
-                ((Body)tablesoil.Rows[layer + 1].Cells[5]).AddParagraph().AppendText(c.ToString());
-                ((Body)tablesoil.Rows[layer + 1].Cells[6]).AddParagraph().AppendText(es.ToString());
-                ((Body)tablesoil.Rows[layer + 1].Cells[7]).AddParagraph().AppendText(CONSOL);
-                ((Body)tablesoil.Rows[layer + 1].Cells[8]).AddParagraph().AppendText(CC);
-                ((Body)tablesoil.Rows[layer + 1].Cells[9]).AddParagraph().AppendText(CS);
-                ((Body)tablesoil.Rows[layer + 1].Cells[10]).AddParagraph().AppendText(PC);
-                ((Body)tablesoil.Rows[layer + 1].Cells[11]).AddParagraph().AppendText(E0);
+                tablesoil.Rows[layer + 1].Cells[0].AddParagraph().AppendText((layer + 1).ToString("0"));
+                tablesoil.Rows[layer + 1].Cells[1].AddParagraph().AppendText(des);
+                tablesoil.Rows[layer + 1].Cells[2].AddParagraph().AppendText(thick.ToString());
+                tablesoil.Rows[layer + 1].Cells[3].AddParagraph().AppendText(gam.ToString());
+                tablesoil.Rows[layer + 1].Cells[4].AddParagraph().AppendText(phi.ToString());
+                tablesoil.Rows[layer + 1].Cells[5].AddParagraph().AppendText(c.ToString());
+                tablesoil.Rows[layer + 1].Cells[6].AddParagraph().AppendText(es.ToString());
+                tablesoil.Rows[layer + 1].Cells[7].AddParagraph().AppendText(CONSOL);
+                tablesoil.Rows[layer + 1].Cells[8].AddParagraph().AppendText(CC);
+                tablesoil.Rows[layer + 1].Cells[9].AddParagraph().AppendText(CS);
+                tablesoil.Rows[layer + 1].Cells[10].AddParagraph().AppendText(PC);
+                tablesoil.Rows[layer + 1].Cells[11].AddParagraph().AppendText(E0);
             }
 
             simplepar(5, 0, 11, false, "Parameters", section, document);
@@ -399,19 +399,19 @@ namespace Rallafen
             table.Rows[0].Cells[5].CellFormat.BackColor = Color.Gray;
 
 
-            ((Body)table.Rows[0].Cells[0]).AddParagraph().AppendText("Nc");
-            ((Body)table.Rows[0].Cells[2]).AddParagraph().AppendText("Nq");
-            ((Body)table.Rows[0].Cells[1]).AddParagraph().AppendText("Nγ");
-            ((Body)table.Rows[0].Cells[3]).AddParagraph().AppendText("Shape Factor");
-            ((Body)table.Rows[0].Cells[4]).AddParagraph().AppendText("Depth Factor");
-            ((Body)table.Rows[0].Cells[5]).AddParagraph().AppendText("Inclination Factor");
+            table.Rows[0].Cells[0].AddParagraph().AppendText("Nc");
+            table.Rows[0].Cells[2].AddParagraph().AppendText("Nq");
+            table.Rows[0].Cells[1].AddParagraph().AppendText("Nγ");
+            table.Rows[0].Cells[3].AddParagraph().AppendText("Shape Factor");
+            table.Rows[0].Cells[4].AddParagraph().AppendText("Depth Factor");
+            table.Rows[0].Cells[5].AddParagraph().AppendText("Inclination Factor");
 
-            ((Body)table.Rows[1].Cells[0]).AddParagraph().AppendText(Dset.info.Rows[0]["nc"].ToString());
-            ((Body)table.Rows[1].Cells[2]).AddParagraph().AppendText(Dset.info.Rows[0]["nq"].ToString());
-            ((Body)table.Rows[1].Cells[1]).AddParagraph().AppendText(Dset.info.Rows[0]["ngamma"].ToString());
-            ((Body)table.Rows[1].Cells[3]).AddParagraph().AppendText(Dset.info.Rows[0]["shape"].ToString());
-            ((Body)table.Rows[1].Cells[4]).AddParagraph().AppendText(Dset.info.Rows[0]["depth"].ToString());
-            ((Body)table.Rows[1].Cells[5]).AddParagraph().AppendText(Dset.info.Rows[0]["strinclination"].ToString());
+            table.Rows[1].Cells[0].AddParagraph().AppendText(Dset.info.Rows[0]["nc"].ToString());
+            table.Rows[1].Cells[2].AddParagraph().AppendText(Dset.info.Rows[0]["nq"].ToString());
+            table.Rows[1].Cells[1].AddParagraph().AppendText(Dset.info.Rows[0]["ngamma"].ToString());
+            table.Rows[1].Cells[3].AddParagraph().AppendText(Dset.info.Rows[0]["shape"].ToString());
+            table.Rows[1].Cells[4].AddParagraph().AppendText(Dset.info.Rows[0]["depth"].ToString());
+            table.Rows[1].Cells[5].AddParagraph().AppendText(Dset.info.Rows[0]["strinclination"].ToString());
 
 
 
@@ -531,17 +531,17 @@ namespace Rallafen
                     table1.Rows[0].Cells[0].CellFormat.BackColor = Color.Gray;
                     table1.Rows[0].Cells[1].CellFormat.BackColor = Color.Gray;
                     table1.Rows[0].Cells[2].CellFormat.BackColor = Color.Gray;
-                    ((Body)table1.Rows[0].Cells[0]).AddParagraph().AppendText("Layer No.");
-                    ((Body)table1.Rows[0].Cells[1]).AddParagraph().AppendText("Uncorrected ϕ(deg)");
-                    ((Body)table1.Rows[0].Cells[2]).AddParagraph().AppendText("Corrected ϕ(deg)");
+                    table1.Rows[0].Cells[0].AddParagraph().AppendText("Layer No.");
+                    table1.Rows[0].Cells[1].AddParagraph().AppendText("Uncorrected ϕ(deg)");
+                    table1.Rows[0].Cells[2].AddParagraph().AppendText("Corrected ϕ(deg)");
 
                     for (int layer = 0; layer < Dset.layers.Rows.Count; layer++)
                     {
                         double phiplain = Convert.ToDouble(Dset.layers.Rows[layer]["phiplain"]);
                         double phi = Convert.ToDouble(Dset.layers.Rows[layer]["phi"]);
-                        ((Body)table1.Rows[layer + 1].Cells[0]).AddParagraph().AppendText((layer + 1).ToString("0"));
-                        ((Body)table1.Rows[layer + 1].Cells[1]).AddParagraph().AppendText(phi.ToString("0.00"));
-                        ((Body)table1.Rows[layer + 1].Cells[2]).AddParagraph().AppendText(phiplain.ToString("0.00"));
+                        table1.Rows[layer + 1].Cells[0].AddParagraph().AppendText((layer + 1).ToString("0"));
+                        table1.Rows[layer + 1].Cells[1].AddParagraph().AppendText(phi.ToString("0.00"));
+                        table1.Rows[layer + 1].Cells[2].AddParagraph().AppendText(phiplain.ToString("0.00"));
                         table1.Rows[layer + 1].Cells[2].CellFormat.BackColor = Color.Green;
                     }
 
@@ -1535,7 +1535,7 @@ namespace Rallafen
             // Without the ignore-elastic option, the report computes the chosen elastic settlement
             // and then always runs the consolidation table as well. Both results are added into
             // the total.
-            if (!(bool)ignoreelastic)
+            if (!ignoreelastic)
             {
                 if (elasticmethod.SelectedIndex == 0)
                 {
@@ -1785,7 +1785,7 @@ namespace Rallafen
                     }
                 }
             }
-            else if ((bool)ignoreelastic)
+            else if (ignoreelastic)
             {
                 // The flag is set when any layer has consolidation enabled.
                 // With the ignore-elastic option, that flag decides the path. If any layer
@@ -2073,7 +2073,7 @@ namespace Rallafen
             #region Header and Footer
             // The header is attached to section1 and the footer to the first section. Each section
             // carries its own header and footer collection.
-            var paragraph2 = ((Body)section1.HeadersFooters.Header).AddParagraph();
+            var paragraph2 = section1.HeadersFooters.Header.AddParagraph();
             // The embedded resource is re-encoded as PNG into a memory stream to get a
             // System.Drawing.Bitmap, which is the form AppendPicture takes here.
             BitmapImage imageSource = new BitmapImage(new Uri("pack://application:,,,/" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + ";component/resources/Rallafen110.jpg", UriKind.Absolute));
@@ -2099,7 +2099,7 @@ namespace Rallafen
             paragraph2.Format.Borders.Bottom.Color = System.Drawing.Color.DarkGray;
 
             // Footer
-            var paragraph3 = ((Body)document.Sections[0].HeadersFooters.Footer).AddParagraph();
+            var paragraph3 = document.Sections[0].HeadersFooters.Footer.AddParagraph();
 
             paragraph3.Format.Borders.Top.BorderType = BorderStyle.DashSmallGap;
             paragraph3.Format.Borders.Top.Space = 0.05f;
