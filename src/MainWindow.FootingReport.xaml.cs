@@ -245,7 +245,7 @@ namespace Rallafen
 
             System.Data.DataTable layerstable = Dset.layers;
 
-            #region base
+            #region Input summary
             Document document = new Document();
 
             // The first section is landscape and holds the input summary. The calculations go into
@@ -470,9 +470,9 @@ namespace Rallafen
             // This is the same q0 value computed later for the settlement check.
             simplepar(5, 0, 11, false, "B(m)= " + B.ToString() + ", L(m)= " + L.ToString() + ", q0(kPa)= " + (load / (B * L)).ToString("0.00"), section, document);
 
-            #endregion base
+            #endregion Input summary
 
-            #region first page
+            #region Shear failure criterion
             Section section1 = document.AddSection();
             section1.PageSetup.Orientation = PageOrientation.Portrait;
 
@@ -1508,9 +1508,9 @@ namespace Rallafen
                     paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
             }
-            #endregion page1
+            #endregion Shear failure criterion
 
-            #region second page
+            #region Settlement criterion
             Section section2 = document.AddSection();
             section2.PageSetup.Orientation = PageOrientation.Portrait;
 
@@ -2068,7 +2068,7 @@ namespace Rallafen
                 paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
             }
 
-            #endregion second page
+            #endregion Settlement criterion
 
             #region Header and Footer
             // The header is attached to section1 and the footer to the first section. Each section
