@@ -40,13 +40,13 @@ namespace Rallafen
         /// </summary>
         public void imagepar(string uri, int height, int width, Section section, Document document)
         {
-            string exeLocation = Assembly.GetExecutingAssembly().GetName().Name;
+            string assemblyName = Assembly.GetExecutingAssembly().GetName().Name;
             Spire.Doc.Documents.Paragraph paragraph = new Spire.Doc.Documents.Paragraph(document);
-            var image1 = new BitmapImage(new Uri(@"pack://application:,,,/" + exeLocation + ";component/" + uri, UriKind.Absolute));
+            var image = new BitmapImage(new Uri(@"pack://application:,,,/" + assemblyName + ";component/" + uri, UriKind.Absolute));
             // The WPF bitmap is re-encoded as PNG into memory because AppendPicture is given a
             // System.Drawing.Bitmap, not a WPF image.
             PngBitmapEncoder encoder = new PngBitmapEncoder();
-            encoder.Frames.Add(BitmapFrame.Create(image1));
+            encoder.Frames.Add(BitmapFrame.Create(image));
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
             encoder.Save(ms);
             ms.Flush();
@@ -76,14 +76,14 @@ namespace Rallafen
             section.Paragraphs.Add(paragraph);
             paragraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
         }
-        public void simplepar(int beforespace, int afterspace, int fontsize,bool bold, string paragraph1, Section section, Document document)
+        public void simplepar(int beforespace, int afterspace, int fontsize,bool bold, string text, Section section, Document document)
         {
             Spire.Doc.Documents.Paragraph paragraph = new Spire.Doc.Documents.Paragraph(document);
             paragraph.Format.BeforeSpacing = beforespace;
             paragraph.Format.AfterSpacing = afterspace;
-            Spire.Doc.Fields.TextRange TR4 = paragraph.AppendText(paragraph1);
-            TR4.CharacterFormat.FontSize = fontsize;
-            TR4.CharacterFormat.Bold = bold;
+            Spire.Doc.Fields.TextRange textrange = paragraph.AppendText(text);
+            textrange.CharacterFormat.FontSize = fontsize;
+            textrange.CharacterFormat.Bold = bold;
             section.Paragraphs.Add(paragraph);
             paragraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
         }
@@ -99,23 +99,23 @@ namespace Rallafen
                 System.Windows.MessageBox.Show("Please generate report, then print it");
                 return;
             }
-            var saveFileDialog1 = new SaveFileDialog();
+            var saveFileDialog = new SaveFileDialog();
 
-            saveFileDialog1.FileName = "Fine calculations";
-            saveFileDialog1.Filter = "Docx documents (.Docx)|*.Docx|PDF documents (.Pdf)|*.Pdf";
-            if (saveFileDialog1.ShowDialog() == true)
+            saveFileDialog.FileName = "Fine calculations";
+            saveFileDialog.Filter = "Docx documents (.Docx)|*.Docx|PDF documents (.Pdf)|*.Pdf";
+            if (saveFileDialog.ShowDialog() == true)
             {
                 try
                 {
                     // FilterIndex is 1-based and follows the order of the Filter string: 1 is
                     // Docx, 2 is PDF.
-                    if (saveFileDialog1.FilterIndex == 1)
+                    if (saveFileDialog.FilterIndex == 1)
                     {
-                        documentfinecalc.SaveToFile(saveFileDialog1.FileName, FileFormat.Docx);
+                        documentfinecalc.SaveToFile(saveFileDialog.FileName, FileFormat.Docx);
                     }
-                    else if (saveFileDialog1.FilterIndex == 2)
+                    else if (saveFileDialog.FilterIndex == 2)
                     {
-                        documentfinecalc.SaveToFile(saveFileDialog1.FileName, FileFormat.PDF);
+                        documentfinecalc.SaveToFile(saveFileDialog.FileName, FileFormat.PDF);
                     }
                 }
                 catch (Exception ex)
@@ -161,10 +161,10 @@ namespace Rallafen
             // into the grids.
             this.Dset.info.AcceptChanges();
             this.Dset.layers.AcceptChanges();
-            double bfrom, bto, Bint, LognofB, incint;
+            double bfrom, bto, Bstep, LoverB, inclination;
             // An empty or non-numeric box is reported instead of throwing, here or in Qu, which
             // reads the load, eccentricity, Ir, a and settlement boxes for every width.
-            if (!double.TryParse(Bfrom.Text, out bfrom) || !double.TryParse(Bto.Text, out bto) || !double.TryParse(Bintervals.Text, out Bint) || !double.TryParse(LBgraph.Text, out LognofB) || !double.TryParse(incgraph.Text, out incint)
+            if (!double.TryParse(Bfrom.Text, out bfrom) || !double.TryParse(Bto.Text, out bto) || !double.TryParse(Bintervals.Text, out Bstep) || !double.TryParse(LBgraph.Text, out LoverB) || !double.TryParse(incgraph.Text, out inclination)
                 || !double.TryParse(verticalload.Text, out _) || !double.TryParse(eccbgraph.Text, out _) || !double.TryParse(ecclgraph.Text, out _) || !double.TryParse(consa.Text, out _) || !double.TryParse(Ir.Text, out _) || !double.TryParse(allS.Text, out _))
             {
                 System.Windows.MessageBox.Show("Please enter valid numbers for B, L/B, the inclination, the eccentricities, the load, Ir, a and the allowed settlement.");
@@ -186,13 +186,13 @@ namespace Rallafen
             }
 
             // A non-positive step would make the width loop below never end.
-            if (Bint <= 0)
+            if (Bstep <= 0)
             {
                 System.Windows.MessageBox.Show("B intervals must be greater than 0");
                 return;
             }
             // Qu takes B as the shorter side, as the footing report does, so L/B is at least 1.
-            if (LognofB < 1)
+            if (LoverB < 1)
             {
                 System.Windows.MessageBox.Show("L must be greater or equal to B");
                 return;
@@ -273,49 +273,48 @@ namespace Rallafen
                 }
             }
 
-            DataTable dt = new DataTable();
-            dt.Columns.Add("x", typeof(double));
-            dt.Columns.Add("y", typeof(double));
-            DataTable dt1 = new DataTable();
-            dt1.Columns.Add("x", typeof(double));
-            dt1.Columns.Add("y", typeof(double));
-            DataTable dt2 = new DataTable();
-            dt2.Columns.Add("x", typeof(double));
-            dt2.Columns.Add("y", typeof(double));
-            DataTable dt3 = new DataTable();
-            dt3.Columns.Add("x", typeof(double));
-            dt3.Columns.Add("y", typeof(double));
-            DataTable dt4 = new DataTable();
-            dt4.Columns.Add("x", typeof(double));
-            dt4.Columns.Add("y", typeof(double));
-            DataTable dt5 = new DataTable();
-            dt5.Columns.Add("x", typeof(double));
-            dt5.Columns.Add("y", typeof(double));
-            DataTable dt6 = new DataTable();
-            dt6.Columns.Add("x", typeof(double));
-            dt6.Columns.Add("y", typeof(double));
+            DataTable qsheartable = new DataTable();
+            qsheartable.Columns.Add("x", typeof(double));
+            qsheartable.Columns.Add("y", typeof(double));
+            DataTable qsettletable = new DataTable();
+            qsettletable.Columns.Add("x", typeof(double));
+            qsettletable.Columns.Add("y", typeof(double));
+            DataTable qalltable = new DataTable();
+            qalltable.Columns.Add("x", typeof(double));
+            qalltable.Columns.Add("y", typeof(double));
+            DataTable elastictable = new DataTable();
+            elastictable.Columns.Add("x", typeof(double));
+            elastictable.Columns.Add("y", typeof(double));
+            DataTable primarytable = new DataTable();
+            primarytable.Columns.Add("x", typeof(double));
+            primarytable.Columns.Add("y", typeof(double));
+            DataTable secondarytable = new DataTable();
+            secondarytable.Columns.Add("x", typeof(double));
+            secondarytable.Columns.Add("y", typeof(double));
+            DataTable totaltable = new DataTable();
+            totaltable.Columns.Add("x", typeof(double));
+            totaltable.Columns.Add("y", typeof(double));
 
             List<double> listB = new List<double>();
             // Widths accumulate by repeated addition, so floating-point drift can make the loop
             // stop just short of Bto.
-            for (double j = bfrom; j <= bto; j = j + Bint)
+            for (double j = bfrom; j <= bto; j = j + Bstep)
             {
                 listB.Add(j);
             }
             // Bto is appended when the steps don't land on it (within drift), so the last requested
             // width is plotted once. For example, 1 to 2.5 step 1 gives 1, 2, 2.5.
-            if (bto - listB[listB.Count - 1] > Bint * 1e-6) listB.Add(bto);
+            if (bto - listB[listB.Count - 1] > Bstep * 1e-6) listB.Add(bto);
             this.Dset.graphreport.Clear();
             foreach (double B in listB)
             {
                 // Example: L/B = 1.5 and B = 2 give L = 3 and area 6.
-                double L = LognofB * B;
-                double B1 = B;
-                double Area = L * B1;
+                double L = LoverB * B;
+                double Area = L * B;
                 // Qu returns, in order: shear capacity, settlement-limited capacity, allowable
                 // capacity, then elastic, primary, secondary and total settlement. The indices
                 // below depend on that order.
-                List<double> solvedata = Qu(B1, L);
+                List<double> solvedata = Qu(B, L);
                 double qshear = solvedata[0];
                 double qsettle = solvedata[1];
                 double qall = solvedata[2];
@@ -327,14 +326,14 @@ namespace Rallafen
                 // squared at a fixed L/B.
                 double allowableload = qall * (Area);
 
-                dt.Rows.Add(B1, qshear);
-                dt1.Rows.Add(B1, qsettle);
-                dt2.Rows.Add(B1, qall);
-                dt3.Rows.Add(B1, elasticsettle);
-                dt4.Rows.Add(B1, primarysettle);
-                dt5.Rows.Add(B1, secondarysettle);
-                dt6.Rows.Add(B1, totalsettle);
-                this.Dset.graphreport.Rows.Add(B1, L, Area, qshear, qsettle, qall, allowableload, elasticsettle, primarysettle, secondarysettle, totalsettle);
+                qsheartable.Rows.Add(B, qshear);
+                qsettletable.Rows.Add(B, qsettle);
+                qalltable.Rows.Add(B, qall);
+                elastictable.Rows.Add(B, elasticsettle);
+                primarytable.Rows.Add(B, primarysettle);
+                secondarytable.Rows.Add(B, secondarysettle);
+                totaltable.Rows.Add(B, totalsettle);
+                this.Dset.graphreport.Rows.Add(B, L, Area, qshear, qsettle, qall, allowableload, elasticsettle, primarysettle, secondarysettle, totalsettle);
             }
             Graph.Series.Clear();
             Graph.Header = "";
@@ -346,7 +345,7 @@ namespace Rallafen
                 ListenPropertyChange = true,
                 ScatterHeight = 5,
                 ScatterWidth = 5,
-                ItemsSource = dt,
+                ItemsSource = qsheartable,
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
@@ -354,7 +353,7 @@ namespace Rallafen
             {
                 ListenPropertyChange = true,
                 Label = "Shear Failure",
-                ItemsSource = dt,
+                ItemsSource = qsheartable,
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
@@ -363,7 +362,7 @@ namespace Rallafen
                 ListenPropertyChange = true,
                 ScatterHeight = 5,
                 ScatterWidth = 5,
-                ItemsSource = dt1,
+                ItemsSource = qsettletable,
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
@@ -371,7 +370,7 @@ namespace Rallafen
             {
                 Label = "Settlement Failure",
                 ListenPropertyChange = true,
-                ItemsSource = dt1,
+                ItemsSource = qsettletable,
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
@@ -381,7 +380,7 @@ namespace Rallafen
                 ListenPropertyChange = true,
                 ScatterHeight = 5,
                 ScatterWidth = 5,
-                ItemsSource = dt2,
+                ItemsSource = qalltable,
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
@@ -389,7 +388,7 @@ namespace Rallafen
             {
                 Label = "Allowable Bearing Capacity",
                 ListenPropertyChange = true,
-                ItemsSource = dt2,
+                ItemsSource = qalltable,
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
@@ -399,7 +398,7 @@ namespace Rallafen
             double Dw = Convert.ToDouble(Dset.info.Rows[0]["dw"].ToString());
             double FS = Convert.ToDouble(Dset.info.Rows[0]["fs"].ToString());
 
-            string graphtitle = "L/B=" + LognofB.ToString("0.00") + ", Df=" + Df.ToString("0.00") + "(m), GW=" + Dw.ToString("0.00") + "(m), FS=" + FS.ToString("0.00");
+            string graphtitle = "L/B=" + LoverB.ToString("0.00") + ", Df=" + Df.ToString("0.00") + "(m), GW=" + Dw.ToString("0.00") + "(m), FS=" + FS.ToString("0.00");
             Graph.Header = graphtitle;
 
 
@@ -411,7 +410,7 @@ namespace Rallafen
                 ListenPropertyChange = true,
                 ScatterHeight = 5,
                 ScatterWidth = 5,
-                ItemsSource = dt3,
+                ItemsSource = elastictable,
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
@@ -419,7 +418,7 @@ namespace Rallafen
             {
                 ListenPropertyChange = true,
                 Label = "Elastic",
-                ItemsSource = dt3,
+                ItemsSource = elastictable,
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
@@ -429,7 +428,7 @@ namespace Rallafen
                 ListenPropertyChange = true,
                 ScatterHeight = 5,
                 ScatterWidth = 5,
-                ItemsSource = dt4,
+                ItemsSource = primarytable,
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
@@ -437,7 +436,7 @@ namespace Rallafen
             {
                 ListenPropertyChange = true,
                 Label = "Primary Consolidation",
-                ItemsSource = dt4,
+                ItemsSource = primarytable,
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
@@ -447,7 +446,7 @@ namespace Rallafen
                 ListenPropertyChange = true,
                 ScatterHeight = 5,
                 ScatterWidth = 5,
-                ItemsSource = dt5,
+                ItemsSource = secondarytable,
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
@@ -455,7 +454,7 @@ namespace Rallafen
             {
                 ListenPropertyChange = true,
                 Label = "Secondary Consolidation",
-                ItemsSource = dt5,
+                ItemsSource = secondarytable,
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
@@ -465,7 +464,7 @@ namespace Rallafen
                 ListenPropertyChange = true,
                 ScatterHeight = 5,
                 ScatterWidth = 5,
-                ItemsSource = dt6,
+                ItemsSource = totaltable,
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
@@ -473,7 +472,7 @@ namespace Rallafen
             {
                 ListenPropertyChange = true,
                 Label = "Total Settlement",
-                ItemsSource = dt6,
+                ItemsSource = totaltable,
                 XBindingPath = "x",
                 YBindingPath = "y",
             });
@@ -485,7 +484,7 @@ namespace Rallafen
             {
                 rigidity = 1;
             }
-            string settgraphtitle = "L/B=" + LognofB.ToString("0.00") + ", Df=" + Df.ToString("0.00") + "(m), GW=" + Dw.ToString("0.00") + ", a=" + consta.ToString() + ", Ir= " + rigidity.ToString();
+            string settgraphtitle = "L/B=" + LoverB.ToString("0.00") + ", Df=" + Df.ToString("0.00") + "(m), GW=" + Dw.ToString("0.00") + ", a=" + consta.ToString() + ", Ir= " + rigidity.ToString();
             SettGraph.Header = settgraphtitle;
 
             // The charts are captured after their series and headers are set, so the report images
@@ -547,13 +546,11 @@ namespace Rallafen
             double Ecclper //L from middle percentage
             )
         {
-            double eccB = Eccbper;
-            double eccL = Ecclper;
 
             // Example: B = 2 and Eccbper = 10 give x0 = 1 + 0.2 = 1.2 and x0prime = 0.8.
             // Sub-rectangle sides stay non-negative only while each percentage is within ±50.
-            double x0 = (B / 2) + ((eccB / 100) * B);
-            double y0 = (L / 2) + ((eccL / 100) * L);
+            double x0 = (B / 2) + ((Eccbper / 100) * B);
+            double y0 = (L / 2) + ((Ecclper / 100) * L);
             double x0prime = B - x0;
             double y0prime = L - y0;
 
@@ -561,57 +558,57 @@ namespace Rallafen
             double nto = y0 / Z;
             double i1to = (mto * mto) + (nto * nto) + 1;
             double i2to = (mto * mto) * (nto * nto);
-            double i1p1;
+            double Ito;
             // When i1 is less than i2, the arctangent argument is negative. Adding pi keeps the
             // angle in the correct branch, so the factor stays continuous for wide, shallow
             // sub-rectangles. The same branch rule repeats for all four corners.
             if (i1to >= i2to)
             {
-                i1p1 = (0.25 / Math.PI) * ((2 * mto * nto * Math.Pow(i1to, 0.5) * (i1to + 1)) / (i1to * (i1to + i2to)) + Math.Atan(2 * mto * nto * Math.Pow(i1to, 0.5) / (i1to - i2to)));
+                Ito = (0.25 / Math.PI) * ((2 * mto * nto * Math.Pow(i1to, 0.5) * (i1to + 1)) / (i1to * (i1to + i2to)) + Math.Atan(2 * mto * nto * Math.Pow(i1to, 0.5) / (i1to - i2to)));
             }
             else
             {
-                i1p1 = (0.25 / Math.PI) * ((2 * mto * nto * Math.Pow(i1to, 0.5) * (i1to + 1)) / (i1to * (i1to + i2to)) + Math.Atan(2 * mto * nto * Math.Pow(i1to, 0.5) / (i1to - i2to)) + Math.PI);
+                Ito = (0.25 / Math.PI) * ((2 * mto * nto * Math.Pow(i1to, 0.5) * (i1to + 1)) / (i1to * (i1to + i2to)) + Math.Atan(2 * mto * nto * Math.Pow(i1to, 0.5) / (i1to - i2to)) + Math.PI);
             }
             double mbo = x0 / Z;
             double nbo = y0prime / Z;
             double i1bo = (mbo * mbo) + (nbo * nbo) + 1;
             double i2bo = (mbo * mbo) * (nbo * nbo);
-            double i2p2;
+            double Ibo;
             if (i1bo >= i2bo)
             {
-                i2p2 = (0.25 / Math.PI) * ((2 * mbo * nbo * Math.Pow(i1bo, 0.5) * (i1bo + 1)) / (i1bo * (i1bo + i2bo)) + Math.Atan(2 * mbo * nbo * Math.Pow(i1bo, 0.5) / (i1bo - i2bo)));
+                Ibo = (0.25 / Math.PI) * ((2 * mbo * nbo * Math.Pow(i1bo, 0.5) * (i1bo + 1)) / (i1bo * (i1bo + i2bo)) + Math.Atan(2 * mbo * nbo * Math.Pow(i1bo, 0.5) / (i1bo - i2bo)));
             }
             else
             {
-                i2p2 = (0.25 / Math.PI) * ((2 * mbo * nbo * Math.Pow(i1bo, 0.5) * (i1bo + 1)) / (i1bo * (i1bo + i2bo)) + Math.Atan(2 * mbo * nbo * Math.Pow(i1bo, 0.5) / (i1bo - i2bo)) + Math.PI);
+                Ibo = (0.25 / Math.PI) * ((2 * mbo * nbo * Math.Pow(i1bo, 0.5) * (i1bo + 1)) / (i1bo * (i1bo + i2bo)) + Math.Atan(2 * mbo * nbo * Math.Pow(i1bo, 0.5) / (i1bo - i2bo)) + Math.PI);
             }
 
             double mbb = x0prime / Z;
             double nbb = y0prime / Z;
             double i1bb = (mbb * mbb) + (nbb * nbb) + 1;
             double i2bb = (mbb * mbb) * (nbb * nbb);
-            double i3p3;
+            double Ibb;
             if (i1bb >= i2bb)
             {
-                i3p3 = (0.25 / Math.PI) * ((2 * mbb * nbb * Math.Pow(i1bb, 0.5) * (i1bb + 1)) / (i1bb * (i1bb + i2bb)) + Math.Atan(2 * mbb * nbb * Math.Pow(i1bb, 0.5) / (i1bb - i2bb)));
+                Ibb = (0.25 / Math.PI) * ((2 * mbb * nbb * Math.Pow(i1bb, 0.5) * (i1bb + 1)) / (i1bb * (i1bb + i2bb)) + Math.Atan(2 * mbb * nbb * Math.Pow(i1bb, 0.5) / (i1bb - i2bb)));
             }
             else
             {
-                i3p3 = (0.25 / Math.PI) * ((2 * mbb * nbb * Math.Pow(i1bb, 0.5) * (i1bb + 1)) / (i1bb * (i1bb + i2bb)) + Math.Atan(2 * mbb * nbb * Math.Pow(i1bb, 0.5) / (i1bb - i2bb)) + Math.PI);
+                Ibb = (0.25 / Math.PI) * ((2 * mbb * nbb * Math.Pow(i1bb, 0.5) * (i1bb + 1)) / (i1bb * (i1bb + i2bb)) + Math.Atan(2 * mbb * nbb * Math.Pow(i1bb, 0.5) / (i1bb - i2bb)) + Math.PI);
             }
             double mbt = x0prime / Z;
             double nbt = y0 / Z;
             double i1bt = (mbt * mbt) + (nbt * nbt) + 1;
             double i2bt = (mbt * mbt) * (nbt * nbt);
-            double i4p4;
+            double Ibt;
             if (i1bt >= i2bt)
             {
-                i4p4 = (0.25 / Math.PI) * ((2 * mbt * nbt * Math.Pow(i1bt, 0.5) * (i1bt + 1)) / (i1bt * (i1bt + i2bt)) + Math.Atan(2 * mbt * nbt * Math.Pow(i1bt, 0.5) / (i1bt - i2bt)));
+                Ibt = (0.25 / Math.PI) * ((2 * mbt * nbt * Math.Pow(i1bt, 0.5) * (i1bt + 1)) / (i1bt * (i1bt + i2bt)) + Math.Atan(2 * mbt * nbt * Math.Pow(i1bt, 0.5) / (i1bt - i2bt)));
             }
             else
             {
-                i4p4 = (0.25 / Math.PI) * ((2 * mbt * nbt * Math.Pow(i1bt, 0.5) * (i1bt + 1)) / (i1bt * (i1bt + i2bt)) + Math.Atan(2 * mbt * nbt * Math.Pow(i1bt, 0.5) / (i1bt - i2bt)) + Math.PI);
+                Ibt = (0.25 / Math.PI) * ((2 * mbt * nbt * Math.Pow(i1bt, 0.5) * (i1bt + 1)) / (i1bt * (i1bt + i2bt)) + Math.Atan(2 * mbt * nbt * Math.Pow(i1bt, 0.5) / (i1bt - i2bt)) + Math.PI);
             }
             List<double> dsigmalist = new List<double>() { };
             // At Z = 0 the factors computed above come from division by zero and are not used. The
@@ -621,11 +618,11 @@ namespace Rallafen
                 // Result order is: total stress, then the factors for (x0, y0), (x0, y0'), (x0',
                 // y0), (x0', y0'). The last two are listed in the reverse order from how they are
                 // computed.
-                dsigmalist.Add(stress * (i1p1 + i2p2 + i3p3 + i4p4));
-                dsigmalist.Add(i1p1);
-                dsigmalist.Add(i2p2);
-                dsigmalist.Add(i4p4);
-                dsigmalist.Add(i3p3);
+                dsigmalist.Add(stress * (Ito + Ibo + Ibb + Ibt));
+                dsigmalist.Add(Ito);
+                dsigmalist.Add(Ibo);
+                dsigmalist.Add(Ibt);
+                dsigmalist.Add(Ibb);
             }
 
             else if (Z == 0)
