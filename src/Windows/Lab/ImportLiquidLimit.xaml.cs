@@ -54,14 +54,14 @@ namespace Rallafen.Windows.Lab
                 importGrid.Model.Data.Clear();
                 importGrid.InvalidateCells();
 
-                FileStream filestream = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                FileStream fileStream = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 // The whole file is copied into memory first, and the grid imports from that copy
                 // rather than from the file stream.
-                byte[] filebytes = new byte[filestream.Length];
-                filestream.Read(filebytes, 0, (int)filestream.Length);
-                filestream.Close();
-                importGrid.Model.ImportFromExcel(new MemoryStream(filebytes));
+                byte[] fileBytes = new byte[fileStream.Length];
+                fileStream.Read(fileBytes, 0, (int)fileStream.Length);
+                fileStream.Close();
+                importGrid.Model.ImportFromExcel(new MemoryStream(fileBytes));
 
                 int ColumnsCount = importGrid.Model.ColumnCount;
                 int RowsCount = importGrid.Model.RowCount;

@@ -60,12 +60,12 @@ namespace Rallafen.Windows.Lab
                 // Open document
                 using (var fileStream = new FileStream(dlg.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
-                    var filebytes = new byte[fileStream.Length];
+                    var fileBytes = new byte[fileStream.Length];
                     // The whole file is copied into memory and the stream is closed before importing,
                     // so the file is not held open while the grid is built.
-                    fileStream.Read(filebytes, 0, (int)fileStream.Length);
+                    fileStream.Read(fileBytes, 0, (int)fileStream.Length);
                     fileStream.Close();
-                    importGrid.Model.ImportFromExcel(new MemoryStream(filebytes));
+                    importGrid.Model.ImportFromExcel(new MemoryStream(fileBytes));
                 }
 
                 int columnnr = importGrid.Model.ColumnCount;

@@ -55,12 +55,12 @@ namespace Rallafen.Windows.Lab
 
                 // Open document
                 var fileStream = new FileStream(dlg.FileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                var filebytes = new byte[fileStream.Length];
-                fileStream.Read(filebytes, 0, (int)fileStream.Length);
+                var fileBytes = new byte[fileStream.Length];
+                fileStream.Read(fileBytes, 0, (int)fileStream.Length);
                 fileStream.Close();
                 // The file bytes are handed to the grid's Excel importer from memory, so the file
                 // itself is already closed at this point.
-                importGrid.Model.ImportFromExcel(new MemoryStream(filebytes));
+                importGrid.Model.ImportFromExcel(new MemoryStream(fileBytes));
 
                 int columnnr = importGrid.Model.ColumnCount;
                 int rownr = importGrid.Model.RowCount;
