@@ -206,26 +206,26 @@ namespace Rallafen.Windows.Lab
             // adds nothing.
             for (int i = rowfrom; i <= rowto; i++)
             {
-                if (double.TryParse(importGrid.Model[i, h1t].CellValue?.ToString(), out double h1Value) == false)
+                if (double.TryParse(importGrid.Model[i, h1t].CellValue?.ToString(), out _) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + h1t.ToString() + ") is not in valid format");
                     return;
                 }
 
-                if (double.TryParse(importGrid.Model[i, h2t].CellValue?.ToString(), out double h2Value) == false)
+                if (double.TryParse(importGrid.Model[i, h2t].CellValue?.ToString(), out _) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + h2t.ToString() + ") is not in valid format");
                     return;
                 }
 
-                if (double.TryParse(importGrid.Model[i, vt].CellValue?.ToString(), out double vValue) == false)
+                if (double.TryParse(importGrid.Model[i, vt].CellValue?.ToString(), out _) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + vt.ToString() + ") is not in valid format");
                     return;
                 }
 
 
-                if (double.TryParse(importGrid.Model[i, timet].CellValue?.ToString(), out double timeValue) == false)
+                if (double.TryParse(importGrid.Model[i, timet].CellValue?.ToString(), out _) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + timet.ToString() + ") is not in valid format");
                     return;

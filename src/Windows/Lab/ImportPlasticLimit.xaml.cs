@@ -191,26 +191,26 @@ namespace Rallafen.Windows.Lab
             for (int i = rowfrom; i <= rowto; i++)
             {
                 // The cup number must also be numeric because it is stored as a double.
-                if (double.TryParse(importGrid.Model[i, CupNrt].CellValue?.ToString(), out double CupNrValue) == false)
+                if (double.TryParse(importGrid.Model[i, CupNrt].CellValue?.ToString(), out _) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + CupNrt.ToString() + ") is not in valid format");
                     return;
                 }
 
-                if (double.TryParse(importGrid.Model[i, CupWt].CellValue?.ToString(), out double CupWValue) == false)
+                if (double.TryParse(importGrid.Model[i, CupWt].CellValue?.ToString(), out _) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + CupWt.ToString() + ") is not in valid format");
                     return;
                 }
 
-                if (double.TryParse(importGrid.Model[i, WetsoilCupt].CellValue?.ToString(), out double WetsoilCupValue) == false)
+                if (double.TryParse(importGrid.Model[i, WetsoilCupt].CellValue?.ToString(), out _) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + WetsoilCupt.ToString() + ") is not in valid format");
                     return;
                 }
 
 
-                if (double.TryParse(importGrid.Model[i, DrysoilCupt].CellValue?.ToString(), out double DrysoilCupValue) == false)
+                if (double.TryParse(importGrid.Model[i, DrysoilCupt].CellValue?.ToString(), out _) == false)
                 {
                     MessageBox.Show("Cell (" + i.ToString() + "," + DrysoilCupt.ToString() + ") is not in valid format");
                     return;
