@@ -459,9 +459,8 @@ namespace Rallafen
                     // 3 are the water-table factors Rw and R'w shown in the note. Index 1 is not
                     // read here.
                     List<double> BCteng_lst = BCTeng(FS, B, sptrad, waterlevel, depth);
-                    double Teng = BCteng_lst[0];
                     dr25["note"] = "Based on shear failure criteria (FS = " + FS.ToString() + " ) \nN = Average corrected spt blow count (Gibbz and Holtz 1948) to 1B depth below footing \nB(m) = " + B.ToString("N2") + "\nN = " + sptrad.ToString() + "\nRw = " + BCteng_lst[2].ToString("N2") + "\nR'w = " + BCteng_lst[3].ToString("N2");
-                    dr25["value"] = Teng;
+                    dr25["value"] = BCteng_lst[0];
                     Dset.Correlations.Rows.Add(dr25);
 
                     #endregion
@@ -498,9 +497,8 @@ namespace Rallafen
                     // In the Meyerhof list, index 0 is the capacity and indices 1 and 2 are CW1
                     // and CW2, which appear in the note.
                     List<double> BCM_lst = BCMeyerhof(FS, B, sptrad1, waterlevel, depth);
-                    double BCM = BCM_lst[0];
                     dr26["note"] = "Based on shear failure criteria (FS = " + FS.ToString() + " ) \nB(m) = " + B.ToString("N2") + "\nN = Average uncorrected spt blow count to 1.5B depth below footing \nN = " + sptrad1.ToString() + "\nCW1 = " + BCM_lst[1].ToString("N2") + "\nCW2 = " + BCM_lst[2].ToString("N2");
-                    dr26["value"] = BCM;
+                    dr26["value"] = BCM_lst[0];
                     Dset.Correlations.Rows.Add(dr26);
 
                     #endregion
@@ -521,9 +519,8 @@ namespace Rallafen
                     // result is Infinity, or NaN if sigmav is also 0. N160 is rounded half to even
                     // before the call.
                     List<double> BCterzaghi_lst = BCTerzaghi(FS, B, Convert.ToInt32(N160), sigmav, sigmav / depth);
-                    double bcterzaghi = BCterzaghi_lst[0];
                     dr36["note"] = "Based on shear failure criteria (FS = " + FS.ToString() + " ) \nB(m) = " + B.ToString("N2") + "\nFriction angle (Hatanaka and Uchida 1996) = " + BCterzaghi_lst[1].ToString("N2") + "\nNq (Bowels 1986) = " + BCterzaghi_lst[2].ToString("N2") + "\nNγ (Hansen 1970) = " + BCterzaghi_lst[3].ToString("N2");
-                    dr36["value"] = bcterzaghi;
+                    dr36["value"] = BCterzaghi_lst[0];
                     Dset.Correlations.Rows.Add(dr36);
 
                     #endregion
@@ -581,9 +578,8 @@ namespace Rallafen
                     // In the Terzaghi & Peck list, index 0 is the capacity and indices 1 and 2 are
                     // Cw and Cd.
                     List<double> BCTerzaghiPeck_lst = BCTerzaghiPeck(S, B, sptrad2, waterlevel, depth);
-                    double Bctp = BCTerzaghiPeck_lst[0];
                     dr37["note"] = "Based on allowable settlement (" + S.ToString("N2") + "mm) \nB(m) = " + B.ToString("N2") + "\nN = Average uncorrected spt blow count to 1B depth below footing \nN = " + sptrad2.ToString() + "\nCw = " + BCTerzaghiPeck_lst[1].ToString("N2") + "\nCd = " + BCTerzaghiPeck_lst[2].ToString("N2");
-                    dr37["value"] = Bctp;
+                    dr37["value"] = BCTerzaghiPeck_lst[0];
                     Dset.Correlations.Rows.Add(dr37);
 
                     #endregion
@@ -597,9 +593,8 @@ namespace Rallafen
                     dr38["reference"] = "Modified Meyerhof By Bowles (1976)";
                     dr38["formula"] = "(B <= 1.22)\\Rightarrow Qa(kPa) = \\frac{60}{25.4*0.05*55} S_{e}N_{60}K_{d} \\\\ (B > 1.22)\\Rightarrow Qa(kPa) = \\frac{60}{25.4*0.08*55} S_{e}N_{60}\\left( \\frac{B+0.3}{B} \\right)^{2}K_{d}";
                     List<double> SBCModMeyerhof_lst = SBCModifiedMeyerhof(S, B, sptrad3, depth);
-                    double Smm = SBCModMeyerhof_lst[0];
                     dr38["note"] = "Based on allowable settlement (" + S.ToString("N2") + "mm) \nB(m) = " + B.ToString("N2") + "\nN60 = Average corrected spt blow count from 0.5B above to 2B depth below footing \nN60 = " + sptrad3.ToString() + "\nKd = " + SBCModMeyerhof_lst[1].ToString("N2");
-                    dr38["value"] = Smm;
+                    dr38["value"] = SBCModMeyerhof_lst[0];
                     Dset.Correlations.Rows.Add(dr38);
                     #endregion
 
@@ -612,9 +607,8 @@ namespace Rallafen
                     dr39["reference"] = "Anagnostopoulos et al. (1991)";
                     dr39["formula"] = "Qa(kPa) = \\left( \\frac{SN^{1.2}}{2.37B^{0.7}} \\right)^{1/0.87}";
                     // Anagnostopoulos returns a single double, not a list.
-                    var danagnosto = SBCAnagnostopoulos(S, B, sptrad2);
                     dr39["note"] = "Based on allowable settlement (" + S.ToString("N2") + "mm) \nB(m) = " + B.ToString("N2") + "\nN = Average uncorrected spt blow count to 1B depth below footing \nN = " + sptrad2.ToString();
-                    dr39["value"] = danagnosto;
+                    dr39["value"] = SBCAnagnostopoulos(S, B, sptrad2);
                     Dset.Correlations.Rows.Add(dr39);
                     #endregion
 
@@ -650,9 +644,8 @@ namespace Rallafen
                         sptrad4 = Convert.ToInt32(sptsum4 / Navg4);
                     }
 
-                    double dBurland = SBCburland(S, B, sptrad4);
                     dr40["note"] = "Based on allowable settlement (" + S.ToString("N2") + "mm) \nB(m) = " + B.ToString("N2") + "\nN = Average corrected spt blow count to 1.4*Br*(B/Br)^0.75 depth below footing \nBr = 0.3m\nN = " + sptrad4.ToString();
-                    dr40["value"] = dBurland;
+                    dr40["value"] = SBCburland(S, B, sptrad4);
                     Dset.Correlations.Rows.Add(dr40);
                     #endregion
                     #endregion Comparison
@@ -670,7 +663,7 @@ namespace Rallafen
                         // that can go negative for a low N or a high OCR. Math.Pow of a negative
                         // number to 0.5 gives NaN. NaN fails both clamp checks and is stored as
                         // NaN.
-                        double Drrangey11 = 8.6 + 0.83 * Math.Pow((double)(spt + 10.4 - 3.2 * OCR - 0.24 * sigmav1) / 0.0045, 0.5);
+                        double Drrangey11 = 8.6 + 0.83 * Math.Pow((spt + 10.4 - 3.2 * OCR - 0.24 * sigmav1) / 0.0045, 0.5);
                         if (Drrangey11 < 0)
                         {
                             Drrangey11 = 0;
@@ -686,7 +679,7 @@ namespace Rallafen
 
 
 
-                        double Drrangey12 = 12.2 + 0.75 * Math.Pow((double)(222 * spt + 2311 - 711 * OCR - 53 * sigmav1 - 50 * cu * cu), 0.5);
+                        double Drrangey12 = 12.2 + 0.75 * Math.Pow(222 * spt + 2311 - 711 * OCR - 53 * sigmav1 - 50 * cu * cu, 0.5);
                         if (Drrangey12 < 0)
                         {
                             Drrangey12 = 0;
@@ -699,7 +692,7 @@ namespace Rallafen
 
 
 
-                        double Drrangey13 = 11.7 + 0.76 * Math.Pow((double)(222 * spt + 1600 - 53 * sigmav1 - 50 * cu * cu), 0.5);
+                        double Drrangey13 = 11.7 + 0.76 * Math.Pow(222 * spt + 1600 - 53 * sigmav1 - 50 * cu * cu, 0.5);
                         if (Drrangey13 < 0)
                         {
                             Drrangey13 = 0;
@@ -757,7 +750,7 @@ namespace Rallafen
 
                         // This Skempton Dr has a floor of 35 instead of 0, because the correlation
                         // is given for Dr > 35. For example, N160 15 gives 100·(0.25)^0.5 = 50%.
-                        double Drrangey17 = 100 * Math.Pow((double)N160 / 60, 0.5);
+                        double Drrangey17 = 100 * Math.Pow(N160 / 60, 0.5);
                         if (Drrangey17 < 35)
                         {
                             Drrangey17 = 35;
@@ -852,7 +845,7 @@ namespace Rallafen
                         // Drrangey25 is the same expression as Drrangey17 but clamped at 0 instead
                         // of 35. The three Duncan friction angle rows below use this one, so its
                         // clamp bounds carry through to them.
-                        double Drrangey25 = 100 * Math.Pow((double)N160 / 60, 0.5);
+                        double Drrangey25 = 100 * Math.Pow(N160 / 60, 0.5);
                         if (Drrangey25 < 0)
                         {
                             Drrangey25 = 0;
@@ -868,7 +861,7 @@ namespace Rallafen
                         double Drrangey26 = 0;
                         // N1 = N·(98/σ')^0.5 in kPa. Below 0 neither branch runs, and Dr stays 0.
                         // For example, N 20 at 98 kPa gives 1.55·20+40 = 71.
-                        double spt_dr = spt * Math.Pow((double)98 / sigmav, 0.5);
+                        double spt_dr = spt * Math.Pow(98 / sigmav, 0.5);
                         if (spt_dr >= 0 & spt_dr <= 25)
                         {
                             Drrangey26 = 1.55 * spt_dr + 40;
@@ -954,7 +947,7 @@ namespace Rallafen
                         Dset.Correlations.Rows.Add(BH, depth, "Friction Angle (Phi) (deg)", "", "Shioi & Fukui (1982)", "{\\phi }' = (15N)^{0.5}+15^{\\circ}", frictionangle14, null, null, null, BHid);
 
 
-                        double frictionangle15 = Math.Pow((double)N160 * 15.4, 0.5) + 20;
+                        double frictionangle15 = Math.Pow(N160 * 15.4, 0.5) + 20;
                         if (frictionangle15 < 0)
                         {
                             frictionangle15 = 0;
@@ -978,7 +971,7 @@ namespace Rallafen
                         Dset.Correlations.Rows.Add(BH, depth, "Friction Angle (Phi) (deg)", "", "Bergado et al. (1993)", "{\\phi }' = (12N)^{0.5}+23.7^{\\circ}", frictionangle16, null, null, null, BHid);
 
 
-                        double frictionangle17 = 3.5 * Math.Pow((double)N160, 0.5) + 22.3;
+                        double frictionangle17 = 3.5 * Math.Pow(N160, 0.5) + 22.3;
                         if (frictionangle17 < 0)
                         {
                             frictionangle17 = 0;
@@ -1055,7 +1048,7 @@ namespace Rallafen
                         }
                         Dset.Correlations.Rows.Add(BH, depth, "Friction Angle (Phi) (deg)", "Dense sand\nEffective stress in kPa = " + sigmav.ToString("N2"), "Hettiarachchi & Brown (2009)", "{\\phi }' = 0.383tan^{-1}((0.2N60)/((0.5{\\sigma }'_{V0})/100)-0.68*0.25)*180/\\pi", frictionangle22, null, null, null, BHid);
 
-                        double frictionangle23 = Math.Atan(Math.Pow(((double)N60 / (12.2 + 20.3 * sigmav / 100)), 0.34)) * 180 / Math.PI;
+                        double frictionangle23 = Math.Atan(Math.Pow((N60 / (12.2 + 20.3 * sigmav / 100)), 0.34)) * 180 / Math.PI;
                         if (frictionangle23 < 0)
                         {
                             frictionangle23 = 0;
