@@ -91,21 +91,21 @@ namespace Rallafen
 
             // The parent/child relation names must match the DataSet schema exactly. GetChildRows
             // throws ArgumentException when the relation name is unknown.
-            DataRow drt = drv.Row;
+            DataRow boreholerow = drv.Row;
             // Child rows that are already marked Deleted are not returned here, so only live SPT
             // rows are processed.
-            DataRow[] sptrows = drt.GetChildRows("FK_Boreholes_SPT");
+            DataRow[] sptrows = boreholerow.GetChildRows("FK_Boreholes_SPT");
 
             // Old results for this borehole are deleted in reverse index order. Delete on a row
             // added since the last AcceptChanges removes it from the table at once, so walking
             // from the end keeps the loop independent of that. Running the analysis twice
             // therefore replaces the results instead of duplicating them.
-            DataRow[] correlationrows = drt.GetChildRows("FK_Boreholes_Correlations");
+            DataRow[] correlationrows = boreholerow.GetChildRows("FK_Boreholes_Correlations");
             for (int i = correlationrows.Length - 1; i >= 0; i--)
             {
                 correlationrows[i].Delete();
             }
-            DataRow[] parameterrows = drt.GetChildRows("Boreholes_Parameters");
+            DataRow[] parameterrows = boreholerow.GetChildRows("Boreholes_Parameters");
             for (int i = parameterrows.Length - 1; i >= 0; i--)
             {
                 parameterrows[i].Delete();
@@ -122,9 +122,9 @@ namespace Rallafen
                     // sigmav is the effective vertical stress in kPa. It is converted to psi, to
                     // ksf and to kg/cm2, because each published formula expects its own unit. For
                     // example, 100 kPa becomes 14.50 psi, 2.09 ksf and 1.02 kg/cm2.
-                    double sigmav1 = sigmav * 0.145037738;
-                    double sigmav2 = sigmav * 0.0208854922;
-                    double sigmav3 = sigmav * 0.0101972;
+                    double sigmavpsi = sigmav * 0.145037738;
+                    double sigmavksf = sigmav * 0.0208854922;
+                    double sigmavkgcm2 = sigmav * 0.0101972;
                     double OCR = Convert.ToDouble(dr["ocr"]);
                     double cu = Convert.ToDouble(dr["cu"]);
                     // spt, N60 and N160 are stored as int and widened to double here. The cast
@@ -173,18 +173,18 @@ namespace Rallafen
                     #region Overburden correction factor (Cn)
                     // Every Cn result is clamped to the range 0.4 to 1.7. For example, Gibbs &
                     // Holtz at 100 kPa is 50/(10+14.50) = 2.04, which is stored as 1.7.
-                    var dr9 = Dset.Correlations.NewRow();
-                    dr9["ID"] = BHid;
-                    dr9["BH"] = BH;
-                    dr9["depth"] = depth;
-                    dr9["parameter"] = "Overburden correction factor (Cn)";
-                    dr9["note"] = "Unit of effective stress psi\nEffective stress (psi) = " + sigmav1.ToString("N2");
-                    dr9["reference"] = "Gibbs & Holtz (1959)";
+                    var drGibbsHoltz = Dset.Correlations.NewRow();
+                    drGibbsHoltz["ID"] = BHid;
+                    drGibbsHoltz["BH"] = BH;
+                    drGibbsHoltz["depth"] = depth;
+                    drGibbsHoltz["parameter"] = "Overburden correction factor (Cn)";
+                    drGibbsHoltz["note"] = "Unit of effective stress psi\nEffective stress (psi) = " + sigmavpsi.ToString("N2");
+                    drGibbsHoltz["reference"] = "Gibbs & Holtz (1959)";
                     // The formula text is TeX. Backslashes are doubled because this is a regular
                     // C# string. The text is parsed by WpfMath further down, so it must stay valid
                     // for that parser or rendering will fail.
-                    dr9["formula"] = "Cn = \\frac{50}{(10+{\\sigma }'_{V0})}";
-                    var outputvalue = 50 / (10 + sigmav1);
+                    drGibbsHoltz["formula"] = "Cn = \\frac{50}{(10+{\\sigma }'_{V0})}";
+                    var outputvalue = 50 / (10 + sigmavpsi);
                     if (outputvalue < 0.4)
                     {
                         outputvalue = 0.4;
@@ -193,25 +193,25 @@ namespace Rallafen
                     {
                         outputvalue = 1.7;
                     }
-                    dr9["value"] = outputvalue;
-                    Dset.Correlations.Rows.Add(dr9);
+                    drGibbsHoltz["value"] = outputvalue;
+                    Dset.Correlations.Rows.Add(drGibbsHoltz);
 
 
-                    var dr10 = Dset.Correlations.NewRow();
-                    dr10["ID"] = BHid;
-                    dr10["BH"] = BH;
-                    dr10["depth"] = depth;
-                    dr10["parameter"] = "Overburden correction factor (Cn)";
-                    dr10["note"] = "Unit of effective stress in ksf\nEffective stress (ksf) = " + sigmav2.ToString("N2");
-                    dr10["reference"] = "Bazaraa (1967)";
-                    dr10["formula"] = "({\\sigma }'_{V0} \\leq 1.5)\\Rightarrow Cn=(\\frac{4}{1+2{\\sigma }'_{V0}})\\\\({\\sigma }'_{V0} >  1.5)\\Rightarrow Cn= (\\frac{4}{3.25+0.5{\\sigma }'_{V0}})";
+                    var drBazaraa = Dset.Correlations.NewRow();
+                    drBazaraa["ID"] = BHid;
+                    drBazaraa["BH"] = BH;
+                    drBazaraa["depth"] = depth;
+                    drBazaraa["parameter"] = "Overburden correction factor (Cn)";
+                    drBazaraa["note"] = "Unit of effective stress in ksf\nEffective stress (ksf) = " + sigmavksf.ToString("N2");
+                    drBazaraa["reference"] = "Bazaraa (1967)";
+                    drBazaraa["formula"] = "({\\sigma }'_{V0} \\leq 1.5)\\Rightarrow Cn=(\\frac{4}{1+2{\\sigma }'_{V0}})\\\\({\\sigma }'_{V0} >  1.5)\\Rightarrow Cn= (\\frac{4}{3.25+0.5{\\sigma }'_{V0}})";
                     // The Bazaraa expression switches at 1.5 ksf. Both branches give 1.0 at
-                    // exactly 1.5 ksf: 4/(1+3) and 4/(3.25+0.75). As sigmav2 is a plain number,
+                    // exactly 1.5 ksf: 4/(1+3) and 4/(3.25+0.75). As sigmavksf is a plain number,
                     // one of the two branches always runs unless it is NaN, in which case value
                     // stays unset.
-                    if (sigmav2 <= 1.5)
+                    if (sigmavksf <= 1.5)
                     {
-                        outputvalue = 4 / (1 + 2 * sigmav2);
+                        outputvalue = 4 / (1 + 2 * sigmavksf);
                         if (outputvalue < 0.4)
                         {
                             outputvalue = 0.4;
@@ -220,11 +220,11 @@ namespace Rallafen
                         {
                             outputvalue = 1.7;
                         }
-                        dr10["value"] = outputvalue;
+                        drBazaraa["value"] = outputvalue;
                     }
-                    else if (sigmav2 > 1.5)
+                    else if (sigmavksf > 1.5)
                     {
-                        outputvalue = 4 / (3.25 + 0.5 * sigmav2);
+                        outputvalue = 4 / (3.25 + 0.5 * sigmavksf);
                         if (outputvalue < 0.4)
                         {
                             outputvalue = 0.4;
@@ -233,23 +233,23 @@ namespace Rallafen
                         {
                             outputvalue = 1.7;
                         }
-                        dr10["value"] = outputvalue;
+                        drBazaraa["value"] = outputvalue;
                     }
-                    Dset.Correlations.Rows.Add(dr10);
+                    Dset.Correlations.Rows.Add(drBazaraa);
 
 
-                    var dr11 = Dset.Correlations.NewRow();
-                    dr11["ID"] = BHid;
-                    dr11["BH"] = BH;
-                    dr11["depth"] = depth;
-                    dr11["parameter"] = "Overburden correction factor (Cn)";
-                    dr11["note"] = "Unit of effective stress in kg/cm2\nEffective stress (kg/cm2) = " + sigmav3.ToString("N2");
-                    dr11["reference"] = "Peck et al. (1974)";
-                    dr11["formula"] = "Cn = 0.77 log_{10}\\left ( \\frac{20}{{\\sigma }'_{V0}} \\right )";
+                    var drPeck = Dset.Correlations.NewRow();
+                    drPeck["ID"] = BHid;
+                    drPeck["BH"] = BH;
+                    drPeck["depth"] = depth;
+                    drPeck["parameter"] = "Overburden correction factor (Cn)";
+                    drPeck["note"] = "Unit of effective stress in kg/cm2\nEffective stress (kg/cm2) = " + sigmavkgcm2.ToString("N2");
+                    drPeck["reference"] = "Peck et al. (1974)";
+                    drPeck["formula"] = "Cn = 0.77 log_{10}\\left ( \\frac{20}{{\\sigma }'_{V0}} \\right )";
                     // At zero effective stress, 20/0 is +Infinity, and the log of it clamps to
                     // 1.7. A negative stress gives NaN, and NaN passes both comparisons, so NaN is
                     // stored.
-                    outputvalue = 0.77 * Math.Log10(20 / sigmav3);
+                    outputvalue = 0.77 * Math.Log10(20 / sigmavkgcm2);
                     if (outputvalue < 0.4)
                     {
                         outputvalue = 0.4;
@@ -258,21 +258,21 @@ namespace Rallafen
                     {
                         outputvalue = 1.7;
                     }
-                    dr11["value"] = outputvalue;
-                    Dset.Correlations.Rows.Add(dr11);
+                    drPeck["value"] = outputvalue;
+                    Dset.Correlations.Rows.Add(drPeck);
 
 
-                    var dr12 = Dset.Correlations.NewRow();
-                    dr12["ID"] = BHid;
-                    dr12["BH"] = BH;
-                    dr12["depth"] = depth;
-                    dr12["parameter"] = "Overburden correction factor (Cn)";
-                    dr12["note"] = "Unit of effective stress in kg/cm2\nEffective stress (kg/cm2) = " + sigmav3.ToString("N2");
-                    dr12["reference"] = "Seed (1976)";
-                    dr12["formula"] = "Cn = 1-1.25 log_{10}({\\sigma }'_{V0})";
-                    // When sigmav3 is 0, Log10 gives -Infinity and Cn clamps to 1.7. At 1 kg/cm2
+                    var drSeed = Dset.Correlations.NewRow();
+                    drSeed["ID"] = BHid;
+                    drSeed["BH"] = BH;
+                    drSeed["depth"] = depth;
+                    drSeed["parameter"] = "Overburden correction factor (Cn)";
+                    drSeed["note"] = "Unit of effective stress in kg/cm2\nEffective stress (kg/cm2) = " + sigmavkgcm2.ToString("N2");
+                    drSeed["reference"] = "Seed (1976)";
+                    drSeed["formula"] = "Cn = 1-1.25 log_{10}({\\sigma }'_{V0})";
+                    // When sigmavkgcm2 is 0, Log10 gives -Infinity and Cn clamps to 1.7. At 1 kg/cm2
                     // the Seed value is exactly 1.0.
-                    outputvalue = 1 - 1.25 * Math.Log10(sigmav3);
+                    outputvalue = 1 - 1.25 * Math.Log10(sigmavkgcm2);
                     if (outputvalue < 0.4)
                     {
                         outputvalue = 0.4;
@@ -281,19 +281,19 @@ namespace Rallafen
                     {
                         outputvalue = 1.7;
                     }
-                    dr12["value"] = outputvalue;
-                    Dset.Correlations.Rows.Add(dr12);
+                    drSeed["value"] = outputvalue;
+                    Dset.Correlations.Rows.Add(drSeed);
 
 
-                    var dr13 = Dset.Correlations.NewRow();
-                    dr13["ID"] = BHid;
-                    dr13["BH"] = BH;
-                    dr13["depth"] = depth;
-                    dr13["parameter"] = "Overburden correction factor (Cn)";
-                    dr13["note"] = "Unit of effective stress in kg/cm2\nEffective stress (kg/cm2) = " + sigmav3.ToString("N2");
-                    dr13["reference"] = "Tokimatsu &Yoshimi (1983)";
-                    dr13["formula"] = "Cn = \\frac{1.7}{(0.7+{\\sigma }'_{V0})}";
-                    outputvalue = 1.7 / (0.7 + sigmav3);
+                    var drTokimatsuYoshimi = Dset.Correlations.NewRow();
+                    drTokimatsuYoshimi["ID"] = BHid;
+                    drTokimatsuYoshimi["BH"] = BH;
+                    drTokimatsuYoshimi["depth"] = depth;
+                    drTokimatsuYoshimi["parameter"] = "Overburden correction factor (Cn)";
+                    drTokimatsuYoshimi["note"] = "Unit of effective stress in kg/cm2\nEffective stress (kg/cm2) = " + sigmavkgcm2.ToString("N2");
+                    drTokimatsuYoshimi["reference"] = "Tokimatsu &Yoshimi (1983)";
+                    drTokimatsuYoshimi["formula"] = "Cn = \\frac{1.7}{(0.7+{\\sigma }'_{V0})}";
+                    outputvalue = 1.7 / (0.7 + sigmavkgcm2);
                     if (outputvalue < 0.4)
                     {
                         outputvalue = 0.4;
@@ -302,21 +302,21 @@ namespace Rallafen
                     {
                         outputvalue = 1.7;
                     }
-                    dr13["value"] = outputvalue;
-                    Dset.Correlations.Rows.Add(dr13);
+                    drTokimatsuYoshimi["value"] = outputvalue;
+                    Dset.Correlations.Rows.Add(drTokimatsuYoshimi);
 
 
-                    var dr14 = Dset.Correlations.NewRow();
-                    dr14["ID"] = BHid;
-                    dr14["BH"] = BH;
-                    dr14["depth"] = depth;
-                    dr14["parameter"] = "Overburden correction factor (Cn)";
-                    dr14["note"] = "Unit of effective stress in kg/cm2\nEffective stress (kg/cm2) = " + sigmav3.ToString("N2");
-                    dr14["reference"] = "Liao & Whitman (1986)";
-                    dr14["formula"] = "Cn = (\\frac{1}{{\\sigma }'_{V0}})^{0.5}";
-                    // When sigmav3 is 0 the result is +Infinity, which is stored as 1.7. At 1
+                    var drLiaoWhitman = Dset.Correlations.NewRow();
+                    drLiaoWhitman["ID"] = BHid;
+                    drLiaoWhitman["BH"] = BH;
+                    drLiaoWhitman["depth"] = depth;
+                    drLiaoWhitman["parameter"] = "Overburden correction factor (Cn)";
+                    drLiaoWhitman["note"] = "Unit of effective stress in kg/cm2\nEffective stress (kg/cm2) = " + sigmavkgcm2.ToString("N2");
+                    drLiaoWhitman["reference"] = "Liao & Whitman (1986)";
+                    drLiaoWhitman["formula"] = "Cn = (\\frac{1}{{\\sigma }'_{V0}})^{0.5}";
+                    // When sigmavkgcm2 is 0 the result is +Infinity, which is stored as 1.7. At 1
                     // kg/cm2 the result is 1.0.
-                    outputvalue = Math.Pow(1 / sigmav3, 0.5);
+                    outputvalue = Math.Pow(1 / sigmavkgcm2, 0.5);
                     if (outputvalue < 0.4)
                     {
                         outputvalue = 0.4;
@@ -325,19 +325,19 @@ namespace Rallafen
                     {
                         outputvalue = 1.7;
                     }
-                    dr14["value"] = outputvalue;
-                    Dset.Correlations.Rows.Add(dr14);
+                    drLiaoWhitman["value"] = outputvalue;
+                    Dset.Correlations.Rows.Add(drLiaoWhitman);
 
 
-                    var dr15 = Dset.Correlations.NewRow();
-                    dr15["ID"] = BHid;
-                    dr15["BH"] = BH;
-                    dr15["depth"] = depth;
-                    dr15["parameter"] = "Overburden correction factor (Cn)";
-                    dr15["note"] = "Unit of effective stress in kg/cm2\nEffective stress (kg/cm2) = " + sigmav3.ToString("N2");
-                    dr15["reference"] = "Skempton (1986)";
-                    dr15["formula"] = "Cn = (\\frac{2}{1+{\\sigma }'_{V0}})(NC Medium Loose Fine Sands)";
-                    outputvalue = 2 / (1 + sigmav3);
+                    var drSkemptonNCfine = Dset.Correlations.NewRow();
+                    drSkemptonNCfine["ID"] = BHid;
+                    drSkemptonNCfine["BH"] = BH;
+                    drSkemptonNCfine["depth"] = depth;
+                    drSkemptonNCfine["parameter"] = "Overburden correction factor (Cn)";
+                    drSkemptonNCfine["note"] = "Unit of effective stress in kg/cm2\nEffective stress (kg/cm2) = " + sigmavkgcm2.ToString("N2");
+                    drSkemptonNCfine["reference"] = "Skempton (1986)";
+                    drSkemptonNCfine["formula"] = "Cn = (\\frac{2}{1+{\\sigma }'_{V0}})(NC Medium Loose Fine Sands)";
+                    outputvalue = 2 / (1 + sigmavkgcm2);
                     if (outputvalue < 0.4)
                     {
                         outputvalue = 0.4;
@@ -346,19 +346,19 @@ namespace Rallafen
                     {
                         outputvalue = 1.7;
                     }
-                    dr15["value"] = outputvalue;
-                    Dset.Correlations.Rows.Add(dr15);
+                    drSkemptonNCfine["value"] = outputvalue;
+                    Dset.Correlations.Rows.Add(drSkemptonNCfine);
 
 
-                    var dr16 = Dset.Correlations.NewRow();
-                    dr16["ID"] = BHid;
-                    dr16["BH"] = BH;
-                    dr16["depth"] = depth;
-                    dr16["parameter"] = "Overburden correction factor (Cn)";
-                    dr16["note"] = "Unit of effective stress in kg/cm2\nEffective stress (kg/cm2) = " + sigmav3.ToString("N2");
-                    dr16["reference"] = "Skempton (1986)";
-                    dr16["formula"] = "Cn = (\\frac{3}{2+{\\sigma }'_{V0}})(NC Dense Coarse Sand)";
-                    outputvalue = 3 / (2 + sigmav3);
+                    var drSkemptonNCcoarse = Dset.Correlations.NewRow();
+                    drSkemptonNCcoarse["ID"] = BHid;
+                    drSkemptonNCcoarse["BH"] = BH;
+                    drSkemptonNCcoarse["depth"] = depth;
+                    drSkemptonNCcoarse["parameter"] = "Overburden correction factor (Cn)";
+                    drSkemptonNCcoarse["note"] = "Unit of effective stress in kg/cm2\nEffective stress (kg/cm2) = " + sigmavkgcm2.ToString("N2");
+                    drSkemptonNCcoarse["reference"] = "Skempton (1986)";
+                    drSkemptonNCcoarse["formula"] = "Cn = (\\frac{3}{2+{\\sigma }'_{V0}})(NC Dense Coarse Sand)";
+                    outputvalue = 3 / (2 + sigmavkgcm2);
                     if (outputvalue < 0.4)
                     {
                         outputvalue = 0.4;
@@ -367,21 +367,21 @@ namespace Rallafen
                     {
                         outputvalue = 1.7;
                     }
-                    dr16["value"] = outputvalue;
-                    Dset.Correlations.Rows.Add(dr16);
+                    drSkemptonNCcoarse["value"] = outputvalue;
+                    Dset.Correlations.Rows.Add(drSkemptonNCcoarse);
 
 
-                    var dr17 = Dset.Correlations.NewRow();
-                    dr17["ID"] = BHid;
-                    dr17["BH"] = BH;
-                    dr17["depth"] = depth;
-                    dr17["parameter"] = "Overburden correction factor (Cn)";
-                    dr17["note"] = "Unit of effective stress in kg/cm2\nEffective stress (kg/cm2) = " + sigmav3.ToString("N2");
-                    dr17["reference"] = "Skempton (1986)";
-                    dr17["formula"] = "Cn = (\\frac{1.7}{0.7+{\\sigma }'_{V0}})(OC Fine Sands)";
+                    var drSkemptonOCfine = Dset.Correlations.NewRow();
+                    drSkemptonOCfine["ID"] = BHid;
+                    drSkemptonOCfine["BH"] = BH;
+                    drSkemptonOCfine["depth"] = depth;
+                    drSkemptonOCfine["parameter"] = "Overburden correction factor (Cn)";
+                    drSkemptonOCfine["note"] = "Unit of effective stress in kg/cm2\nEffective stress (kg/cm2) = " + sigmavkgcm2.ToString("N2");
+                    drSkemptonOCfine["reference"] = "Skempton (1986)";
+                    drSkemptonOCfine["formula"] = "Cn = (\\frac{1.7}{0.7+{\\sigma }'_{V0}})(OC Fine Sands)";
                     // This is the same expression as Tokimatsu & Yoshimi above, listed again under
                     // the Skempton OC fine sand label.
-                    outputvalue = 1.7 / (0.7 + sigmav3);
+                    outputvalue = 1.7 / (0.7 + sigmavkgcm2);
                     if (outputvalue < 0.4)
                     {
                         outputvalue = 0.4;
@@ -390,263 +390,263 @@ namespace Rallafen
                     {
                         outputvalue = 1.7;
                     }
-                    dr17["value"] = outputvalue;
-                    Dset.Correlations.Rows.Add(dr17);
+                    drSkemptonOCfine["value"] = outputvalue;
+                    Dset.Correlations.Rows.Add(drSkemptonOCfine);
                     #endregion Overburden correction factor (Cn)
 
                     #region Allowable Bearing Capacity (kPa)
                     #region Comparison
 
-                    double out1;
+                    double tengcn;
                     #region Teng (1969)
 
-                    var dr25 = Dset.Correlations.NewRow();
-                    dr25["ID"] = BHid;
+                    var drTeng = Dset.Correlations.NewRow();
+                    drTeng["ID"] = BHid;
 
-                    dr25["BH"] = BH;
-                    dr25["depth"] = depth;
-                    dr25["parameter"] = "Allowable Bearing Capacity (kPa)";
-                    dr25["reference"] = "Teng (1969)";
-                    dr25["formula"] = "Qa(kPa) = 0.1570464(2N^{2}BR_{w}+6(100+N^{2})D_{f}R'_{w})/FS";
+                    drTeng["BH"] = BH;
+                    drTeng["depth"] = depth;
+                    drTeng["parameter"] = "Allowable Bearing Capacity (kPa)";
+                    drTeng["reference"] = "Teng (1969)";
+                    drTeng["formula"] = "Qa(kPa) = 0.1570464(2N^{2}BR_{w}+6(100+N^{2})D_{f}R'_{w})/FS";
                     // Teng's N is the average of N60 times a Cn of 350/(sigmav+70) over SPT rows
                     // from the footing depth down to depth+B, in the same borehole of the same
                     // project: another project's borehole of the same name has its own rows. BH is
                     // compared as text. Deleted rows are excluded, because reading a deleted typed
                     // row throws.
-                    IEnumerable<int> sptcolumn = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1["N60"] != DBNull.Value && r1.depth >= depth && r1.depth <= depth + B).Select(r1 => r1.N60);
-                    double sptsum = 0;
-                    int Navg = 0;
-                    foreach (var p in sptcolumn)
+                    IEnumerable<int> tengNs = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1["N60"] != DBNull.Value && r1.depth >= depth && r1.depth <= depth + B).Select(r1 => r1.N60);
+                    double tengsum = 0;
+                    int tengcount = 0;
+                    foreach (var p in tengNs)
                     {
-                        Navg++;
+                        tengcount++;
                         // The Cn inside this loop uses sigmav of the current footing depth, not of
                         // each averaged row. Every sample in the window therefore gets the same
                         // factor. For example, at 100 kPa the factor is 350/170 = 2.06, which is
                         // clamped to 1.7.
-                        out1 = 350 / (sigmav + 70);
-                        if (out1 < 0.4)
+                        tengcn = 350 / (sigmav + 70);
+                        if (tengcn < 0.4)
                         {
-                            out1 = 0.4;
+                            tengcn = 0.4;
                         }
-                        else if (out1 > 1.7)
+                        else if (tengcn > 1.7)
                         {
-                            out1 = 1.7;
+                            tengcn = 1.7;
                         }
-                        sptsum += p * out1;
+                        tengsum += p * tengcn;
                     }
-                    int sptrad;
+                    int tengN;
                     // When no row falls in the window, the current depth's own N60 times the same
                     // clamped Cn is used. Convert.ToInt32 rounds half to even, so 12.5 becomes 12.
-                    if (Navg == 0)
+                    if (tengcount == 0)
                     {
-                        out1 = 350 / (sigmav + 70);
-                        if (out1 < 0.4)
+                        tengcn = 350 / (sigmav + 70);
+                        if (tengcn < 0.4)
                         {
-                            out1 = 0.4;
+                            tengcn = 0.4;
                         }
-                        else if (out1 > 1.7)
+                        else if (tengcn > 1.7)
                         {
-                            out1 = 1.7;
+                            tengcn = 1.7;
                         }
-                        sptrad = Convert.ToInt32(N60 * out1);
+                        tengN = Convert.ToInt32(N60 * tengcn);
                     }
                     else
                     {
-                        sptrad = Convert.ToInt32(sptsum / Navg);
+                        tengN = Convert.ToInt32(tengsum / tengcount);
                     }
 
                     // BCTeng returns a list. Index 0 is the allowable capacity, and indices 2 and
                     // 3 are the water-table factors Rw and R'w shown in the note. Index 1 is not
                     // read here.
-                    List<double> BCteng_lst = BCTeng(FS, B, sptrad, waterlevel, depth);
-                    dr25["note"] = "Based on shear failure criteria (FS = " + FS.ToString() + " ) \nN = Average corrected spt blow count (Gibbz and Holtz 1948) to 1B depth below footing \nB(m) = " + B.ToString("N2") + "\nN = " + sptrad.ToString() + "\nRw = " + BCteng_lst[2].ToString("N2") + "\nR'w = " + BCteng_lst[3].ToString("N2");
-                    dr25["value"] = BCteng_lst[0];
-                    Dset.Correlations.Rows.Add(dr25);
+                    List<double> BCteng_lst = BCTeng(FS, B, tengN, waterlevel, depth);
+                    drTeng["note"] = "Based on shear failure criteria (FS = " + FS.ToString() + " ) \nN = Average corrected spt blow count (Gibbz and Holtz 1948) to 1B depth below footing \nB(m) = " + B.ToString("N2") + "\nN = " + tengN.ToString() + "\nRw = " + BCteng_lst[2].ToString("N2") + "\nR'w = " + BCteng_lst[3].ToString("N2");
+                    drTeng["value"] = BCteng_lst[0];
+                    Dset.Correlations.Rows.Add(drTeng);
 
                     #endregion
 
                     #region Meyerhof Method
 
-                    var dr26 = Dset.Correlations.NewRow();
-                    dr26["ID"] = BHid;
-                    dr26["BH"] = BH;
-                    dr26["depth"] = depth;
-                    dr26["parameter"] = "Allowable Bearing Capacity (kPa)";
-                    dr26["reference"] = "Meyerhof Method";
-                    dr26["formula"] = "Qa(kPa) = 314.0928(NB/10(C_{w1}+C_{w2}D_{f}/B))/FS";
+                    var drMeyerhof = Dset.Correlations.NewRow();
+                    drMeyerhof["ID"] = BHid;
+                    drMeyerhof["BH"] = BH;
+                    drMeyerhof["depth"] = depth;
+                    drMeyerhof["parameter"] = "Allowable Bearing Capacity (kPa)";
+                    drMeyerhof["reference"] = "Meyerhof Method";
+                    drMeyerhof["formula"] = "Qa(kPa) = 314.0928(NB/10(C_{w1}+C_{w2}D_{f}/B))/FS";
                     // Meyerhof averages uncorrected spt over depth to depth+1.5B. For example,
                     // with B = 0.5 m the window goes from depth to depth+0.75 m.
-                    IEnumerable<int> sptcolumn1 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1.depth >= depth && r1.depth <= depth + 1.5 * B).Select(r1 => r1.spt);
-                    double sptsum1 = 0;
-                    int Navg1 = 0;
-                    foreach (var p in sptcolumn1)
+                    IEnumerable<int> meyerhofNs = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1.depth >= depth && r1.depth <= depth + 1.5 * B).Select(r1 => r1.spt);
+                    double meyerhofsum = 0;
+                    int meyerhofcount = 0;
+                    foreach (var p in meyerhofNs)
                     {
-                        Navg1++;
-                        sptsum1 += p;
+                        meyerhofcount++;
+                        meyerhofsum += p;
                     }
-                    int sptrad1;
-                    if (Navg1 == 0)
+                    int meyerhofN;
+                    if (meyerhofcount == 0)
                     {
-                        sptrad1 = Convert.ToInt32(spt);
+                        meyerhofN = Convert.ToInt32(spt);
                     }
                     else
                     {
-                        sptrad1 = Convert.ToInt32(sptsum1 / Navg1);
+                        meyerhofN = Convert.ToInt32(meyerhofsum / meyerhofcount);
                     }
 
                     // In the Meyerhof list, index 0 is the capacity and indices 1 and 2 are CW1
                     // and CW2, which appear in the note.
-                    List<double> BCM_lst = BCMeyerhof(FS, B, sptrad1, waterlevel, depth);
-                    dr26["note"] = "Based on shear failure criteria (FS = " + FS.ToString() + " ) \nB(m) = " + B.ToString("N2") + "\nN = Average uncorrected spt blow count to 1.5B depth below footing \nN = " + sptrad1.ToString() + "\nCW1 = " + BCM_lst[1].ToString("N2") + "\nCW2 = " + BCM_lst[2].ToString("N2");
-                    dr26["value"] = BCM_lst[0];
-                    Dset.Correlations.Rows.Add(dr26);
+                    List<double> BCM_lst = BCMeyerhof(FS, B, meyerhofN, waterlevel, depth);
+                    drMeyerhof["note"] = "Based on shear failure criteria (FS = " + FS.ToString() + " ) \nB(m) = " + B.ToString("N2") + "\nN = Average uncorrected spt blow count to 1.5B depth below footing \nN = " + meyerhofN.ToString() + "\nCW1 = " + BCM_lst[1].ToString("N2") + "\nCW2 = " + BCM_lst[2].ToString("N2");
+                    drMeyerhof["value"] = BCM_lst[0];
+                    Dset.Correlations.Rows.Add(drMeyerhof);
 
                     #endregion
 
                     #region General Terzaghi formula
 
-                    var dr36 = Dset.Correlations.NewRow();
-                    dr36["ID"] = BHid;
-                    dr36["BH"] = BH;
-                    dr36["depth"] = depth;
-                    dr36["parameter"] = "Allowable Bearing Capacity (kPa)";
+                    var drTerzaghi = Dset.Correlations.NewRow();
+                    drTerzaghi["ID"] = BHid;
+                    drTerzaghi["BH"] = BH;
+                    drTerzaghi["depth"] = depth;
+                    drTerzaghi["parameter"] = "Allowable Bearing Capacity (kPa)";
                     // This note is overwritten a few lines below, and only the second text is
                     // stored.
-                    dr36["note"] = "Based on shear failure criteria (FS = " + FS.ToString() + ")";
-                    dr36["reference"] = "General Terzaghi formula";
-                    dr36["formula"] = "Qa(kPa) = (\\overline{q}N_{q}+0.5B \\gamma N_{\\gamma})/FS";
+                    drTerzaghi["note"] = "Based on shear failure criteria (FS = " + FS.ToString() + ")";
+                    drTerzaghi["reference"] = "General Terzaghi formula";
+                    drTerzaghi["formula"] = "Qa(kPa) = (\\overline{q}N_{q}+0.5B \\gamma N_{\\gamma})/FS";
                     // The unit weight is passed as sigmav/depth. A depth of 0 divides by zero: the
                     // result is Infinity, or NaN if sigmav is also 0. N160 is rounded half to even
                     // before the call.
                     List<double> BCterzaghi_lst = BCTerzaghi(FS, B, Convert.ToInt32(N160), sigmav, sigmav / depth);
-                    dr36["note"] = "Based on shear failure criteria (FS = " + FS.ToString() + " ) \nB(m) = " + B.ToString("N2") + "\nFriction angle (Hatanaka and Uchida 1996) = " + BCterzaghi_lst[1].ToString("N2") + "\nNq (Bowels 1986) = " + BCterzaghi_lst[2].ToString("N2") + "\nNγ (Hansen 1970) = " + BCterzaghi_lst[3].ToString("N2");
-                    dr36["value"] = BCterzaghi_lst[0];
-                    Dset.Correlations.Rows.Add(dr36);
+                    drTerzaghi["note"] = "Based on shear failure criteria (FS = " + FS.ToString() + " ) \nB(m) = " + B.ToString("N2") + "\nFriction angle (Hatanaka and Uchida 1996) = " + BCterzaghi_lst[1].ToString("N2") + "\nNq (Bowels 1986) = " + BCterzaghi_lst[2].ToString("N2") + "\nNγ (Hansen 1970) = " + BCterzaghi_lst[3].ToString("N2");
+                    drTerzaghi["value"] = BCterzaghi_lst[0];
+                    Dset.Correlations.Rows.Add(drTerzaghi);
 
                     #endregion
 
                     #region Terzaghi and Peck (1948)
 
-                    var dr37 = Dset.Correlations.NewRow();
-                    dr37["ID"] = BHid;
-                    dr37["BH"] = BH;
-                    dr37["depth"] = depth;
-                    dr37["parameter"] = "Allowable Bearing Capacity (kPa)";
-                    dr37["reference"] = "Terzaghi and Peck (1948)";
-                    dr37["formula"] = "(B <= 1.22)\\Rightarrow Qa(kPa) = 0.4713 \\frac{NS_{e}}{C_{w}C_{d}} \\\\ (B > 1.22)\\Rightarrow Qa(kPa) = 0.3142 \\frac{NS_{e}}{C_{w}C_{d}}\\left( \\frac{3.28B+1}{3.28B} \\right)^{2}";
-                    // sptrad2 averages uncorrected spt from depth to depth+B. Both Terzaghi & Peck
+                    var drTerzaghiPeck = Dset.Correlations.NewRow();
+                    drTerzaghiPeck["ID"] = BHid;
+                    drTerzaghiPeck["BH"] = BH;
+                    drTerzaghiPeck["depth"] = depth;
+                    drTerzaghiPeck["parameter"] = "Allowable Bearing Capacity (kPa)";
+                    drTerzaghiPeck["reference"] = "Terzaghi and Peck (1948)";
+                    drTerzaghiPeck["formula"] = "(B <= 1.22)\\Rightarrow Qa(kPa) = 0.4713 \\frac{NS_{e}}{C_{w}C_{d}} \\\\ (B > 1.22)\\Rightarrow Qa(kPa) = 0.3142 \\frac{NS_{e}}{C_{w}C_{d}}\\left( \\frac{3.28B+1}{3.28B} \\right)^{2}";
+                    // peckN averages uncorrected spt from depth to depth+B. Both Terzaghi & Peck
                     // and Anagnostopoulos reuse it, so changing this window changes both results.
-                    IEnumerable<int> sptcolumn2 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1.depth >= depth && r1.depth <= depth + B).Select(r1 => r1.spt);
-                    double sptsum2 = 0;
-                    int Navg2 = 0;
-                    foreach (var p in sptcolumn2)
+                    IEnumerable<int> peckNs = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1.depth >= depth && r1.depth <= depth + B).Select(r1 => r1.spt);
+                    double pecksum = 0;
+                    int peckcount = 0;
+                    foreach (var p in peckNs)
                     {
-                        Navg2++;
-                        sptsum2 += p;
+                        peckcount++;
+                        pecksum += p;
                     }
-                    int sptrad2;
-                    if (Navg2 == 0)
+                    int peckN;
+                    if (peckcount == 0)
                     {
-                        sptrad2 = Convert.ToInt32(spt);
+                        peckN = Convert.ToInt32(spt);
                     }
                     else
                     {
-                        sptrad2 = Convert.ToInt32(sptsum2 / Navg2);
+                        peckN = Convert.ToInt32(pecksum / peckcount);
                     }
 
-                    // sptrad3 averages N60 from 0.5B above the footing to 2B below it. For
+                    // bowlesN60 averages N60 from 0.5B above the footing to 2B below it. For
                     // example, at 3 m depth with B = 1 m the window is 2.5 to 5 m. Only the
                     // Modified Meyerhof result uses it.
-                    IEnumerable<int> sptcolumn3 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1["N60"] != DBNull.Value && r1.depth >= depth - 0.5 * B && r1.depth <= depth + 2 * B).Select(r1 => r1.N60);
-                    double sptsum3 = 0;
-                    int Navg3 = 0;
-                    foreach (var p in sptcolumn3)
+                    IEnumerable<int> bowlesNs = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1["N60"] != DBNull.Value && r1.depth >= depth - 0.5 * B && r1.depth <= depth + 2 * B).Select(r1 => r1.N60);
+                    double bowlessum = 0;
+                    int bowlescount = 0;
+                    foreach (var p in bowlesNs)
                     {
-                        Navg3++;
-                        sptsum3 += p;
+                        bowlescount++;
+                        bowlessum += p;
                     }
-                    int sptrad3;
-                    if (Navg3 == 0)
+                    int bowlesN60;
+                    if (bowlescount == 0)
                     {
-                        sptrad3 = Convert.ToInt32(N60);
+                        bowlesN60 = Convert.ToInt32(N60);
                     }
                     else
                     {
-                        sptrad3 = Convert.ToInt32(sptsum3 / Navg3);
+                        bowlesN60 = Convert.ToInt32(bowlessum / bowlescount);
                     }
 
                     // In the Terzaghi & Peck list, index 0 is the capacity and indices 1 and 2 are
                     // Cw and Cd.
-                    List<double> BCTerzaghiPeck_lst = BCTerzaghiPeck(S, B, sptrad2, waterlevel, depth);
-                    dr37["note"] = "Based on allowable settlement (" + S.ToString("N2") + "mm) \nB(m) = " + B.ToString("N2") + "\nN = Average uncorrected spt blow count to 1B depth below footing \nN = " + sptrad2.ToString() + "\nCw = " + BCTerzaghiPeck_lst[1].ToString("N2") + "\nCd = " + BCTerzaghiPeck_lst[2].ToString("N2");
-                    dr37["value"] = BCTerzaghiPeck_lst[0];
-                    Dset.Correlations.Rows.Add(dr37);
+                    List<double> BCTerzaghiPeck_lst = BCTerzaghiPeck(S, B, peckN, waterlevel, depth);
+                    drTerzaghiPeck["note"] = "Based on allowable settlement (" + S.ToString("N2") + "mm) \nB(m) = " + B.ToString("N2") + "\nN = Average uncorrected spt blow count to 1B depth below footing \nN = " + peckN.ToString() + "\nCw = " + BCTerzaghiPeck_lst[1].ToString("N2") + "\nCd = " + BCTerzaghiPeck_lst[2].ToString("N2");
+                    drTerzaghiPeck["value"] = BCTerzaghiPeck_lst[0];
+                    Dset.Correlations.Rows.Add(drTerzaghiPeck);
 
                     #endregion
 
                     #region Modified Meyerhof By Bowles (1976)
-                    var dr38 = Dset.Correlations.NewRow();
-                    dr38["ID"] = BHid;
-                    dr38["BH"] = BH;
-                    dr38["depth"] = depth;
-                    dr38["parameter"] = "Allowable Bearing Capacity (kPa)";
-                    dr38["reference"] = "Modified Meyerhof By Bowles (1976)";
-                    dr38["formula"] = "(B <= 1.22)\\Rightarrow Qa(kPa) = \\frac{60}{25.4*0.05*55} S_{e}N_{60}K_{d} \\\\ (B > 1.22)\\Rightarrow Qa(kPa) = \\frac{60}{25.4*0.08*55} S_{e}N_{60}\\left( \\frac{B+0.3}{B} \\right)^{2}K_{d}";
-                    List<double> SBCModMeyerhof_lst = SBCModifiedMeyerhof(S, B, sptrad3, depth);
-                    dr38["note"] = "Based on allowable settlement (" + S.ToString("N2") + "mm) \nB(m) = " + B.ToString("N2") + "\nN60 = Average corrected spt blow count from 0.5B above to 2B depth below footing \nN60 = " + sptrad3.ToString() + "\nKd = " + SBCModMeyerhof_lst[1].ToString("N2");
-                    dr38["value"] = SBCModMeyerhof_lst[0];
-                    Dset.Correlations.Rows.Add(dr38);
+                    var drModifiedMeyerhof = Dset.Correlations.NewRow();
+                    drModifiedMeyerhof["ID"] = BHid;
+                    drModifiedMeyerhof["BH"] = BH;
+                    drModifiedMeyerhof["depth"] = depth;
+                    drModifiedMeyerhof["parameter"] = "Allowable Bearing Capacity (kPa)";
+                    drModifiedMeyerhof["reference"] = "Modified Meyerhof By Bowles (1976)";
+                    drModifiedMeyerhof["formula"] = "(B <= 1.22)\\Rightarrow Qa(kPa) = \\frac{60}{25.4*0.05*55} S_{e}N_{60}K_{d} \\\\ (B > 1.22)\\Rightarrow Qa(kPa) = \\frac{60}{25.4*0.08*55} S_{e}N_{60}\\left( \\frac{B+0.3}{B} \\right)^{2}K_{d}";
+                    List<double> SBCModMeyerhof_lst = SBCModifiedMeyerhof(S, B, bowlesN60, depth);
+                    drModifiedMeyerhof["note"] = "Based on allowable settlement (" + S.ToString("N2") + "mm) \nB(m) = " + B.ToString("N2") + "\nN60 = Average corrected spt blow count from 0.5B above to 2B depth below footing \nN60 = " + bowlesN60.ToString() + "\nKd = " + SBCModMeyerhof_lst[1].ToString("N2");
+                    drModifiedMeyerhof["value"] = SBCModMeyerhof_lst[0];
+                    Dset.Correlations.Rows.Add(drModifiedMeyerhof);
                     #endregion
 
                     #region Anagnostopoulos et al. (1991)
-                    var dr39 = Dset.Correlations.NewRow();
-                    dr39["ID"] = BHid;
-                    dr39["BH"] = BH;
-                    dr39["depth"] = depth;
-                    dr39["parameter"] = "Allowable Bearing Capacity (kPa)";
-                    dr39["reference"] = "Anagnostopoulos et al. (1991)";
-                    dr39["formula"] = "Qa(kPa) = \\left( \\frac{SN^{1.2}}{2.37B^{0.7}} \\right)^{1/0.87}";
+                    var drAnagnostopoulos = Dset.Correlations.NewRow();
+                    drAnagnostopoulos["ID"] = BHid;
+                    drAnagnostopoulos["BH"] = BH;
+                    drAnagnostopoulos["depth"] = depth;
+                    drAnagnostopoulos["parameter"] = "Allowable Bearing Capacity (kPa)";
+                    drAnagnostopoulos["reference"] = "Anagnostopoulos et al. (1991)";
+                    drAnagnostopoulos["formula"] = "Qa(kPa) = \\left( \\frac{SN^{1.2}}{2.37B^{0.7}} \\right)^{1/0.87}";
                     // Anagnostopoulos returns a single double, not a list.
-                    dr39["note"] = "Based on allowable settlement (" + S.ToString("N2") + "mm) \nB(m) = " + B.ToString("N2") + "\nN = Average uncorrected spt blow count to 1B depth below footing \nN = " + sptrad2.ToString();
-                    dr39["value"] = SBCAnagnostopoulos(S, B, sptrad2);
-                    Dset.Correlations.Rows.Add(dr39);
+                    drAnagnostopoulos["note"] = "Based on allowable settlement (" + S.ToString("N2") + "mm) \nB(m) = " + B.ToString("N2") + "\nN = Average uncorrected spt blow count to 1B depth below footing \nN = " + peckN.ToString();
+                    drAnagnostopoulos["value"] = SBCAnagnostopoulos(S, B, peckN);
+                    Dset.Correlations.Rows.Add(drAnagnostopoulos);
                     #endregion
 
                     #region Burland and Burbidge (1985)
-                    var dr40 = Dset.Correlations.NewRow();
-                    dr40["ID"] = BHid;
-                    dr40["BH"] = BH;
-                    dr40["depth"] = depth;
-                    dr40["parameter"] = "Allowable Bearing Capacity (kPa)";
-                    dr40["reference"] = "Burland and Burbidge (1985)";
-                    dr40["formula"] = "Qa(kPa) = \\frac{SN^{1.4}}{1.706B^{0.7}}";
+                    var drBurland = Dset.Correlations.NewRow();
+                    drBurland["ID"] = BHid;
+                    drBurland["BH"] = BH;
+                    drBurland["depth"] = depth;
+                    drBurland["parameter"] = "Allowable Bearing Capacity (kPa)";
+                    drBurland["reference"] = "Burland and Burbidge (1985)";
+                    drBurland["formula"] = "Qa(kPa) = \\frac{SN^{1.4}}{1.706B^{0.7}}";
                     // Burland's influence depth is 1.4·Br·(B/Br)^0.75 with Br = 0.3 m. For B = 1 m
                     // this is 0.42·3.33^0.75 ≈ 1.03 m.
                     double burlandBr = 1.4 * Math.Pow(B / 0.3, 0.75) * 0.3;
 
-                    IEnumerable<int> sptcolumn4 = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1["N160"] != DBNull.Value && r1.depth >= depth && r1.depth <= depth + burlandBr).Select(r1 => r1.N160);
-                    double sptsum4 = 0;
-                    int Navg4 = 0;
-                    foreach (var p in sptcolumn4)
+                    IEnumerable<int> burlandNs = Dset.SPT.AsEnumerable().Where(r1 => r1.RowState != DataRowState.Deleted && r1.BH.ToString() == BH && (int)r1["ID"] == BHid && r1["N160"] != DBNull.Value && r1.depth >= depth && r1.depth <= depth + burlandBr).Select(r1 => r1.N160);
+                    double burlandsum = 0;
+                    int burlandcount = 0;
+                    foreach (var p in burlandNs)
                     {
-                        Navg4++;
-                        sptsum4 += p;
+                        burlandcount++;
+                        burlandsum += p;
                     }
-                    int sptrad4;
-                    if (Navg4 == 0)
+                    int burlandN;
+                    if (burlandcount == 0)
                     {
                         // When the Burland window is empty, the fallback is the uncorrected spt,
                         // even though the window itself averages N160.
-                        sptrad4 = Convert.ToInt32(spt);
+                        burlandN = Convert.ToInt32(spt);
                     }
                     else
                     {
-                        sptrad4 = Convert.ToInt32(sptsum4 / Navg4);
+                        burlandN = Convert.ToInt32(burlandsum / burlandcount);
                     }
 
-                    dr40["note"] = "Based on allowable settlement (" + S.ToString("N2") + "mm) \nB(m) = " + B.ToString("N2") + "\nN = Average corrected spt blow count to 1.4*Br*(B/Br)^0.75 depth below footing \nBr = 0.3m\nN = " + sptrad4.ToString();
-                    dr40["value"] = SBCburland(S, B, sptrad4);
-                    Dset.Correlations.Rows.Add(dr40);
+                    drBurland["note"] = "Based on allowable settlement (" + S.ToString("N2") + "mm) \nB(m) = " + B.ToString("N2") + "\nN = Average corrected spt blow count to 1.4*Br*(B/Br)^0.75 depth below footing \nBr = 0.3m\nN = " + burlandN.ToString();
+                    drBurland["value"] = SBCburland(S, B, burlandN);
+                    Dset.Correlations.Rows.Add(drBurland);
                     #endregion
                     #endregion Comparison
 
@@ -663,7 +663,7 @@ namespace Rallafen
                         // that can go negative for a low N or a high OCR. Math.Pow of a negative
                         // number to 0.5 gives NaN. NaN fails both clamp checks and is stored as
                         // NaN.
-                        double Drrangey11 = 8.6 + 0.83 * Math.Pow((spt + 10.4 - 3.2 * OCR - 0.24 * sigmav1) / 0.0045, 0.5);
+                        double Drrangey11 = 8.6 + 0.83 * Math.Pow((spt + 10.4 - 3.2 * OCR - 0.24 * sigmavpsi) / 0.0045, 0.5);
                         if (Drrangey11 < 0)
                         {
                             Drrangey11 = 0;
@@ -675,11 +675,11 @@ namespace Rallafen
                         // Positional Rows.Add for Correlations follows the column order BH, depth,
                         // parameter, note, reference, formula, value, three unused columns, then
                         // ID. Formulapic is filled in later by the rendering loop.
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Fine sand \neffective stress in psi = " + sigmav1.ToString("N2") + "\nOCR = " + OCR.ToString("N2"), "Marcuson & Beiganousky (1977a)", "Dr = 8.6+0.83\\left ( (N+10.4-3.2OCR-0.24{\\sigma }'_{V0})/0.0045 \\right )^{0.5}", Drrangey11, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Fine sand \neffective stress in psi = " + sigmavpsi.ToString("N2") + "\nOCR = " + OCR.ToString("N2"), "Marcuson & Beiganousky (1977a)", "Dr = 8.6+0.83\\left ( (N+10.4-3.2OCR-0.24{\\sigma }'_{V0})/0.0045 \\right )^{0.5}", Drrangey11, null, null, null, BHid);
 
 
 
-                        double Drrangey12 = 12.2 + 0.75 * Math.Pow(222 * spt + 2311 - 711 * OCR - 53 * sigmav1 - 50 * cu * cu, 0.5);
+                        double Drrangey12 = 12.2 + 0.75 * Math.Pow(222 * spt + 2311 - 711 * OCR - 53 * sigmavpsi - 50 * cu * cu, 0.5);
                         if (Drrangey12 < 0)
                         {
                             Drrangey12 = 0;
@@ -688,11 +688,11 @@ namespace Rallafen
                         {
                             Drrangey12 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Coarse sand \neffective stress in psi = " + sigmav1.ToString("N2") + "\nOCR = " + OCR.ToString("N2") + "Cu = " + cu.ToString("N2"), "Marcuson & Beiganousky (1977b)", "Dr=12.2+0.75(222N+2311-711OCR-53{\\sigma }'_{V0}-50Cu^{2})^{0.5}", Drrangey12, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Coarse sand \neffective stress in psi = " + sigmavpsi.ToString("N2") + "\nOCR = " + OCR.ToString("N2") + "Cu = " + cu.ToString("N2"), "Marcuson & Beiganousky (1977b)", "Dr=12.2+0.75(222N+2311-711OCR-53{\\sigma }'_{V0}-50Cu^{2})^{0.5}", Drrangey12, null, null, null, BHid);
 
 
 
-                        double Drrangey13 = 11.7 + 0.76 * Math.Pow(222 * spt + 1600 - 53 * sigmav1 - 50 * cu * cu, 0.5);
+                        double Drrangey13 = 11.7 + 0.76 * Math.Pow(222 * spt + 1600 - 53 * sigmavpsi - 50 * cu * cu, 0.5);
                         if (Drrangey13 < 0)
                         {
                             Drrangey13 = 0;
@@ -701,7 +701,7 @@ namespace Rallafen
                         {
                             Drrangey13 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "NC\neffective stress in psi = " + sigmav1.ToString("N2") + "\nCu = " + cu.ToString("N2"), "Marcuson (1978)", "Dr=11.7+0.76(222N+1600-53{\\sigma }'_{V0}-50Cu^{2})^{0.5}", Drrangey13, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "NC\neffective stress in psi = " + sigmavpsi.ToString("N2") + "\nCu = " + cu.ToString("N2"), "Marcuson (1978)", "Dr=11.7+0.76(222N+1600-53{\\sigma }'_{V0}-50Cu^{2})^{0.5}", Drrangey13, null, null, null, BHid);
 
 
 
@@ -720,9 +720,9 @@ namespace Rallafen
 
 
 
-                        // The effective stress is converted to t/m2 as 10·sigmav3, since 1 kg/cm2
+                        // The effective stress is converted to t/m2 as 10·sigmavkgcm2, since 1 kg/cm2
                         // is 10 t/m2. The same value is shown in the note.
-                        double Drrangey15 = 100 * Math.Pow(spt, 0.5) / (4.188 + 0.639 * Math.Pow(10 * sigmav3, 0.606));
+                        double Drrangey15 = 100 * Math.Pow(spt, 0.5) / (4.188 + 0.639 * Math.Pow(10 * sigmavkgcm2, 0.606));
                         if (Drrangey15 < 0)
                         {
                             Drrangey15 = 0;
@@ -731,11 +731,11 @@ namespace Rallafen
                         {
                             Drrangey15 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Effective stress in tons/m2 = " + (10 * sigmav3).ToString("N2"), "Borowczyk & Frankowski (1981)", "Dr=100 \\frac{(N)^{0.5}}{4.188+0.639({\\sigma }'_{V0})^{0.606}}", Drrangey15, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Effective stress in tons/m2 = " + (10 * sigmavkgcm2).ToString("N2"), "Borowczyk & Frankowski (1981)", "Dr=100 \\frac{(N)^{0.5}}{4.188+0.639({\\sigma }'_{V0})^{0.606}}", Drrangey15, null, null, null, BHid);
 
 
 
-                        double Drrangey16 = 16 * Math.Pow(1.7 * spt / (0.7 + sigmav3), 0.5);
+                        double Drrangey16 = 16 * Math.Pow(1.7 * spt / (0.7 + sigmavkgcm2), 0.5);
                         if (Drrangey16 < 0)
                         {
                             Drrangey16 = 0;
@@ -744,7 +744,7 @@ namespace Rallafen
                         {
                             Drrangey16 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Clean sands\nEffective stress in kg/cm2 = " + sigmav3.ToString("N2"), "Tokimatsu & Yoshimi (1983)", "Dr=16(N_{1})^{0.5}, Cn = \\frac{1.7}{0.7+{\\sigma }'_{V0}}", Drrangey16, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Clean sands\nEffective stress in kg/cm2 = " + sigmavkgcm2.ToString("N2"), "Tokimatsu & Yoshimi (1983)", "Dr=16(N_{1})^{0.5}, Cn = \\frac{1.7}{0.7+{\\sigma }'_{V0}}", Drrangey16, null, null, null, BHid);
 
 
 
@@ -763,19 +763,19 @@ namespace Rallafen
 
 
 
-                        // Drrangey18 is the stress in kg/cm2 clamped to the range 0.5 to 1.5, and
+                        // sigmavclamped is the stress in kg/cm2 clamped to the range 0.5 to 1.5, and
                         // the formula uses the clamped value. The result is then clamped to the
                         // range 40 to 90.
-                        double Drrangey18 = sigmav3;
-                        if (Drrangey18 < 0.5)
+                        double sigmavclamped = sigmavkgcm2;
+                        if (sigmavclamped < 0.5)
                         {
-                            Drrangey18 = 0.5;
+                            sigmavclamped = 0.5;
                         }
-                        else if (Drrangey18 > 1.5)
+                        else if (sigmavclamped > 1.5)
                         {
-                            Drrangey18 = 1.5;
+                            sigmavclamped = 1.5;
                         }
-                        double Drrangey19 = 100 * Math.Pow(spt / (17 + 22 * Drrangey18), 0.5);
+                        double Drrangey19 = 100 * Math.Pow(spt / (17 + 22 * sigmavclamped), 0.5);
                         if (Drrangey19 < 40)
                         {
                             Drrangey19 = 40;
@@ -784,7 +784,7 @@ namespace Rallafen
                         {
                             Drrangey19 = 90;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "0.5< Effective stress <1.5 kg/cm2, 40<Dr<90" + "Effective stress in kg/cm2 = " + Drrangey18.ToString("N2"), "Skempton (1986)", "Dr=100(N/(17+22{\\sigma }'_{V0}))^{0.5}", Drrangey19, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "0.5< Effective stress <1.5 kg/cm2, 40<Dr<90" + "Effective stress in kg/cm2 = " + sigmavclamped.ToString("N2"), "Skempton (1986)", "Dr=100(N/(17+22{\\sigma }'_{V0}))^{0.5}", Drrangey19, null, null, null, BHid);
 
 
 
@@ -861,14 +861,14 @@ namespace Rallafen
                         double Drrangey26 = 0;
                         // N1 = N·(98/σ')^0.5 in kPa. Below 0 neither branch runs, and Dr stays 0.
                         // For example, N 20 at 98 kPa gives 1.55·20+40 = 71.
-                        double spt_dr = spt * Math.Pow(98 / sigmav, 0.5);
-                        if (spt_dr >= 0 & spt_dr <= 25)
+                        double N1 = spt * Math.Pow(98 / sigmav, 0.5);
+                        if (N1 >= 0 & N1 <= 25)
                         {
-                            Drrangey26 = 1.55 * spt_dr + 40;
+                            Drrangey26 = 1.55 * N1 + 40;
                         }
-                        else if (spt_dr > 25)
+                        else if (N1 > 25)
                         {
-                            Drrangey26 = 0.84 * spt_dr + 57.8;
+                            Drrangey26 = 0.84 * N1 + 57.8;
                         }
 
                         if (Drrangey26 < 0)
@@ -1201,8 +1201,8 @@ namespace Rallafen
                         Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Es) (MPa)", "Silty sand", "Mezenbach (1961)", "E_{s}(MPa) =100(21+5.3N_{60})/1000", elasticmodulus24, null, null, null, BHid);
 
                         // This cubic in N160 is stored as-is, with no range check.
-                        double elasticmodulu25 = 0.1 * (0.00231839 * N160 * N160 * N160 - 0.489236 * N160 * N160 + 34.619 * N160 + 2.78904);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Es) (MPa)", "Sand", "Schultze and Muhs (1967)", "E_{s}(MPa) = 0.1*(0.00231839(N1_{60})^{3}-0.489236(N1_{60})^{2}+34.619(N1_{60})+2.78904)", elasticmodulu25, null, null, null, BHid);
+                        double elasticmodulus25 = 0.1 * (0.00231839 * N160 * N160 * N160 - 0.489236 * N160 * N160 + 34.619 * N160 + 2.78904);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Es) (MPa)", "Sand", "Schultze and Muhs (1967)", "E_{s}(MPa) = 0.1*(0.00231839(N1_{60})^{3}-0.489236(N1_{60})^{2}+34.619(N1_{60})+2.78904)", elasticmodulus25, null, null, null, BHid);
                     }
                     #endregion
 
@@ -1442,29 +1442,29 @@ namespace Rallafen
                         // The Tavares factor depends on the spt band. Anything of 30 and above
                         // uses 5, including N over 40, even though the text says N<40. For
                         // example, spt 15 gives 7·15 = 105 kPa.
-                        double out3 = 0;
+                        double tavaresfactor = 0;
                         string formulaud2 = "";
                         if (spt < 10)
                         {
-                            out3 = 8;
+                            tavaresfactor = 8;
                             formulaud2 = "Su(kPa) = 8N, N<10";
                         }
                         else if (spt >= 10 & spt < 20)
                         {
-                            out3 = 7;
+                            tavaresfactor = 7;
                             formulaud2 = "Su(kPa) = 7N, N>10 and N<20";
                         }
                         else if (spt >= 20 & spt < 30)
                         {
-                            out3 = 6;
+                            tavaresfactor = 6;
                             formulaud2 = "Su(kPa) = 6N, N>20 and N<30";
                         }
                         else
                         {
-                            out3 = 5;
+                            tavaresfactor = 5;
                             formulaud2 = "Su(kPa) = 5N, N>30 and N<40";
                         }
-                        double undrainedshear2 = out3 * spt;
+                        double undrainedshear2 = tavaresfactor * spt;
 
 
                         Dset.Correlations.Rows.Add(BH, depth, "Undrained Shear Strength (su) (kPa)", "Guabirotuba clay", "Tavares (1988)", formulaud2, undrainedshear2, null, null, null, BHid);
@@ -1560,93 +1560,93 @@ namespace Rallafen
                         double unconfcompstrength18 = 8.6 * N60;
                         Dset.Correlations.Rows.Add(BH, depth, "Unconfined Compressive Strength (qu) (kPa)", "Fine-grained", "Sivrikaya & Togrol (2002)", "q_{u}(kPa) =8.6N_{60}", unconfcompstrength18, null, null, null, BHid);
 
-                        // The Pressuremeter Modulus rows are computed in the qu-named variables,
-                        // but they are stored under the Ep parameter text.
-                        double unconfcompstrength19 = 7.7 * spt;
-                        Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Clay", "Nayak (1979)", "E_{p}(kg/cm2) =7.7N", unconfcompstrength19, null, null, null, BHid);
+                        // The Pressuremeter Modulus rows are computed in the pressuremetermodulus variables,
+                        // and they are stored under the Ep parameter text.
+                        double pressuremetermodulus = 7.7 * spt;
+                        Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Clay", "Nayak (1979)", "E_{p}(kg/cm2) =7.7N", pressuremetermodulus, null, null, null, BHid);
 
-                        double unconfcompstrength20 = 15 * spt;
-                        Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Clayey soil", "Ohya et al. (1982)", "E_{p}(kg/cm2) =15N", unconfcompstrength20, null, null, null, BHid);
+                        double pressuremetermodulus1 = 15 * spt;
+                        Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Clayey soil", "Ohya et al. (1982)", "E_{p}(kg/cm2) =15N", pressuremetermodulus1, null, null, null, BHid);
 
-                        double unconfcompstrength21 = 1.6 * spt * 10.197;
-                        Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Residual soil", "Jones & Rust (1989)", "E_{p}(kg/cm2) =(1.6N)*10.197", unconfcompstrength21, null, null, null, BHid);
+                        double pressuremetermodulus2 = 1.6 * spt * 10.197;
+                        Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Residual soil", "Jones & Rust (1989)", "E_{p}(kg/cm2) =(1.6N)*10.197", pressuremetermodulus2, null, null, null, BHid);
 
 
-                        double unconfcompstrength22 = (388.7 * N60 + 4554) * 0.0101972;
-                        Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Sandy silty clay", "Yagiz et al. (2008)", "E_{p}(kg/cm2) =(388.7N+4554)*0.010197", unconfcompstrength22, null, null, null, BHid);
+                        double pressuremetermodulus3 = (388.7 * N60 + 4554) * 0.0101972;
+                        Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Sandy silty clay", "Yagiz et al. (2008)", "E_{p}(kg/cm2) =(388.7N+4554)*0.010197", pressuremetermodulus3, null, null, null, BHid);
 
-                        double unconfcompstrength23 = 1.61 * Math.Pow(N60, 0.71) * 10.197;
-                        Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Clayey soils – Istanbul", "Bozbey & Togrol (2010)", "E_{p}(kg/cm2) =(1.61(N_{60})^{0.71})*10.197", unconfcompstrength23, null, null, null, BHid);
+                        double pressuremetermodulus4 = 1.61 * Math.Pow(N60, 0.71) * 10.197;
+                        Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Clayey soils – Istanbul", "Bozbey & Togrol (2010)", "E_{p}(kg/cm2) =(1.61(N_{60})^{0.71})*10.197", pressuremetermodulus4, null, null, null, BHid);
 
-                        double unconfcompstrength24 = 0.285 * Math.Pow(N60, 1.4) * 10.197;
-                        Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Clayey soils – Turkey", "Kayabasi (2012)", "E_{p}(kg/cm2) =(0.285(N_{60})^{1.4})*10.197", unconfcompstrength24, null, null, null, BHid);
+                        double pressuremetermodulus5 = 0.285 * Math.Pow(N60, 1.4) * 10.197;
+                        Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Clayey soils – Turkey", "Kayabasi (2012)", "E_{p}(kg/cm2) =(0.285(N_{60})^{1.4})*10.197", pressuremetermodulus5, null, null, null, BHid);
 
-                        double unconfcompstrength25 = (2.22 + 0.0029 * Math.Pow(N60, 2.5)) * 10.197;
-                        Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Clayey soils – Turkey", "Agan & Algin (2014)", "E_{p}(kg/cm2) =(2.22 + 0.0029(N_{60})^{2.5})*10.197", unconfcompstrength25, null, null, null, BHid);
+                        double pressuremetermodulus6 = (2.22 + 0.0029 * Math.Pow(N60, 2.5)) * 10.197;
+                        Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Clayey soils – Turkey", "Agan & Algin (2014)", "E_{p}(kg/cm2) =(2.22 + 0.0029(N_{60})^{2.5})*10.197", pressuremetermodulus6, null, null, null, BHid);
 
-                        double unconfcompstrength26 = 121 * Math.Pow(spt + 0.27, 0.22);
+                        double pressuremetermodulus7 = 121 * Math.Pow(spt + 0.27, 0.22);
                         // These Vs rows use the Fine group text "Elastic Modulus (Vs) (m/s)" so
                         // that they match the Parameters row added for Fine soils.
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Shanghai", "Jinan (1985)", "V_{s}(m/s) =121(N+0.27)^{0.22}", unconfcompstrength26, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Shanghai", "Jinan (1985)", "V_{s}(m/s) =121(N+0.27)^{0.22}", pressuremetermodulus7, null, null, null, BHid);
 
-                        double unconfcompstrength27 = 84.5 * Math.Pow(spt, 0.118) * Math.Pow(depth + 1, 0.246);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Taipei basin (D = depth in meters)", "Lee (1992)", "V_{s}(m/s) =84.5(N)^{0.22}(D+1)^{0.246}", unconfcompstrength27, null, null, null, BHid);
+                        double shearvelocity = 84.5 * Math.Pow(spt, 0.118) * Math.Pow(depth + 1, 0.246);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Taipei basin (D = depth in meters)", "Lee (1992)", "V_{s}(m/s) =84.5(N)^{0.22}(D+1)^{0.246}", shearvelocity, null, null, null, BHid);
 
-                        double unconfcompstrength28 = 76.5 * Math.Pow(spt, 0.445);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Cohesive Greece", "Kalteziotis et al. (1992)", "V_{s}(m/s) =76.5(N)^{0.445}", unconfcompstrength28, null, null, null, BHid);
+                        double shearvelocity1 = 76.5 * Math.Pow(spt, 0.445);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Cohesive Greece", "Kalteziotis et al. (1992)", "V_{s}(m/s) =76.5(N)^{0.445}", shearvelocity1, null, null, null, BHid);
 
-                        double unconfcompstrength29 = 145 * Math.Pow(spt, 0.178);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silts", "Pitilakis et al. (1999)", "V_{s}(m/s) =145(N)^{0.178}", unconfcompstrength29, null, null, null, BHid);
+                        double shearvelocity2 = 145 * Math.Pow(spt, 0.178);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silts", "Pitilakis et al. (1999)", "V_{s}(m/s) =145(N)^{0.178}", shearvelocity2, null, null, null, BHid);
 
-                        double unconfcompstrength30 = 132 * Math.Pow(spt, 0.271);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clays", "Pitilakis et al. (1999)", "V_{s}(m/s) =132(N)^{0.271}", unconfcompstrength30, null, null, null, BHid);
+                        double shearvelocity3 = 132 * Math.Pow(spt, 0.271);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clays", "Pitilakis et al. (1999)", "V_{s}(m/s) =132(N)^{0.271}", shearvelocity3, null, null, null, BHid);
 
-                        double unconfcompstrength31 = 22 * Math.Pow(spt, 0.77);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silts", "Jafari et al. (2002)", "V_{s}(m/s) =22(N)^{0.770}", unconfcompstrength31, null, null, null, BHid);
+                        double shearvelocity4 = 22 * Math.Pow(spt, 0.77);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silts", "Jafari et al. (2002)", "V_{s}(m/s) =22(N)^{0.770}", shearvelocity4, null, null, null, BHid);
 
-                        double unconfcompstrength32 = 27 * Math.Pow(spt, 0.73);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clays", "Jafari et al. (2002)", "V_{s}(m/s) =27(N)^{0.730}", unconfcompstrength32, null, null, null, BHid);
+                        double shearvelocity5 = 27 * Math.Pow(spt, 0.73);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clays", "Jafari et al. (2002)", "V_{s}(m/s) =27(N)^{0.730}", shearvelocity5, null, null, null, BHid);
 
-                        double unconfcompstrength33 = 107.6 * Math.Pow(N60, 0.237);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clays", "Hasancebi & Ulusay (2007)", "V_{s}(m/s) =107.69(N_{60})^{0.237}", unconfcompstrength33, null, null, null, BHid);
+                        double shearvelocity6 = 107.6 * Math.Pow(N60, 0.237);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clays", "Hasancebi & Ulusay (2007)", "V_{s}(m/s) =107.69(N_{60})^{0.237}", shearvelocity6, null, null, null, BHid);
 
-                        double unconfcompstrength34 = 44 * Math.Pow(spt, 0.48);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Dikmen (2009)", "V_{s}(m/s) =44(N)^{0.480}", unconfcompstrength34, null, null, null, BHid);
+                        double shearvelocity7 = 44 * Math.Pow(spt, 0.48);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Dikmen (2009)", "V_{s}(m/s) =44(N)^{0.480}", shearvelocity7, null, null, null, BHid);
 
-                        double unconfcompstrength35 = 60 * Math.Pow(spt, 0.36);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silt", "Dikmen (2009)", "V_{s}(m/s) =60(N)^{0.360}", unconfcompstrength35, null, null, null, BHid);
+                        double shearvelocity8 = 60 * Math.Pow(spt, 0.36);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silt", "Dikmen (2009)", "V_{s}(m/s) =60(N)^{0.360}", shearvelocity8, null, null, null, BHid);
 
-                        double unconfcompstrength36 = 89.3 * Math.Pow(spt, 0.358);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Uma Maheswari et al. (2010)", "V_{s}(m/s) =89.3(N)^{0.358}", unconfcompstrength36, null, null, null, BHid);
+                        double shearvelocity9 = 89.3 * Math.Pow(spt, 0.358);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Uma Maheswari et al. (2010)", "V_{s}(m/s) =89.3(N)^{0.358}", shearvelocity9, null, null, null, BHid);
 
-                        double unconfcompstrength37 = 112.2 * Math.Pow(N60, 0.324);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Tsiambaos & Sabatakakis (2011)", "V_{s}(m/s) =112.2(N_{60})^{0.324}", unconfcompstrength37, null, null, null, BHid);
+                        double shearvelocity10 = 112.2 * Math.Pow(N60, 0.324);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Tsiambaos & Sabatakakis (2011)", "V_{s}(m/s) =112.2(N_{60})^{0.324}", shearvelocity10, null, null, null, BHid);
 
-                        double unconfcompstrength38 = 88.8 * Math.Pow(N60, 0.37);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silt", "Tsiambaos & Sabatakakis (2011)", "V_{s}(m/s) =88.8(N_{60})^{0.370}", unconfcompstrength38, null, null, null, BHid);
+                        double shearvelocity11 = 88.8 * Math.Pow(N60, 0.37);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silt", "Tsiambaos & Sabatakakis (2011)", "V_{s}(m/s) =88.8(N_{60})^{0.370}", shearvelocity11, null, null, null, BHid);
 
-                        double unconfcompstrength39 = 77.1 * Math.Pow(spt, 0.355);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Fatehnia et al. (2015)", "V_{s}(m/s) =77.1(N)^{0.355}", unconfcompstrength39, null, null, null, BHid);
+                        double shearvelocity12 = 77.1 * Math.Pow(spt, 0.355);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Fatehnia et al. (2015)", "V_{s}(m/s) =77.1(N)^{0.355}", shearvelocity12, null, null, null, BHid);
 
-                        double unconfcompstrength40 = 94.4 * Math.Pow(spt, 0.379);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Kirar et al. (2016)", "V_{s}(m/s) =94.4(N)^{0.379}", unconfcompstrength40, null, null, null, BHid);
-
-
-                        double shearmodu = 14 * Math.Pow(spt, 0.722);
-                        Dset.Correlations.Rows.Add(BH, depth, "Shear Modulus (Gmax) (MPa)", "Clay", "Ohsaki & Iwasaki (1973)", "G_{max}(MPa) =14(N)^{0.722}", shearmodu, null, null, null, BHid);
+                        double shearvelocity13 = 94.4 * Math.Pow(spt, 0.379);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Kirar et al. (2016)", "V_{s}(m/s) =94.4(N)^{0.379}", shearvelocity13, null, null, null, BHid);
 
 
-                        double shearmodu1 = 15.8 * Math.Pow(spt, 0.668);
-                        Dset.Correlations.Rows.Add(BH, depth, "Shear Modulus (Gmax) (MPa)", "Clay", "Hara et al. (1974)", "G_{max}(MPa) =15.8(N)^{0.668}", shearmodu1, null, null, null, BHid);
+                        double shearmodulus = 14 * Math.Pow(spt, 0.722);
+                        Dset.Correlations.Rows.Add(BH, depth, "Shear Modulus (Gmax) (MPa)", "Clay", "Ohsaki & Iwasaki (1973)", "G_{max}(MPa) =14(N)^{0.722}", shearmodulus, null, null, null, BHid);
 
-                        double shearmodu2 = 11.96 * Math.Pow(spt, 0.62);
-                        Dset.Correlations.Rows.Add(BH, depth, "Shear Modulus (Gmax) (MPa)", "Alluvial sand and clay", "Ohba and Toriumi (1970)", "G_{max}(MPa) =13.73(N)^{0.71}", shearmodu2, null, null, null, BHid);
 
-                        double shearmodu3 = 24.61 * Math.Pow(spt, 0.555);
-                        Dset.Correlations.Rows.Add(BH, depth, "Shear Modulus (Gmax) (MPa)", "Diluvial clay", "Imai and Tonouchi (1982)", "G_{max}(MPa) =24.61(N)^{0.555}", shearmodu3, null, null, null, BHid);
+                        double shearmodulus1 = 15.8 * Math.Pow(spt, 0.668);
+                        Dset.Correlations.Rows.Add(BH, depth, "Shear Modulus (Gmax) (MPa)", "Clay", "Hara et al. (1974)", "G_{max}(MPa) =15.8(N)^{0.668}", shearmodulus1, null, null, null, BHid);
 
-                        double shearmodu4 = 17.26 * Math.Pow(spt, 0.607);
-                        Dset.Correlations.Rows.Add(BH, depth, "Shear Modulus (Gmax) (MPa)", "Alluvial clay", "Imai and Tonouchi (1982)", "G_{max}(MPa) =17.26(N)^{0.607}", shearmodu4, null, null, null, BHid);
+                        double shearmodulus2 = 11.96 * Math.Pow(spt, 0.62);
+                        Dset.Correlations.Rows.Add(BH, depth, "Shear Modulus (Gmax) (MPa)", "Alluvial sand and clay", "Ohba and Toriumi (1970)", "G_{max}(MPa) =13.73(N)^{0.71}", shearmodulus2, null, null, null, BHid);
+
+                        double shearmodulus3 = 24.61 * Math.Pow(spt, 0.555);
+                        Dset.Correlations.Rows.Add(BH, depth, "Shear Modulus (Gmax) (MPa)", "Diluvial clay", "Imai and Tonouchi (1982)", "G_{max}(MPa) =24.61(N)^{0.555}", shearmodulus3, null, null, null, BHid);
+
+                        double shearmodulus4 = 17.26 * Math.Pow(spt, 0.607);
+                        Dset.Correlations.Rows.Add(BH, depth, "Shear Modulus (Gmax) (MPa)", "Alluvial clay", "Imai and Tonouchi (1982)", "G_{max}(MPa) =17.26(N)^{0.607}", shearmodulus4, null, null, null, BHid);
 
                     }
                     #endregion
