@@ -99,32 +99,32 @@ namespace Rallafen.Windows.Lab
                 int rowCount = 1;
                 int colCount = 1;
 
-                foreach (string r in Functions.ReadLinesShared(openFileDialog.FileName))
+                foreach (string line in Functions.ReadLinesShared(openFileDialog.FileName))
                 {
                     rowCount++;
                     // The column count comes from the widest line, so no field indexes past
                     // ColumnCount.
-                    colCount = Math.Max(colCount, r.Split(',').Length);
+                    colCount = Math.Max(colCount, line.Split(',').Length);
                 }
                 importGrid.Model.RowCount = rowCount;
                 // One extra column for header column 0. For example, "a,b,c" gives ColumnCount 4.
                 importGrid.Model.ColumnCount = colCount + 1;
 
-                int rowCount2 = 1;
+                int gridrow = 1;
 
                 // The file is read a second time, so the grid is sized before any cell is written.
-                foreach (string r2 in Functions.ReadLinesShared(openFileDialog.FileName))
+                foreach (string line in Functions.ReadLinesShared(openFileDialog.FileName))
                 {
-                    if (r2.Split(',').Length != 0)
+                    if (line.Split(',').Length != 0)
                     {
-                        for (int i = 0; i < r2.Split(',').Length; i++)
+                        for (int i = 0; i < line.Split(',').Length; i++)
                         {
                             // Fields are split on every comma with no quote handling, and they are
                             // stored as text. Numeric checking happens only in finish_Click.
-                            importGrid.Model[rowCount2, i + 1].CellValue = r2.Split(',').ElementAt(i);
+                            importGrid.Model[gridrow, i + 1].CellValue = line.Split(',').ElementAt(i);
                         }
                     }
-                    rowCount2++;
+                    gridrow++;
                 }
 
                 int ColumnsCount = importGrid.Model.ColumnCount;
@@ -248,14 +248,14 @@ namespace Rallafen.Windows.Lab
 
                 string IndexSample = lltestData["Sampleindex"].ToString();
 
-                int testid1 = (int)lltestData["TestID"];
+                int testid = (int)lltestData["TestID"];
 
 
                 // Each new row repeats the dialog's id and the test's TestID and Sampleindex. The
                 // blow count is stored under BlowOrPene.
                 DataRow row = Dset.ConsistencyLL.NewRow();
                 row["ID"] = projectId;
-                row["TestID"] = testid1;
+                row["TestID"] = testid;
                 row["Sampleindex"] = IndexSample;
                 row["CupNr"] = CupNrValue;
                 row["CupW"] = CupWValue;
