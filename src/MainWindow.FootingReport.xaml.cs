@@ -494,13 +494,7 @@ namespace Rallafen
             double qlocal = 0;
             double qultShwaterTable = 0;
             double qallShwater = 0;
-            var autoparam1 = false;
-
-            if ((bool)autoparamcheckbox.IsChecked)
-            {
-                autoparam1 = true;
-            }
-            if (autoparam1)
+            if (autoparam)
             {
                 // With automatic parameters, H is the total layer thickness. The stack must reach
                 // at least Df so that the averages below can start at the footing base.
