@@ -520,23 +520,23 @@ namespace Rallafen
 
                     section1.Paragraphs.Add(pc);
                     latexpar(5, 5, "\\phi ^{'} rectangle = \\phi ^{'} triaxial\\left (1.1-0.1 \\frac{B}{L} \\right){\\rightarrow}", "", "", section1, document);
-                    Spire.Doc.Table table1 = section1.AddTable(true);
-                    table1.ResetCells(row + 1, 3);
-                    table1.Rows[0].Cells[0].CellFormat.BackColor = Color.Gray;
-                    table1.Rows[0].Cells[1].CellFormat.BackColor = Color.Gray;
-                    table1.Rows[0].Cells[2].CellFormat.BackColor = Color.Gray;
-                    table1.Rows[0].Cells[0].AddParagraph().AppendText("Layer No.");
-                    table1.Rows[0].Cells[1].AddParagraph().AppendText("Uncorrected ϕ(deg)");
-                    table1.Rows[0].Cells[2].AddParagraph().AppendText("Corrected ϕ(deg)");
+                    Spire.Doc.Table phitable = section1.AddTable(true);
+                    phitable.ResetCells(row + 1, 3);
+                    phitable.Rows[0].Cells[0].CellFormat.BackColor = Color.Gray;
+                    phitable.Rows[0].Cells[1].CellFormat.BackColor = Color.Gray;
+                    phitable.Rows[0].Cells[2].CellFormat.BackColor = Color.Gray;
+                    phitable.Rows[0].Cells[0].AddParagraph().AppendText("Layer No.");
+                    phitable.Rows[0].Cells[1].AddParagraph().AppendText("Uncorrected ϕ(deg)");
+                    phitable.Rows[0].Cells[2].AddParagraph().AppendText("Corrected ϕ(deg)");
 
                     for (int layer = 0; layer < Dset.layers.Rows.Count; layer++)
                     {
                         double phiplain = Convert.ToDouble(Dset.layers.Rows[layer]["phiplain"]);
                         double phi = Convert.ToDouble(Dset.layers.Rows[layer]["phi"]);
-                        table1.Rows[layer + 1].Cells[0].AddParagraph().AppendText((layer + 1).ToString("0"));
-                        table1.Rows[layer + 1].Cells[1].AddParagraph().AppendText(phi.ToString("0.00"));
-                        table1.Rows[layer + 1].Cells[2].AddParagraph().AppendText(phiplain.ToString("0.00"));
-                        table1.Rows[layer + 1].Cells[2].CellFormat.BackColor = Color.Green;
+                        phitable.Rows[layer + 1].Cells[0].AddParagraph().AppendText((layer + 1).ToString("0"));
+                        phitable.Rows[layer + 1].Cells[1].AddParagraph().AppendText(phi.ToString("0.00"));
+                        phitable.Rows[layer + 1].Cells[2].AddParagraph().AppendText(phiplain.ToString("0.00"));
+                        phitable.Rows[layer + 1].Cells[2].CellFormat.BackColor = Color.Green;
                     }
 
                     simplepar(15, 15, 11, false, "weighted average values based on the relative thicknesses of each stratum in the zone between the bottom of the footing and a depth B below the bottom is calculated:", section1, document);
@@ -652,76 +652,76 @@ namespace Rallafen
 
             simplepar(15, 10, 11, true, "Modification of Bearing Capacity Equations for Water Table using Das method:", section1, document);
 
-            var paragraph = new Spire.Doc.Documents.Paragraph(document);
+            var waterparagraph = new Spire.Doc.Documents.Paragraph(document);
             // Same resource-to-Bitmap conversion as the header logo. The pack URI needs the
             // assembly name, and the file must be built as a resource.
-            BitmapImage imageSource2 = new BitmapImage(new Uri("pack://application:,,,/" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + ";component/resources/watermodify.PNG", UriKind.Absolute));
-            PngBitmapEncoder encoder3 = new PngBitmapEncoder();
-            encoder3.Frames.Add(BitmapFrame.Create(imageSource2));
+            BitmapImage waterimage = new BitmapImage(new Uri("pack://application:,,,/" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + ";component/resources/watermodify.PNG", UriKind.Absolute));
+            PngBitmapEncoder waterencoder = new PngBitmapEncoder();
+            waterencoder.Frames.Add(BitmapFrame.Create(waterimage));
 
-            var stream3 = new System.IO.MemoryStream();
-            encoder3.Save(stream3);
-            stream3.Flush();
+            var waterstream = new System.IO.MemoryStream();
+            waterencoder.Save(waterstream);
+            waterstream.Flush();
             // The bitmap reads from the stream's position, which the save left at the end.
-            stream3.Position = 0;
-            var bitmap2 = new System.Drawing.Bitmap(stream3);
+            waterstream.Position = 0;
+            var waterbitmap = new System.Drawing.Bitmap(waterstream);
 
-            var picture2 = paragraph.AppendPicture(bitmap2);
-            picture2.Height = 110;
-            picture2.Width = 150;
+            var waterpicture = waterparagraph.AppendPicture(waterbitmap);
+            waterpicture.Height = 110;
+            waterpicture.Width = 150;
 
-            section1.Paragraphs.Add(paragraph);
-            paragraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Center;
+            section1.Paragraphs.Add(waterparagraph);
+            waterparagraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Center;
 
 
-            var paragraph1 = new Spire.Doc.Documents.Paragraph(document);
+            var watercaseparagraph = new Spire.Doc.Documents.Paragraph(document);
             // Before-spacing separates the case text from the image above it.
-            paragraph1.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
-            paragraph1.Format.BeforeSpacing = 10;
+            watercaseparagraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
+            watercaseparagraph.Format.BeforeSpacing = 10;
 
 
             if (dw >= 0 & dw <= Df)
             {
-                double gammaall_wt = 0;
+                double gammasat = 0;
 
                 if ((bool)autoparamcheckbox.IsChecked == false)
                 {
                     // Without automatic layer averaging, the saturated weight comes from the
                     // single-soil row. With averaging, the averaged γ is reused as γsat, so the
                     // buoyant value becomes γ − 9.8.
-                    gammaall_wt = (double)Dset.info.Rows[0]["gammasat"];
+                    gammasat = (double)Dset.info.Rows[0]["gammasat"];
                 }
                 else
                 {
-                    gammaall_wt = gammaball;
+                    gammasat = gammaball;
                 }
 
                 double D2 = Df - dw;
                 // Case I, water between the surface and the footing base. Example: D1 = 0.5 m, Df
                 // = 1.5 m, γ = 18, γsat = 20 gives D2 = 1.0 and q = 0.5·18 + 1.0·(20 − 9.8) = 19.2
                 // kPa. 9.8 is used for γw throughout this method.
-                qlocal = dw * gammaball + D2 * (gammaall_wt - 9.8);
+                qlocal = dw * gammaball + D2 * (gammasat - 9.8);
 
                 // gammaball is overwritten with the submerged unit weight after qlocal has used
                 // the dry value. The assignment must stay below line 654; moving it above would
                 // put the buoyant weight into the D1 term.
-                gammaball = gammaall_wt - 9.8;
-                paragraph1.AppendText("Case I. the water table is located so that 0 <= D1 <= Df, the factor q in the bearing capacity equations takes the form: \nq = D1*γ + D2*(γsat-γw) = " + qlocal.ToString("0.00") + "kN/m^2\nalso γ used in bearing capacity equation is:\nγsat - γw = " + gammaball.ToString("0.00")).CharacterFormat.FontSize = 11;
-                section1.Paragraphs.Add(paragraph1);
+                gammaball = gammasat - 9.8;
+                watercaseparagraph.AppendText("Case I. the water table is located so that 0 <= D1 <= Df, the factor q in the bearing capacity equations takes the form: \nq = D1*γ + D2*(γsat-γw) = " + qlocal.ToString("0.00") + "kN/m^2\nalso γ used in bearing capacity equation is:\nγsat - γw = " + gammaball.ToString("0.00")).CharacterFormat.FontSize = 11;
+                section1.Paragraphs.Add(watercaseparagraph);
 
 
             }
             else if (dw > Df & dw <= Df + B)
             {
-                double gammaall_wt = 0;
+                double gammasat = 0;
 
                 if ((bool)autoparamcheckbox.IsChecked == false)
                 {
-                    gammaall_wt = (double)Dset.info.Rows[0]["gammasat"];
+                    gammasat = (double)Dset.info.Rows[0]["gammasat"];
                 }
                 else
                 {
-                    gammaall_wt = gammaball;
+                    gammasat = gammaball;
                 }
 
                 // The water table is below the base here, so the surcharge uses the dry unit
@@ -732,10 +732,10 @@ namespace Rallafen
                 // Df. Example: Df = 1, Gw = 2, B = 2, γ = 18, γsat = 20 gives d/B = 0.5 and γ' =
                 // 10.2 + 0.5·(9.8 + 18 − 20) = 14.1. gammaball must still hold the dry value on
                 // this line, so qlocal is computed first.
-                gammaball = gammaall_wt - 9.8 + (dw - Df) / B * (9.8 + gammaball - gammaall_wt);
+                gammaball = gammasat - 9.8 + (dw - Df) / B * (9.8 + gammaball - gammasat);
 
-                paragraph1.AppendText("Case II. the water table is located so that 0 <= d <= B, the factor q in the bearing capacity equations takes the form: \n q = γ*Df = " + qlocal.ToString("0.00") + " kN/m^2\nalso γ used in bearing capacity equation is:\n(γsat - γw) + d/B * (γ - γsat + γw) = " + gammaball.ToString("0.00")).CharacterFormat.FontSize = 11;
-                section1.Paragraphs.Add(paragraph1);
+                watercaseparagraph.AppendText("Case II. the water table is located so that 0 <= d <= B, the factor q in the bearing capacity equations takes the form: \n q = γ*Df = " + qlocal.ToString("0.00") + " kN/m^2\nalso γ used in bearing capacity equation is:\n(γsat - γw) + d/B * (γ - γsat + γw) = " + gammaball.ToString("0.00")).CharacterFormat.FontSize = 11;
+                section1.Paragraphs.Add(watercaseparagraph);
 
             }
             else
@@ -744,8 +744,8 @@ namespace Rallafen
                 // because those values fall through the first two tests. γ is left unchanged.
                 qlocal = gammaball * Df;
 
-                paragraph1.AppendText("Case III. the water table is located so that d >= B, the water will have no effect on the ultimate bearing capacity").CharacterFormat.FontSize = 11;
-                section1.Paragraphs.Add(paragraph1);
+                watercaseparagraph.AppendText("Case III. the water table is located so that d >= B, the water will have no effect on the ultimate bearing capacity").CharacterFormat.FontSize = 11;
+                section1.Paragraphs.Add(watercaseparagraph);
             }
 
             // Nq = tan²(45 + ϕ/2) · e^(π tan ϕ), with ϕ converted to radians. Example: ϕ = 30
@@ -1117,27 +1117,27 @@ namespace Rallafen
                 // 100 kPa, and qall_sh must be at least that.
                 if (qallShwater >= load / (B * L))
                 {
-                    var paragraph5 = new Spire.Doc.Documents.Paragraph(document);
-                    paragraph5.Format.BeforeSpacing = 10;
-                    paragraph5.Format.AfterSpacing = 10;
-                    paragraph5.Format.BackColor = Color.Green;
-                    var checktext = paragraph5.AppendText("qll_sh = " + qallShwater.ToString("0.00") + " (kPa) >= q0 = " + (load / (B * L)).ToString("0.00") + " (kPa)");
+                    var checkparagraph = new Spire.Doc.Documents.Paragraph(document);
+                    checkparagraph.Format.BeforeSpacing = 10;
+                    checkparagraph.Format.AfterSpacing = 10;
+                    checkparagraph.Format.BackColor = Color.Green;
+                    var checktext = checkparagraph.AppendText("qll_sh = " + qallShwater.ToString("0.00") + " (kPa) >= q0 = " + (load / (B * L)).ToString("0.00") + " (kPa)");
                     checktext.CharacterFormat.FontSize = 11;
                     checktext.CharacterFormat.Bold = true;
-                    section1.Paragraphs.Add(paragraph5);
-                    paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
+                    section1.Paragraphs.Add(checkparagraph);
+                    checkparagraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
                 else
                 {
-                    var paragraph5 = new Spire.Doc.Documents.Paragraph(document);
-                    paragraph5.Format.BeforeSpacing = 10;
-                    paragraph5.Format.AfterSpacing = 10;
-                    paragraph5.Format.BackColor = Color.Red;
-                    var checktext = paragraph5.AppendText("qll_sh = " + qallShwater.ToString("0.00") + " (kPa) < q0 = " + (load / (B * L)).ToString("0.00") + " (kPa)");
+                    var checkparagraph = new Spire.Doc.Documents.Paragraph(document);
+                    checkparagraph.Format.BeforeSpacing = 10;
+                    checkparagraph.Format.AfterSpacing = 10;
+                    checkparagraph.Format.BackColor = Color.Red;
+                    var checktext = checkparagraph.AppendText("qll_sh = " + qallShwater.ToString("0.00") + " (kPa) < q0 = " + (load / (B * L)).ToString("0.00") + " (kPa)");
                     checktext.CharacterFormat.FontSize = 11;
                     checktext.CharacterFormat.Bold = true;
-                    section1.Paragraphs.Add(paragraph5);
-                    paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
+                    section1.Paragraphs.Add(checkparagraph);
+                    checkparagraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
             }
             else if (eccentriccase == 1)
@@ -1231,27 +1231,27 @@ namespace Rallafen
 
                 if (qshwaterlast >= load)
                 {
-                    var paragraph5 = new Spire.Doc.Documents.Paragraph(document);
-                    paragraph5.Format.BeforeSpacing = 10;
-                    paragraph5.Format.AfterSpacing = 10;
-                    paragraph5.Format.BackColor = Color.Green;
-                    var checktext = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) >= q0 = " + load.ToString("0.00") + " (kN)");
+                    var checkparagraph = new Spire.Doc.Documents.Paragraph(document);
+                    checkparagraph.Format.BeforeSpacing = 10;
+                    checkparagraph.Format.AfterSpacing = 10;
+                    checkparagraph.Format.BackColor = Color.Green;
+                    var checktext = checkparagraph.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) >= q0 = " + load.ToString("0.00") + " (kN)");
                     checktext.CharacterFormat.FontSize = 11;
                     checktext.CharacterFormat.Bold = true;
-                    section1.Paragraphs.Add(paragraph5);
-                    paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
+                    section1.Paragraphs.Add(checkparagraph);
+                    checkparagraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
                 else
                 {
-                    var paragraph5 = new Spire.Doc.Documents.Paragraph(document);
-                    paragraph5.Format.BeforeSpacing = 10;
-                    paragraph5.Format.AfterSpacing = 10;
-                    paragraph5.Format.BackColor = Color.Red;
-                    var checktext = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) < q0 = " + load.ToString("0.00") + " (kN)");
+                    var checkparagraph = new Spire.Doc.Documents.Paragraph(document);
+                    checkparagraph.Format.BeforeSpacing = 10;
+                    checkparagraph.Format.AfterSpacing = 10;
+                    checkparagraph.Format.BackColor = Color.Red;
+                    var checktext = checkparagraph.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) < q0 = " + load.ToString("0.00") + " (kN)");
                     checktext.CharacterFormat.FontSize = 11;
                     checktext.CharacterFormat.Bold = true;
-                    section1.Paragraphs.Add(paragraph5);
-                    paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
+                    section1.Paragraphs.Add(checkparagraph);
+                    checkparagraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
             }
             else if (eccentriccase == 2)
@@ -1355,27 +1355,27 @@ namespace Rallafen
 
                 if (qshwaterlast >= load)
                 {
-                    var paragraph5 = new Spire.Doc.Documents.Paragraph(document);
-                    paragraph5.Format.BeforeSpacing = 10;
-                    paragraph5.Format.AfterSpacing = 10;
-                    paragraph5.Format.BackColor = Color.Green;
-                    var checktext = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) >= q0 = " + load.ToString("0.00") + " (kN)");
+                    var checkparagraph = new Spire.Doc.Documents.Paragraph(document);
+                    checkparagraph.Format.BeforeSpacing = 10;
+                    checkparagraph.Format.AfterSpacing = 10;
+                    checkparagraph.Format.BackColor = Color.Green;
+                    var checktext = checkparagraph.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) >= q0 = " + load.ToString("0.00") + " (kN)");
                     checktext.CharacterFormat.FontSize = 11;
                     checktext.CharacterFormat.Bold = true;
-                    section1.Paragraphs.Add(paragraph5);
-                    paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
+                    section1.Paragraphs.Add(checkparagraph);
+                    checkparagraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
                 else
                 {
-                    var paragraph5 = new Spire.Doc.Documents.Paragraph(document);
-                    paragraph5.Format.BeforeSpacing = 10;
-                    paragraph5.Format.AfterSpacing = 10;
-                    paragraph5.Format.BackColor = Color.Red;
-                    var checktext = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) < q0 = " + load.ToString("0.00") + " (kN)");
+                    var checkparagraph = new Spire.Doc.Documents.Paragraph(document);
+                    checkparagraph.Format.BeforeSpacing = 10;
+                    checkparagraph.Format.AfterSpacing = 10;
+                    checkparagraph.Format.BackColor = Color.Red;
+                    var checktext = checkparagraph.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) < q0 = " + load.ToString("0.00") + " (kN)");
                     checktext.CharacterFormat.FontSize = 11;
                     checktext.CharacterFormat.Bold = true;
-                    section1.Paragraphs.Add(paragraph5);
-                    paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
+                    section1.Paragraphs.Add(checkparagraph);
+                    checkparagraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
             }
             else if (eccentriccase == 3)
@@ -1479,27 +1479,27 @@ namespace Rallafen
 
                 if (qshwaterlast >= load)
                 {
-                    var paragraph5 = new Spire.Doc.Documents.Paragraph(document);
-                    paragraph5.Format.BeforeSpacing = 10;
-                    paragraph5.Format.AfterSpacing = 10;
-                    paragraph5.Format.BackColor = Color.Green;
-                    var checktext = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) >= q0 = " + load.ToString("0.00") + " (kN)");
+                    var checkparagraph = new Spire.Doc.Documents.Paragraph(document);
+                    checkparagraph.Format.BeforeSpacing = 10;
+                    checkparagraph.Format.AfterSpacing = 10;
+                    checkparagraph.Format.BackColor = Color.Green;
+                    var checktext = checkparagraph.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) >= q0 = " + load.ToString("0.00") + " (kN)");
                     checktext.CharacterFormat.FontSize = 11;
                     checktext.CharacterFormat.Bold = true;
-                    section1.Paragraphs.Add(paragraph5);
-                    paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
+                    section1.Paragraphs.Add(checkparagraph);
+                    checkparagraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
                 else
                 {
-                    var paragraph5 = new Spire.Doc.Documents.Paragraph(document);
-                    paragraph5.Format.BeforeSpacing = 10;
-                    paragraph5.Format.AfterSpacing = 10;
-                    paragraph5.Format.BackColor = Color.Red;
-                    var checktext = paragraph5.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) < q0 = " + load.ToString("0.00") + " (kN)");
+                    var checkparagraph = new Spire.Doc.Documents.Paragraph(document);
+                    checkparagraph.Format.BeforeSpacing = 10;
+                    checkparagraph.Format.AfterSpacing = 10;
+                    checkparagraph.Format.BackColor = Color.Red;
+                    var checktext = checkparagraph.AppendText("Qall_sh = " + qshwaterlast.ToString("0.00") + " (kN) < q0 = " + load.ToString("0.00") + " (kN)");
                     checktext.CharacterFormat.FontSize = 11;
                     checktext.CharacterFormat.Bold = true;
-                    section1.Paragraphs.Add(paragraph5);
-                    paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
+                    section1.Paragraphs.Add(checkparagraph);
+                    checkparagraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
                 }
             }
             #endregion Shear failure criterion
@@ -1592,15 +1592,15 @@ namespace Rallafen
                     // schmertmann is re-run for every field read below, so each read recomputes the
                     // whole table. The values stay consistent only while q0, B and L are
                     // unchanged.
-                    double SmaxN = (double)schmertmann(q0, B, L).Rows[0]["Se"];
-                    SmaxElastic = SmaxN;
+                    double schmertmannsmax = (double)schmertmann(q0, B, L).Rows[0]["Se"];
+                    SmaxElastic = schmertmannsmax;
                     double c1 = (double)schmertmann(q0, B, L).Rows[0]["C1"];
                     double c2 = (double)schmertmann(q0, B, L).Rows[0]["C2"];
                     double iz0 = (double)schmertmann(q0, B, L).Rows[0]["Iz0"];
                     double izm = (double)schmertmann(q0, B, L).Rows[0]["Izm"];
                     double z1 = (double)schmertmann(q0, B, L).Rows[0]["z1"];
                     double z2 = (double)schmertmann(q0, B, L).Rows[0]["z2"];
-                    double q1 = (double)schmertmann(q0, B, L).Rows[0]["q"];
+                    double qbase = (double)schmertmann(q0, B, L).Rows[0]["q"];
                     double qz1 = (double)schmertmann(q0, B, L).Rows[0]["qz1"];
                     simplepar(5, 5, 11, true, "Elastic Settlement of Shallow Foundation using strain influence factor proposed by Schmertmann et al. (1978):", section2, document);
                     imagepar("resources/shmertmann.JPG", 250, 400, section2, document);
@@ -1609,7 +1609,7 @@ namespace Rallafen
                     latexpar(5, 5, "z_{2} = 2B+0.222(L-B)\\le 4B=", z2.ToString("0.00"), " m", section2, document);
                     simplepar(5, 5, 11, false, "at z = 0, ", section2, document);
                     latexpar(5, 5, "I_{z} = 0.1+0.0111(\\frac{L}{B}-1)\\le 0.2=", iz0.ToString("0.000"), "", section2, document);
-                    simplepar(5, 5, 11, false, "effective stress at the base of the foundation (q)= " + q1.ToString("0.00") + " kN/m^2", section2, document);
+                    simplepar(5, 5, 11, false, "effective stress at the base of the foundation (q)= " + qbase.ToString("0.00") + " kN/m^2", section2, document);
                     simplepar(5, 5, 11, false, "effective stress at a depth of z1 before construction of the foundation (qz(1))= " + qz1.ToString("0.00") + " kN/m^2", section2, document);
                     latexpar(5, 5, "I_{z(m)} = 0.5+0.1\\sqrt{\\frac{q_{0}-q}{q^{'}_{z(1)}}}=", izm.ToString("0.000"), "", section2, document);
                     System.Data.DataTable iztable = new System.Data.DataTable();
@@ -1633,7 +1633,7 @@ namespace Rallafen
                     latexpar(5, 5, "C_{1}=1-0.5\\left( \\frac{q}{q0-q} \\right)= ", c1.ToString("0.000"), "", section2, document);
                     simplepar(5, 5, 11, false, "time for creep (t)= " + time.ToString() + " years", section2, document);
                     latexpar(5, 5, "C_{2}=1+0.2\\left( \\frac{t}{0.1} \\right)= ", c2.ToString("0.000"), "", section2, document);
-                    latexpar(5, 5, "S_{e}=C_{1}C_{2}(q0-q)\\sum\\frac{I_{z}}{E_{s}}\\Delta z= ", SmaxN.ToString("0.000"), " mm", section2, document);
+                    latexpar(5, 5, "S_{e}=C_{1}C_{2}(q0-q)\\sum\\frac{I_{z}}{E_{s}}\\Delta z= ", schmertmannsmax.ToString("0.000"), " mm", section2, document);
                 }
                 // The eccentricities are passed as percentages of their side. Example: e = 0.2 m
                 // on B = 2 m gives 10.
@@ -1853,15 +1853,15 @@ namespace Rallafen
                     }
                     else if (elasticmethod.SelectedIndex == 2)
                     {
-                        double SmaxN = (double)schmertmann(q0, B, L).Rows[0]["Se"];
-                        SmaxElastic = SmaxN;
+                        double schmertmannsmax = (double)schmertmann(q0, B, L).Rows[0]["Se"];
+                        SmaxElastic = schmertmannsmax;
                         double c1 = (double)schmertmann(q0, B, L).Rows[0]["C1"];
                         double c2 = (double)schmertmann(q0, B, L).Rows[0]["C2"];
                         double iz0 = (double)schmertmann(q0, B, L).Rows[0]["Iz0"];
                         double izm = (double)schmertmann(q0, B, L).Rows[0]["Izm"];
                         double z1 = (double)schmertmann(q0, B, L).Rows[0]["z1"];
                         double z2 = (double)schmertmann(q0, B, L).Rows[0]["z2"];
-                        double q1 = (double)schmertmann(q0, B, L).Rows[0]["q"];
+                        double qbase = (double)schmertmann(q0, B, L).Rows[0]["q"];
                         double qz1 = (double)schmertmann(q0, B, L).Rows[0]["qz1"];
                         simplepar(5, 5, 11, true, "Elastic Settlement of Shallow Foundation using strain influence factor proposed by Schmertmann et al. (1978):", section2, document);
                         imagepar("resources/shmertmann.JPG", 250, 400, section2, document);
@@ -1870,7 +1870,7 @@ namespace Rallafen
                         latexpar(5, 5, "z_{2} = 2B+0.222(L-B)\\le 4B=", z2.ToString("0.00"), " m", section2, document);
                         simplepar(5, 5, 11, false, "at z = 0, ", section2, document);
                         latexpar(5, 5, "I_{z} = 0.1+0.0111(\\frac{L}{B}-1)\\le 0.2=", iz0.ToString("0.000"), "", section2, document);
-                        simplepar(5, 5, 11, false, "effective stress at the base of the foundation (q)= " + q1.ToString("0.00") + " kN/m^2", section2, document);
+                        simplepar(5, 5, 11, false, "effective stress at the base of the foundation (q)= " + qbase.ToString("0.00") + " kN/m^2", section2, document);
                         simplepar(5, 5, 11, false, "effective stress at a depth of z1 before construction of the foundation (qz(1))= " + qz1.ToString("0.00") + " kN/m^2", section2, document);
                         latexpar(5, 5, "I_{z(m)} = 0.5+0.1\\sqrt{\\frac{q_{0}-q}{q^{'}_{z(1)}}}=", izm.ToString("0.000"), "", section2, document);
                         System.Data.DataTable iztable = new System.Data.DataTable();
@@ -1892,7 +1892,7 @@ namespace Rallafen
                         latexpar(5, 5, "C_{1}=1-0.5\\left( \\frac{q}{q0-q} \\right)= ", c1.ToString("0.000"), "", section2, document);
                         simplepar(5, 5, 11, false, "time for creep (t)= " + time.ToString() + " years", section2, document);
                         latexpar(5, 5, "C_{2}=1+0.2\\left( \\frac{t}{0.1} \\right)= ", c2.ToString("0.000"), "", section2, document);
-                        latexpar(5, 5, "S_{e}=C_{1}C_{2}(q0-q)\\sum\\frac{I_{z}}{E_{s}}\\Delta z= ", SmaxN.ToString("0.000"), " mm", section2, document);
+                        latexpar(5, 5, "S_{e}=C_{1}C_{2}(q0-q)\\sum\\frac{I_{z}}{E_{s}}\\Delta z= ", schmertmannsmax.ToString("0.000"), " mm", section2, document);
                     }
                 }
                 else
@@ -2039,27 +2039,27 @@ namespace Rallafen
             // An equal value passes. The comparison is in mm on both sides.
             if (totalallowedsettle >= totalsettlement)
             {
-                var paragraph5 = new Spire.Doc.Documents.Paragraph(document);
-                paragraph5.Format.BeforeSpacing = 10;
-                paragraph5.Format.AfterSpacing = 10;
-                paragraph5.Format.BackColor = Color.Green;
-                var checktext = paragraph5.AppendText("S allowed = " + totalallowedsettle.ToString("0.00") + " mm >= S total = " + totalsettlement.ToString("0.00") + " mm");
+                var checkparagraph = new Spire.Doc.Documents.Paragraph(document);
+                checkparagraph.Format.BeforeSpacing = 10;
+                checkparagraph.Format.AfterSpacing = 10;
+                checkparagraph.Format.BackColor = Color.Green;
+                var checktext = checkparagraph.AppendText("S allowed = " + totalallowedsettle.ToString("0.00") + " mm >= S total = " + totalsettlement.ToString("0.00") + " mm");
                 checktext.CharacterFormat.FontSize = 11;
                 checktext.CharacterFormat.Bold = true;
-                section2.Paragraphs.Add(paragraph5);
-                paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
+                section2.Paragraphs.Add(checkparagraph);
+                checkparagraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
             }
             else
             {
-                var paragraph5 = new Spire.Doc.Documents.Paragraph(document);
-                paragraph5.Format.BeforeSpacing = 10;
-                paragraph5.Format.AfterSpacing = 10;
-                paragraph5.Format.BackColor = Color.Red;
-                var checktext = paragraph5.AppendText("S allowed = " + totalallowedsettle.ToString("0.00") + " mm < S total = " + totalsettlement.ToString("0.00") + " mm");
+                var checkparagraph = new Spire.Doc.Documents.Paragraph(document);
+                checkparagraph.Format.BeforeSpacing = 10;
+                checkparagraph.Format.AfterSpacing = 10;
+                checkparagraph.Format.BackColor = Color.Red;
+                var checktext = checkparagraph.AppendText("S allowed = " + totalallowedsettle.ToString("0.00") + " mm < S total = " + totalsettlement.ToString("0.00") + " mm");
                 checktext.CharacterFormat.FontSize = 11;
                 checktext.CharacterFormat.Bold = true;
-                section2.Paragraphs.Add(paragraph5);
-                paragraph5.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
+                section2.Paragraphs.Add(checkparagraph);
+                checkparagraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Left;
             }
 
             #endregion Settlement criterion
@@ -2067,37 +2067,37 @@ namespace Rallafen
             #region Header and Footer
             // The header is attached to section1 and the footer to the first section. Each section
             // carries its own header and footer collection.
-            var paragraph2 = section1.HeadersFooters.Header.AddParagraph();
+            var headerparagraph = section1.HeadersFooters.Header.AddParagraph();
             // The embedded resource is re-encoded as PNG into a memory stream to get a
             // System.Drawing.Bitmap, which is the form AppendPicture takes here.
-            BitmapImage imageSource = new BitmapImage(new Uri("pack://application:,,,/" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + ";component/resources/Rallafen110.jpg", UriKind.Absolute));
-            PngBitmapEncoder encoder2 = new PngBitmapEncoder();
-            encoder2.Frames.Add(BitmapFrame.Create(imageSource));
+            BitmapImage logoimage = new BitmapImage(new Uri("pack://application:,,,/" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Name + ";component/resources/Rallafen110.jpg", UriKind.Absolute));
+            PngBitmapEncoder logoencoder = new PngBitmapEncoder();
+            logoencoder.Frames.Add(BitmapFrame.Create(logoimage));
 
-            var stream2 = new System.IO.MemoryStream();
-            encoder2.Save(stream2);
-            stream2.Flush();
+            var logostream = new System.IO.MemoryStream();
+            logoencoder.Save(logostream);
+            logostream.Flush();
             // The bitmap reads from the stream's position, which the save left at the end.
-            stream2.Position = 0;
-            var bitmap1 = new System.Drawing.Bitmap(stream2);
+            logostream.Position = 0;
+            var logobitmap = new System.Drawing.Bitmap(logostream);
 
-            var picture = paragraph2.AppendPicture(bitmap1);
-            picture.Height = 40;
-            picture.Width = 40;
+            var logopicture = headerparagraph.AppendPicture(logobitmap);
+            logopicture.Height = 40;
+            logopicture.Width = 40;
 
-            paragraph2.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Center;
+            headerparagraph.Format.HorizontalAlignment = Spire.Doc.Documents.HorizontalAlignment.Center;
 
 
-            paragraph2.Format.Borders.Bottom.BorderType = BorderStyle.DashSmallGap;
-            paragraph2.Format.Borders.Bottom.Space = 0.05f;
-            paragraph2.Format.Borders.Bottom.Color = System.Drawing.Color.DarkGray;
+            headerparagraph.Format.Borders.Bottom.BorderType = BorderStyle.DashSmallGap;
+            headerparagraph.Format.Borders.Bottom.Space = 0.05f;
+            headerparagraph.Format.Borders.Bottom.Color = System.Drawing.Color.DarkGray;
 
             // Footer
-            var paragraph3 = document.Sections[0].HeadersFooters.Footer.AddParagraph();
+            var footerparagraph = document.Sections[0].HeadersFooters.Footer.AddParagraph();
 
-            paragraph3.Format.Borders.Top.BorderType = BorderStyle.DashSmallGap;
-            paragraph3.Format.Borders.Top.Space = 0.05f;
-            paragraph3.AppendField("page number", Spire.Doc.FieldType.FieldPage);
+            footerparagraph.Format.Borders.Top.BorderType = BorderStyle.DashSmallGap;
+            footerparagraph.Format.Borders.Top.Space = 0.05f;
+            footerparagraph.AppendField("page number", Spire.Doc.FieldType.FieldPage);
             #endregion Header and Footer
 
             // The document is kept on the window so it can be used after this method returns.

@@ -194,10 +194,10 @@ namespace Rallafen
             // R'w acts on the soil above the footing base: 0.5 with the water at the surface, 1 with
             // the water at or below the base. Rw acts on the soil below the base: 0.5 with the water
             // at or above the base, 1 with the water B or more below it. Linear in between.
-            double Rw1 = waterlevel >= depth ? 1 : 0.5 * (1 + waterlevel / depth);
+            double Rwprime = waterlevel >= depth ? 1 : 0.5 * (1 + waterlevel / depth);
             double Rw = 0.5 * (1 + Math.Min(Math.Max(waterlevel - depth, 0) / B, 1));
-            double qult = 0.1570464 * (2 * N * N * B * Rw + 6 * (100 + N * N) * depth * Rw1);
-            return new List<double> { qult / FS, qult, Rw, Rw1 };
+            double qult = 0.1570464 * (2 * N * N * B * Rw + 6 * (100 + N * N) * depth * Rwprime);
+            return new List<double> { qult / FS, qult, Rw, Rwprime };
         }
 
         /// <summary>
