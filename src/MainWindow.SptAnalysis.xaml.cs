@@ -1584,52 +1584,52 @@ namespace Rallafen
                         double pressuremetermodulus6 = (2.22 + 0.0029 * Math.Pow(N60, 2.5)) * 10.197;
                         Dset.Correlations.Rows.Add(BH, depth, "Pressuremeter Modulus (Ep) (kg/cm2)", "Clayey soils – Turkey", "Agan & Algin (2014)", "E_{p}(kg/cm2) =(2.22 + 0.0029(N_{60})^{2.5})*10.197", pressuremetermodulus6, null, null, null, BHid);
 
-                        double pressuremetermodulus7 = 121 * Math.Pow(spt + 0.27, 0.22);
+                        double shearvelocity = 121 * Math.Pow(spt + 0.27, 0.22);
                         // These Vs rows use the Fine group text "Elastic Modulus (Vs) (m/s)" so
                         // that they match the Parameters row added for Fine soils.
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Shanghai", "Jinan (1985)", "V_{s}(m/s) =121(N+0.27)^{0.22}", pressuremetermodulus7, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Shanghai", "Jinan (1985)", "V_{s}(m/s) =121(N+0.27)^{0.22}", shearvelocity, null, null, null, BHid);
 
-                        double shearvelocity = 84.5 * Math.Pow(spt, 0.118) * Math.Pow(depth + 1, 0.246);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Taipei basin (D = depth in meters)", "Lee (1992)", "V_{s}(m/s) =84.5(N)^{0.22}(D+1)^{0.246}", shearvelocity, null, null, null, BHid);
+                        double shearvelocity1 = 84.5 * Math.Pow(spt, 0.118) * Math.Pow(depth + 1, 0.246);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Taipei basin (D = depth in meters)", "Lee (1992)", "V_{s}(m/s) =84.5(N)^{0.22}(D+1)^{0.246}", shearvelocity1, null, null, null, BHid);
 
-                        double shearvelocity1 = 76.5 * Math.Pow(spt, 0.445);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Cohesive Greece", "Kalteziotis et al. (1992)", "V_{s}(m/s) =76.5(N)^{0.445}", shearvelocity1, null, null, null, BHid);
+                        double shearvelocity2 = 76.5 * Math.Pow(spt, 0.445);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Cohesive Greece", "Kalteziotis et al. (1992)", "V_{s}(m/s) =76.5(N)^{0.445}", shearvelocity2, null, null, null, BHid);
 
-                        double shearvelocity2 = 145 * Math.Pow(spt, 0.178);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silts", "Pitilakis et al. (1999)", "V_{s}(m/s) =145(N)^{0.178}", shearvelocity2, null, null, null, BHid);
+                        double shearvelocity3 = 145 * Math.Pow(spt, 0.178);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silts", "Pitilakis et al. (1999)", "V_{s}(m/s) =145(N)^{0.178}", shearvelocity3, null, null, null, BHid);
 
-                        double shearvelocity3 = 132 * Math.Pow(spt, 0.271);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clays", "Pitilakis et al. (1999)", "V_{s}(m/s) =132(N)^{0.271}", shearvelocity3, null, null, null, BHid);
+                        double shearvelocity4 = 132 * Math.Pow(spt, 0.271);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clays", "Pitilakis et al. (1999)", "V_{s}(m/s) =132(N)^{0.271}", shearvelocity4, null, null, null, BHid);
 
-                        double shearvelocity4 = 22 * Math.Pow(spt, 0.77);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silts", "Jafari et al. (2002)", "V_{s}(m/s) =22(N)^{0.770}", shearvelocity4, null, null, null, BHid);
+                        double shearvelocity5 = 22 * Math.Pow(spt, 0.77);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silts", "Jafari et al. (2002)", "V_{s}(m/s) =22(N)^{0.770}", shearvelocity5, null, null, null, BHid);
 
-                        double shearvelocity5 = 27 * Math.Pow(spt, 0.73);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clays", "Jafari et al. (2002)", "V_{s}(m/s) =27(N)^{0.730}", shearvelocity5, null, null, null, BHid);
+                        double shearvelocity6 = 27 * Math.Pow(spt, 0.73);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clays", "Jafari et al. (2002)", "V_{s}(m/s) =27(N)^{0.730}", shearvelocity6, null, null, null, BHid);
 
-                        double shearvelocity6 = 107.6 * Math.Pow(N60, 0.237);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clays", "Hasancebi & Ulusay (2007)", "V_{s}(m/s) =107.69(N_{60})^{0.237}", shearvelocity6, null, null, null, BHid);
+                        double shearvelocity7 = 107.6 * Math.Pow(N60, 0.237);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clays", "Hasancebi & Ulusay (2007)", "V_{s}(m/s) =107.69(N_{60})^{0.237}", shearvelocity7, null, null, null, BHid);
 
-                        double shearvelocity7 = 44 * Math.Pow(spt, 0.48);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Dikmen (2009)", "V_{s}(m/s) =44(N)^{0.480}", shearvelocity7, null, null, null, BHid);
+                        double shearvelocity8 = 44 * Math.Pow(spt, 0.48);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Dikmen (2009)", "V_{s}(m/s) =44(N)^{0.480}", shearvelocity8, null, null, null, BHid);
 
-                        double shearvelocity8 = 60 * Math.Pow(spt, 0.36);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silt", "Dikmen (2009)", "V_{s}(m/s) =60(N)^{0.360}", shearvelocity8, null, null, null, BHid);
+                        double shearvelocity9 = 60 * Math.Pow(spt, 0.36);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silt", "Dikmen (2009)", "V_{s}(m/s) =60(N)^{0.360}", shearvelocity9, null, null, null, BHid);
 
-                        double shearvelocity9 = 89.3 * Math.Pow(spt, 0.358);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Uma Maheswari et al. (2010)", "V_{s}(m/s) =89.3(N)^{0.358}", shearvelocity9, null, null, null, BHid);
+                        double shearvelocity10 = 89.3 * Math.Pow(spt, 0.358);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Uma Maheswari et al. (2010)", "V_{s}(m/s) =89.3(N)^{0.358}", shearvelocity10, null, null, null, BHid);
 
-                        double shearvelocity10 = 112.2 * Math.Pow(N60, 0.324);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Tsiambaos & Sabatakakis (2011)", "V_{s}(m/s) =112.2(N_{60})^{0.324}", shearvelocity10, null, null, null, BHid);
+                        double shearvelocity11 = 112.2 * Math.Pow(N60, 0.324);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Tsiambaos & Sabatakakis (2011)", "V_{s}(m/s) =112.2(N_{60})^{0.324}", shearvelocity11, null, null, null, BHid);
 
-                        double shearvelocity11 = 88.8 * Math.Pow(N60, 0.37);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silt", "Tsiambaos & Sabatakakis (2011)", "V_{s}(m/s) =88.8(N_{60})^{0.370}", shearvelocity11, null, null, null, BHid);
+                        double shearvelocity12 = 88.8 * Math.Pow(N60, 0.37);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Silt", "Tsiambaos & Sabatakakis (2011)", "V_{s}(m/s) =88.8(N_{60})^{0.370}", shearvelocity12, null, null, null, BHid);
 
-                        double shearvelocity12 = 77.1 * Math.Pow(spt, 0.355);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Fatehnia et al. (2015)", "V_{s}(m/s) =77.1(N)^{0.355}", shearvelocity12, null, null, null, BHid);
+                        double shearvelocity13 = 77.1 * Math.Pow(spt, 0.355);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Fatehnia et al. (2015)", "V_{s}(m/s) =77.1(N)^{0.355}", shearvelocity13, null, null, null, BHid);
 
-                        double shearvelocity13 = 94.4 * Math.Pow(spt, 0.379);
-                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Kirar et al. (2016)", "V_{s}(m/s) =94.4(N)^{0.379}", shearvelocity13, null, null, null, BHid);
+                        double shearvelocity14 = 94.4 * Math.Pow(spt, 0.379);
+                        Dset.Correlations.Rows.Add(BH, depth, "Elastic Modulus (Vs) (m/s)", "Clay", "Kirar et al. (2016)", "V_{s}(m/s) =94.4(N)^{0.379}", shearvelocity14, null, null, null, BHid);
 
 
                         double shearmodulus = 14 * Math.Pow(spt, 0.722);
