@@ -663,103 +663,103 @@ namespace Rallafen
                         // that can go negative for a low N or a high OCR. Math.Pow of a negative
                         // number to 0.5 gives NaN. NaN fails both clamp checks and is stored as
                         // NaN.
-                        double Drrangey11 = 8.6 + 0.83 * Math.Pow((spt + 10.4 - 3.2 * OCR - 0.24 * sigmavpsi) / 0.0045, 0.5);
-                        if (Drrangey11 < 0)
+                        double relativedensity11 = 8.6 + 0.83 * Math.Pow((spt + 10.4 - 3.2 * OCR - 0.24 * sigmavpsi) / 0.0045, 0.5);
+                        if (relativedensity11 < 0)
                         {
-                            Drrangey11 = 0;
+                            relativedensity11 = 0;
                         }
-                        else if (Drrangey11 > 100)
+                        else if (relativedensity11 > 100)
                         {
-                            Drrangey11 = 100;
+                            relativedensity11 = 100;
                         }
                         // Positional Rows.Add for Correlations follows the column order BH, depth,
                         // parameter, note, reference, formula, value, three unused columns, then
                         // ID. Formulapic is filled in later by the rendering loop.
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Fine sand \neffective stress in psi = " + sigmavpsi.ToString("N2") + "\nOCR = " + OCR.ToString("N2"), "Marcuson & Beiganousky (1977a)", "Dr = 8.6+0.83\\left ( (N+10.4-3.2OCR-0.24{\\sigma }'_{V0})/0.0045 \\right )^{0.5}", Drrangey11, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Fine sand \neffective stress in psi = " + sigmavpsi.ToString("N2") + "\nOCR = " + OCR.ToString("N2"), "Marcuson & Beiganousky (1977a)", "Dr = 8.6+0.83\\left ( (N+10.4-3.2OCR-0.24{\\sigma }'_{V0})/0.0045 \\right )^{0.5}", relativedensity11, null, null, null, BHid);
 
 
 
-                        double Drrangey12 = 12.2 + 0.75 * Math.Pow(222 * spt + 2311 - 711 * OCR - 53 * sigmavpsi - 50 * cu * cu, 0.5);
-                        if (Drrangey12 < 0)
+                        double relativedensity12 = 12.2 + 0.75 * Math.Pow(222 * spt + 2311 - 711 * OCR - 53 * sigmavpsi - 50 * cu * cu, 0.5);
+                        if (relativedensity12 < 0)
                         {
-                            Drrangey12 = 0;
+                            relativedensity12 = 0;
                         }
-                        else if (Drrangey12 > 100)
+                        else if (relativedensity12 > 100)
                         {
-                            Drrangey12 = 100;
+                            relativedensity12 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Coarse sand \neffective stress in psi = " + sigmavpsi.ToString("N2") + "\nOCR = " + OCR.ToString("N2") + "Cu = " + cu.ToString("N2"), "Marcuson & Beiganousky (1977b)", "Dr=12.2+0.75(222N+2311-711OCR-53{\\sigma }'_{V0}-50Cu^{2})^{0.5}", Drrangey12, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Coarse sand \neffective stress in psi = " + sigmavpsi.ToString("N2") + "\nOCR = " + OCR.ToString("N2") + "Cu = " + cu.ToString("N2"), "Marcuson & Beiganousky (1977b)", "Dr=12.2+0.75(222N+2311-711OCR-53{\\sigma }'_{V0}-50Cu^{2})^{0.5}", relativedensity12, null, null, null, BHid);
 
 
 
-                        double Drrangey13 = 11.7 + 0.76 * Math.Pow(222 * spt + 1600 - 53 * sigmavpsi - 50 * cu * cu, 0.5);
-                        if (Drrangey13 < 0)
+                        double relativedensity13 = 11.7 + 0.76 * Math.Pow(222 * spt + 1600 - 53 * sigmavpsi - 50 * cu * cu, 0.5);
+                        if (relativedensity13 < 0)
                         {
-                            Drrangey13 = 0;
+                            relativedensity13 = 0;
                         }
-                        else if (Drrangey13 > 100)
+                        else if (relativedensity13 > 100)
                         {
-                            Drrangey13 = 100;
+                            relativedensity13 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "NC\neffective stress in psi = " + sigmavpsi.ToString("N2") + "\nCu = " + cu.ToString("N2"), "Marcuson (1978)", "Dr=11.7+0.76(222N+1600-53{\\sigma }'_{V0}-50Cu^{2})^{0.5}", Drrangey13, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "NC\neffective stress in psi = " + sigmavpsi.ToString("N2") + "\nCu = " + cu.ToString("N2"), "Marcuson (1978)", "Dr=11.7+0.76(222N+1600-53{\\sigma }'_{V0}-50Cu^{2})^{0.5}", relativedensity13, null, null, null, BHid);
 
 
 
                         // When spt is 0, Log10 gives -Infinity and Dr clamps to 0. For example,
                         // spt 20 gives 11.8+44.1·1.30 ≈ 69.2%.
-                        double Drrangey14 = 11.8 + 44.1 * Math.Log10(spt);
-                        if (Drrangey14 < 0)
+                        double relativedensity14 = 11.8 + 44.1 * Math.Log10(spt);
+                        if (relativedensity14 < 0)
                         {
-                            Drrangey14 = 0;
+                            relativedensity14 = 0;
                         }
-                        else if (Drrangey14 > 100)
+                        else if (relativedensity14 > 100)
                         {
-                            Drrangey14 = 100;
+                            relativedensity14 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "", "Borowczyk & Frankowski (1981)", "Dr=100(0.118+0.44logN)", Drrangey14, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "", "Borowczyk & Frankowski (1981)", "Dr=100(0.118+0.44logN)", relativedensity14, null, null, null, BHid);
 
 
 
                         // The effective stress is converted to t/m2 as 10·sigmavkgcm2, since 1 kg/cm2
                         // is 10 t/m2. The same value is shown in the note.
-                        double Drrangey15 = 100 * Math.Pow(spt, 0.5) / (4.188 + 0.639 * Math.Pow(10 * sigmavkgcm2, 0.606));
-                        if (Drrangey15 < 0)
+                        double relativedensity15 = 100 * Math.Pow(spt, 0.5) / (4.188 + 0.639 * Math.Pow(10 * sigmavkgcm2, 0.606));
+                        if (relativedensity15 < 0)
                         {
-                            Drrangey15 = 0;
+                            relativedensity15 = 0;
                         }
-                        else if (Drrangey15 > 100)
+                        else if (relativedensity15 > 100)
                         {
-                            Drrangey15 = 100;
+                            relativedensity15 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Effective stress in tons/m2 = " + (10 * sigmavkgcm2).ToString("N2"), "Borowczyk & Frankowski (1981)", "Dr=100 \\frac{(N)^{0.5}}{4.188+0.639({\\sigma }'_{V0})^{0.606}}", Drrangey15, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Effective stress in tons/m2 = " + (10 * sigmavkgcm2).ToString("N2"), "Borowczyk & Frankowski (1981)", "Dr=100 \\frac{(N)^{0.5}}{4.188+0.639({\\sigma }'_{V0})^{0.606}}", relativedensity15, null, null, null, BHid);
 
 
 
-                        double Drrangey16 = 16 * Math.Pow(1.7 * spt / (0.7 + sigmavkgcm2), 0.5);
-                        if (Drrangey16 < 0)
+                        double relativedensity16 = 16 * Math.Pow(1.7 * spt / (0.7 + sigmavkgcm2), 0.5);
+                        if (relativedensity16 < 0)
                         {
-                            Drrangey16 = 0;
+                            relativedensity16 = 0;
                         }
-                        else if (Drrangey16 > 100)
+                        else if (relativedensity16 > 100)
                         {
-                            Drrangey16 = 100;
+                            relativedensity16 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Clean sands\nEffective stress in kg/cm2 = " + sigmavkgcm2.ToString("N2"), "Tokimatsu & Yoshimi (1983)", "Dr=16(N_{1})^{0.5}, Cn = \\frac{1.7}{0.7+{\\sigma }'_{V0}}", Drrangey16, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Clean sands\nEffective stress in kg/cm2 = " + sigmavkgcm2.ToString("N2"), "Tokimatsu & Yoshimi (1983)", "Dr=16(N_{1})^{0.5}, Cn = \\frac{1.7}{0.7+{\\sigma }'_{V0}}", relativedensity16, null, null, null, BHid);
 
 
 
                         // This Skempton Dr has a floor of 35 instead of 0, because the correlation
                         // is given for Dr > 35. For example, N160 15 gives 100·(0.25)^0.5 = 50%.
-                        double Drrangey17 = 100 * Math.Pow(N160 / 60, 0.5);
-                        if (Drrangey17 < 35)
+                        double relativedensity17 = 100 * Math.Pow(N160 / 60, 0.5);
+                        if (relativedensity17 < 35)
                         {
-                            Drrangey17 = 35;
+                            relativedensity17 = 35;
                         }
-                        else if (Drrangey17 > 100)
+                        else if (relativedensity17 > 100)
                         {
-                            Drrangey17 = 100;
+                            relativedensity17 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Dr > 35", "Skempton (1986)", "Dr=100((N_{1})60/60)^{0.5}", Drrangey17, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Dr > 35", "Skempton (1986)", "Dr=100((N_{1})60/60)^{0.5}", relativedensity17, null, null, null, BHid);
 
 
 
@@ -775,111 +775,111 @@ namespace Rallafen
                         {
                             sigmavclamped = 1.5;
                         }
-                        double Drrangey19 = 100 * Math.Pow(spt / (17 + 22 * sigmavclamped), 0.5);
-                        if (Drrangey19 < 40)
+                        double relativedensity19 = 100 * Math.Pow(spt / (17 + 22 * sigmavclamped), 0.5);
+                        if (relativedensity19 < 40)
                         {
-                            Drrangey19 = 40;
+                            relativedensity19 = 40;
                         }
-                        else if (Drrangey19 > 90)
+                        else if (relativedensity19 > 90)
                         {
-                            Drrangey19 = 90;
+                            relativedensity19 = 90;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "0.5< Effective stress <1.5 kg/cm2, 40<Dr<90" + "Effective stress in kg/cm2 = " + sigmavclamped.ToString("N2"), "Skempton (1986)", "Dr=100(N/(17+22{\\sigma }'_{V0}))^{0.5}", Drrangey19, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "0.5< Effective stress <1.5 kg/cm2, 40<Dr<90" + "Effective stress in kg/cm2 = " + sigmavclamped.ToString("N2"), "Skempton (1986)", "Dr=100(N/(17+22{\\sigma }'_{V0}))^{0.5}", relativedensity19, null, null, null, BHid);
 
 
 
                         // When sigmav is 0, sigmav^-0.14 is +Infinity and the result clamps to
                         // 100. When spt is also 0, 0·Infinity is NaN.
-                        double Drrangey20 = 22 * Math.Pow(spt, 0.57) * Math.Pow(sigmav, -0.14);
-                        if (Drrangey20 < 0)
+                        double relativedensity20 = 22 * Math.Pow(spt, 0.57) * Math.Pow(sigmav, -0.14);
+                        if (relativedensity20 < 0)
                         {
-                            Drrangey20 = 0;
+                            relativedensity20 = 0;
                         }
-                        else if (Drrangey20 > 100)
+                        else if (relativedensity20 > 100)
                         {
-                            Drrangey20 = 100;
+                            relativedensity20 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Fine Sand\nEffective stress in kPa = " + sigmav.ToString("N2"), "Yoshida et al. (1988)", "Dr=22(N)^{0.57}*({\\sigma }'_{V0})^{-0.14}", Drrangey20, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Fine Sand\nEffective stress in kPa = " + sigmav.ToString("N2"), "Yoshida et al. (1988)", "Dr=22(N)^{0.57}*({\\sigma }'_{V0})^{-0.14}", relativedensity20, null, null, null, BHid);
 
 
 
-                        double Drrangey21 = 18 * Math.Pow(spt, 0.57) * Math.Pow(sigmav, -0.14);
-                        if (Drrangey21 < 0)
+                        double relativedensity21 = 18 * Math.Pow(spt, 0.57) * Math.Pow(sigmav, -0.14);
+                        if (relativedensity21 < 0)
                         {
-                            Drrangey21 = 0;
+                            relativedensity21 = 0;
                         }
-                        else if (Drrangey21 > 100)
+                        else if (relativedensity21 > 100)
                         {
-                            Drrangey21 = 100;
+                            relativedensity21 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Gravel Content 25%\nEffective stress in kPa = " + sigmav.ToString("N2"), "Yoshida et al. (1988)", "Dr=18(N)^{0.57}*({\\sigma }'_{V0})^{-0.14}", Drrangey21, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Gravel Content 25%\nEffective stress in kPa = " + sigmav.ToString("N2"), "Yoshida et al. (1988)", "Dr=18(N)^{0.57}*({\\sigma }'_{V0})^{-0.14}", relativedensity21, null, null, null, BHid);
 
 
 
-                        double Drrangey22 = 25 * Math.Pow(spt, 0.44) * Math.Pow(sigmav, -0.13);
-                        if (Drrangey22 < 0)
+                        double relativedensity22 = 25 * Math.Pow(spt, 0.44) * Math.Pow(sigmav, -0.13);
+                        if (relativedensity22 < 0)
                         {
-                            Drrangey22 = 0;
+                            relativedensity22 = 0;
                         }
-                        else if (Drrangey22 > 100)
+                        else if (relativedensity22 > 100)
                         {
-                            Drrangey22 = 100;
+                            relativedensity22 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Gravel Content 50%\nEffective stress in kPa = " + sigmav.ToString("N2"), "Yoshida et al. (1988)", "Dr=25(N)^{0.44}*({\\sigma }'_{V0})^{-0.13}", Drrangey22, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Gravel Content 50%\nEffective stress in kPa = " + sigmav.ToString("N2"), "Yoshida et al. (1988)", "Dr=25(N)^{0.44}*({\\sigma }'_{V0})^{-0.13}", relativedensity22, null, null, null, BHid);
 
 
 
-                        double Drrangey23 = 25 * Math.Pow(spt, 0.46) * Math.Pow(sigmav, -0.12);
-                        if (Drrangey23 < 0)
+                        double relativedensity23 = 25 * Math.Pow(spt, 0.46) * Math.Pow(sigmav, -0.12);
+                        if (relativedensity23 < 0)
                         {
-                            Drrangey23 = 0;
+                            relativedensity23 = 0;
                         }
-                        else if (Drrangey23 > 100)
+                        else if (relativedensity23 > 100)
                         {
-                            Drrangey23 = 100;
+                            relativedensity23 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "All soils\nEffective stress in kPa = " + sigmav.ToString("N2"), "Yoshida et al. (1988)", "Dr=25(N)^{0.46}*({\\sigma }'_{V0})^{-0.12}", Drrangey23, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "All soils\nEffective stress in kPa = " + sigmav.ToString("N2"), "Yoshida et al. (1988)", "Dr=25(N)^{0.46}*({\\sigma }'_{V0})^{-0.12}", relativedensity23, null, null, null, BHid);
 
 
 
-                        // Drrangey25 is the same expression as Drrangey17 but clamped at 0 instead
+                        // relativedensity25 is the same expression as relativedensity17 but clamped at 0 instead
                         // of 35. The three Duncan friction angle rows below use this one, so its
                         // clamp bounds carry through to them.
-                        double Drrangey25 = 100 * Math.Pow(N160 / 60, 0.5);
-                        if (Drrangey25 < 0)
+                        double relativedensity25 = 100 * Math.Pow(N160 / 60, 0.5);
+                        if (relativedensity25 < 0)
                         {
-                            Drrangey25 = 0;
+                            relativedensity25 = 0;
                         }
-                        else if (Drrangey25 > 100)
+                        else if (relativedensity25 > 100)
                         {
-                            Drrangey25 = 100;
+                            relativedensity25 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Normally consolidated, unaged sands", "Kulhawy & Mayne (1990)", "Dr=100((N_{1})60/60)^{0.5}", Drrangey25, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "Normally consolidated, unaged sands", "Kulhawy & Mayne (1990)", "Dr=100((N_{1})60/60)^{0.5}", relativedensity25, null, null, null, BHid);
 
 
 
-                        double Drrangey26 = 0;
+                        double relativedensity26 = 0;
                         // N1 = N·(98/σ')^0.5 in kPa. Below 0 neither branch runs, and Dr stays 0.
                         // For example, N 20 at 98 kPa gives 1.55·20+40 = 71.
                         double N1 = spt * Math.Pow(98 / sigmav, 0.5);
                         if (N1 >= 0 & N1 <= 25)
                         {
-                            Drrangey26 = 1.55 * N1 + 40;
+                            relativedensity26 = 1.55 * N1 + 40;
                         }
                         else if (N1 > 25)
                         {
-                            Drrangey26 = 0.84 * N1 + 57.8;
+                            relativedensity26 = 0.84 * N1 + 57.8;
                         }
 
-                        if (Drrangey26 < 0)
+                        if (relativedensity26 < 0)
                         {
-                            Drrangey26 = 0;
+                            relativedensity26 = 0;
                         }
-                        else if (Drrangey26 > 100)
+                        else if (relativedensity26 > 100)
                         {
-                            Drrangey26 = 100;
+                            relativedensity26 = 100;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "N1 = N(98/σ')0.5 ,σ' in kPa = " + sigmav.ToString("N2"), "Hatanaka & Feng (2006)", "0\\leq N1\\leq 25\\Rightarrow Dr=1.55N1+40 \\\\ 25< N1< 50\\Rightarrow Dr=0.84N1+57.8", Drrangey26, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Relative Density (Dr) (%)", "N1 = N(98/σ')0.5 ,σ' in kPa = " + sigmav.ToString("N2"), "Hatanaka & Feng (2006)", "0\\leq N1\\leq 25\\Rightarrow Dr=1.55N1+40 \\\\ 25< N1< 50\\Rightarrow Dr=0.84N1+57.8", relativedensity26, null, null, null, BHid);
                     #endregion
 
                     #region Friction Angle (Phi) (deg)
@@ -986,7 +986,7 @@ namespace Rallafen
                         // The three Duncan forms reuse the Kulhawy & Mayne Dr, which is on a 0–100
                         // scale. When sigmav is 0, Log10 is -Infinity, the angle becomes
                         // +Infinity, and it clamps to 45.
-                        double frictionangle18 = 44 + Drrangey25 / 10 - (7 + Drrangey25 / 50) * Math.Log10(sigmav / 100);
+                        double frictionangle18 = 44 + relativedensity25 / 10 - (7 + relativedensity25 / 50) * Math.Log10(sigmav / 100);
                         if (frictionangle18 < 0)
                         {
                             frictionangle18 = 0;
@@ -995,10 +995,10 @@ namespace Rallafen
                         {
                             frictionangle18 = 45;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Friction Angle (Phi) (deg)", "Gravel, Cu>4\nDr based on Kulhawy & Mayne(1990) = " + Drrangey25.ToString("N2") + "\nEffective stress in kPa = " + sigmav.ToString("N2"), "Duncan (2004)", "{\\phi }' = 44+(10Dr)/100-(7+2Dr/100)*Log({\\sigma }'_{V0}/100)", frictionangle18, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Friction Angle (Phi) (deg)", "Gravel, Cu>4\nDr based on Kulhawy & Mayne(1990) = " + relativedensity25.ToString("N2") + "\nEffective stress in kPa = " + sigmav.ToString("N2"), "Duncan (2004)", "{\\phi }' = 44+(10Dr)/100-(7+2Dr/100)*Log({\\sigma }'_{V0}/100)", frictionangle18, null, null, null, BHid);
 
 
-                        double frictionangle19 = 34 + Drrangey25 / 10 - (3 + Drrangey25 / 50) * Math.Log10(sigmav / 100);
+                        double frictionangle19 = 34 + relativedensity25 / 10 - (3 + relativedensity25 / 50) * Math.Log10(sigmav / 100);
                         if (frictionangle19 < 0)
                         {
                             frictionangle19 = 0;
@@ -1007,10 +1007,10 @@ namespace Rallafen
                         {
                             frictionangle19 = 45;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Friction Angle (Phi) (deg)", "Sand, Cu<6\nDr based on Kulhawy & Mayne(1990) = " + Drrangey25.ToString("N2") + "\nEffective stress in kPa = " + sigmav.ToString("N2"), "Duncan (2004)", "{\\phi }' = 34+(10Dr)/100-(3+2Dr/100)*Log({\\sigma }'_{V0}/100)", frictionangle19, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Friction Angle (Phi) (deg)", "Sand, Cu<6\nDr based on Kulhawy & Mayne(1990) = " + relativedensity25.ToString("N2") + "\nEffective stress in kPa = " + sigmav.ToString("N2"), "Duncan (2004)", "{\\phi }' = 34+(10Dr)/100-(3+2Dr/100)*Log({\\sigma }'_{V0}/100)", frictionangle19, null, null, null, BHid);
 
 
-                        double frictionangle20 = 39 + Drrangey25 / 10 - (3 + Drrangey25 / 50) * Math.Log10(sigmav / 100);
+                        double frictionangle20 = 39 + relativedensity25 / 10 - (3 + relativedensity25 / 50) * Math.Log10(sigmav / 100);
                         if (frictionangle20 < 0)
                         {
                             frictionangle20 = 0;
@@ -1019,7 +1019,7 @@ namespace Rallafen
                         {
                             frictionangle20 = 45;
                         }
-                        Dset.Correlations.Rows.Add(BH, depth, "Friction Angle (Phi) (deg)", "Sand, Cu>6\nDr based on Kulhawy & Mayne(1990) = " + Drrangey25.ToString("N2") + "\nEffective stress in kPa = " + sigmav.ToString("N2"), "Duncan (2004)", "{\\phi }' = 39+(10Dr)/100-(3+2Dr/100)*Log({\\sigma }'_{V0}/100)", frictionangle20, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Friction Angle (Phi) (deg)", "Sand, Cu>6\nDr based on Kulhawy & Mayne(1990) = " + relativedensity25.ToString("N2") + "\nEffective stress in kPa = " + sigmav.ToString("N2"), "Duncan (2004)", "{\\phi }' = 39+(10Dr)/100-(3+2Dr/100)*Log({\\sigma }'_{V0}/100)", frictionangle20, null, null, null, BHid);
 
 
                         // 20·N60/sigmav equals 0.2·N60 divided by (σ'/100). The atan result is
