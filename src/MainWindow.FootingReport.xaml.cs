@@ -243,8 +243,6 @@ namespace Rallafen
                 eccentriccase = 3;
             }
 
-            System.Data.DataTable layerstable = Dset.layers;
-
             #region Input summary
             Document document = new Document();
 
@@ -253,7 +251,7 @@ namespace Rallafen
             Section section = document.AddSection();
             section.PageSetup.Orientation = PageOrientation.Landscape;
 
-            int row = Dset.layers.Rows.Count;
+            int layercount = Dset.layers.Rows.Count;
             System.Data.DataTable projecttable = new System.Data.DataTable();
             projecttable.Columns.Add("Company");
             projecttable.Columns.Add("Client");
@@ -275,7 +273,7 @@ namespace Rallafen
             Spire.Doc.Table tablesoil = section.AddTable(true);
             // There is one header row plus one row per layer. Row index layer + 1 below relies on
             // this.
-            tablesoil.ResetCells(row + 1, 12);
+            tablesoil.ResetCells(layercount + 1, 12);
 
             tablesoil.Rows[0].Cells[0].CellFormat.BackColor = Color.Gray;
             tablesoil.Rows[0].Cells[2].CellFormat.BackColor = Color.Gray;
@@ -521,7 +519,7 @@ namespace Rallafen
                     section1.Paragraphs.Add(pc);
                     latexpar(5, 5, "\\phi ^{'} rectangle = \\phi ^{'} triaxial\\left (1.1-0.1 \\frac{B}{L} \\right){\\rightarrow}", "", "", section1, document);
                     Spire.Doc.Table phitable = section1.AddTable(true);
-                    phitable.ResetCells(row + 1, 3);
+                    phitable.ResetCells(layercount + 1, 3);
                     phitable.Rows[0].Cells[0].CellFormat.BackColor = Color.Gray;
                     phitable.Rows[0].Cells[1].CellFormat.BackColor = Color.Gray;
                     phitable.Rows[0].Cells[2].CellFormat.BackColor = Color.Gray;

@@ -1443,31 +1443,31 @@ namespace Rallafen
                         // uses 5, including N over 40, even though the text says N<40. For
                         // example, spt 15 gives 7·15 = 105 kPa.
                         double tavaresfactor = 0;
-                        string formulaud2 = "";
+                        string tavaresformula = "";
                         if (spt < 10)
                         {
                             tavaresfactor = 8;
-                            formulaud2 = "Su(kPa) = 8N, N<10";
+                            tavaresformula = "Su(kPa) = 8N, N<10";
                         }
                         else if (spt >= 10 & spt < 20)
                         {
                             tavaresfactor = 7;
-                            formulaud2 = "Su(kPa) = 7N, N>10 and N<20";
+                            tavaresformula = "Su(kPa) = 7N, N>10 and N<20";
                         }
                         else if (spt >= 20 & spt < 30)
                         {
                             tavaresfactor = 6;
-                            formulaud2 = "Su(kPa) = 6N, N>20 and N<30";
+                            tavaresformula = "Su(kPa) = 6N, N>20 and N<30";
                         }
                         else
                         {
                             tavaresfactor = 5;
-                            formulaud2 = "Su(kPa) = 5N, N>30 and N<40";
+                            tavaresformula = "Su(kPa) = 5N, N>30 and N<40";
                         }
                         double undrainedshear2 = tavaresfactor * spt;
 
 
-                        Dset.Correlations.Rows.Add(BH, depth, "Undrained Shear Strength (su) (kPa)", "Guabirotuba clay", "Tavares (1988)", formulaud2, undrainedshear2, null, null, null, BHid);
+                        Dset.Correlations.Rows.Add(BH, depth, "Undrained Shear Strength (su) (kPa)", "Guabirotuba clay", "Tavares (1988)", tavaresformula, undrainedshear2, null, null, null, BHid);
 
                         double undrainedshear3 = 1.39 * spt + 74.2;
                         Dset.Correlations.Rows.Add(BH, depth, "Undrained Shear Strength (su) (kPa)", "Tropical soil", "Ajayi & Balogun (1988)", "Su(kPa) =1.39N+74.2", undrainedshear3, null, null, null, BHid);
