@@ -641,13 +641,13 @@ namespace Rallafen
         /// </summary>
         public List<double> westergaarddsigma(double stress, double B, double L,
             double Z, //depth from surface to middle of layer,
-            double nou)
+            double nu)
         {
             var m = (B) / (2 * Z);
             var n = (L) / (2 * Z);
-            // The Poisson ratio nou must be below 0.5 to keep this root real and non-zero. At
+            // The Poisson ratio nu must be below 0.5 to keep this root real and non-zero. At
             // exactly 0.5, p is 0.
-            var p = Math.Pow((1 - 2 * nou) / (2 - 2 * (nou)), 0.5);
+            var p = Math.Pow((1 - 2 * nu) / (2 - 2 * (nu)), 0.5);
             var a = (1 / (m * m)) + (1 / (n * n));
             var b = (1 / (m * m)) * (1 / (n * n));
             var q = (0.5 / Math.PI) * Math.Atan(1 / Math.Pow((p * p) * a + (p * p) * (p * p) * b, 0.5));

@@ -163,8 +163,8 @@ namespace Rallafen
             bool planestrain = (bool)Dset.info.Rows[0]["plainstrain"];
             bool autoparam = (bool)autoparamcheckbox.IsChecked;
             bool ignoreelastic = (bool)ignoreelasticcheckbox.IsChecked;
-            bool threedimension = (bool)scpthreedimensionbool.IsChecked;
-            bool secondaryconsbool = (bool)this.secondaryconsbool.IsChecked;
+            bool threedimension = (bool)scpthreedimensioncheckbox.IsChecked;
+            bool secondary = (bool)this.secondaryconscheckbox.IsChecked;
             double L = Convert.ToDouble(finecL.Text);
             double B = Convert.ToDouble(finecB.Text);
             double Df = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
@@ -184,7 +184,7 @@ namespace Rallafen
             }
             double totalallowedsettle = double.Parse(allS.Text);
             double janbuEs = double.Parse(this.janbuEs.Text);
-            double poissonratio = double.Parse(elastictheorynou.Text);
+            double poissonratio = double.Parse(elastictheorynu.Text);
             double time = double.Parse(schmerttime.Text);
             double Ca = double.Parse(sconsCa.Text);
             double t1 = double.Parse(sconst1.Text);
@@ -439,7 +439,7 @@ namespace Rallafen
             optionstable.Columns.Add("Three-dimensional Effect for consolidation settlement");
             optionstable.Columns.Add("Secondary Consolidation Sc(s)");
 
-            optionstable.Rows.Add(autoparam.ToString(), planestrain.ToString(), ignoreelastic.ToString(), threedimension.ToString(), secondaryconsbool.ToString());
+            optionstable.Rows.Add(autoparam.ToString(), planestrain.ToString(), ignoreelastic.ToString(), threedimension.ToString(), secondary.ToString());
 
             doctable(optionstable, section, Color.Gray);
 
@@ -449,7 +449,7 @@ namespace Rallafen
             }
             else if (elasticmethod.SelectedIndex == 1)
             {
-                simplepar(5, 0, 11, false, "Elastic Settlement Method: Theory of Elasticity (Poisson Ratio = " + elastictheorynou.Text + ")", section, document);
+                simplepar(5, 0, 11, false, "Elastic Settlement Method: Theory of Elasticity (Poisson Ratio = " + elastictheorynu.Text + ")", section, document);
             }
             else if (elasticmethod.SelectedIndex == 2)
             {

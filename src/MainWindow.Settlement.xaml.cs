@@ -102,7 +102,7 @@ namespace Rallafen
         public List<double> theoryelasticity(double q0, double B, double L)
         {
             double Df = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
-            double mu = Convert.ToDouble(elastictheorynou.Text);
+            double mu = Convert.ToDouble(elastictheorynu.Text);
             double H = stratumdepthmeter(q0, B, L);
             double Es = Df > 0 ? (AverageEs(H + Df) * (H + Df) - AverageEs(Df) * Df) / H : AverageEs(H);
 
@@ -239,8 +239,8 @@ namespace Rallafen
         public DataTable Sc(double q0, double B, double L, double eccBpct, double eccLpct)
         {
             double Df = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
-            bool threedimension = (bool)scpthreedimensionbool.IsChecked;
-            bool secondary = (bool)secondaryconsbool.IsChecked;
+            bool threedimension = (bool)scpthreedimensioncheckbox.IsChecked;
+            bool secondary = (bool)secondaryconscheckbox.IsChecked;
             DataTable dt = new DataTable();
             foreach (string name in new[] { "Scp", "Scs", "depth", "hc", "beq", "Kcir", "ocr", "avgstress", "pc", "cc", "cs", "stress", "e0", "ep", "deltae", "caprime" })
             {

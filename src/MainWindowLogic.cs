@@ -37,8 +37,8 @@ namespace Rallafen
             // IsChecked is a nullable bool, so an indeterminate checkbox would throw on the cast.
             bool autoparam = (bool)autoparamcheckbox.IsChecked;
             bool ignoreelastic = (bool)ignoreelasticcheckbox.IsChecked;
-            bool threedimension = (bool)scpthreedimensionbool.IsChecked;
-            bool secondary = (bool)secondaryconsbool.IsChecked;
+            bool threedimension = (bool)scpthreedimensioncheckbox.IsChecked;
+            bool secondary = (bool)secondaryconscheckbox.IsChecked;
             double Df = Convert.ToDouble(Dset.info.Rows[0]["df"].ToString());
             double load = Convert.ToDouble(verticalload.Text);
             // Eccentricity is entered as a percentage of the side. For example, 10 % of B = 2
