@@ -491,9 +491,9 @@ namespace Rallafen
             // match what is on screen.
             reportaddimage("imgqu", qugrid, 690, 319, Graph);
             reportaddimage("imgsettle", settlegrid, 690, 273, SettGraph);
-            // shmerterr is set during the Qu calls above. The warning is shown once after
+            // schmerterr is set during the Qu calls above. The warning is shown once after
             // plotting, not once per width.
-            if (shmerterr) { System.Windows.MessageBox.Show("please enter soil layers to minimum total height of " + shmerterrdepth.ToString()); }
+            if (schmerterr) { System.Windows.MessageBox.Show("please enter soil layers to minimum total height of " + schmerterrdepth.ToString()); }
         }
 
         private void Graphexport_Click(object sender, RoutedEventArgs e)

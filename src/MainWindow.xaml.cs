@@ -56,8 +56,8 @@ namespace Rallafen
     {
         Dset Dset = new Dset();
         RecentSave RecentSave;
-        public bool shmerterr=false;
-        public double shmerterrdepth=0;
+        public bool schmerterr=false;
+        public double schmerterrdepth=0;
         public bool istrial = false;
         public MainWindow()
         {

@@ -631,7 +631,7 @@ namespace Rallafen
             }
 
             // This flag is cleared on every call, so it reflects only this run.
-            shmerterr = false;
+            schmerterr = false;
             double searchhigh = 0, searchlow = 0;
             // Coarse search for the pressure at which total settlement first exceeds the allowed
             // value. It starts at 0.1 and steps by 20, so it tries 0.1, 20.1, 40.1 and so on, up
@@ -658,8 +658,8 @@ namespace Rallafen
                         double z1 = (double)schmertmann(bc, B, L).Rows[0]["z1"];
                         if (totalthickness < (z1 + Df))
                         {
-                            shmerterr = true;
-                            shmerterrdepth = z1 + Df;
+                            schmerterr = true;
+                            schmerterrdepth = z1 + Df;
                             result.Add(qshear);
                             result.Add(0);
                             result.Add(0);
@@ -718,8 +718,8 @@ namespace Rallafen
                             double z1 = (double)schmertmann(bc, B, L).Rows[0]["z1"];
                             if (totalthickness < (z1 + Df))
                             {
-                                shmerterr = true;
-                                shmerterrdepth = z1 + Df;
+                                schmerterr = true;
+                                schmerterrdepth = z1 + Df;
                                 result.Add(qshear);
                                 result.Add(0);
                                 result.Add(0);
@@ -795,8 +795,8 @@ namespace Rallafen
                         double z1 = (double)schmertmann(bc, B, L).Rows[0]["z1"];
                         if (totalthickness < (z1 + Df))
                         {
-                            shmerterr = true;
-                            shmerterrdepth = z1 + Df;
+                            schmerterr = true;
+                            schmerterrdepth = z1 + Df;
                             result.Add(qshear);
                             result.Add(0);
                             result.Add(0);
@@ -848,8 +848,8 @@ namespace Rallafen
                             double z1 = (double)schmertmann(bc, B, L).Rows[0]["z1"];
                             if (totalthickness < (z1 + Df))
                             {
-                                shmerterr = true;
-                                shmerterrdepth = z1 + Df;
+                                schmerterr = true;
+                                schmerterrdepth = z1 + Df;
                                 result.Add(qshear);
                                 result.Add(0);
                                 result.Add(0);
@@ -900,8 +900,8 @@ namespace Rallafen
                             double z1 = (double)schmertmann(bc - 0.5, B, L).Rows[0]["z1"];
                             if (totalthickness < (z1 + Df))
                             {
-                                shmerterr = true;
-                                shmerterrdepth = z1 + Df;
+                                schmerterr = true;
+                                schmerterrdepth = z1 + Df;
                                 result.Add(qshear);
                                 result.Add(0);
                                 result.Add(0);
@@ -956,8 +956,8 @@ namespace Rallafen
                                 double z1 = (double)schmertmann(bc - 0.5, B, L).Rows[0]["z1"];
                                 if (totalthickness < (z1 + Df))
                                 {
-                                    shmerterr = true;
-                                    shmerterrdepth = z1 + Df;
+                                    schmerterr = true;
+                                    schmerterrdepth = z1 + Df;
                                     result.Add(qshear);
                                     result.Add(0);
                                     result.Add(0);
@@ -1013,8 +1013,8 @@ namespace Rallafen
                         double z1 = (double)schmertmann(qallow, B, L).Rows[0]["z1"];
                         if (totalthickness < (z1 + Df))
                         {
-                            shmerterr = true;
-                            shmerterrdepth = z1 + Df;
+                            schmerterr = true;
+                            schmerterrdepth = z1 + Df;
                             result.Add(qshear);
                             result.Add(0);
                             result.Add(0);
@@ -1063,8 +1063,8 @@ namespace Rallafen
                             double z1 = (double)schmertmann(qallow, B, L).Rows[0]["z1"];
                             if (totalthickness < (z1 + Df))
                             {
-                                shmerterr = true;
-                                shmerterrdepth = z1 + Df;
+                                schmerterr = true;
+                                schmerterrdepth = z1 + Df;
                                 result.Add(qshear);
                                 result.Add(0);
                                 result.Add(0);
