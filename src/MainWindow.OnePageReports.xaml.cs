@@ -306,19 +306,19 @@ namespace Rallafen
                         }
                     }
                     //RQD
-                    DataTable mergedTable1 = RQDtable.Clone();
-                    int lastMergedRowIndex1 = 0;
+                    DataTable mergedRQDTable = RQDtable.Clone();
+                    int lastMergedRQDIndex = 0;
 
                     for (int i = 0; i < RQDtable.Rows.Count; i++)
                     {
                         bool isMerged = false;
 
-                        for (int j = lastMergedRowIndex1; j < mergedTable1.Rows.Count; j++)
+                        for (int j = lastMergedRQDIndex; j < mergedRQDTable.Rows.Count; j++)
                         {
-                            if (RQDtable.Rows[i][0].ToString() == mergedTable1.Rows[j][0].ToString())
+                            if (RQDtable.Rows[i][0].ToString() == mergedRQDTable.Rows[j][0].ToString())
                             {
                                 // Merge the rows
-                                mergedTable1.Rows[j][1] = (double)mergedTable1.Rows[j][1] + (double)RQDtable.Rows[i][1];
+                                mergedRQDTable.Rows[j][1] = (double)mergedRQDTable.Rows[j][1] + (double)RQDtable.Rows[i][1];
                                 isMerged = true;
                                 break;
                             }
@@ -327,25 +327,25 @@ namespace Rallafen
                         if (!isMerged)
                         {
                             // No matching row found, add it to the merged table
-                            if (i != 0) { lastMergedRowIndex1++; }
-                            mergedTable1.ImportRow(RQDtable.Rows[i]);
+                            if (i != 0) { lastMergedRQDIndex++; }
+                            mergedRQDTable.ImportRow(RQDtable.Rows[i]);
                         }
                     }
 
                     //Notes
-                    DataTable mergedTable2 = Notestable.Clone();
-                    int lastMergedRowIndex2 = 0;
+                    DataTable mergedNotesTable = Notestable.Clone();
+                    int lastMergedNotesIndex = 0;
 
                     for (int i = 0; i < Notestable.Rows.Count; i++)
                     {
                         bool isMerged = false;
 
-                        for (int j = lastMergedRowIndex2; j < mergedTable2.Rows.Count; j++)
+                        for (int j = lastMergedNotesIndex; j < mergedNotesTable.Rows.Count; j++)
                         {
-                            if (Notestable.Rows[i][0].ToString() == mergedTable2.Rows[j][0].ToString())
+                            if (Notestable.Rows[i][0].ToString() == mergedNotesTable.Rows[j][0].ToString())
                             {
                                 // Merge the rows
-                                mergedTable2.Rows[j][1] = (double)mergedTable2.Rows[j][1] + (double)Notestable.Rows[i][1];
+                                mergedNotesTable.Rows[j][1] = (double)mergedNotesTable.Rows[j][1] + (double)Notestable.Rows[i][1];
                                 isMerged = true;
                                 break;
                             }
@@ -354,8 +354,8 @@ namespace Rallafen
                         if (!isMerged)
                         {
                             // No matching row found, add it to the merged table
-                            if (i != 0) { lastMergedRowIndex2++; }
-                            mergedTable2.ImportRow(Notestable.Rows[i]);
+                            if (i != 0) { lastMergedNotesIndex++; }
+                            mergedNotesTable.ImportRow(Notestable.Rows[i]);
                         }
                     }
 
@@ -390,53 +390,53 @@ namespace Rallafen
                         }
                     }
 
-                    double level1 = 0;
-                    for (int i = 0; i < mergedTable1.Rows.Count; i++)
+                    double rqdlevel = 0;
+                    for (int i = 0; i < mergedRQDTable.Rows.Count; i++)
                     {
                         if (i == 0)
                         {
-                            string rqdval = mergedTable1.Rows[i]["RQD"].ToString();
-                            double rqdth = (double)mergedTable1.Rows[i]["Thickness"];
+                            string rqdval = mergedRQDTable.Rows[i]["RQD"].ToString();
+                            double rqdth = (double)mergedRQDTable.Rows[i]["Thickness"];
                             reportaddtext(rqdval, 5.2, 2, 0.8, zfactor * rqdth, 0, 8, DataBand2);
 
-                            level1 = level1 + rqdth;
+                            rqdlevel = rqdlevel + rqdth;
                         }
                         else
                         {
-                            string rqdval = mergedTable1.Rows[i]["RQD"].ToString();
-                            double rqdth = (double)mergedTable1.Rows[i]["Thickness"];
-                            reportaddtext(rqdval, 5.2, 2 + level1 * zfactor, 0.8, zfactor * rqdth, 0, 8, DataBand2);
-                            reportaddHLine(5.2, 2 + level1 * zfactor, 0.8, DataBand2);
+                            string rqdval = mergedRQDTable.Rows[i]["RQD"].ToString();
+                            double rqdth = (double)mergedRQDTable.Rows[i]["Thickness"];
+                            reportaddtext(rqdval, 5.2, 2 + rqdlevel * zfactor, 0.8, zfactor * rqdth, 0, 8, DataBand2);
+                            reportaddHLine(5.2, 2 + rqdlevel * zfactor, 0.8, DataBand2);
 
-                            level1 = level1 + rqdth;
+                            rqdlevel = rqdlevel + rqdth;
                         }
                     }
 
-                    double level2 = 0;
-                    for (int i = 0; i < mergedTable2.Rows.Count; i++)
+                    double noteslevel = 0;
+                    for (int i = 0; i < mergedNotesTable.Rows.Count; i++)
                     {
                         if (i == 0)
                         {
-                            string notes = mergedTable2.Rows[i]["Notes"].ToString();
-                            double thickness = (double)mergedTable2.Rows[i]["Thickness"];
+                            string notes = mergedNotesTable.Rows[i]["Notes"].ToString();
+                            double thickness = (double)mergedNotesTable.Rows[i]["Thickness"];
                             reportaddtext(notes, 16.2, 2, 2.4, zfactor * thickness, 0, 8, DataBand2);
 
-                            level2 = level2 + thickness;
+                            noteslevel = noteslevel + thickness;
                         }
                         else
                         {
-                            string notes = mergedTable2.Rows[i]["Notes"].ToString();
-                            double thickness = (double)mergedTable2.Rows[i]["Thickness"];
-                            reportaddtext(notes, 16.2, 2 + level2 * zfactor, 2.4, zfactor * thickness, 0, 8, DataBand2);
-                            reportaddHLine(16.2, 2 + level2 * zfactor, 2.4, DataBand2);
+                            string notes = mergedNotesTable.Rows[i]["Notes"].ToString();
+                            double thickness = (double)mergedNotesTable.Rows[i]["Thickness"];
+                            reportaddtext(notes, 16.2, 2 + noteslevel * zfactor, 2.4, zfactor * thickness, 0, 8, DataBand2);
+                            reportaddHLine(16.2, 2 + noteslevel * zfactor, 2.4, DataBand2);
 
-                            level2 = level2 + thickness;
+                            noteslevel = noteslevel + thickness;
                         }
                     }
 
 
 
-                    double level3 = 0;
+                    double layerlevel = 0;
                     // Classification, depth and description are drawn from the raw layer rows and
                     // are not merged, so each layer keeps its own cell even when neighbouring
                     // layers share values.
@@ -454,17 +454,17 @@ namespace Rallafen
                             reportaddtext(Depthlog, 6, 2, 1.8, zfactor * Thicknesslog, 0, 8, DataBand2);
                             reportaddtext(LayerTypeandDescriptionlog, 7.8, 2, 8.4, zfactor * Thicknesslog, 0, 8, DataBand2);
 
-                            level3 = level3 + Thicknesslog;
+                            layerlevel = layerlevel + Thicknesslog;
                         }
                         else
                         {
-                            reportaddtext(ASTMClassificationlog, 3.8, 2 + level3 * zfactor, 1.4, zfactor * Thicknesslog, 0, 8, DataBand2);
-                            reportaddtext(Depthlog, 6, 2 + level3 * zfactor, 1.8, zfactor * Thicknesslog, 0, 8, DataBand2);
-                            reportaddtext(LayerTypeandDescriptionlog, 7.8, 2 + level3 * zfactor, 8.4, zfactor * Thicknesslog, 0, 8, DataBand2);
-                            reportaddHLine(3.8, 2 + level3 * zfactor, 1.4, DataBand2);
-                            reportaddHLine(6, 2 + level3 * zfactor, 1.8, DataBand2);
-                            reportaddHLine(7.8, 2 + level3 * zfactor, 8.4, DataBand2);
-                            level3 = level3 + Thicknesslog;
+                            reportaddtext(ASTMClassificationlog, 3.8, 2 + layerlevel * zfactor, 1.4, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddtext(Depthlog, 6, 2 + layerlevel * zfactor, 1.8, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddtext(LayerTypeandDescriptionlog, 7.8, 2 + layerlevel * zfactor, 8.4, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddHLine(3.8, 2 + layerlevel * zfactor, 1.4, DataBand2);
+                            reportaddHLine(6, 2 + layerlevel * zfactor, 1.8, DataBand2);
+                            reportaddHLine(7.8, 2 + layerlevel * zfactor, 8.4, DataBand2);
+                            layerlevel = layerlevel + Thicknesslog;
                         }
                     }
 
@@ -576,19 +576,19 @@ namespace Rallafen
                         }
                     }
                     //RQD
-                    DataTable mergedTable1 = RQDtable.Clone();
-                    int lastMergedRowIndex1 = 0;
+                    DataTable mergedRQDTable = RQDtable.Clone();
+                    int lastMergedRQDIndex = 0;
 
                     for (int i = 0; i < RQDtable.Rows.Count; i++)
                     {
                         bool isMerged = false;
 
-                        for (int j = lastMergedRowIndex1; j < mergedTable1.Rows.Count; j++)
+                        for (int j = lastMergedRQDIndex; j < mergedRQDTable.Rows.Count; j++)
                         {
-                            if (RQDtable.Rows[i][0].ToString() == mergedTable1.Rows[j][0].ToString())
+                            if (RQDtable.Rows[i][0].ToString() == mergedRQDTable.Rows[j][0].ToString())
                             {
                                 // Merge the rows
-                                mergedTable1.Rows[j][1] = (double)mergedTable1.Rows[j][1] + (double)RQDtable.Rows[i][1];
+                                mergedRQDTable.Rows[j][1] = (double)mergedRQDTable.Rows[j][1] + (double)RQDtable.Rows[i][1];
                                 isMerged = true;
                                 break;
                             }
@@ -597,25 +597,25 @@ namespace Rallafen
                         if (!isMerged)
                         {
                             // No matching row found, add it to the merged table
-                            if (i != 0) { lastMergedRowIndex1++; }
-                            mergedTable1.ImportRow(RQDtable.Rows[i]);
+                            if (i != 0) { lastMergedRQDIndex++; }
+                            mergedRQDTable.ImportRow(RQDtable.Rows[i]);
                         }
                     }
 
                     //Notes
-                    DataTable mergedTable2 = Notestable.Clone();
-                    int lastMergedRowIndex2 = 0;
+                    DataTable mergedNotesTable = Notestable.Clone();
+                    int lastMergedNotesIndex = 0;
 
                     for (int i = 0; i < Notestable.Rows.Count; i++)
                     {
                         bool isMerged = false;
 
-                        for (int j = lastMergedRowIndex2; j < mergedTable2.Rows.Count; j++)
+                        for (int j = lastMergedNotesIndex; j < mergedNotesTable.Rows.Count; j++)
                         {
-                            if (Notestable.Rows[i][0].ToString() == mergedTable2.Rows[j][0].ToString())
+                            if (Notestable.Rows[i][0].ToString() == mergedNotesTable.Rows[j][0].ToString())
                             {
                                 // Merge the rows
-                                mergedTable2.Rows[j][1] = (double)mergedTable2.Rows[j][1] + (double)Notestable.Rows[i][1];
+                                mergedNotesTable.Rows[j][1] = (double)mergedNotesTable.Rows[j][1] + (double)Notestable.Rows[i][1];
                                 isMerged = true;
                                 break;
                             }
@@ -624,8 +624,8 @@ namespace Rallafen
                         if (!isMerged)
                         {
                             // No matching row found, add it to the merged table
-                            if (i != 0) { lastMergedRowIndex2++; }
-                            mergedTable2.ImportRow(Notestable.Rows[i]);
+                            if (i != 0) { lastMergedNotesIndex++; }
+                            mergedNotesTable.ImportRow(Notestable.Rows[i]);
                         }
                     }
 
@@ -652,53 +652,53 @@ namespace Rallafen
                         }
                     }
 
-                    double level1 = 0;
-                    for (int i = 0; i < mergedTable1.Rows.Count; i++)
+                    double rqdlevel = 0;
+                    for (int i = 0; i < mergedRQDTable.Rows.Count; i++)
                     {
                         if (i == 0)
                         {
-                            string rqdval = mergedTable1.Rows[i]["RQD"].ToString();
-                            double rqdth = (double)mergedTable1.Rows[i]["Thickness"];
+                            string rqdval = mergedRQDTable.Rows[i]["RQD"].ToString();
+                            double rqdth = (double)mergedRQDTable.Rows[i]["Thickness"];
                             reportaddtext(rqdval, 8.6, 2, 0.8, zfactor * rqdth, 0, 8, DataBand2);
 
-                            level1 = level1 + rqdth;
+                            rqdlevel = rqdlevel + rqdth;
                         }
                         else
                         {
-                            string rqdval = mergedTable1.Rows[i]["RQD"].ToString();
-                            double rqdth = (double)mergedTable1.Rows[i]["Thickness"];
-                            reportaddtext(rqdval, 8.6, 2 + level1 * zfactor, 0.8, zfactor * rqdth, 0, 8, DataBand2);
-                            reportaddHLine(8.6, 2 + level1 * zfactor, 0.8, DataBand2);
+                            string rqdval = mergedRQDTable.Rows[i]["RQD"].ToString();
+                            double rqdth = (double)mergedRQDTable.Rows[i]["Thickness"];
+                            reportaddtext(rqdval, 8.6, 2 + rqdlevel * zfactor, 0.8, zfactor * rqdth, 0, 8, DataBand2);
+                            reportaddHLine(8.6, 2 + rqdlevel * zfactor, 0.8, DataBand2);
 
-                            level1 = level1 + rqdth;
+                            rqdlevel = rqdlevel + rqdth;
                         }
                     }
 
-                    double level2 = 0;
-                    for (int i = 0; i < mergedTable2.Rows.Count; i++)
+                    double noteslevel = 0;
+                    for (int i = 0; i < mergedNotesTable.Rows.Count; i++)
                     {
                         if (i == 0)
                         {
-                            string notes = mergedTable2.Rows[i]["Notes"].ToString();
-                            double thickness = (double)mergedTable2.Rows[i]["Thickness"];
+                            string notes = mergedNotesTable.Rows[i]["Notes"].ToString();
+                            double thickness = (double)mergedNotesTable.Rows[i]["Thickness"];
                             reportaddtext(notes, 16.2, 2, 2.4, zfactor * thickness, 0, 8, DataBand2);
 
-                            level2 = level2 + thickness;
+                            noteslevel = noteslevel + thickness;
                         }
                         else
                         {
-                            string notes = mergedTable2.Rows[i]["Notes"].ToString();
-                            double thickness = (double)mergedTable2.Rows[i]["Thickness"];
-                            reportaddtext(notes, 16.2, 2 + level2 * zfactor, 2.4, zfactor * thickness, 0, 8, DataBand2);
-                            reportaddHLine(16.2, 2 + level2 * zfactor, 2.4, DataBand2);
+                            string notes = mergedNotesTable.Rows[i]["Notes"].ToString();
+                            double thickness = (double)mergedNotesTable.Rows[i]["Thickness"];
+                            reportaddtext(notes, 16.2, 2 + noteslevel * zfactor, 2.4, zfactor * thickness, 0, 8, DataBand2);
+                            reportaddHLine(16.2, 2 + noteslevel * zfactor, 2.4, DataBand2);
 
-                            level2 = level2 + thickness;
+                            noteslevel = noteslevel + thickness;
                         }
                     }
 
 
 
-                    double level3 = 0;
+                    double layerlevel = 0;
                     for (int i = 0; i < childLayersrows.Length; i++)
                     {
                         string ASTMClassificationlog = childLayersrows[i]["ClassASTM"].ToString();
@@ -711,18 +711,18 @@ namespace Rallafen
                             reportaddtext(Depthlog, 9.4, 2, 1.8, zfactor * Thicknesslog, 0, 8, DataBand2);
                             reportaddtext(LayerTypeandDescriptionlog, 11.2, 2, 5, zfactor * Thicknesslog, 0, 8, DataBand2);
 
-                            level3 = level3 + Thicknesslog;
+                            layerlevel = layerlevel + Thicknesslog;
                         }
                         else
                         {
-                            reportaddtext(ASTMClassificationlog, 7.2, 2 + level3 * zfactor, 1.4, zfactor * Thicknesslog, 0, 8, DataBand2);
-                            reportaddtext(Depthlog, 9.4, 2 + level3 * zfactor, 1.8, zfactor * Thicknesslog, 0, 8, DataBand2);
-                            reportaddtext(LayerTypeandDescriptionlog, 11.2, 2 + level3 * zfactor, 5, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddtext(ASTMClassificationlog, 7.2, 2 + layerlevel * zfactor, 1.4, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddtext(Depthlog, 9.4, 2 + layerlevel * zfactor, 1.8, zfactor * Thicknesslog, 0, 8, DataBand2);
+                            reportaddtext(LayerTypeandDescriptionlog, 11.2, 2 + layerlevel * zfactor, 5, zfactor * Thicknesslog, 0, 8, DataBand2);
 
-                            reportaddHLine(7.2, 2 + level3 * zfactor, 1.4, DataBand2);
-                            reportaddHLine(9.4, 2 + level3 * zfactor, 1.8, DataBand2);
-                            reportaddHLine(11.2, 2 + level3 * zfactor, 5, DataBand2);
-                            level3 = level3 + Thicknesslog;
+                            reportaddHLine(7.2, 2 + layerlevel * zfactor, 1.4, DataBand2);
+                            reportaddHLine(9.4, 2 + layerlevel * zfactor, 1.8, DataBand2);
+                            reportaddHLine(11.2, 2 + layerlevel * zfactor, 5, DataBand2);
+                            layerlevel = layerlevel + Thicknesslog;
                         }
                     }
 
