@@ -37,24 +37,24 @@ namespace Rallafen.Windows.Lab
             }
             // These indices follow the order of the items in sampletypecombo's XAML. Reordering
             // either side breaks the stored text.
-            int sampletype1 = sampletypecombo.SelectedIndex;
+            int sampletypeindex = sampletypecombo.SelectedIndex;
             string sampletype = "";
-            if (sampletype1 == 0)
+            if (sampletypeindex == 0)
                 sampletype = "undisturbed";
-            else if (sampletype1 == 1)
+            else if (sampletypeindex == 1)
                 sampletype = "disturbed";
-            else if (sampletype1 == 2)
+            else if (sampletypeindex == 2)
                 sampletype = "technological";
-            else if (sampletype1 == 3)
+            else if (sampletypeindex == 3)
                 sampletype = "rock strength";
-            else if (sampletype1 == 4)
+            else if (sampletypeindex == 4)
                 sampletype = "leachate";
-            else if (sampletype1 == 5)
+            else if (sampletypeindex == 5)
                 sampletype = "sample of water";
-            else if (sampletype1 == 6)
+            else if (sampletypeindex == 6)
                 sampletype = "other";
-            double depthfrom1 = (double)depthfrom.Value;
-            double depthto1 = (double)depthto.Value;
+            double depthfromvalue = (double)depthfrom.Value;
+            double depthtovalue = (double)depthto.Value;
             string newindex = sampleindex.Text;
             // A sample index must be unique within a borehole. The same index may exist under a
             // different ID. The comparison is exact and case-sensitive.
@@ -79,8 +79,8 @@ namespace Rallafen.Windows.Lab
             newrow["ID"] = projectId;
             newrow["Sampleindex"] = newindex;
             newrow["Fieldtest"] = fieldtestname;
-            newrow["Depthfrom"] = depthfrom1;
-            newrow["Depthto"] = depthto1;
+            newrow["Depthfrom"] = depthfromvalue;
+            newrow["Depthto"] = depthtovalue;
             newrow["Sampletype"] = sampletype;
             newrow["Description"] = description;
             newrow["Notes"] = notes;

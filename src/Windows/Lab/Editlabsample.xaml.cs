@@ -34,26 +34,26 @@ namespace Rallafen.Windows.Lab
             sampledescription.Text= (string)(labsampleData["Description"]);
             samplenotes.Text = (string)(labsampleData["Notes"]);
             // A stored type that matches none of the texts falls back to index 0, "undisturbed".
-            int sampletype1 = 0;
+            int sampletypeindex = 0;
             string sampletype = (string)(labsampleData["Sampletype"]);
             // This text-to-index mapping must stay the inverse of the one in Ok_Click and match
             // the combo's XAML order.
             if (sampletype == "undisturbed")
-                sampletype1 = 0;
+                sampletypeindex = 0;
             else if (sampletype == "disturbed")
-                sampletype1 = 1;
+                sampletypeindex = 1;
             else if (sampletype == "technological")
-                sampletype1 = 2;
+                sampletypeindex = 2;
             else if (sampletype == "rock strength")
-                sampletype1 = 3;
+                sampletypeindex = 3;
             else if (sampletype == "leachate")
-                sampletype1 = 4;
+                sampletypeindex = 4;
             else if (sampletype == "sample of water")
-                sampletype1 = 5;
+                sampletypeindex = 5;
             else if (sampletype == "other")
-                sampletype1 = 6;
+                sampletypeindex = 6;
 
-            sampletypecombo.SelectedIndex = sampletype1;
+            sampletypecombo.SelectedIndex = sampletypeindex;
         }
 
         private void cancel_Click(object sender, RoutedEventArgs e)
@@ -74,24 +74,24 @@ namespace Rallafen.Windows.Lab
                 MessageBox.Show("Please select sample type");
                 return;
             }
-            int sampletype1 = sampletypecombo.SelectedIndex;
+            int sampletypeindex = sampletypecombo.SelectedIndex;
             string sampletype = "";
-            if (sampletype1 == 0)
+            if (sampletypeindex == 0)
                 sampletype = "undisturbed";
-            else if (sampletype1 == 1)
+            else if (sampletypeindex == 1)
                 sampletype = "disturbed";
-            else if (sampletype1 == 2)
+            else if (sampletypeindex == 2)
                 sampletype = "technological";
-            else if (sampletype1 == 3)
+            else if (sampletypeindex == 3)
                 sampletype = "rock strength";
-            else if (sampletype1 == 4)
+            else if (sampletypeindex == 4)
                 sampletype = "leachate";
-            else if (sampletype1 == 5)
+            else if (sampletypeindex == 5)
                 sampletype = "sample of water";
-            else if (sampletype1 == 6)
+            else if (sampletypeindex == 6)
                 sampletype = "other";
-            double depthfrom1 = (double)depthfrom.Value;
-            double depthto1 = (double)depthto.Value;
+            double depthfromvalue = (double)depthfrom.Value;
+            double depthtovalue = (double)depthto.Value;
             string newindex = sampleindex.Text;
             // The index must stay unique under this ID, as the add dialog checks; the sample being
             // edited does not count against itself.
@@ -113,8 +113,8 @@ namespace Rallafen.Windows.Lab
             labsampleData["ID"] = projectId;
             labsampleData["Sampleindex"] = newindex;
             labsampleData["Fieldtest"] = fieldtestname;
-            labsampleData["Depthfrom"] = depthfrom1;
-            labsampleData["Depthto"] = depthto1;
+            labsampleData["Depthfrom"] = depthfromvalue;
+            labsampleData["Depthto"] = depthtovalue;
             labsampleData["Sampletype"] = sampletype;
             labsampleData["Description"] = description;
             labsampleData["Notes"] = notes;
